@@ -1,0 +1,7 @@
+namespace FENLETEC.Classes.Delegates.BasicType
+{
+	/// <summary>
+	/// Event signature with BooleanEventArgs as its argument.
+	/// </summary>
+	public delegate void BooleanEventHandler(object sender, BooleanEventArgs e);
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+using FENLETEC.DB;
+
+namespace FENLETEC.Plugins.GiiFXML
+{
+    public class KursWalList:List<KursWal>
+    {
+        public void GetFromDB(DateTime fromDate, DateTime toDate)
+        {
+            DataTable DaneKursu = BD.SExQueryDT("SELECT data, wartosc, usd FROM kurs_euro WHERE data >= '" + fromDate.ToString("yyyy-MM-dd") + "' AND data <= '" + toDate.ToString("yyyy-MM-dd") + "'");
+
+            this.Clear();
+
+            for (int i = 0; i < DaneKursu.Rows.Count; i++)
+            {
+                KursWal kw = new KursWal();
+                kw.Data = FENLETEC.Classes.Convertions.DateMToR(DaneKursu.Rows[i]["data"].ToString());
+                kw.Euro = Convert.ToDecimal(FENLETEC.Classes.Convertions.DoubleMToR(DaneKursu.Rows[i]["wartosc"].ToString()));
+                kw.USD = Convert.ToDecimal(FENLETEC.Classes.Convertions.DoubleMToR(DaneKursu.Rows[i]["usd"].ToString()));
+
+                this.Add(kw);
+            }
+        }
+
+        public decimal GetUSD(DateTime data)
+        {
+            foreach (KursWal Euro in this)
+            {
+                if (Euro.Data.Equals(data))
+                {
+                    return Euro.USD;
+                }
+            }
+            return 0.0M;
+        }
+
+        public decimal GetEU(DateTime data)
+        {
+            foreach (KursWal Euro in this)
+            {
+                if (Euro.Data.Equals(data))
+                {
+                    return Euro.Euro;
+                }
+            }
+            return 0.0M;
+        }
+ 
+    }
+
+    public class KursWal
+    {
+        public DateTime Data;
+        public decimal Euro;
+        public decimal USD;
+        public KursWal()
+        {
+        }
+    }
+}

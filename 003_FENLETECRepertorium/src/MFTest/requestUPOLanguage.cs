@@ -1,0 +1,22 @@
+namespace FENLETEC.Repertorium.MFTest {
+    using System.Xml.Serialization;
+    using System.Xml;
+    using System;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://bramka.e-deklaracje.mf.gov.pl/xsd")]
+    public enum requestUPOLanguage {
+        
+        /// <remarks/>
+        de,
+        
+        /// <remarks/>
+        en,
+        
+        /// <remarks/>
+        pl,
+    }
+}

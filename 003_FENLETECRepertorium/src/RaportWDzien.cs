@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+
+using FENLETEC.Classes;
+using FENLETEC.DB;
+
+namespace FENLETEC.Repertorium
+{
+}

@@ -11,6 +11,8 @@ using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
+    public enum SortDirection { None, Ascending, Descending }
+
     public class SortProperty
     {
         public CriteriaOperator Property { get; set; }

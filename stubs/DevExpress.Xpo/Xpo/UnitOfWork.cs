@@ -46,8 +46,10 @@ namespace DevExpress.Xpo
 
         public override void CommitTransaction() => CommitChanges();
 
+        public override void RollbackTransaction() => DropChanges();
+
         /// <summary>Drops the pending changes: changed objects read their rows again, new ones count as deleted.</summary>
-        public override void RollbackTransaction()
+        public void DropChanges()
         {
             foreach (XPBaseObject o in toSave.Concat(toDelete).ToList())
             {

@@ -53,6 +53,9 @@ namespace DevExpress.Xpo
         public bool IsLoaded => loaded;
         public int TopReturnedObjects { get; set; }
 
+        /// <summary>When set, taking an object out of the collection also deletes it.</summary>
+        public bool DeleteObjectOnRemove { get; set; }
+
         public bool LoadingEnabled
         {
             get { return loadingEnabled; }
@@ -160,7 +163,8 @@ namespace DevExpress.Xpo
             Load();
             var o = theObject as XPBaseObject;
             if (o == null || !objects.Contains(o)) return false;
-            if (owner != null && AssociationMember.GetValue(o) == owner) AssociationMember.SetValue(o, null);
+            if (DeleteObjectOnRemove) Session.Delete(o);
+            else if (owner != null && AssociationMember.GetValue(o) == owner) AssociationMember.SetValue(o, null);
             RemoveLoaded(o);
             return true;
         }

@@ -187,6 +187,17 @@ namespace DevExpress.Xpo.Metadata
                 ?? throw new InvalidOperationException($"No reference of {element.ClassType.Name} pairs with {Owner.ClassType.Name}.{Name}.");
         }
 
+        /// <summary>For a many-to-many list: the list of the element class under the same association.</summary>
+        public XPMemberInfo GetAssociatedListMember()
+        {
+            if (!IsAssociationList) return null;
+            return CollectionElementType?.AssociationListProperties.FirstOrDefault(m => m != this && m.AssociationName == AssociationName
+                && m.CollectionElementType.ClassType.IsAssignableFrom(Owner.ClassType));
+        }
+
+        /// <summary>A list whose link rows stand in an intermediate table named after the association.</summary>
+        public bool IsManyToMany => GetAssociatedListMember() != null;
+
         public object GetValue(object theObject) => property.GetValue(theObject, null);
 
         public void SetValue(object theObject, object value) => property.SetValue(theObject, value, null);

@@ -234,7 +234,34 @@ namespace DevExpress.Xpo
             var existing = new HashSet<string>(ExecuteQuery("SHOW COLUMNS FROM " + table).ResultSet[0].Rows.Select(r => r.Values[0].ToString()), StringComparer.OrdinalIgnoreCase);
             foreach (XPMemberInfo m in classInfo.PersistentProperties.Where(m => !existing.Contains(m.MappingField)))
                 ExecuteNonQuery("ALTER TABLE " + table + " ADD COLUMN " + Quote(m.MappingField) + " " + DbColumnTypes.ColumnDefinition(m).Replace(" AUTO_INCREMENT", ""));
+            foreach (XPMemberInfo list in classInfo.AssociationListProperties.Where(m => m.IsManyToMany))
+            {
+                XPMemberInfo other = list.GetAssociatedListMember();
+                ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + Quote(list.AssociationName) + " (`OID` INT NOT NULL AUTO_INCREMENT, "
+                    + Quote(list.Name) + " " + DbColumnTypes.SqlType(list.CollectionElementType.KeyProperty) + " NULL, "
+                    + Quote(other.Name) + " " + DbColumnTypes.SqlType(classInfo.KeyProperty) + " NULL, PRIMARY KEY (`OID`), INDEX "
+                    + Quote("i" + list.Name) + " (" + Quote(list.Name) + "), INDEX " + Quote("i" + other.Name) + " (" + Quote(other.Name) + ")) DEFAULT CHARSET=utf8mb4");
+            }
             Provider.updatedSchema[classInfo.ClassType] = true;
+        }
+
+        /// <summary>Keys of the objects linked to owner through a many-to-many list.</summary>
+        internal List<object> ReadLinks(XPMemberInfo list, XPBaseObject owner)
+        {
+            XPMemberInfo other = list.GetAssociatedListMember();
+            return ExecuteQuery("SELECT " + Quote(list.Name) + " FROM " + Quote(list.AssociationName) + " WHERE " + Quote(other.Name) + " = @p0 AND "
+                + Quote(list.Name) + " IS NOT NULL", null, new object[] { owner })
+                .ResultSet[0].Rows.Select(r => NormalizeKey(list.CollectionElementType, r.Values[0])).ToList();
+        }
+
+        internal void WriteLink(XPMemberInfo list, XPBaseObject owner, XPBaseObject element, bool add)
+        {
+            XPMemberInfo other = list.GetAssociatedListMember();
+            if (add && element.isNew) SaveCore(element, new HashSet<XPBaseObject> { owner });
+            if (add)
+                ExecuteNonQuery("INSERT INTO " + Quote(list.AssociationName) + " (" + Quote(list.Name) + ", " + Quote(other.Name) + ") VALUES (@p0, @p1)", null, new object[] { element, owner });
+            else
+                ExecuteNonQuery("DELETE FROM " + Quote(list.AssociationName) + " WHERE " + Quote(list.Name) + " = @p0 AND " + Quote(other.Name) + " = @p1", null, new object[] { element, owner });
         }
 
         private void EnsureSchema(XPClassInfo ci)
@@ -522,8 +549,11 @@ namespace DevExpress.Xpo
             MapOf(ci)[NormalizeKey(ci, keyMember.GetValue(obj))] = obj;
             obj.OnSaved();
             foreach (XPBaseCollection c in obj.collections.Values.Where(c => c.IsLoaded).ToList())
+            {
                 foreach (XPBaseObject child in c.Objects.ToList())
                     if (child.isNew || child.isModified) SaveCore(child, visited);
+                if (c.ManyToManyMember != null) c.SaveLinks();
+            }
         }
 
         internal static void SetLoaded(XPBaseObject obj, XPMemberInfo m, object value)
@@ -550,6 +580,12 @@ namespace DevExpress.Xpo
             obj.OnDeleting();
             foreach (XPMemberInfo list in ci.AssociationListProperties)
             {
+                if (list.IsManyToMany)
+                {
+                    if (!obj.isNew)
+                        ExecuteNonQuery("DELETE FROM " + Quote(list.AssociationName) + " WHERE " + Quote(list.GetAssociatedListMember().Name) + " = @p0", null, new object[] { obj });
+                    continue;
+                }
                 XPBaseCollection c = (XPBaseCollection)list.GetValue(obj);
                 foreach (XPBaseObject child in c.Objects.ToList())
                 {

@@ -15,6 +15,8 @@ namespace DevExpress.Xpo
     {
         private readonly List<XPBaseObject> objects = new List<XPBaseObject>();
         private readonly XPBaseObject owner;
+        private readonly List<XPBaseObject> linksAdded = new List<XPBaseObject>();
+        private readonly List<XPBaseObject> linksRemoved = new List<XPBaseObject>();
         private CriteriaOperator criteria;
         private CriteriaOperator filter;
         private SortingCollection sorting;
@@ -35,7 +37,8 @@ namespace DevExpress.Xpo
             : this(session, listMember.CollectionElementType.ClassType, null, null)
         {
             this.owner = owner;
-            AssociationMember = listMember.GetAssociatedMember();
+            if (listMember.IsManyToMany) ManyToManyMember = listMember;
+            else AssociationMember = listMember.GetAssociatedMember();
         }
 
         /// <summary>A collection over objects given by the program instead of a query.</summary>
@@ -50,6 +53,7 @@ namespace DevExpress.Xpo
         public Session Session { get; }
         public XPClassInfo ObjectClassInfo { get; }
         internal XPMemberInfo AssociationMember { get; }
+        internal XPMemberInfo ManyToManyMember { get; }
         public bool IsLoaded => loaded;
         public int TopReturnedObjects { get; set; }
 
@@ -110,7 +114,10 @@ namespace DevExpress.Xpo
             loaded = true;
             if (owner != null && owner.isNew) return;
             CriteriaOperator c = GroupOperator.Combine(GroupOperatorType.And, criteria, filter);
-            if (owner != null)
+            if (ManyToManyMember != null)
+                c = GroupOperator.Combine(GroupOperatorType.And, new InOperator(new OperandProperty(ObjectClassInfo.KeyProperty.Name), Session.ReadLinks(ManyToManyMember, owner)
+                    .Select(k => (CriteriaOperator)new OperandValue(k))), c);
+            else if (owner != null)
                 c = GroupOperator.Combine(GroupOperatorType.And, new BinaryOperator(new OperandProperty(AssociationMember.Name), new OperandValue(owner), BinaryOperatorType.Equal), c);
             objects.Clear();
             objects.AddRange(Session.LoadObjects(ObjectClassInfo, c, sorting, TopReturnedObjects, false).Where(o => !o.IsDeleted));
@@ -152,7 +159,12 @@ namespace DevExpress.Xpo
         {
             Load();
             var o = (XPBaseObject)newObject;
-            if (owner != null && AssociationMember.GetValue(o) != owner) AssociationMember.SetValue(o, owner);
+            if (ManyToManyMember != null)
+            {
+                if (!linksRemoved.Remove(o) && !objects.Contains(o)) linksAdded.Add(o);
+                Session.RegisterChanged(owner);
+            }
+            else if (owner != null && AssociationMember.GetValue(o) != owner) AssociationMember.SetValue(o, owner);
             AddLoaded(o);
             return objects.IndexOf(o);
         }
@@ -164,9 +176,23 @@ namespace DevExpress.Xpo
             var o = theObject as XPBaseObject;
             if (o == null || !objects.Contains(o)) return false;
             if (DeleteObjectOnRemove) Session.Delete(o);
+            else if (ManyToManyMember != null)
+            {
+                if (!linksAdded.Remove(o)) linksRemoved.Add(o);
+                Session.RegisterChanged(owner);
+            }
             else if (owner != null && AssociationMember.GetValue(o) == owner) AssociationMember.SetValue(o, null);
             RemoveLoaded(o);
             return true;
+        }
+
+        /// <summary>Writes the link rows added and removed in a many-to-many list since the last save.</summary>
+        internal void SaveLinks()
+        {
+            foreach (XPBaseObject o in linksAdded) Session.WriteLink(ManyToManyMember, owner, o, true);
+            foreach (XPBaseObject o in linksRemoved) Session.WriteLink(ManyToManyMember, owner, o, false);
+            linksAdded.Clear();
+            linksRemoved.Clear();
         }
 
         public object BaseIndexer(int index) => Objects[index];

@@ -83,6 +83,7 @@ namespace DevExpress.Data.Filtering
             else if (v is string s) sb.Append('\'').Append(s.Replace("'", "''")).Append('\'');
             else if (v is DateTime d) sb.Append('#').Append(d.ToString(d.TimeOfDay.Ticks == 0 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)).Append('#');
             else if (v is bool b) sb.Append(b ? "True" : "False");
+            else if (v is Guid) sb.Append('\'').Append(v).Append('\'');
             else if (v is Enum) sb.Append(Convert.ToInt64(v).ToString(CultureInfo.InvariantCulture));
             else if (v is decimal m) sb.Append(m.ToString(CultureInfo.InvariantCulture)).Append('m');
             else if (v is IFormattable f) sb.Append(f.ToString(null, CultureInfo.InvariantCulture));

@@ -46,6 +46,7 @@ namespace DevExpress.Xpo
             : this(session, objectType, null, null)
         {
             objects.AddRange(originalCollection.Cast<XPBaseObject>());
+            foreach (XPBaseObject o in objects) o.Changed += ObjectChanged;
             loaded = true;
             loadingEnabled = false;
         }
@@ -119,8 +120,16 @@ namespace DevExpress.Xpo
                     .Select(k => (CriteriaOperator)new OperandValue(k))), c);
             else if (owner != null)
                 c = GroupOperator.Combine(GroupOperatorType.And, new BinaryOperator(new OperandProperty(AssociationMember.Name), new OperandValue(owner), BinaryOperatorType.Equal), c);
+            foreach (XPBaseObject o in objects) o.Changed -= ObjectChanged;
             objects.Clear();
             objects.AddRange(Session.LoadObjects(ObjectClassInfo, c, sorting, TopReturnedObjects, false).Where(o => !o.IsDeleted));
+            foreach (XPBaseObject o in objects) o.Changed += ObjectChanged;
+        }
+
+        private void ObjectChanged(object sender, ObjectChangeEventArgs e)
+        {
+            int index = objects.IndexOf((XPBaseObject)sender);
+            if (index >= 0) OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index));
         }
 
         /// <summary>Reads the objects again from the database.</summary>
@@ -143,6 +152,7 @@ namespace DevExpress.Xpo
         {
             if (!loaded || objects.Contains(o)) return;
             objects.Add(o);
+            o.Changed += ObjectChanged;
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, objects.Count - 1));
         }
 
@@ -151,6 +161,7 @@ namespace DevExpress.Xpo
             int index = objects.IndexOf(o);
             if (index < 0) return;
             objects.RemoveAt(index);
+            o.Changed -= ObjectChanged;
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
         }
 

@@ -270,6 +270,7 @@ namespace DevExpress.Xpo
             if (Provider.updatedSchema.ContainsKey(ci.ClassType)) return;
             CreateObjectTypeSchema(ci);
             foreach (XPMemberInfo m in ci.PersistentProperties.Where(m => m.ReferenceType != null)) EnsureSchema(m.ReferenceType);
+            foreach (XPMemberInfo m in ci.AssociationListProperties) EnsureSchema(m.CollectionElementType);
         }
 
         internal static string Quote(string name) => "`" + name.Replace("`", "``") + "`";

@@ -136,6 +136,7 @@ namespace DevExpress.Xpo
         public void Reload()
         {
             if (owner != null && owner.isNew) { loaded = true; return; }
+            if (!loadingEnabled) return;
             loaded = false;
             Load();
             OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -68,7 +69,7 @@ namespace IPL.PrintLib
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 dlg.Document = Document;
-                dlg.WindowState = FormWindowState.Maximized;
+                dlg.Bounds = Screen.PrimaryScreen.WorkingArea;
                 dlg.ShowDialog();
             }
         }
@@ -313,7 +314,7 @@ namespace IPL.PrintLib
             return content > 0 ? content : ps.Height;
         }
 
-        private static float PadX(PrintSquare ps) { return ps.Frame.Left + ps.Frame.Right + 4F; }
+        private static float PadX(PrintSquare ps) { return ps.Frame.Left + ps.Frame.Right + 6F; }
         private static float PadY(PrintSquare ps) { return ps.Frame.Top + ps.Frame.Bottom + 2F; }
 
         private bool HoldsBody(PrintSquare ps)
@@ -392,9 +393,17 @@ namespace IPL.PrintLib
             string text = Vars(ps.Text);
             if (text.Length > 0 && ps.Childrens.Count == 0 && ps.Kind == SquareKind.Plain)
             {
-                RectangleF tr = new RectangleF(r.X + ps.Frame.Left + 2F, r.Y + ps.Frame.Top + 1F, Math.Max(1F, r.Width - PadX(ps)), Math.Max(1F, r.Height - PadY(ps)));
+                RectangleF tr = new RectangleF(r.X + ps.Frame.Left + 3F, r.Y + ps.Frame.Top + 1F, Math.Max(1F, r.Width - PadX(ps)), Math.Max(1F, r.Height - PadY(ps)));
+                // Clipped to the whole square, not to the text box: libgdiplus sets right-aligned text a little past its box.
+                GraphicsState state = g.Save();
+                g.IntersectClip(r);
+                using (StringFormat sf = (StringFormat)ps.TextFormat.Clone())
                 using (Brush b = new SolidBrush(ps.FontKolor))
-                    g.DrawString(text, ps.Font, b, tr, ps.TextFormat);
+                {
+                    sf.FormatFlags |= StringFormatFlags.NoClip;
+                    g.DrawString(text, ps.Font, b, tr, sf);
+                }
+                g.Restore(state);
             }
             Line(ps.Frame.Top, ps.FrameColor, r.Left, r.Top, r.Right, r.Top);
             Line(ps.Frame.Bottom, ps.FrameColor, r.Left, r.Bottom, r.Right, r.Bottom);

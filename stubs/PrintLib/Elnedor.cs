@@ -1,8 +1,6 @@
 // Stand-in for the ELNEDOR.PrintLib names of the same print library (see IPL.PrintLib): the classes
 // are thin subclasses of the IPL.PrintLib ones, the enums hold this namespace's spellings with the
 // same values.
-using System.Drawing.Printing;
-
 namespace ELNEDOR.PrintLib
 {
     public enum ChildrenArrangeType
@@ -71,7 +69,6 @@ namespace ELNEDOR.PrintLib
         public OnePagePS() { }
         public OnePagePS(string name, params IPL.PrintLib.PrintSquare[] childrens) : base(name, childrens) { }
         internal override IPL.PrintLib.SquareKind Kind { get { return IPL.PrintLib.SquareKind.Page; } }
-        public Margins PageMargins { get { return pageMargins; } set { pageMargins = value; } }
     }
 
     public class AutoYPS : PrintSquare

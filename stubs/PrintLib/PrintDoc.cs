@@ -167,7 +167,7 @@ namespace IPL.PrintLib
             if (Szablon == null) { e.HasMorePages = false; return; }
 
             ABPagePS ab = Szablon as ABPagePS;
-            PrintSquare page = ab == null ? Szablon : (sideB ? (PrintSquare)ab.PageB : ab.PageA);
+            PrintSquare page = ab == null ? Szablon : (sideB ? ab.PageB : ab.PageA);
             if (!sideB) NextSlice(e, ab);
             PaintPage(page, e, ab != null);
             if (ab != null && !sideB) { sideB = true; e.HasMorePages = true; return; }
@@ -212,7 +212,7 @@ namespace IPL.PrintLib
         private RectangleF PageRect(PrintSquare page, PrintPageEventArgs e, bool ab)
         {
             RectangleF r = e.MarginBounds;
-            Margins m = page.pageMargins;
+            Margins m = page.PageMargins;
             if (m != null)
             {
                 r = e.PageBounds;

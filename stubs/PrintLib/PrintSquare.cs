@@ -39,8 +39,9 @@ namespace IPL.PrintLib
         public PrintingPositionType PrintPosition;
         public SquareType SquareType;
 
-        // Held here for the page and table kinds of both namespaces.
-        internal Margins pageMargins;
+        /// <summary>Margins of a page square (OnePagePS, ABPagePS) from the paper's edges; null takes the document's.</summary>
+        public Margins PageMargins;
+        // Held here for the tables of both namespaces.
         internal PrintSquare rowSzablon;
         internal virtual SquareKind Kind { get { return SquareKind.Plain; } }
 
@@ -80,7 +81,7 @@ namespace IPL.PrintLib
             c.Frame = new Rant { Left = Frame.Left, Top = Frame.Top, Right = Frame.Right, Bottom = Frame.Bottom };
             c.TextFormat = (StringFormat)TextFormat.Clone();
             if (rowSzablon != null) c.rowSzablon = (PrintSquare)rowSzablon.Clone();
-            if (pageMargins != null) c.pageMargins = (Margins)pageMargins.Clone();
+            if (PageMargins != null) c.PageMargins = (Margins)PageMargins.Clone();
             return c;
         }
 
@@ -103,7 +104,6 @@ namespace IPL.PrintLib
         public OnePagePS() { }
         public OnePagePS(string name, params PrintSquare[] childrens) : base(name, childrens) { }
         internal override SquareKind Kind { get { return SquareKind.Page; } }
-        public Margins PageMargins { get { return pageMargins; } set { pageMargins = value; } }
     }
 
     /// <summary>
@@ -132,14 +132,14 @@ namespace IPL.PrintLib
     /// </summary>
     public class ABPagePS : OnePagePS
     {
-        public OnePagePS PageA, PageB;
+        public PrintSquare PageA, PageB;
         internal override SquareKind Kind { get { return SquareKind.AB; } }
 
         public override object Clone()
         {
             ABPagePS c = (ABPagePS)base.Clone();
-            if (PageA != null) c.PageA = (OnePagePS)PageA.Clone();
-            if (PageB != null) c.PageB = (OnePagePS)PageB.Clone();
+            if (PageA != null) c.PageA = (PrintSquare)PageA.Clone();
+            if (PageB != null) c.PageB = (PrintSquare)PageB.Clone();
             return c;
         }
     }

@@ -1,0 +1,559 @@
+// Stand-in for DevExpress.XtraGrid.Views (Base, Grid, Grid.ViewInfo, Layout) of the DevExpress WinForms
+// suite: the view keeps the rows of the grid's data source (filtered by the find panel and
+// CustomRowFilter, sorted by a clicked column) and feeds the grid's DataGridView in virtual mode.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Base {
+   public class BaseView : Component, ISupportInitialize {
+      GridControl grid;
+      public virtual GridControl GridControl { get => grid; set { if (grid == value) return; grid = value; OnGridChanged(); } }
+      internal virtual void OnGridChanged() { }
+      public string Name { get; set; }
+      public string ViewCaption { get; set; }
+      public object Tag { get; set; }
+      public bool IsLoading => false;
+      public void BeginInit() { }
+      public void EndInit() { }
+      public virtual void BeginUpdate() { }
+      public virtual void EndUpdate() { }
+      public virtual void BeginDataUpdate() { }
+      public virtual void EndDataUpdate() { }
+      public void Invalidate() { grid?.Grid.Invalidate(); }
+      public void LayoutChanged() { }
+      public event EventHandler Click;
+      public event EventHandler DoubleClick;
+      public event KeyEventHandler KeyDown;
+      public event KeyEventHandler KeyUp;
+      public event KeyPressEventHandler KeyPress;
+      public event MouseEventHandler MouseDown;
+      public event MouseEventHandler MouseUp;
+      public event EventHandler GotFocus;
+      public event EventHandler LostFocus;
+      internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
+      internal void RaiseDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
+      internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+      internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
+      internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
+      internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
+      internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
+   }
+
+   public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+   public class FocusedRowChangedEventArgs : EventArgs {
+      public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+      public int PrevFocusedRowHandle { get; }
+      public int FocusedRowHandle { get; }
+   }
+
+   public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+   public class FocusedColumnChangedEventArgs : EventArgs {
+      public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
+      public GridColumn PrevFocusedColumn { get; }
+      public GridColumn FocusedColumn { get; }
+   }
+
+   public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+   public class CellValueChangedEventArgs : EventArgs {
+      public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+      public int RowHandle { get; }
+      public GridColumn Column { get; }
+      public object Value { get; }
+   }
+
+   public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+   public class RowCellCustomDrawEventArgs : EventArgs {
+      internal RowCellCustomDrawEventArgs(Graphics g, Rectangle bounds, int rowHandle, GridColumn column, object cellValue, string displayText, AppearanceObject appearance, object cell) {
+         Graphics = g; Bounds = bounds; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; Appearance = appearance; Cell = cell;
+      }
+      public Graphics Graphics { get; }
+      public Rectangle Bounds { get; }
+      public int RowHandle { get; }
+      public GridColumn Column { get; }
+      public object CellValue { get; }
+      public string DisplayText { get; set; }
+      public AppearanceObject Appearance { get; }
+      public object Cell { get; }
+      public bool Handled { get; set; }
+      public void DefaultDraw() { }
+   }
+
+   public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+   public class CustomColumnDisplayTextEventArgs : EventArgs {
+      internal CustomColumnDisplayTextEventArgs(int listSourceRowIndex, GridColumn column, object value, string displayText) { ListSourceRowIndex = listSourceRowIndex; Column = column; Value = value; DisplayText = displayText; }
+      public int ListSourceRowIndex { get; }
+      public GridColumn Column { get; }
+      public object Value { get; }
+      public string DisplayText { get; set; }
+   }
+
+   public delegate void CustomRowFilterEventHandler(object sender, RowFilterEventArgs e);
+   public class RowFilterEventArgs : EventArgs {
+      internal RowFilterEventArgs(int listSourceRow, bool visible) { ListSourceRow = listSourceRow; Visible = visible; }
+      public int ListSourceRow { get; }
+      public bool Visible { get; set; }
+      public bool Handled { get; set; }
+   }
+
+   public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+   public class ValidateRowEventArgs : EventArgs {
+      public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+      public int RowHandle { get; }
+      public object Row { get; }
+      public bool Valid { get; set; } = true;
+      public string ErrorText { get; set; }
+   }
+
+   public class ColumnViewOptionsBehavior {
+      public bool Editable { get; set; } = true;
+      public bool ReadOnly { get; set; }
+      public DefaultBoolean AllowAddRows { get; set; }
+      public DefaultBoolean AllowDeleteRows { get; set; }
+      public bool AutoPopulateColumns { get; set; } = true;
+      public bool ImmediateUpdateRowPosition { get; set; } = true;
+      public bool AllowIncrementalSearch { get; set; }
+      public bool AutoSelectAllInEditor { get; set; } = true;
+      public bool AllowPartialRedrawOnScrolling { get; set; } = true;
+      public DevExpress.XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
+   }
+
+   public class ColumnViewOptionsSelection {
+      internal Action OnChange;
+      bool multiSelect;
+      public bool MultiSelect { get => multiSelect; set { multiSelect = value; OnChange?.Invoke(); } }
+      public GridMultiSelectMode MultiSelectMode { get; set; }
+      public bool EnableAppearanceFocusedCell { get; set; } = true;
+      public bool EnableAppearanceFocusedRow { get; set; } = true;
+      public bool EnableAppearanceHideSelection { get; set; } = true;
+      public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
+      public bool ShowCheckBoxSelectorInGroupRow { get; set; }
+      public bool UseIndicatorForSelection { get; set; } = true;
+      public bool InvertSelection { get; set; }
+   }
+
+   public class ColumnViewOptionsFind {
+      public bool AlwaysVisible { get; set; }
+      public bool ShowCloseButton { get; set; } = true;
+      public bool ShowFindButton { get; set; } = true;
+      public bool ShowClearButton { get; set; } = true;
+      public int FindDelay { get; set; }
+      public string FindNullPrompt { get; set; }
+      public DevExpress.XtraEditors.FindMode FindMode { get; set; }
+      public bool HighlightFindResults { get; set; } = true;
+      public bool AllowFindPanel { get; set; } = true;
+      public string FindFilterColumns { get; set; } = "*";
+   }
+
+   public class ColumnViewOptionsLayout {
+      public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
+      public bool StoreAllOptions { get; set; }
+      public bool StoreAppearance { get; set; }
+   }
+   public class OptionsColumnLayout {
+      public bool AddNewColumns { get; set; } = true;
+      public bool RemoveOldColumns { get; set; } = true;
+      public bool StoreAllOptions { get; set; }
+      public bool StoreAppearance { get; set; }
+   }
+
+   /// <summary>A view with columns over the grid's data source; the rows behind it and their handles.</summary>
+   public class ColumnView : BaseView {
+      IList list;
+      PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
+      readonly List<int> rows = new List<int>();
+      string findText = "";
+      bool syncing, populated;
+      int focusedRowHandle = GridControl.InvalidRowHandle;
+      internal GridColumn SortColumn;
+      internal ColumnSortOrder SortOrder;
+
+      public ColumnView() {
+         Columns = new GridColumnCollection(this);
+         OptionsSelection.OnChange = () => { if (GridControl != null) GridControl.Grid.MultiSelect = OptionsSelection.MultiSelect; };
+      }
+
+      public GridColumnCollection Columns { get; }
+      public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+      public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+      public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+      public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
+      public string ActiveFilterString { get; set; } = "";
+      public bool ActiveFilterEnabled { get; set; } = true;
+      public object ActiveFilterCriteria { get; set; }
+      public string FindFilterText => findText;
+      public GridColumn FocusedColumn { get; set; }
+      public object DataSource => GridControl?.DataSource;
+      public IEnumerable<GridColumn> VisibleColumnsEnum => VisibleColumns;
+      public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+
+      public event FocusedRowChangedEventHandler FocusedRowChanged;
+      public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+      public event SelectionChangedEventHandler SelectionChanged;
+      public event CellValueChangedEventHandler CellValueChanged;
+      public event CellValueChangedEventHandler CellValueChanging;
+      public event RowCellCustomDrawEventHandler CustomDrawCell;
+      public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+      public event CustomRowFilterEventHandler CustomRowFilter;
+      public event CancelEventHandler ShowingEditor;
+      public event ValidateRowEventHandler ValidateRow;
+      public event EventHandler ColumnFilterChanged;
+      public event EventHandler DataSourceChanged;
+
+      internal override void OnGridChanged() {
+         var g = GridControl?.Grid;
+         if (g == null) return;
+         g.CellValueNeeded += (s, e) => { if (e.ColumnIndex >= 0 && e.ColumnIndex < g.Columns.Count && g.Columns[e.ColumnIndex].Tag is GridColumn c) e.Value = CellForDisplay(e.RowIndex, c); };
+         g.CellValuePushed += (s, e) => { if (g.Columns[e.ColumnIndex].Tag is GridColumn c) SetRowCellValue(e.RowIndex, c, e.Value); };
+         g.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) FormatCell(e, c); };
+         g.CellPainting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) PaintCell(e, c); };
+         g.CurrentCellChanged += (s, e) => { if (syncing) return; SetFocused(g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle, false); if (g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Tag is GridColumn fc && fc != FocusedColumn) { var p = FocusedColumn; FocusedColumn = fc; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(p, fc)); } };
+         g.SelectionChanged += (s, e) => { if (!syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); };
+         g.CellBeginEdit += (s, e) => { var a = new CancelEventArgs(); ShowingEditor?.Invoke(this, a); e.Cancel = a.Cancel; };
+         g.CellDoubleClick += (s, e) => RaiseDoubleClick();
+         g.CellClick += (s, e) => { RaiseClick(); if (e.RowIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && !g.Columns[e.ColumnIndex].ReadOnly) g.BeginEdit(false); };
+         g.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+         g.KeyDown += (s, e) => RaiseKeyDown(e);
+         g.KeyUp += (s, e) => RaiseKeyUp(e);
+         g.KeyPress += (s, e) => RaiseKeyPress(e);
+         g.MouseDown += (s, e) => RaiseMouseDown(e);
+         g.MouseUp += (s, e) => RaiseMouseUp(e);
+         g.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Left && g.Columns[e.ColumnIndex].Tag is GridColumn c && AllowSort(c)) SetSort(c, SortColumn == c && SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending); };
+         g.ColumnWidthChanged += (s, e) => { if (!syncing && e.Column.Tag is GridColumn c) c.Width.ToString(); };
+         g.DataError += (s, e) => { e.ThrowException = false; };
+         g.MultiSelect = OptionsSelection.MultiSelect;
+         OnDataSourceChanged();
+      }
+
+      internal virtual bool AllowSort(GridColumn c) => c.OptionsColumn.AllowSort != DefaultBoolean.False;
+
+      // ---- data ----
+      internal void OnDataSourceChanged() {
+         if (GridControl == null) return;
+         list = DataAccess.GetList(GridControl.DataSource, GridControl.DataMember);
+         props = list != null ? DataAccess.GetProperties(list) : PropertyDescriptorCollection.Empty;
+         if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && !populated) PopulateColumns();
+         DataSourceChanged?.Invoke(this, EventArgs.Empty);
+         RefreshData();
+      }
+
+      public void PopulateColumns() {
+         populated = true;
+         int i = 0;
+         foreach (PropertyDescriptor p in props) {
+            if (!p.IsBrowsable || typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(string)) continue;
+            Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
+         }
+      }
+      public void PopulateColumns(object dataSource) { PopulateColumns(); }
+
+      public void RefreshData() {
+         if (GridControl == null) return;
+         var focusedRow = GetRow(focusedRowHandle);
+         list = DataAccess.GetList(GridControl.DataSource, GridControl.DataMember);
+         if (list != null && props.Count == 0) props = DataAccess.GetProperties(list);
+         BuildRows();
+         SyncGrid();
+         int h = focusedRow != null ? GetRowHandleOfRow(focusedRow) : GridControl.InvalidRowHandle;
+         if (h == GridControl.InvalidRowHandle && rows.Count > 0) h = Math.Max(0, Math.Min(focusedRowHandle < 0 ? 0 : focusedRowHandle, rows.Count - 1));
+         SetFocused(h, true, true);
+      }
+
+      int GetRowHandleOfRow(object row) {
+         for (int i = 0; i < rows.Count; i++) if (ReferenceEquals(list[rows[i]], row) || Equals(list[rows[i]], row)) return i;
+         return GridControl.InvalidRowHandle;
+      }
+
+      void BuildRows() {
+         rows.Clear();
+         if (list == null) return;
+         var cols = VisibleColumns;
+         string f = findText?.Trim().ToLowerInvariant() ?? "";
+         for (int i = 0; i < list.Count; i++) {
+            bool visible = true;
+            if (f.Length > 0) visible = cols.Any(c => (DisplayTextOf(i, c) ?? "").ToLowerInvariant().Contains(f));
+            if (CustomRowFilter != null) {
+               var a = new RowFilterEventArgs(i, visible);
+               CustomRowFilter(this, a);
+               if (a.Handled) visible = a.Visible;
+            }
+            if (visible) rows.Add(i);
+         }
+         if (SortColumn != null && SortOrder != ColumnSortOrder.None) {
+            var c = SortColumn;
+            var keyed = rows.Select(r => new { r, v = ValueOf(r, c) }).ToList();
+            var cmp = Comparer<object>.Create(CompareValues);
+            keyed = SortOrder == ColumnSortOrder.Ascending ? keyed.OrderBy(k => k.v, cmp).ToList() : keyed.OrderByDescending(k => k.v, cmp).ToList();
+            rows.Clear(); rows.AddRange(keyed.Select(k => k.r));
+         }
+      }
+
+      static int CompareValues(object a, object b) {
+         if (a == null || a is DBNull) return b == null || b is DBNull ? 0 : -1;
+         if (b == null || b is DBNull) return 1;
+         if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
+         return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCultureIgnoreCase);
+      }
+
+      internal void SetSort(GridColumn c, ColumnSortOrder order) {
+         SortColumn = order == ColumnSortOrder.None ? null : c; SortOrder = order;
+         if (GridControl == null) return;
+         RefreshData();
+         foreach (DataGridViewColumn gc in GridControl.Grid.Columns)
+            gc.HeaderCell.SortGlyphDirection = gc.Tag == SortColumn ? (SortOrder == ColumnSortOrder.Ascending ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.Descending) : System.Windows.Forms.SortOrder.None;
+      }
+      public void ClearSorting() { SetSort(null, ColumnSortOrder.None); }
+
+      internal Type GetColumnType(GridColumn c) {
+         var p = props.Find(c.FieldName, true);
+         if (p != null) return p.PropertyType;
+         switch (c.UnboundType) {
+            case UnboundColumnType.Boolean: return typeof(bool);
+            case UnboundColumnType.Decimal: return typeof(decimal);
+            case UnboundColumnType.Integer: return typeof(int);
+            case UnboundColumnType.DateTime: return typeof(DateTime);
+            case UnboundColumnType.String: return typeof(string);
+         }
+         return typeof(object);
+      }
+
+      internal void ColumnsChanged() { if (!syncing) SyncGrid(); }
+
+      void SyncGrid() {
+         var g = GridControl?.Grid;
+         if (g == null) return;
+         syncing = true;
+         try {
+            var cols = VisibleColumns;
+            bool same = g.Columns.Count == cols.Count;
+            for (int i = 0; same && i < cols.Count; i++) same = g.Columns[i].Tag == cols[i] && g.Columns[i].HeaderText == cols[i].GetCaption();
+            if (!same) {
+               g.Columns.Clear();
+               foreach (var c in cols) {
+                  var t = GetColumnType(c);
+                  DataGridViewColumn dc = (t == typeof(bool) || t == typeof(bool?)) && !(c.ColumnEdit is RepositoryItemTextEdit)
+                     ? new DataGridViewCheckBoxColumn { ThreeState = t == typeof(bool?) } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                  dc.Tag = c; dc.HeaderText = c.GetCaption(); dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
+                  dc.Width = Math.Max(20, c.Width); dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                  dc.ReadOnly = !CanEdit(c);
+                  if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
+                  if (c.AppearanceCell.Options.UseTextOptions || c.AppearanceCell.TextOptions.HAlignment != HorzAlignment.Default) dc.DefaultCellStyle.Alignment = ToCellAlign(c.AppearanceCell.TextOptions);
+                  if (c.ToolTip != null) dc.ToolTipText = c.ToolTip;
+                  g.Columns.Add(dc);
+               }
+            }
+            else foreach (DataGridViewColumn dc in g.Columns) dc.ReadOnly = !CanEdit((GridColumn)dc.Tag);
+            g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            ApplyViewOptions(g);
+            if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+            g.Invalidate();
+         }
+         finally { syncing = false; }
+      }
+
+      internal virtual void ApplyViewOptions(DataGridView g) { }
+
+      static DataGridViewContentAlignment ToCellAlign(TextOptions o) =>
+         o.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : o.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
+
+      bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+
+      internal void InvalidateRows() { GridControl?.Grid.Invalidate(); }
+
+      object ValueOf(int listIndex, GridColumn c) {
+         if (list == null || listIndex < 0 || listIndex >= list.Count) return null;
+         return DataAccess.GetValue(list[listIndex], c.FieldName, props);
+      }
+
+      string DisplayTextOf(int listIndex, GridColumn c) {
+         var v = ValueOf(listIndex, c);
+         string text = c.ColumnEdit is RepositoryItemLookUpEditBase lk ? lk.GetDisplayText(v) : c.DisplayFormat.GetDisplayText(v);
+         if (CustomColumnDisplayText != null) {
+            var a = new CustomColumnDisplayTextEventArgs(listIndex, c, v, text);
+            CustomColumnDisplayText(this, a);
+            text = a.DisplayText;
+         }
+         return text;
+      }
+
+      object CellForDisplay(int rowHandle, GridColumn c) {
+         if (rowHandle < 0 || rowHandle >= rows.Count) return null;
+         var t = GetColumnType(c);
+         if ((t == typeof(bool) || t == typeof(bool?)) && GridControl.Grid.Columns.Count > 0 && GridControl.Grid.Columns.Cast<DataGridViewColumn>().Any(dc => dc.Tag == c && dc is DataGridViewCheckBoxColumn))
+            return ValueOf(rows[rowHandle], c) ?? (object)false;
+         return DisplayTextOf(rows[rowHandle], c);
+      }
+
+      internal virtual void FormatCell(DataGridViewCellFormattingEventArgs e, GridColumn c) { }
+      internal virtual void PaintCell(DataGridViewCellPaintingEventArgs e, GridColumn c) {
+         if (CustomDrawCell == null) return;
+         var app = new AppearanceObject();
+         string text = Convert.ToString(e.FormattedValue);
+         var a = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, c, GetRowCellValue(e.RowIndex, c), text, app,
+            new GridCellInfo { Column = c, RowHandle = e.RowIndex, RowInfo = new GridRowInfo { RowHandle = e.RowIndex, RowKey = GetRow(e.RowIndex) }, CellValue = GetRowCellValue(e.RowIndex, c) });
+         CustomDrawCell(this, a);
+         if (a.Handled) { e.Handled = true; return; }
+         if (a.DisplayText != text || !app.IsEmpty) {
+            e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            if (!app.BackColor.IsEmpty) using (var b = new SolidBrush(app.BackColor)) e.Graphics.FillRectangle(b, e.CellBounds);
+            var color = !app.ForeColor.IsEmpty ? app.ForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, a.DisplayText, app.Font ?? e.CellStyle.Font, e.CellBounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+         }
+      }
+
+      // ---- rows ----
+      public int RowCount => rows.Count;
+      public int DataRowCount => rows.Count;
+      public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
+      public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+      public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+      public bool IsGroupRow(int rowHandle) => false;
+      public bool IsEmpty => rows.Count == 0;
+      public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : -1;
+      public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
+      public int GetVisibleIndex(int rowHandle) => rowHandle;
+      public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
+      public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) && list != null && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null;
+      public object GetFocusedRow() => GetRow(focusedRowHandle);
+      public object GetDataRow(int rowHandle) => GetRow(rowHandle) is System.Data.DataRowView v ? v.Row : null;
+      public System.Data.DataRow GetFocusedDataRow() => GetRow(focusedRowHandle) is System.Data.DataRowView v ? v.Row : null;
+
+      GridColumn Col(string fieldName) => Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName };
+      public object GetRowCellValue(int rowHandle, GridColumn column) => IsValidRowHandle(rowHandle) && column != null ? ValueOf(rows[rowHandle], column) : null;
+      public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Col(fieldName));
+      public string GetRowCellDisplayText(int rowHandle, GridColumn column) => IsValidRowHandle(rowHandle) && column != null ? DisplayTextOf(rows[rowHandle], column) : "";
+      public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Col(fieldName));
+      public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
+      public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
+      public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
+      public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
+      public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => ValueOf(listSourceRowIndex, Col(fieldName));
+      public object FocusedValue => FocusedColumn != null ? GetFocusedRowCellValue(FocusedColumn) : null;
+
+      public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
+         if (!IsValidRowHandle(rowHandle) || column == null) return;
+         CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+         if (DataAccess.SetValue(list[rows[rowHandle]], column.FieldName, value, props)) {
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            GridControl?.Grid.InvalidateRow(rowHandle);
+         }
+      }
+      public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Col(fieldName), value);
+      public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
+      public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRowHandle, fieldName, value);
+
+      public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) GridControl?.Grid.InvalidateRow(rowHandle); }
+
+      public bool PostEditor() { GridControl?.Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
+      public void CloseEditor() { GridControl?.Grid.EndEdit(); }
+      public void HideEditor() { GridControl?.Grid.CancelEdit(); }
+      public void ShowEditor() { GridControl?.Grid.BeginEdit(true); }
+      public bool UpdateCurrentRow() {
+         PostEditor(); CloseEditor();
+         if (ValidateRow != null && IsValidRowHandle(focusedRowHandle)) {
+            var a = new ValidateRowEventArgs(focusedRowHandle, GetFocusedRow());
+            ValidateRow(this, a);
+            return a.Valid;
+         }
+         return true;
+      }
+      public bool IsEditing => GridControl?.Grid.IsCurrentCellInEditMode ?? false;
+
+      public void DeleteRow(int rowHandle) {
+         if (!IsValidRowHandle(rowHandle) || list == null || list.IsReadOnly || list.IsFixedSize) return;
+         list.RemoveAt(rows[rowHandle]);
+         if (!(list is IBindingList)) RefreshData();
+      }
+      public void DeleteSelectedRows() {
+         foreach (var h in GetSelectedRows().OrderByDescending(x => x)) DeleteRow(h);
+      }
+
+      // ---- focus and selection ----
+      public int FocusedRowHandle { get => focusedRowHandle; set => SetFocused(value, true); }
+      public int TopRowIndex {
+         get => GridControl?.Grid.FirstDisplayedScrollingRowIndex ?? 0;
+         set { if (GridControl != null && IsValidRowHandle(value)) GridControl.Grid.FirstDisplayedScrollingRowIndex = value; }
+      }
+
+      void SetFocused(int handle, bool moveGrid, bool force = false) {
+         if (!IsValidRowHandle(handle)) handle = rows.Count > 0 && handle >= rows.Count ? rows.Count - 1 : (rows.Count > 0 && handle >= 0 ? handle : GridControl.InvalidRowHandle);
+         var g = GridControl?.Grid;
+         if (moveGrid && g != null && handle >= 0 && handle < g.RowCount && g.Columns.Count > 0) {
+            syncing = true;
+            try {
+               int col = g.CurrentCell?.ColumnIndex ?? 0;
+               if (col < 0 || col >= g.Columns.Count) col = 0;
+               if (g.CurrentCell == null || g.CurrentCell.RowIndex != handle) g.CurrentCell = g.Rows[handle].Cells[col];
+               if (!OptionsSelection.MultiSelect || g.SelectedRows.Count == 0) { g.ClearSelection(); g.Rows[handle].Selected = true; }
+            }
+            catch (InvalidOperationException) { }
+            finally { syncing = false; }
+         }
+         int prev = focusedRowHandle;
+         if (prev == handle && !force) return;
+         focusedRowHandle = handle;
+         if (prev != handle || force) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+      }
+
+      public int[] GetSelectedRows() {
+         var g = GridControl?.Grid;
+         if (g == null) return new int[0];
+         var sel = g.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(IsValidRowHandle).OrderBy(i => i).ToArray();
+         if (sel.Length == 0 && IsValidRowHandle(focusedRowHandle)) return new[] { focusedRowHandle };
+         return sel;
+      }
+      public int SelectedRowsCount => GetSelectedRows().Length;
+      public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
+      public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null) { GridControl.Grid.Rows[rowHandle].Selected = true; } }
+      public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null) GridControl.Grid.Rows[rowHandle].Selected = false; }
+      public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
+      public void ClearSelection() { GridControl?.Grid.ClearSelection(); }
+      public void SelectAll() { GridControl?.Grid.SelectAll(); }
+      public void MoveFirst() { FocusedRowHandle = 0; }
+      public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
+      public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
+      public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
+      public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(rows.Count - 1, focusedRowHandle + delta)); }
+      public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null && !GridControl.Grid.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
+      public void Focus() { GridControl?.Grid.Focus(); }
+
+      // ---- find panel ----
+      public void ApplyFindFilter(string text) {
+         findText = text ?? "";
+         if (GridControl != null && GridControl.FindBox.Text != findText) GridControl.FindBox.Text = findText;
+         RefreshData();
+         ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
+      }
+      public void ShowFindPanel() { if (GridControl != null) GridControl.FindPanel.Visible = true; }
+      public void HideFindPanel() { if (GridControl != null) GridControl.FindPanel.Visible = false; }
+      public bool IsFindPanelVisible => GridControl?.FindPanel.Visible ?? false;
+      public void ClearFindFilter() { ApplyFindFilter(""); }
+      public void ClearColumnsFilter() { ActiveFilterString = ""; }
+
+      public void ShowLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.WaitCursor; }
+      public void HideLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.Default; }
+
+      internal void BestFitColumn(GridColumn c) {
+         var g = GridControl?.Grid;
+         var dc = g?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == c);
+         if (dc != null) g.AutoResizeColumn(dc.Index, DataGridViewAutoSizeColumnMode.AllCells);
+      }
+      public void BestFitColumns() { foreach (var c in VisibleColumns) BestFitColumn(c); }
+      public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
+   }
+}
+
+namespace DevExpress.XtraEditors.Controls {
+   public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
+}

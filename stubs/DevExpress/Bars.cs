@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars {
       public Image DisabledLargeImage { get; set; }
       public int ImageIndex { get; set; } = -1;
       public int LargeImageIndex { get; set; } = -1;
-      public bool AllowGlyphSkinning { get; set; }
+      public DefaultBoolean AllowGlyphSkinning { get; set; }
       public DxImageUri ImageUri { get; } = new DxImageUri();
    }
 
@@ -207,6 +207,7 @@ namespace DevExpress.XtraBars {
 
    public class BarDockControl : Panel {
       public BarDockControl() { Size = new Size(0, 0); }
+      public AppearanceObject Appearance { get; } = new AppearanceObject();
       public BarManager Manager { get; set; }
    }
 
@@ -302,6 +303,7 @@ namespace DevExpress.XtraBars {
       public AppearanceObject Appearance => ItemAppearance.Normal;
       public BarItemPaintStyle PaintStyle { get; set; }
       public BarItemLinkAlignment Alignment { get; set; }
+      public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
       public bool Enabled { get => enabled; set { enabled = value; foreach (var v in Views) v.Enabled = value; } }
       public BarItemVisibility Visibility { get => visibility; set { visibility = value; foreach (var v in Views) v.Visible = value != BarItemVisibility.Never; } }
       public Shortcut ItemShortcut { get; set; }
@@ -390,7 +392,6 @@ namespace DevExpress.XtraBars {
       public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
       public int Width { get; set; }
       public StringAlignment TextAlignment { get; set; }
-      public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
       public bool ShowImageInToolbar { get; set; } = true;
       internal override ToolStripItem CreateView(BarItemLink link, bool inMenu) {
          var l = new ToolStripLabel();
@@ -407,6 +408,8 @@ namespace DevExpress.XtraBars {
       public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
       public BarItemLinkCollection ItemLinks { get; }
       public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
+      public OptionsMultiColumn OptionsMultiColumn { get; } = new OptionsMultiColumn();
+      public DefaultBoolean ShowNavigationHeader { get; set; }
       public void AddItem(BarItem item) { ItemLinks.Add(item); }
       public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
       public event EventHandler Popup;
@@ -433,6 +436,8 @@ namespace DevExpress.XtraBars {
       }
    }
 
+   public class OptionsMultiColumn { public DefaultBoolean ShowItemText { get; set; } public int ColumnCount { get; set; } }
+
    public class BarMenuAppearance {
       public AppearanceObject MenuBar { get; } = new AppearanceObject();
       public AppearanceObject Menu { get; } = new AppearanceObject();
@@ -448,6 +453,7 @@ namespace DevExpress.XtraBars {
       public BarEditItem(BarManager manager, RepositoryItem edit) { Edit = edit; manager?.Items.Add(this); }
       public RepositoryItem Edit { get => edit; set => edit = value; }
       public int EditWidth { get; set; } = 100;
+      public Size Size { get; set; }
       public int EditHeight { get; set; }
       public BarItemAppearances EditAppearance { get; } = new BarItemAppearances();
       public event EventHandler EditValueChanged;

@@ -138,7 +138,7 @@ namespace DevExpress.XtraEditors {
       internal object ParseLike(string text) {
          var old = editValue;
          if (old == null || old is DBNull || old is string) return text;
-         if (text.Length == 0) return properties.AllowNullInput ? null : (object)text;
+         if (text.Length == 0) return properties.AllowNullInput == DefaultBoolean.True ? null : (object)text;
          try { return Convert.ChangeType(text, old.GetType()); } catch (Exception) { return text; }
       }
 
@@ -309,7 +309,8 @@ namespace DevExpress.XtraEditors {
    public class LookUpEditAutoSuggestEventArgs : EventArgs {
       public LookUpEditAutoSuggestEventArgs(string text) { Text = text; }
       public string Text { get; }
-      public System.Threading.Tasks.Task QuerySuggestions { get; set; }
+      public System.Threading.Tasks.Task<ICollection> QuerySuggestions { get; set; }
+      public System.Threading.CancellationToken CancellationToken { get; } = System.Threading.CancellationToken.None;
       public void SetMinimumAnimationDuration(TimeSpan duration) { }
       public void SetHighlightRange(Func<string, Tuple<int, int>> range) { }
       public void ClearHighlight() { }
@@ -408,7 +409,7 @@ namespace DevExpress.XtraEditors {
          get => base.EditValue;
          set {
             if (value is string s) value = DateTime.TryParse(s, out var d) ? (object)d : null;
-            if (value is DateTime dt && dt == DateTime.MinValue && Properties.AllowNullInput) value = null;
+            if (value is DateTime dt && dt == DateTime.MinValue && Properties.AllowNullInput != DefaultBoolean.False) value = null;
             base.EditValue = value;
          }
       }
@@ -706,7 +707,7 @@ namespace DevExpress.XtraEditors {
       public ImageOptionsForm IconOptions { get; } = new ImageOptionsForm();
    }
 
-   public class ImageOptionsForm { public Image Image { get; set; } public bool ShowIcon { get; set; } = true; }
+   public class ImageOptionsForm { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; }
 
    public class XtraUserControl : UserControl {
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -728,9 +729,12 @@ namespace DevExpress.XtraEditors {
 }
 
 namespace DevExpress.LookAndFeel {
+   using System.Drawing;
    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
    public class UserLookAndFeel {
       public string SkinName { get; set; } = "";
+      public Color SkinMaskColor { get; set; }
+      public Color SkinMaskColor2 { get; set; }
       public LookAndFeelStyle Style { get; set; }
       public bool UseDefaultLookAndFeel { get; set; } = true;
       public bool UseWindowsXPTheme { get; set; }

@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors.Controls {
       public int ImageIndex { get; set; } = -1;
       public object Images { get; set; }
       public ImageAlignToText ImageToTextAlignment { get; set; }
+      public DefaultBoolean AllowGlyphSkinning { get; set; }
    }
 
    public enum ImageAlignToText { None, LeftCenter, RightCenter, TopCenter, BottomCenter }
@@ -150,6 +151,7 @@ namespace DevExpress.XtraEditors.Controls {
       public string Caption { get; set; }
       public int Width { get; set; }
       public bool Visible { get; set; } = true;
+      public HorzAlignment Alignment { get; set; }
       public string FormatString { get; set; }
       public FormatType FormatType { get; set; }
    }
@@ -189,7 +191,13 @@ namespace DevExpress.XtraEditors.Mask {
 namespace DevExpress.XtraEditors.ButtonPanel {
    public enum ImageLocation { Default, BeforeText, AfterText, AboveText, BelowText }
 
+   public interface IButtonProperties {
+      string Caption { get; }
+      DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; }
+   }
+
    public interface IBaseButton {
+      IButtonProperties Properties { get; }
       string Caption { get; }
       bool Enabled { get; }
       bool Visible { get; }
@@ -202,12 +210,14 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl {
    using DevExpress.XtraBars.Docking2010;
 
    public class ButtonImageOptions {
+      public Size GetImageSize() => Image?.Size ?? Size.Empty;
       public Image Image { get; set; }
       public int ImageIndex { get; set; } = -1;
       public ImageLocation Location { get; set; }
    }
 
-   public class GroupBoxButton : IBaseButton {
+   public class GroupBoxButton : IBaseButton, IButtonProperties {
+      public IButtonProperties Properties => this;
       public GroupBoxButton() { }
       public GroupBoxButton(string caption, bool isCheckButton, ButtonImageOptions imageOptions, ButtonStyle style, string toolTip,
             int groupIndex, bool enabled, SuperToolTip superTip, bool visible, bool isChecked, bool useCaption, object tag, int visibleIndex) {

@@ -27,6 +27,8 @@ namespace DevExpress.XtraGrid {
       public void AddRange(GridLevelNode[] nodes) { base.AddRange(nodes); }
    }
 
+   public class ControlNavigator { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+
    public class ViewRepositoryCollection : CollectionBase {
       public BaseView this[int index] => (BaseView)List[index];
       public int Add(BaseView view) => List.Add(view);
@@ -95,6 +97,8 @@ namespace DevExpress.XtraGrid {
       public GridLevelNode LevelTree { get; } = new GridLevelNode();
       public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
       public bool UseEmbeddedNavigator { get; set; }
+      public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+      public object MenuManager { get; set; }
       public bool ShowOnlyPredefinedDetails { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public object ExternalRepository { get; set; }
@@ -192,6 +196,7 @@ namespace DevExpress.XtraGrid.Columns {
       public int AbsoluteIndex => OwnerView?.Columns.IndexOf(this) ?? -1;
       public RepositoryItem ColumnEdit { get; set; }
       public FormatInfo DisplayFormat { get; } = new FormatInfo();
+      public FormatInfo GroupFormat { get; } = new FormatInfo();
       public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
       public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
       public AppearanceObject AppearanceCell { get; } = new AppearanceObject();

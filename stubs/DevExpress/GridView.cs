@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public bool ShowFooter { get; set; }
       public bool RowAutoHeight { get; set; }
       public bool ColumnAutoWidth { get => columnAutoWidth; set { columnAutoWidth = value; OnChange?.Invoke(); } }
-      public bool ColumnHeaderAutoHeight { get; set; }
+      public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
       public bool ShowIndicator { get => showIndicator; set { showIndicator = value; OnChange?.Invoke(); } }
       public bool ShowAutoFilterRow { get; set; }
       public bool ShowColumnHeaders { get; set; } = true;
@@ -44,7 +44,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public bool EnableGroupPanelMenu { get; set; } = true;
       public bool EnableColumnMenu { get; set; } = true;
       public bool EnableFooterMenu { get; set; } = true;
-      public bool ShowAddNewSummaryItem { get; set; } = true;
+      public DefaultBoolean ShowAddNewSummaryItem { get; set; }
       public bool ShowGroupSortSummaryItems { get; set; } = true;
       public bool ShowAutoFilterRowItem { get; set; } = true;
    }

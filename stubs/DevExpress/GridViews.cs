@@ -137,7 +137,7 @@ namespace DevExpress.XtraGrid.Views.Base {
       public bool EnableAppearanceFocusedRow { get; set; } = true;
       public bool EnableAppearanceHideSelection { get; set; } = true;
       public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
-      public bool ShowCheckBoxSelectorInGroupRow { get; set; }
+      public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
       public bool UseIndicatorForSelection { get; set; } = true;
       public bool InvertSelection { get; set; }
    }

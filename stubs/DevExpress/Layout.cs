@@ -48,7 +48,7 @@ namespace DevExpress.XtraLayout {
       public bool AllowPrint { get; set; } = true;
    }
 
-   public class LayoutControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public bool AllowGlyphSkinning { get; set; } }
+   public class LayoutControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DefaultBoolean AllowGlyphSkinning { get; set; } }
 
    public abstract class BaseLayoutItem : Component, ISupportInitialize {
       LayoutVisibility visibility;
@@ -151,6 +151,7 @@ namespace DevExpress.XtraLayout {
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
       public bool Expanded { get => expanded; set { expanded = value; Changed(); } }
       public bool ExpandButtonVisible { get; set; }
+      public GroupElementLocation HeaderButtonsLocation { get; set; }
       public bool AllowDrawBackground { get; set; } = true;
       public BaseButtonCollection CustomHeaderButtons { get; } = new BaseButtonCollection();
       public LayoutControlImageOptions CaptionImageOptions { get; } = new LayoutControlImageOptions();
@@ -237,6 +238,8 @@ namespace DevExpress.XtraLayout {
       public bool UseParentAutoScaleFactor { get; set; }
       public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
       public bool IsReadOnly { get; set; }
+      public bool FitControlsToDisplayAreaWidth { get; set; } = true;
+      public bool RightToLeftMirroringApplied { get; set; }
    }
 
    public class OptionsCustomizationForm {
@@ -280,6 +283,7 @@ namespace DevExpress.XtraLayout {
       public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
       public OptionsPrintLayout OptionsPrint { get; } = new OptionsPrintLayout();
       public bool AllowCustomization { get; set; }
+      public AutoSizeMode AutoSizeMode { get; set; }
       public bool AllowCustomizationMenu { get; set; } = true;
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();

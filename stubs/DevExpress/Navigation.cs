@@ -198,6 +198,7 @@ namespace DevExpress.XtraNavBar {
       public NavBarItem(string caption) { Caption = caption; }
       public bool Enabled { get => enabled; set { enabled = value; NavBar?.Rebuild(); } }
       public bool CanDrag { get; set; } = true;
+      public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
       public event NavBarLinkEventHandler LinkClicked;
       public event NavBarLinkEventHandler LinkPressed;
       internal void RaiseLinkClicked(NavBarItemLink link) { LinkPressed?.Invoke(this, new NavBarLinkEventArgs(link)); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
@@ -210,12 +211,13 @@ namespace DevExpress.XtraNavBar {
       public string Caption => Item.Caption;
       public bool Visible { get; set; } = true;
       public int ItemIndex => Group?.ItemLinks.IndexOf(this) ?? -1;
+      public void PerformClick() { Item.RaiseLinkClicked(this); }
    }
 
    public class NavLinkCollection : List<NavBarItemLink> {
       readonly NavBarGroup group;
       internal NavLinkCollection(NavBarGroup group) { this.group = group; }
-      public new void Add(NavBarItemLink link) { link.Group = group; base.Add(link); group.NavBar?.Rebuild(); }
+      public new void Add(NavBarItemLink link) { link.Group = group; link.Item.Links.Add(link); base.Add(link); group.NavBar?.Rebuild(); }
       public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
       public void AddRange(NavBarItemLink[] links) { foreach (var l in links) Add(l); }
    }
@@ -361,6 +363,7 @@ namespace DevExpress.XtraTab {
       public XtraTabControl() { SelectedIndexChanged += (s, e) => { var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }; }
       public new XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
       public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+      public int FirstVisiblePageIndex { get; set; }
       public event TabPageChangedEventHandler SelectedPageChanged;
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }

@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors.Repository {
       public bool AllowFocused { get; set; } = true;
       public bool UseReadOnlyAppearance { get; set; } = true;
       public string NullText { get; set; } = "";
-      public bool AllowNullInput { get; set; }
+      public DefaultBoolean AllowNullInput { get; set; }
       public DefaultBoolean AllowHtmlDraw { get; set; }
       public BorderStyles BorderStyle { get; set; }
       public Padding Padding { get; set; }
@@ -43,6 +43,7 @@ namespace DevExpress.XtraEditors.Repository {
       public event EventHandler DoubleClick;
       public event KeyEventHandler KeyDown;
       public event KeyPressEventHandler KeyPress;
+      public event KeyEventHandler KeyUp;
       public event EventHandler Leave;
       internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
       internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
@@ -94,6 +95,7 @@ namespace DevExpress.XtraEditors.Repository {
       TextEditStyles textEditStyle;
       public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => OnPropertiesChanged(); }
       public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+      public BorderStyles ButtonsStyle { get; set; }
       public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
       public bool ShowDropDown { get; set; } = true;
       public event ButtonPressedEventHandler ButtonClick;
@@ -213,8 +215,9 @@ namespace DevExpress.XtraEditors.Repository {
    }
 
    public class RepositoryItemDateEdit : RepositoryItemPopupBase {
-      public RepositoryItemDateEdit() { CalendarTimeProperties = new RepositoryItemTextEdit(); }
-      public RepositoryItemTextEdit CalendarTimeProperties { get; }
+      public RepositoryItemDateEdit() { CalendarTimeProperties = new RepositoryItemTimeEdit(); }
+      public RepositoryItemTimeEdit CalendarTimeProperties { get; }
+      public DefaultBoolean HighlightTodayCell { get; set; }
       public DefaultBoolean VistaDisplayMode { get; set; }
       public DefaultBoolean VistaEditTime { get; set; }
       public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
@@ -228,6 +231,8 @@ namespace DevExpress.XtraEditors.Repository {
    }
 
    public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { }
+
+   public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit { }
 
    public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit {
       public decimal MinValue { get; set; }

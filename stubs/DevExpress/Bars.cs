@@ -272,6 +272,7 @@ namespace DevExpress.XtraBars {
             if (Manager != null && info.Item.Manager == null) info.Item.Manager = Manager;
             var link = new BarItemLink(info.Item, info);
             if (info.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+            if (info.Item is BarEditItem && !string.IsNullOrEmpty(link.Caption)) strip.Items.Add(new ToolStripLabel(link.Caption));
             var ti = info.Item.CreateToolStripItem(link, false);
             if (!info.Visible) ti.Visible = false;
             strip.Items.Add(ti);
@@ -477,14 +478,7 @@ namespace DevExpress.XtraBars {
          editors.Add(ed);
          int w = link?.Width > 0 ? link.Width : EditWidth;
          ed.Width = w; ed.Height = 21;
-         var host = new ToolStripControlHost(ed) { AutoSize = false, Width = w, Height = 22, Margin = new Padding(2, 1, 2, 1) };
-         if (!string.IsNullOrEmpty(Caption)) {
-            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty, BackColor = Color.Transparent };
-            var label = new Label { Text = link?.Caption ?? Caption, AutoSize = true, Margin = new Padding(0, 4, 2, 0) };
-            panel.Controls.Add(label); ed.Margin = Padding.Empty; panel.Controls.Add(ed);
-            host = new ToolStripControlHost(panel) { AutoSize = true, Margin = new Padding(2, 1, 2, 1) };
-         }
-         return host;
+         return new ToolStripControlHost(ed) { AutoSize = false, Width = w, Height = 22, Margin = new Padding(2, 1, 2, 1) };
       }
       internal override void ApplyTo(ToolStripItem ti, BarItemLink link) { ti.ToolTipText = Hint; }
    }

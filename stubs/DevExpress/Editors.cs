@@ -207,10 +207,9 @@ namespace DevExpress.XtraEditors {
          buttonPanel.Controls.Clear();
          foreach (EditorButton b in Properties.Buttons) {
             if (!b.Visible || (OwnDropDown && b.Kind == ButtonPredefines.Combo)) continue;
-            var btn = new Button { Text = b.DisplayText(), Enabled = b.Enabled && Properties.Enabled, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, Tag = b };
-            btn.FlatAppearance.BorderSize = 1;
+            var btn = new Button { Text = b.DisplayText(), Enabled = b.Enabled && Properties.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Tag = b };
             btn.Height = Math.Max(18, Height);
-            btn.Width = b.Width > 0 ? b.Width : Math.Max(22, TextRenderer.MeasureText(btn.Text, Font).Width + 8);
+            btn.Width = b.Width > 0 ? b.Width : Math.Max(26, TextRenderer.MeasureText(btn.Text, Font).Width + 12);
             if (b.ImageOptions.Image != null) { btn.Image = b.ImageOptions.Image; if (string.IsNullOrEmpty(b.Caption)) btn.Text = ""; }
             var eb = b;
             btn.Click += (s, e) => PerformClick(eb);

@@ -158,7 +158,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
          g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
          if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
          if (OptionsView.RowAutoHeight) g.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-         g.DefaultCellStyle.Font = Appearance.Row.Font;
+         if (Appearance.Row.Font != null) g.DefaultCellStyle.Font = Appearance.Row.Font;
       }
 
       internal override void FormatCell(DataGridViewCellFormattingEventArgs e, GridColumn c) {

@@ -217,7 +217,7 @@ namespace DevExpress.XtraGrid.Views.Base {
          g.CellValuePushed += (s, e) => { if (g.Columns[e.ColumnIndex].Tag is GridColumn c) SetRowCellValue(e.RowIndex, c, e.Value); };
          g.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) FormatCell(e, c); };
          g.CellPainting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) PaintCell(e, c); };
-         g.CurrentCellChanged += (s, e) => { if (syncing) return; SetFocused(g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle, false); if (g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Tag is GridColumn fc && fc != FocusedColumn) { var p = FocusedColumn; FocusedColumn = fc; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(p, fc)); } };
+         g.CurrentCellChanged += (s, e) => { if (syncing || g.CurrentCell == null && rows.Count > 0) return; SetFocused(g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle, false); if (g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Tag is GridColumn fc && fc != FocusedColumn) { var p = FocusedColumn; FocusedColumn = fc; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(p, fc)); } };
          g.SelectionChanged += (s, e) => { if (!syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); };
          g.CellBeginEdit += (s, e) => { var a = new CancelEventArgs(); ShowingEditor?.Invoke(this, a); e.Cancel = a.Cancel; };
          g.CellDoubleClick += (s, e) => RaiseDoubleClick();
@@ -266,7 +266,7 @@ namespace DevExpress.XtraGrid.Views.Base {
          SyncGrid();
          int h = focusedRow != null ? GetRowHandleOfRow(focusedRow) : GridControl.InvalidRowHandle;
          if (h == GridControl.InvalidRowHandle && rows.Count > 0) h = Math.Max(0, Math.Min(focusedRowHandle < 0 ? 0 : focusedRowHandle, rows.Count - 1));
-         SetFocused(h, true, true);
+         SetFocused(h, true, !ReferenceEquals(GetRow(h), focusedRow));
       }
 
       int GetRowHandleOfRow(object row) {
@@ -336,13 +336,12 @@ namespace DevExpress.XtraGrid.Views.Base {
          try {
             var cols = VisibleColumns;
             bool same = g.Columns.Count == cols.Count;
-            for (int i = 0; same && i < cols.Count; i++) same = g.Columns[i].Tag == cols[i] && g.Columns[i].HeaderText == cols[i].GetCaption();
+            for (int i = 0; same && i < cols.Count; i++) same = g.Columns[i].Tag == cols[i] && g.Columns[i].HeaderText == cols[i].GetCaption() && (g.Columns[i] is DataGridViewCheckBoxColumn) == IsCheckColumn(cols[i]);
             if (!same) {
                g.Columns.Clear();
                foreach (var c in cols) {
                   var t = GetColumnType(c);
-                  DataGridViewColumn dc = (t == typeof(bool) || t == typeof(bool?)) && !(c.ColumnEdit is RepositoryItemTextEdit)
-                     ? new DataGridViewCheckBoxColumn { ThreeState = t == typeof(bool?) } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                  DataGridViewColumn dc = IsCheckColumn(c) ? new DataGridViewCheckBoxColumn { ThreeState = t == typeof(bool?) } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                   dc.Tag = c; dc.HeaderText = c.GetCaption(); dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                   dc.Width = Math.Max(20, c.Width); dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                   dc.ReadOnly = !CanEdit(c);
@@ -362,6 +361,8 @@ namespace DevExpress.XtraGrid.Views.Base {
       }
 
       internal virtual void ApplyViewOptions(DataGridView g) { }
+
+      bool IsCheckColumn(GridColumn c) { var t = GetColumnType(c); return (t == typeof(bool) || t == typeof(bool?)) && !(c.ColumnEdit is RepositoryItemTextEdit); }
 
       static DataGridViewContentAlignment ToCellAlign(TextOptions o) =>
          o.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : o.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
@@ -389,7 +390,7 @@ namespace DevExpress.XtraGrid.Views.Base {
       object CellForDisplay(int rowHandle, GridColumn c) {
          if (rowHandle < 0 || rowHandle >= rows.Count) return null;
          var t = GetColumnType(c);
-         if ((t == typeof(bool) || t == typeof(bool?)) && GridControl.Grid.Columns.Count > 0 && GridControl.Grid.Columns.Cast<DataGridViewColumn>().Any(dc => dc.Tag == c && dc is DataGridViewCheckBoxColumn))
+         if (IsCheckColumn(c))
             return ValueOf(rows[rowHandle], c) ?? (object)false;
          return DisplayTextOf(rows[rowHandle], c);
       }

@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors {
    }
 
    /// <summary>Base of all editors: one inner WinForms control showing the EditValue.</summary>
-   public class BaseEdit : Control {
+   public class BaseEdit : Control, ISupportInitialize {
       readonly RepositoryItem properties;
       object editValue;
       bool updating;
@@ -127,6 +127,8 @@ namespace DevExpress.XtraEditors {
          set { if (Inner != null) Inner.Text = value; else base.Text = value; }
       }
 
+      public void BeginInit() { }
+      public void EndInit() { }
       public virtual bool DoValidate() { var f = FindForm(); return f == null || f.Validate(); }
       public void SelectAll() { if (Inner is TextBoxBase tb) tb.SelectAll(); }
       public void Reset() { EditValue = null; }
@@ -153,7 +155,7 @@ namespace DevExpress.XtraEditors {
       internal TextBox Box => Inner as TextBox;
 
       public TextEdit() {
-         if (Inner is TextBox tb) tb.TextChanged += (s, e) => { if (!Updating) { SetValueFromUser(ParseLike(tb.Text)); base.OnTextChanged(e); } };
+         if (Inner is TextBox tb) tb.TextChanged += (s, e) => { if (!Updating) SetValueFromUser(ParseLike(tb.Text)); };
       }
       protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
       internal override Control CreateInner() => new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
@@ -352,6 +354,15 @@ namespace DevExpress.XtraEditors {
          if (!ReferenceEquals(boundSource, Properties.DataSource) || boundDisplay != Properties.DisplayMember) Reload();
       }
 
+      bool reloading;
+      internal override void UpdateDisplay() {
+         ShowComboValue();
+         if (Combo.SelectedIndex < 0 && EditValue != null && !(EditValue is DBNull) && Properties.DataSource != null && !reloading) {
+            reloading = true;
+            try { Reload(); } finally { reloading = false; }
+         }
+      }
+
       public object GetSelectedDataRow() => Combo.SelectedIndex >= 0 && Combo.SelectedIndex < items.Count ? items[Combo.SelectedIndex].Row : null;
       public int ItemIndex { get => Combo.SelectedIndex; set => SelectedIndex = value; }
       public object GetColumnValue(string fieldName) => DataAccess.GetValue(GetSelectedDataRow(), fieldName);
@@ -385,6 +396,7 @@ namespace DevExpress.XtraEditors {
       DateTimePicker Picker => (DateTimePicker)Inner;
       public DateEdit() {
          Picker.ValueChanged += (s, e) => { if (!Updating) { ShowFormat(true); SetValueFromUser(Picker.Value); } };
+         Picker.CloseUp += (s, e) => { if (!Updating && EditValue == null) { ShowFormat(true); SetValueFromUser(Picker.Value); } };
          Picker.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !ReadOnly) { SetValueFromUser(null); RunUpdate(() => UpdateDisplay()); } };
       }
       internal override Control CreateInner() => new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd" };
@@ -637,7 +649,9 @@ namespace DevExpress.XtraEditors {
       public event EventHandler ArrowButtonClick;
    }
 
-   public class PanelControl : Panel {
+   public class PanelControl : Panel, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       BorderStyles borderStyle;
       public new BorderStyles BorderStyle {
@@ -671,7 +685,9 @@ namespace DevExpress.XtraEditors {
    public class SplitGroupPanel : PanelControl { }
 
    /// <summary>Two panels with a splitter between them, over a WinForms SplitContainer.</summary>
-   public class SplitContainerControl : Control {
+   public class SplitContainerControl : Control, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
       int splitterPosition = 100;
       public SplitContainerControl() {
@@ -701,6 +717,7 @@ namespace DevExpress.XtraEditors {
    }
 
    public class XtraForm : Form {
+      public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public ImageOptionsForm IconOptions { get; } = new ImageOptionsForm();
@@ -709,6 +726,7 @@ namespace DevExpress.XtraEditors {
    public class ImageOptionsForm { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; }
 
    public class XtraUserControl : UserControl {
+      public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public AppearanceObject Appearance { get; } = new AppearanceObject();
    }

@@ -251,7 +251,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider {
    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
 
    /// <summary>Error icons beside editors, on a WinForms ErrorProvider.</summary>
-   public class DXErrorProvider : Component {
+   public class DXErrorProvider : Component, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       readonly ErrorProvider provider = new ErrorProvider();
       readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
       public DXErrorProvider() { provider.BlinkStyle = ErrorBlinkStyle.NeverBlink; }

@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid {
       public const int AutoFilterRowHandle = int.MinValue + 2;
 
       object dataSource;
+      IBindingList boundList;
       string dataMember = "";
       BaseView mainView;
       internal readonly DataGridView Grid;
@@ -69,9 +70,10 @@ namespace DevExpress.XtraGrid {
       public object DataSource {
          get => dataSource;
          set {
-            if (dataSource is IBindingList old) old.ListChanged -= OnListChanged;
+            if (boundList != null) boundList.ListChanged -= OnListChanged;
             dataSource = value;
-            if (dataSource is IBindingList bl) bl.ListChanged += OnListChanged;
+            boundList = DevExpress.Data.DataAccess.GetList(dataSource, dataMember) as IBindingList;
+            if (boundList != null) boundList.ListChanged += OnListChanged;
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
             (mainView as ColumnView)?.OnDataSourceChanged();
          }

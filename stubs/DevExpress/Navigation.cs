@@ -64,7 +64,9 @@ namespace DevExpress.XtraBars.Navigation {
    }
 
    /// <summary>Shows one of its pages at a time, docked in its client area.</summary>
-   public class NavigationFrameBase : Control {
+   public class NavigationFrameBase : Control, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       NavigationPageBase selected;
       public NavigationFrameBase() { Pages = new NavigationPageCollection(this); }
       public NavigationPageCollection Pages { get; }
@@ -358,7 +360,9 @@ namespace DevExpress.XtraTab {
    public enum TabHeaderLocation { Top, Bottom, Left, Right }
 
    /// <summary>Tab pages over a WinForms TabControl.</summary>
-   public class XtraTabControl : TabControl {
+   public class XtraTabControl : TabControl, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       XtraTabPage last;
       public XtraTabControl() { SelectedIndexChanged += (s, e) => { var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }; }
       public new XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }

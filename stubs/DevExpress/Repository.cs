@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Mask;
 namespace DevExpress.XtraEditors.Repository {
    public enum GridLookUpViewType { Default, GridView, CardView, LayoutView, BandedView, AdvBandedView, TileView }
 
-   public class RepositoryItem : Component {
+   public class RepositoryItem : Component, ISupportInitialize {
       bool readOnly, enabled = true;
       internal BaseEdit OwnerEdit;
       internal event EventHandler PropertiesChanged;

@@ -116,7 +116,9 @@ namespace DevExpress.Utils {
       public ImageCollectionStreamer() { }
    }
 
-   public class ImageCollection : Component {
+   public class ImageCollection : Component, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       public ImageCollection() { }
       public ImageCollection(IContainer container) { container?.Add(this); }
       public List<Image> Images { get; } = new List<Image>();
@@ -133,7 +135,9 @@ namespace DevExpress.Utils {
       internal Image Get(int index) => index >= 0 && index < Images.Count ? Images[index] : null;
    }
 
-   public class SharedImageCollection : Component {
+   public class SharedImageCollection : Component, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       public SharedImageCollection() { }
       public SharedImageCollection(IContainer container) { container?.Add(this); }
       public ImageCollection ImageSource { get; } = new ImageCollection();
@@ -151,7 +155,9 @@ namespace DevExpress.Images {
 }
 
 namespace DevExpress.Utils.Behaviors {
-   public class BehaviorManager : Component {
+   public class BehaviorManager : Component, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       public BehaviorManager() { }
       public BehaviorManager(IContainer container) { container?.Add(this); }
    }

@@ -141,16 +141,10 @@ namespace DevExpress.XtraBars {
       public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
       public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
       public object Images { get; set; }
-      public object LargeImages { get; set; }
       public int MaxItemId { get; set; }
       public bool AllowCustomization { get; set; } = true;
       public bool AllowMoveBarOnToolbar { get; set; } = true;
       public bool AllowQuickCustomization { get; set; } = true;
-      public bool AllowShowToolbarsPopup { get; set; } = true;
-      public bool ShowScreenTipsInToolbars { get; set; } = true;
-      public bool ShowFullMenus { get; set; }
-      public Bar MainMenu { get; set; }
-      public Bar StatusBar { get; set; }
       public object Controller { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public event ItemClickEventHandler ItemClick;
@@ -169,10 +163,9 @@ namespace DevExpress.XtraBars {
       public void EndInit() { initializing = false; if (form != null) Build(); }
       public void BeginUpdate() { }
       public void EndUpdate() { if (built) Build(); }
-      public void ForceInitialize() { Build(); }
 
       internal Image GetImage(int index, bool large) {
-         var src = large && LargeImages != null ? LargeImages : Images;
+         var src = Images;
          if (src is SharedImageCollection s) return s.ImageSource.Get(index);
          if (src is ImageCollection c) return c.Get(index);
          if (src is ImageList il && index >= 0 && index < il.Images.Count) return il.Images[index];
@@ -214,7 +207,6 @@ namespace DevExpress.XtraBars {
    public class StandaloneBarDockControl : BarDockControl {
       public StandaloneBarDockControl() { Size = new Size(200, 24); }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public bool AutoSize2 { get; set; }
       protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is ToolStrip t) t.Dock = DockStyle.Fill; }
    }
 
@@ -224,10 +216,6 @@ namespace DevExpress.XtraBars {
       public bool DisableCustomization { get; set; }
       public bool DrawBorder { get; set; } = true;
       public bool UseWholeRow { get; set; }
-      public bool MultiLine { get; set; }
-      public bool DrawDragBorder { get; set; } = true;
-      public bool AllowRename { get; set; }
-      public bool RotateWhenVertical { get; set; } = true;
    }
 
    /// <summary>One toolbar; its links become ToolStrip items.</summary>
@@ -244,7 +232,6 @@ namespace DevExpress.XtraBars {
       public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
       public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
       public Point FloatLocation { get; set; }
-      public Size FloatSize { get; set; }
       public DefaultBoolean HideWhenMerging { get; set; }
       public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
       public OptionsBar OptionsBar { get; } = new OptionsBar();
@@ -307,15 +294,12 @@ namespace DevExpress.XtraBars {
       public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
       public bool Enabled { get => enabled; set { enabled = value; foreach (var v in Views) v.Enabled = value; } }
       public BarItemVisibility Visibility { get => visibility; set { visibility = value; foreach (var v in Views) v.Visible = value != BarItemVisibility.Never; } }
-      public Shortcut ItemShortcut { get; set; }
       public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
       public event ItemClickEventHandler ItemClick;
-      public event ItemClickEventHandler ItemPress;
 
       public void PerformClick() { OnClick(null); }
       internal void OnClick(BarItemLink link) {
          var e = new ItemClickEventArgs(this, link ?? new BarItemLink(this, null));
-         ItemPress?.Invoke(Manager ?? (object)this, e);
          ItemClick?.Invoke(Manager ?? (object)this, e);
          Manager?.RaiseItemClick(e);
       }
@@ -358,7 +342,6 @@ namespace DevExpress.XtraBars {
       public BarButtonStyle ButtonStyle { get; set; }
       public bool ActAsDropDown { get; set; }
       public object DropDownControl { get; set; }
-      public bool AllowAllUp { get; set; }
       public int GroupIndex { get; set; }
       bool down;
       public bool Down { get => down; set { down = value; foreach (var v in Views) if (v is ToolStripButton b) b.Checked = value; } }
@@ -375,7 +358,6 @@ namespace DevExpress.XtraBars {
       public BarCheckItem(BarManager manager, bool check) { isChecked = check; manager?.Items.Add(this); }
       public CheckBoxVisibility CheckBoxVisibility { get; set; }
       public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; foreach (var v in Views) SetChecked(v, value); CheckedChanged?.Invoke(Manager ?? (object)this, new ItemClickEventArgs(this, null)); } }
-      public bool BindableChecked { get => Checked; set => Checked = value; }
       public int GroupIndex { get; set; }
       public event ItemClickEventHandler CheckedChanged;
       static void SetChecked(ToolStripItem v, bool value) {
@@ -401,7 +383,6 @@ namespace DevExpress.XtraBars {
       }
    }
 
-   public class BarHeaderItem : BarStaticItem { }
 
    public class BarSubItem : BarItem {
       public BarSubItem() { LinksPersistInfo.Changed += (s, e) => RebuildMenus(); ItemLinks = new BarItemLinkCollection(LinksPersistInfo); }
@@ -455,11 +436,7 @@ namespace DevExpress.XtraBars {
       public RepositoryItem Edit { get => edit; set => edit = value; }
       public int EditWidth { get; set; } = 100;
       public Size Size { get; set; }
-      public int EditHeight { get; set; }
-      public BarItemAppearances EditAppearance { get; } = new BarItemAppearances();
       public event EventHandler EditValueChanged;
-      public event EventHandler ShownEditor;
-      public event EventHandler HiddenEditor;
       public object EditValue {
          get => editValue;
          set {
@@ -483,16 +460,4 @@ namespace DevExpress.XtraBars {
       internal override void ApplyTo(ToolStripItem ti, BarItemLink link) { ti.ToolTipText = Hint; }
    }
 
-   public class PopupMenu : Component {
-      public PopupMenu() { ItemLinks = new BarItemLinkCollection(LinksPersistInfo); }
-      public PopupMenu(IContainer container) : this() { container?.Add(this); }
-      public BarManager Manager { get; set; }
-      public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-      public BarItemLinkCollection ItemLinks { get; }
-      public void ShowPopup(Point p) {
-         var menu = new ContextMenuStrip();
-         foreach (var info in LinksPersistInfo) if (info.Item != null) menu.Items.Add(info.Item.CreateToolStripItem(new BarItemLink(info.Item, info), true));
-         menu.Show(p);
-      }
-   }
 }

@@ -496,7 +496,7 @@ namespace DevExpress.XtraEditors {
       public CheckEdit() {
          Box.CheckStateChanged += (s, e) => {
             if (Updating) return;
-            SetValueFromUser(Box.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : Box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked);
+            SetValueFromUser(Box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked);
             Properties.RaiseCheckedChanged(this);
          };
          base.EditValue = false;
@@ -513,12 +513,11 @@ namespace DevExpress.XtraEditors {
       public CheckState CheckState { get => Box.CheckState; set => Checked = value == CheckState.Checked; }
       internal override void ApplyProperties() {
          base.ApplyProperties();
-         Box.Text = Properties.Caption; Box.AutoCheck = !Properties.ReadOnly; Box.ThreeState = Properties.AllowGrayed;
+         Box.Text = Properties.Caption; Box.AutoCheck = !Properties.ReadOnly;
       }
       internal override void UpdateDisplay() {
          var v = EditValue;
          if (DataAccess.KeyEquals(v, Properties.ValueChecked) || (v is bool b && b)) Box.CheckState = CheckState.Checked;
-         else if (Properties.AllowGrayed && (v == null || v is DBNull)) Box.CheckState = CheckState.Indeterminate;
          else Box.CheckState = CheckState.Unchecked;
       }
       public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
@@ -602,8 +601,6 @@ namespace DevExpress.XtraEditors {
          get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None;
          set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
       }
-      public bool AllowHtmlString { get; set; }
-      public bool LineVisible { get; set; }
       public IStyleController StyleController { get; set; }
       public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
       void ApplyAppearance() {
@@ -635,7 +632,6 @@ namespace DevExpress.XtraEditors {
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public bool AllowFocus { get; set; } = true;
       public ButtonPaintStyle PaintStyle { get; set; }
-      public bool AutoWidthInLayoutControl { get; set; }
       public IStyleController StyleController { get; set; }
       public SuperToolTip SuperTip { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -644,9 +640,6 @@ namespace DevExpress.XtraEditors {
    public enum ButtonPaintStyle { Default, Standard }
 
    public class DropDownButton : SimpleButton {
-      public object DropDownControl { get; set; }
-      public bool DropDownArrowStyle { get; set; }
-      public event EventHandler ArrowButtonClick;
    }
 
    public class PanelControl : Panel, ISupportInitialize {
@@ -663,21 +656,7 @@ namespace DevExpress.XtraEditors {
    }
 
    /// <summary>Panel with a caption drawn on top.</summary>
-   public class GroupControl : PanelControl {
-      public GroupControl() { Padding = new Padding(2, 22, 2, 2); BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple; }
-      [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
-      public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-      protected override void OnPaint(PaintEventArgs e) {
-         base.OnPaint(e);
-         using (var b = new SolidBrush(Color.FromArgb(230, 230, 235))) e.Graphics.FillRectangle(b, 0, 0, Width, 20);
-         TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, new Rectangle(4, 0, Width - 8, 20), ForeColor, TextFormatFlags.VerticalCenter);
-      }
-   }
 
-   public class XtraScrollableControl : ScrollableControl {
-      public XtraScrollableControl() { AutoScroll = true; }
-      public AppearanceObject Appearance { get; } = new AppearanceObject();
-   }
 
    public enum SplitFixedPanel { None, Panel1, Panel2 }
    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
@@ -747,14 +726,10 @@ namespace DevExpress.XtraEditors {
 
 namespace DevExpress.LookAndFeel {
    using System.Drawing;
-   public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
    public class UserLookAndFeel {
       public string SkinName { get; set; } = "";
       public Color SkinMaskColor { get; set; }
       public Color SkinMaskColor2 { get; set; }
-      public LookAndFeelStyle Style { get; set; }
       public bool UseDefaultLookAndFeel { get; set; } = true;
-      public bool UseWindowsXPTheme { get; set; }
-      public void SetSkinStyle(string skinName) { SkinName = skinName; }
    }
 }

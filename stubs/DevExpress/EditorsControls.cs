@@ -248,8 +248,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl {
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider {
-   public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
    /// <summary>Error icons beside editors, on a WinForms ErrorProvider.</summary>
    public class DXErrorProvider : Component, ISupportInitialize {
       public void BeginInit() { }
@@ -259,8 +257,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider {
       public DXErrorProvider() { provider.BlinkStyle = ErrorBlinkStyle.NeverBlink; }
       public DXErrorProvider(IContainer container) : this() { container?.Add(this); }
       public ContainerControl ContainerControl { get; set; }
-      public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
-      public void SetError(Control control, string errorText, ErrorType errorType) {
+      public void SetError(Control control, string errorText) {
          if (control == null) return;
          if (string.IsNullOrEmpty(errorText)) errors.Remove(control); else errors[control] = errorText;
          provider.SetError(control, errorText ?? "");

@@ -38,8 +38,6 @@ namespace DevExpress.XtraGrid {
    /// <summary>Shows its MainView over a DataGridView; a find panel above it when asked.</summary>
    public class GridControl : UserControl, ISupportInitialize {
       public const int InvalidRowHandle = int.MinValue;
-      public const int NewItemRowHandle = int.MinValue + 1;
-      public const int AutoFilterRowHandle = int.MinValue + 2;
 
       object dataSource;
       IBindingList boundList;
@@ -94,39 +92,23 @@ namespace DevExpress.XtraGrid {
          }
       }
       public BaseView DefaultView => mainView;
-      public BaseView FocusedView { get => mainView; set { } }
       public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
       public GridLevelNode LevelTree { get; } = new GridLevelNode();
       public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
       public bool UseEmbeddedNavigator { get; set; }
       public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
       public object MenuManager { get; set; }
-      public bool ShowOnlyPredefinedDetails { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-      public object ExternalRepository { get; set; }
 
       public void BeginInit() { }
       public void EndInit() { (mainView as ColumnView)?.OnDataSourceChanged(); }
       public void BeginUpdate() { }
       public void EndUpdate() { (mainView as ColumnView)?.RefreshData(); }
       public void RefreshDataSource() { (mainView as ColumnView)?.RefreshData(); }
-      public void ForceInitialize() { (mainView as ColumnView)?.OnDataSourceChanged(); }
-      public void ShowPrintPreview() { }
-      public void ExportToXlsx(string path) { ExportText(path, "\t"); }
-      public void ExportToXls(string path) { ExportText(path, "\t"); }
-      public void ExportToCsv(string path) { ExportText(path, ";"); }
-      void ExportText(string path, string sep) {
-         if (!(mainView is ColumnView v)) return;
-         var cols = v.VisibleColumns;
-         var lines = new List<string> { string.Join(sep, cols.Select(c => c.GetCaption())) };
-         for (int r = 0; r < v.RowCount; r++) lines.Add(string.Join(sep, cols.Select(c => v.GetRowCellDisplayText(r, c))));
-         System.IO.File.WriteAllLines(path, lines);
-      }
    }
 }
 
 namespace DevExpress.XtraGrid.Columns {
-   public enum FixedStyle { None, Left, Right }
 
    public class OptionsColumn {
       public bool AllowEdit { get; set; } = true;
@@ -179,7 +161,6 @@ namespace DevExpress.XtraGrid.Columns {
       public string Name { get; set; } = "";
       public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
       public string Caption { get => caption ?? ""; set { caption = value; Changed(); } }
-      public string CustomizationCaption { get; set; }
       public string ToolTip { get; set; }
       public bool Visible {
          get => visible;
@@ -194,8 +175,6 @@ namespace DevExpress.XtraGrid.Columns {
       public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
       public int Width { get => width; set { width = value; Changed(); } }
       public int MinWidth { get; set; }
-      public int MaxWidth { get; set; }
-      public int AbsoluteIndex => OwnerView?.Columns.IndexOf(this) ?? -1;
       public RepositoryItem ColumnEdit { get; set; }
       public FormatInfo DisplayFormat { get; } = new FormatInfo();
       public FormatInfo GroupFormat { get; } = new FormatInfo();
@@ -206,13 +185,8 @@ namespace DevExpress.XtraGrid.Columns {
       public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
       public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
       public UnboundColumnType UnboundType { get; set; }
-      public string UnboundExpression { get; set; }
       public ColumnSortOrder SortOrder { get => OwnerView != null && OwnerView.SortColumn == this ? OwnerView.SortOrder : ColumnSortOrder.None; set => OwnerView?.SetSort(this, value); }
-      public int SortIndex { get; set; } = -1;
-      public int GroupIndex { get; set; } = -1;
-      public FixedStyle Fixed { get; set; }
       public object Tag { get; set; }
-      public Type ColumnType => OwnerView?.GetColumnType(this) ?? typeof(object);
       public ColumnView View => OwnerView;
       public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
       public void BestFit() { OwnerView?.BestFitColumn(this); }
@@ -236,8 +210,6 @@ namespace DevExpress.XtraGrid.Columns {
       public int Add(GridColumn c) => List.Add(c);
       public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
       public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Visible = true }; Add(c); return c; }
-      public GridColumn AddVisible(string fieldName) => AddField(fieldName);
-      public GridColumn AddVisible(string fieldName, string caption) { var c = AddField(fieldName); c.Caption = caption; return c; }
       public void AddRange(GridColumn[] cols) { foreach (var c in cols) Add(c); }
       public void Insert(int index, GridColumn c) => List.Insert(index, c);
       public void Remove(GridColumn c) => List.Remove(c);

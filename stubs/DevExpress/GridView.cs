@@ -13,8 +13,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
    public enum GridBestFitMode { Default, Fast, Full }
    public enum NewItemRowPosition { None, Top, Bottom }
    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-   public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-   public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
    public class GridOptionsView {
       internal Action OnChange;
@@ -36,7 +34,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public bool ShowVerticalLines { get; set; } = true;
       public bool EnableAppearanceEvenRow { get; set; }
       public bool EnableAppearanceOddRow { get; set; }
-      public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
       public bool RightToLeftMirroringApplied { get; set; }
    }
 
@@ -113,12 +110,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public int RowHandle { get; }
    }
 
-   public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-   public class RowClickEventArgs : MouseEventArgs {
-      public RowClickEventArgs(MouseEventArgs me, int rowHandle) : base(me.Button, me.Clicks, me.X, me.Y, me.Delta) { RowHandle = rowHandle; }
-      public int RowHandle { get; }
-      public bool Handled { get; set; }
-   }
 
    public class GridView : ColumnView {
       public GridView() {
@@ -134,20 +125,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public GridViewAppearances Appearance { get; } = new GridViewAppearances();
       public DrawFocusRectStyle FocusRectStyle { get; set; }
       public int RowHeight { get; set; } = -1;
-      public string GroupPanelText { get; set; }
-      public GridColumnSummaryItemCollection GroupSummary { get; } = new GridColumnSummaryItemCollection();
-      public int GroupCount => 0;
 
       public event RowCellStyleEventHandler RowCellStyle;
       public event RowStyleEventHandler RowStyle;
       public event InitNewRowEventHandler InitNewRow;
-      public event RowClickEventHandler RowClick;
-
-      internal override void OnGridChanged() {
-         base.OnGridChanged();
-         var g = GridControl?.Grid;
-         if (g != null) g.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex)); };
-      }
 
       internal override bool AllowSort(GridColumn c) => OptionsCustomization.AllowSort && base.AllowSort(c);
 
@@ -191,10 +172,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(FocusedRowHandle));
          }
       }
-      public void ExpandAllGroups() { }
-      public void CollapseAllGroups() { }
-      public void ShowCustomization() { }
-      public void OptionsViewChanged() { }
    }
 }
 
@@ -203,7 +180,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
       public int RowHandle { get; set; }
       public object RowKey { get; set; }
    }
-   public class GridDataRowInfo : GridRowInfo { }
 
    public class GridCellInfo {
       public GridColumn Column { get; set; }

@@ -57,12 +57,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       public int FocusedRowHandle { get; }
    }
 
-   public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
-   public class FocusedColumnChangedEventArgs : EventArgs {
-      public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
-      public GridColumn PrevFocusedColumn { get; }
-      public GridColumn FocusedColumn { get; }
-   }
 
    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
    public class CellValueChangedEventArgs : EventArgs {
@@ -89,14 +83,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       public void DefaultDraw() { }
    }
 
-   public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-   public class CustomColumnDisplayTextEventArgs : EventArgs {
-      internal CustomColumnDisplayTextEventArgs(int listSourceRowIndex, GridColumn column, object value, string displayText) { ListSourceRowIndex = listSourceRowIndex; Column = column; Value = value; DisplayText = displayText; }
-      public int ListSourceRowIndex { get; }
-      public GridColumn Column { get; }
-      public object Value { get; }
-      public string DisplayText { get; set; }
-   }
 
    public delegate void CustomRowFilterEventHandler(object sender, RowFilterEventArgs e);
    public class RowFilterEventArgs : EventArgs {
@@ -106,14 +92,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       public bool Handled { get; set; }
    }
 
-   public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-   public class ValidateRowEventArgs : EventArgs {
-      public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-      public int RowHandle { get; }
-      public object Row { get; }
-      public bool Valid { get; set; } = true;
-      public string ErrorText { get; set; }
-   }
 
    public class ColumnViewOptionsBehavior {
       public bool Editable { get; set; } = true;
@@ -122,24 +100,17 @@ namespace DevExpress.XtraGrid.Views.Base {
       public DefaultBoolean AllowDeleteRows { get; set; }
       public bool AutoPopulateColumns { get; set; } = true;
       public bool ImmediateUpdateRowPosition { get; set; } = true;
-      public bool AllowIncrementalSearch { get; set; }
-      public bool AutoSelectAllInEditor { get; set; } = true;
-      public bool AllowPartialRedrawOnScrolling { get; set; } = true;
-      public DevExpress.XtraEditors.Controls.EditorShowMode EditorShowMode { get; set; }
    }
 
    public class ColumnViewOptionsSelection {
       internal Action OnChange;
       bool multiSelect;
       public bool MultiSelect { get => multiSelect; set { multiSelect = value; OnChange?.Invoke(); } }
-      public GridMultiSelectMode MultiSelectMode { get; set; }
       public bool EnableAppearanceFocusedCell { get; set; } = true;
       public bool EnableAppearanceFocusedRow { get; set; } = true;
       public bool EnableAppearanceHideSelection { get; set; } = true;
       public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
       public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
-      public bool UseIndicatorForSelection { get; set; } = true;
-      public bool InvertSelection { get; set; }
    }
 
    public class ColumnViewOptionsFind {
@@ -190,25 +161,19 @@ namespace DevExpress.XtraGrid.Views.Base {
       public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
       public string ActiveFilterString { get; set; } = "";
       public bool ActiveFilterEnabled { get; set; } = true;
-      public object ActiveFilterCriteria { get; set; }
       public string FindFilterText => findText;
       public GridColumn FocusedColumn { get; set; }
       public object DataSource => GridControl?.DataSource;
-      public IEnumerable<GridColumn> VisibleColumnsEnum => VisibleColumns;
       public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
       public event FocusedRowChangedEventHandler FocusedRowChanged;
-      public event FocusedColumnChangedEventHandler FocusedColumnChanged;
       public event SelectionChangedEventHandler SelectionChanged;
       public event CellValueChangedEventHandler CellValueChanged;
       public event CellValueChangedEventHandler CellValueChanging;
       public event RowCellCustomDrawEventHandler CustomDrawCell;
-      public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
       public event CustomRowFilterEventHandler CustomRowFilter;
       public event CancelEventHandler ShowingEditor;
-      public event ValidateRowEventHandler ValidateRow;
       public event EventHandler ColumnFilterChanged;
-      public event EventHandler DataSourceChanged;
 
       internal override void OnGridChanged() {
          var g = GridControl?.Grid;
@@ -217,7 +182,7 @@ namespace DevExpress.XtraGrid.Views.Base {
          g.CellValuePushed += (s, e) => { if (g.Columns[e.ColumnIndex].Tag is GridColumn c) SetRowCellValue(e.RowIndex, c, e.Value); };
          g.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) FormatCell(e, c); };
          g.CellPainting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex].Tag is GridColumn c) PaintCell(e, c); };
-         g.CurrentCellChanged += (s, e) => { if (syncing || g.CurrentCell == null && rows.Count > 0) return; SetFocused(g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle, false); if (g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Tag is GridColumn fc && fc != FocusedColumn) { var p = FocusedColumn; FocusedColumn = fc; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(p, fc)); } };
+         g.CurrentCellChanged += (s, e) => { if (syncing || g.CurrentCell == null && rows.Count > 0) return; SetFocused(g.CurrentCell?.RowIndex ?? GridControl.InvalidRowHandle, false); if (g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Tag is GridColumn fc) FocusedColumn = fc; };
          g.SelectionChanged += (s, e) => { if (!syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); };
          g.CellBeginEdit += (s, e) => { var a = new CancelEventArgs(); ShowingEditor?.Invoke(this, a); e.Cancel = a.Cancel; };
          g.CellDoubleClick += (s, e) => RaiseDoubleClick();
@@ -243,7 +208,6 @@ namespace DevExpress.XtraGrid.Views.Base {
          list = DataAccess.GetList(GridControl.DataSource, GridControl.DataMember);
          props = list != null ? DataAccess.GetProperties(list) : PropertyDescriptorCollection.Empty;
          if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && !populated) PopulateColumns();
-         DataSourceChanged?.Invoke(this, EventArgs.Empty);
          RefreshData();
       }
 
@@ -255,7 +219,6 @@ namespace DevExpress.XtraGrid.Views.Base {
             Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
          }
       }
-      public void PopulateColumns(object dataSource) { PopulateColumns(); }
 
       public void RefreshData() {
          if (GridControl == null) return;
@@ -312,7 +275,6 @@ namespace DevExpress.XtraGrid.Views.Base {
          foreach (DataGridViewColumn gc in GridControl.Grid.Columns)
             gc.HeaderCell.SortGlyphDirection = gc.Tag == SortColumn ? (SortOrder == ColumnSortOrder.Ascending ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.Descending) : System.Windows.Forms.SortOrder.None;
       }
-      public void ClearSorting() { SetSort(null, ColumnSortOrder.None); }
 
       internal Type GetColumnType(GridColumn c) {
          var p = props.Find(c.FieldName, true);
@@ -379,11 +341,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       string DisplayTextOf(int listIndex, GridColumn c) {
          var v = ValueOf(listIndex, c);
          string text = c.ColumnEdit is RepositoryItemLookUpEditBase lk ? lk.GetDisplayText(v) : c.DisplayFormat.GetDisplayText(v);
-         if (CustomColumnDisplayText != null) {
-            var a = new CustomColumnDisplayTextEventArgs(listIndex, c, v, text);
-            CustomColumnDisplayText(this, a);
-            text = a.DisplayText;
-         }
          return text;
       }
 
@@ -418,17 +375,10 @@ namespace DevExpress.XtraGrid.Views.Base {
       public int DataRowCount => rows.Count;
       public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
       public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-      public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-      public bool IsGroupRow(int rowHandle) => false;
-      public bool IsEmpty => rows.Count == 0;
       public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : -1;
       public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
-      public int GetVisibleIndex(int rowHandle) => rowHandle;
-      public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
       public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) && list != null && rows[rowHandle] < list.Count ? list[rows[rowHandle]] : null;
       public object GetFocusedRow() => GetRow(focusedRowHandle);
-      public object GetDataRow(int rowHandle) => GetRow(rowHandle) is System.Data.DataRowView v ? v.Row : null;
-      public System.Data.DataRow GetFocusedDataRow() => GetRow(focusedRowHandle) is System.Data.DataRowView v ? v.Row : null;
 
       GridColumn Col(string fieldName) => Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName };
       public object GetRowCellValue(int rowHandle, GridColumn column) => IsValidRowHandle(rowHandle) && column != null ? ValueOf(rows[rowHandle], column) : null;
@@ -437,10 +387,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Col(fieldName));
       public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
       public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
-      public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
-      public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
-      public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => ValueOf(listSourceRowIndex, Col(fieldName));
-      public object FocusedValue => FocusedColumn != null ? GetFocusedRowCellValue(FocusedColumn) : null;
 
       public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
          if (!IsValidRowHandle(rowHandle) || column == null) return;
@@ -451,41 +397,15 @@ namespace DevExpress.XtraGrid.Views.Base {
          }
       }
       public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Col(fieldName), value);
-      public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
-      public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRowHandle, fieldName, value);
 
       public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) GridControl?.Grid.InvalidateRow(rowHandle); }
 
       public bool PostEditor() { GridControl?.Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
       public void CloseEditor() { GridControl?.Grid.EndEdit(); }
-      public void HideEditor() { GridControl?.Grid.CancelEdit(); }
-      public void ShowEditor() { GridControl?.Grid.BeginEdit(true); }
-      public bool UpdateCurrentRow() {
-         PostEditor(); CloseEditor();
-         if (ValidateRow != null && IsValidRowHandle(focusedRowHandle)) {
-            var a = new ValidateRowEventArgs(focusedRowHandle, GetFocusedRow());
-            ValidateRow(this, a);
-            return a.Valid;
-         }
-         return true;
-      }
-      public bool IsEditing => GridControl?.Grid.IsCurrentCellInEditMode ?? false;
 
-      public void DeleteRow(int rowHandle) {
-         if (!IsValidRowHandle(rowHandle) || list == null || list.IsReadOnly || list.IsFixedSize) return;
-         list.RemoveAt(rows[rowHandle]);
-         if (!(list is IBindingList)) RefreshData();
-      }
-      public void DeleteSelectedRows() {
-         foreach (var h in GetSelectedRows().OrderByDescending(x => x)) DeleteRow(h);
-      }
 
       // ---- focus and selection ----
       public int FocusedRowHandle { get => focusedRowHandle; set => SetFocused(value, true); }
-      public int TopRowIndex {
-         get => GridControl?.Grid.FirstDisplayedScrollingRowIndex ?? 0;
-         set { if (GridControl != null && IsValidRowHandle(value)) GridControl.Grid.FirstDisplayedScrollingRowIndex = value; }
-      }
 
       void SetFocused(int handle, bool moveGrid, bool force = false) {
          if (!IsValidRowHandle(handle)) handle = rows.Count > 0 && handle >= rows.Count ? rows.Count - 1 : (rows.Count > 0 && handle >= 0 ? handle : GridControl.InvalidRowHandle);
@@ -517,16 +437,10 @@ namespace DevExpress.XtraGrid.Views.Base {
       public int SelectedRowsCount => GetSelectedRows().Length;
       public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
       public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null) { GridControl.Grid.Rows[rowHandle].Selected = true; } }
-      public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null) GridControl.Grid.Rows[rowHandle].Selected = false; }
-      public void SelectRows(int startRowHandle, int endRowHandle) { for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i); }
       public void ClearSelection() { GridControl?.Grid.ClearSelection(); }
       public void SelectAll() { GridControl?.Grid.SelectAll(); }
-      public void MoveFirst() { FocusedRowHandle = 0; }
-      public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
       public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
       public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
-      public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(rows.Count - 1, focusedRowHandle + delta)); }
-      public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle) && GridControl != null && !GridControl.Grid.Rows[rowHandle].Displayed) TopRowIndex = rowHandle; }
       public void Focus() { GridControl?.Grid.Focus(); }
 
       // ---- find panel ----
@@ -538,9 +452,6 @@ namespace DevExpress.XtraGrid.Views.Base {
       }
       public void ShowFindPanel() { if (GridControl != null) GridControl.FindPanel.Visible = true; }
       public void HideFindPanel() { if (GridControl != null) GridControl.FindPanel.Visible = false; }
-      public bool IsFindPanelVisible => GridControl?.FindPanel.Visible ?? false;
-      public void ClearFindFilter() { ApplyFindFilter(""); }
-      public void ClearColumnsFilter() { ActiveFilterString = ""; }
 
       public void ShowLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.WaitCursor; }
       public void HideLoadingPanel() { if (GridControl != null) GridControl.Cursor = Cursors.Default; }
@@ -551,10 +462,6 @@ namespace DevExpress.XtraGrid.Views.Base {
          if (dc != null) g.AutoResizeColumn(dc.Index, DataGridViewAutoSizeColumnMode.AllCells);
       }
       public void BestFitColumns() { foreach (var c in VisibleColumns) BestFitColumn(c); }
-      public void BestFitColumns(bool applyAutoWidth) { BestFitColumns(); }
    }
 }
 
-namespace DevExpress.XtraEditors.Controls {
-   public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
-}

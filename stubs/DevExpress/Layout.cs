@@ -36,10 +36,8 @@ namespace DevExpress.XtraLayout.Utils {
 namespace DevExpress.XtraLayout {
    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AutoSizeInGroup }
-   public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
    public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, AutoSize, CustomSize }
    public enum AutoSizeModes { UseMinSizeAndGrow, UseMinAndMaxSize, AutoSize, ResizeToMinSize }
-   public enum LayoutMode { Regular, Flow, Table }
 
    public class BaseLayoutItemOptionsPrint {
       public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
@@ -115,7 +113,6 @@ namespace DevExpress.XtraLayout {
 
    public class SimpleSeparator : BaseLayoutItem { public SimpleSeparator() { TextVisible = false; } }
    public class SimpleLabelItem : BaseLayoutItem { }
-   public class SplitterItem : BaseLayoutItem { public SplitterItem() { TextVisible = false; } }
 
    public class LayoutGroupItemCollection : CollectionBase, IEnumerable<BaseLayoutItem> {
       readonly LayoutGroup owner;
@@ -132,7 +129,6 @@ namespace DevExpress.XtraLayout {
       protected override void OnRemoveComplete(int index, object value) { owner.Changed(); }
    }
 
-   public class OptionsTableLayoutGroup { }
 
    public abstract class LayoutGroup : BaseLayoutItem {
       bool groupBordersVisible = true, expanded = true;
@@ -146,7 +142,6 @@ namespace DevExpress.XtraLayout {
       public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Changed(); } }
       public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
       public LayoutType DefaultLayoutType { get; set; }
-      public LayoutMode LayoutMode { get; set; }
       public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
       public bool Expanded { get => expanded; set { expanded = value; Changed(); } }
@@ -155,8 +150,6 @@ namespace DevExpress.XtraLayout {
       public bool AllowDrawBackground { get; set; } = true;
       public BaseButtonCollection CustomHeaderButtons { get; } = new BaseButtonCollection();
       public LayoutControlImageOptions CaptionImageOptions { get; } = new LayoutControlImageOptions();
-      public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
-      public TextAlignModeGroup TextAlignModeGroup { get; set; }
       public event BaseButtonEventHandler CustomButtonClick;
       internal void RaiseCustomButtonClick(IBaseButton b) { CustomButtonClick?.Invoke(this, new BaseButtonEventArgs(b)); }
 

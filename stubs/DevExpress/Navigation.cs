@@ -107,14 +107,9 @@ namespace DevExpress.XtraBars.Navigation {
    }
 
    public class NavigationFrame : NavigationFrameBase {
-      public TransitionAnimationProperties TransitionAnimationProperties { get; } = new TransitionAnimationProperties();
-      public object TransitionType { get; set; }
    }
 
-   public class TransitionAnimationProperties { public int FrameCount { get; set; } public int FrameInterval { get; set; } }
 
-   public enum NavigationPaneState { Default, Expanded, Collapsed, Regular }
-   public enum ItemOrientation { Default, Horizontal, Vertical }
 
    public class NavigationPanePageProperties {
       public bool ShowCollapseButton { get; set; } = true;
@@ -136,8 +131,6 @@ namespace DevExpress.XtraBars.Navigation {
       internal override Control PageHost => host;
       public NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
       public Size RegularSize { get; set; }
-      public NavigationPaneState State { get; set; }
-      public ItemOrientation ItemOrientation { get; set; }
       public bool ShowToolTips { get; set; }
       protected override void OnControlAdded(ControlEventArgs e) {
          if (init || e.Control == host || e.Control == list) { return; }
@@ -286,7 +279,6 @@ namespace DevExpress.XtraNavBar {
       public NavBarGroup ActiveGroup { get => activeGroup; set { activeGroup = value; if (value != null) value.Expanded = true; Rebuild(); } }
       public NavBarItemLink SelectedLink { get => selectedLink; set { selectedLink = value; Rebuild(); } }
       public event NavBarLinkEventHandler LinkClicked;
-      public event NavBarGroupEventHandler ActiveGroupChanged;
       public void BeginInit() { initCount++; }
       public void EndInit() { if (--initCount <= 0) { initCount = 0; Rebuild(); } }
       public void BeginUpdate() { initCount++; }
@@ -303,7 +295,7 @@ namespace DevExpress.XtraNavBar {
             if (!g.Visible) continue;
             var grp = g;
             var header = new Button { Text = g.Caption, Bounds = new Rectangle(0, y, w, 26), FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, BackColor = headerBack, Font = new Font(Font, FontStyle.Bold), Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top };
-            header.Click += (s, e) => { grp.Expanded = !grp.Expanded; if (grp.Expanded && activeGroup != grp) { activeGroup = grp; ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(grp)); } };
+            header.Click += (s, e) => { grp.Expanded = !grp.Expanded; if (grp.Expanded) activeGroup = grp; };
             Controls.Add(header);
             y += 27;
             if (!g.Expanded) continue;
@@ -332,11 +324,6 @@ namespace DevExpress.XtraNavBar {
       protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
    }
 
-   public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
-   public class NavBarGroupEventArgs : EventArgs {
-      public NavBarGroupEventArgs(NavBarGroup group) { Group = group; }
-      public NavBarGroup Group { get; }
-   }
 }
 
 namespace DevExpress.XtraTab {
@@ -357,7 +344,6 @@ namespace DevExpress.XtraTab {
       public XtraTabPage Page { get; }
    }
 
-   public enum TabHeaderLocation { Top, Bottom, Left, Right }
 
    /// <summary>Tab pages over a WinForms TabControl.</summary>
    public class XtraTabControl : TabControl, ISupportInitialize {
@@ -370,7 +356,6 @@ namespace DevExpress.XtraTab {
       public int FirstVisiblePageIndex { get; set; }
       public event TabPageChangedEventHandler SelectedPageChanged;
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (last == null) last = SelectedTabPage; }
    }

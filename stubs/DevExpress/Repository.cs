@@ -201,10 +201,8 @@ namespace DevExpress.XtraEditors.Repository {
       }
       public GridLookUpViewType ViewType { get; set; }
       public DevExpress.XtraEditors.FindMode PopupFindMode { get; set; }
-      public PopupFilterMode PopupFilterMode { get; set; }
    }
 
-   public enum PopupFilterMode { Default, StartsWith, Contains }
 
    public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase {
       public override BaseEdit CreateEditor() => new GridLookUpEdit();
@@ -260,11 +258,9 @@ namespace DevExpress.XtraEditors.Repository {
    public class RepositoryItemCheckEdit : RepositoryItem {
       string caption = "";
       public string Caption { get => caption; set { caption = value ?? ""; OnPropertiesChanged(); } }
-      public object ValueChecked { get; set; } = true;
-      public object ValueUnchecked { get; set; } = false;
-      public object ValueGrayed { get; set; }
+      internal object ValueChecked = true;
+      internal object ValueUnchecked = false;
       public HorzAlignment GlyphAlignment { get; set; }
-      public bool AllowGrayed { get; set; }
       public event EventHandler CheckedChanged;
       internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
       public override BaseEdit CreateEditor() => new CheckEdit();
@@ -298,11 +294,6 @@ namespace DevExpress.XtraEditors.Repository {
       public bool Contains(RepositoryItem item) => List.Contains(item);
    }
 
-   public class PersistentRepository : Component {
-      public PersistentRepository() { }
-      public PersistentRepository(IContainer container) { container?.Add(this); }
-      public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-   }
 }
 
 namespace DevExpress.XtraEditors.Controls {

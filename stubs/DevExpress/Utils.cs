@@ -98,7 +98,6 @@ namespace DevExpress.Utils {
       public Image Image { get; set; }
    }
 
-   public class ToolTipTitleItem : ToolTipItem { }
 
    public class SuperToolTip {
       public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();

@@ -75,7 +75,7 @@ namespace DevExpress.XtraLayout {
       public Utils.Padding Padding { get => padding ?? new Utils.Padding(2); set { padding = value; Changed(); } }
       public Utils.Padding Spacing { get; set; }
       public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
-      public bool Visible => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (ParentGroup?.Visible ?? true);
+      public bool Visible => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (ParentGroup?.Visible ?? (this as LayoutGroup)?.OwnerTab?.Visible ?? true);
       public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
       public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
       public BaseLayoutItemOptionsPrint OptionsPrint { get; } = new BaseLayoutItemOptionsPrint();
@@ -138,7 +138,8 @@ namespace DevExpress.XtraLayout {
          CustomHeaderButtons.Changed += (s, e) => Changed();
       }
       public LayoutGroupItemCollection Items { get; }
-      public override LayoutControl Owner => RootOwner ?? base.Owner;
+      internal TabbedGroup OwnerTab;
+      public override LayoutControl Owner => RootOwner ?? OwnerTab?.Owner ?? base.Owner;
       public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Changed(); } }
       public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
       public LayoutType DefaultLayoutType { get; set; }
@@ -195,8 +196,7 @@ namespace DevExpress.XtraLayout {
       protected TabbedGroup() { TabPages = new TabbedGroupsCollection(this); }
       public TabbedGroupsCollection TabPages { get; }
       internal readonly TabHost Host = new TabHost();
-      internal void AttachPage(LayoutGroup page) { page.ParentGroup = ParentGroup; pageOwner[page] = this; if (selected == null) selected = page; Changed(); }
-      internal static readonly Dictionary<LayoutGroup, TabbedGroup> pageOwner = new Dictionary<LayoutGroup, TabbedGroup>();
+      internal void AttachPage(LayoutGroup page) { page.OwnerTab = this; if (selected == null) selected = page; Changed(); }
       public LayoutGroup SelectedTabPage {
          get => selected;
          set {
@@ -347,7 +347,7 @@ namespace DevExpress.XtraLayout {
          }
       }
 
-      static bool IsTabPage(LayoutGroup g) => TabbedGroup.pageOwner.ContainsKey(g);
+      static bool IsTabPage(LayoutGroup g) => g.OwnerTab != null;
 
       void Hide(BaseLayoutItem item) { foreach (var c in item.OwnControls()) c.Visible = false; }
 

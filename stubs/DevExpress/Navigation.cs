@@ -24,7 +24,7 @@ namespace DevExpress.XtraBars.Docking2010 {
 namespace DevExpress.XtraBars.Navigation {
    public class NavigationPageBase : Panel {
       string caption = "";
-      public string Caption { get => caption; set { caption = value ?? ""; (Parent as NavigationPane)?.RefreshList(); } }
+      public string Caption { get => caption; set { caption = value ?? ""; (Parent?.Parent as NavigationPane)?.RefreshList(); } }
       public string PageText { get => Caption; set => Caption = value; }
       public System.Windows.Forms.Padding BackgroundPadding { get; set; }
       public AppearanceObject Appearance { get; } = new AppearanceObject();

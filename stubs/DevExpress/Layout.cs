@@ -323,10 +323,10 @@ namespace DevExpress.XtraLayout {
          var ext = Extent(items);
          var design = g.Size.Width > 0 ? g.Size : new Size(ext.Width, ext.Height);
          bool borders = g.GroupBordersVisible && !isRoot && !IsTabPage(g);
-         int side = Math.Max(0, (design.Width - ext.Width) / 2);
+         int side = Math.Min(12, Math.Max(0, (design.Width - ext.Width) / 2));
          int top, bottom;
-         if (borders) { bottom = side; top = Math.Max(side, design.Height - ext.Height - bottom); }
-         else { top = Math.Max(0, (design.Height - ext.Height) / 2); bottom = top; }
+         if (borders) { bottom = side; top = Math.Min(30, Math.Max(side, design.Height - ext.Height - bottom)); }
+         else { top = Math.Min(12, Math.Max(0, (design.Height - ext.Height) / 2)); bottom = top; }
          if (g.padding.HasValue && !borders) { side = g.padding.Value.Left; top = g.padding.Value.Top; }
          var content = new Rectangle(rect.X + side, rect.Y + top, Math.Max(1, rect.Width - 2 * side), Math.Max(1, rect.Height - top - bottom));
          if (borders) {
@@ -336,16 +336,19 @@ namespace DevExpress.XtraLayout {
          }
          if (borders && !g.Expanded) return;
          double sx = ext.Width > 0 ? (double)content.Width / ext.Width : 1;
-         double sy = ext.Height > 0 ? Math.Max(1.0, (double)content.Height / ext.Height) : 1;
+         bool growable = items.Any(i => i.Visible && Grows(i));
+         double sy = ext.Height > 0 && growable ? Math.Max(1.0, (double)content.Height / ext.Height) : 1;
          foreach (var item in items) {
             if (!item.Visible) { Hide(item); continue; }
             int x = content.X + (int)Math.Round(item.Location.X * sx);
             int right = content.X + (int)Math.Round((item.Location.X + item.Size.Width) * sx);
             int y = content.Y + (int)Math.Round(item.Location.Y * sy);
-            int h = item.Size.Height > 40 || item is LayoutGroup || item is TabbedGroup || item is EmptySpaceItem ? (int)Math.Round((item.Location.Y + item.Size.Height) * sy) - (int)Math.Round(item.Location.Y * sy) : item.Size.Height;
+            int h = Grows(item) ? (int)Math.Round((item.Location.Y + item.Size.Height) * sy) - (int)Math.Round(item.Location.Y * sy) : item.Size.Height;
             PlaceItem(item, new Rectangle(x, y, Math.Max(1, right - x), Math.Max(1, h)), placed);
          }
       }
+
+      static bool Grows(BaseLayoutItem i) => i.Size.Height > 40 || i is LayoutGroup || i is TabbedGroup;
 
       static bool IsTabPage(LayoutGroup g) => g.OwnerTab != null;
 

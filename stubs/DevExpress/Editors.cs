@@ -235,7 +235,7 @@ namespace DevExpress.XtraEditors {
          };
          combo.TextChanged += (s, e) => {
             if (Updating || combo.SelectedIndex >= 0 && combo.Text == combo.GetItemText(combo.SelectedItem)) return;
-            if (!TextEditorDisabled) SetValueFromUser(combo.Text);
+            if (!TextEditorDisabled) SetValueFromUser(ValueFromText(combo.Text));
          };
          combo.KeyPress += (s, e) => { if (TextEditorDisabled || ReadOnly) e.Handled = true; };
          combo.MouseDown += (s, e) => { if (TextEditorDisabled && !ReadOnly && Enabled) combo.DroppedDown = true; };
@@ -253,6 +253,7 @@ namespace DevExpress.XtraEditors {
       internal ComboBox NewCombo() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, FlatStyle = FlatStyle.Standard, IntegralHeight = false, MaxDropDownItems = 12 };
       internal bool TextEditorDisabled => Properties.TextEditStyle != TextEditStyles.Standard;
       internal virtual object ItemValue(int index) => Combo.Items[index];
+      internal virtual object ValueFromText(string text) => text;
       internal virtual void OnPopup() { Properties.RaisePopup(this); }
       internal virtual void OnSelectedIndexChangedInternal() { }
 
@@ -332,6 +333,7 @@ namespace DevExpress.XtraEditors {
       public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
 
       internal override object ItemValue(int index) => index >= 0 && index < items.Count ? Properties.GetKey(items[index].Row) : null;
+      internal override object ValueFromText(string text) { var hit = items.Find(i => i.Text == text); return hit != null ? Properties.GetKey(hit.Row) : (text.Length == 0 ? null : EditValue); }
       internal override void OnPopup() { Reload(); base.OnPopup(); }
 
       internal void Reload() {
@@ -597,7 +599,7 @@ namespace DevExpress.XtraEditors {
    public class LabelControl : Label {
       public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => ApplyAppearance(); }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public new LabelAutoSizeMode AutoSizeMode {
+      public LabelAutoSizeMode AutoSizeMode {
          get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None;
          set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
       }

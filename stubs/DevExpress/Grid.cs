@@ -72,11 +72,11 @@ namespace DevExpress.XtraGrid {
             dataSource = value;
             boundList = DevExpress.Data.DataAccess.GetList(dataSource, dataMember) as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
-            DataSourceChanged?.Invoke(this, EventArgs.Empty);
+
             (mainView as ColumnView)?.OnDataSourceChanged();
          }
       }
-      public new event EventHandler DataSourceChanged;
+
       public string DataMember { get => dataMember; set { dataMember = value ?? ""; (mainView as ColumnView)?.OnDataSourceChanged(); } }
 
       void OnListChanged(object sender, ListChangedEventArgs e) {

@@ -327,7 +327,8 @@ namespace DevExpress.XtraLayout {
          int top, bottom;
          if (borders) { bottom = side; top = Math.Min(30, Math.Max(side, design.Height - ext.Height - bottom)); }
          else { top = Math.Min(12, Math.Max(0, (design.Height - ext.Height) / 2)); bottom = top; }
-         if (g.padding.HasValue && !borders) { side = g.padding.Value.Left; top = g.padding.Value.Top; }
+         var gp = g.padding;
+         if (gp.HasValue && !borders) { side = gp.Value.Left; top = gp.Value.Top; }
          var content = new Rectangle(rect.X + side, rect.Y + top, Math.Max(1, rect.Width - 2 * side), Math.Max(1, rect.Height - top - bottom));
          if (borders) {
             var grp = g; var r = rect;

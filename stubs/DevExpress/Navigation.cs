@@ -351,7 +351,7 @@ namespace DevExpress.XtraTab {
       public void EndInit() { }
       XtraTabPage last;
       public XtraTabControl() { SelectedIndexChanged += (s, e) => { var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }; }
-      public new XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
+      public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
       public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
       public int FirstVisiblePageIndex { get; set; }
       public event TabPageChangedEventHandler SelectedPageChanged;

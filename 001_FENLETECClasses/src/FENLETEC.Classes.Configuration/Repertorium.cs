@@ -1,0 +1,362 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace FENLETEC.Classes.Configuration.Repertorium
+{
+    public enum NumeracjaStronType
+    {
+        Arabskie,
+        RepertoriumPozycja,
+        StronyTabelaczki,
+        wgIndeksuArkusza
+    }
+
+    /// <summary>Ustawienia programu głównego.</summary>
+    public class Repertorium
+    {
+        public string AktyDoZaznaczenia { get; set; } = "";
+        public AutoOpis AutoOpis { get; set; } = new AutoOpis();
+        public bool AutoUwagiOS { get; set; }
+        public bool CzyscOczekujace { get; set; }
+        public int CzyscOczekujaceDni { get; set; } = 30;
+        public bool DodajNapisAktNotarialny { get; set; } = true;
+        public bool DrukZeroWRep { get; set; }
+        public bool DrukRepNa1SrtonieA3 { get; set; }
+        public Faktura Faktura { get; set; } = new Faktura();
+        public Finanse Finanse { get; set; } = new Finanse();
+        public Kalendarz Kalendarz { get; set; } = new Kalendarz();
+        public long IdDomyslnegoUslugodawcy { get; set; }
+        public int IdStawkiPodatkuOplatyNotarialnej { get; set; }
+        public KartaTransakcji KartaTransakcji { get; set; } = new KartaTransakcji();
+        public int KlasyfikujWypisy { get; set; }
+        public Marginesy MarginesyRepA { get; set; } = new Marginesy();
+        public Marginesy MarginesyRepB { get; set; } = new Marginesy();
+        public bool NotariuszWDodCzy { get; set; } = true;
+        public bool NotariuszWRepA { get; set; } = true;
+        public bool NrAktuWRepA { get; set; }
+        public NumeracjaStronType NumeracjaStron { get; set; } = NumeracjaStronType.Arabskie;
+        public bool NumerujParagrafyAKT { get; set; }
+        public bool NumerujParagrafyAKT2003 { get; set; }
+        public double OplataZaWpisCrewan { get; set; }
+        public double OplataZaWpisRejestruSpadkowego { get; set; }
+        public string OplatyZaWpisCrewanText { get; set; } = "";
+        public string OplatyZaWpisRejestruSpadkowegoText { get; set; } = "";
+        public bool WstawOplatyZaWpisCrewan { get; set; }
+        public bool WstawOplatyZaWpisRejestruSpadkowego { get; set; }
+        public bool PamietajStrone { get; set; }
+        public bool PierwszaPusta { get; set; }
+        public int PierwszaStronaIdx { get; set; }
+        public bool PierwszaTytulowa { get; set; }
+        public Plugins.Plugins Plugins { get; set; } = new Plugins.Plugins();
+        public bool PodsumowanieOplatMiesiecznieWRepA { get; set; }
+        public bool PodsumowanieOplatWRepA { get; set; }
+        public bool PokazDaneSzczegoloweOsobWRepA { get; set; }
+        /// <summary>Próg oceny ryzyka ankiety uznawany za krytyczny.</summary>
+        public int PoziomKrytyczny { get; set; } = 70;
+        /// <summary>Próg oceny ryzyka ankiety, poniżej którego ryzyko jest niskie.</summary>
+        public int PoziomSredni { get; set; } = 30;
+        [XmlIgnore] public int poziomKrytyczny { get { return PoziomKrytyczny; } }
+        [XmlIgnore] public int poziomSredni { get { return PoziomSredni; } }
+        public bool PrzelaczWidok { get; set; }
+        public string RemarksTextOS { get; set; } = "";
+        public double RepACzcionkaRozmiarNaglowek { get; set; } = 7;
+        public double RepACzcionkaRozmiarTekst { get; set; } = 7;
+        public bool SortujDodawanieCzynnosci { get; set; }
+        public int StronaRepertoriumA { get; set; } = 1;
+        public bool WstawZero { get; set; }
+        public Wypisy Wypisy { get; set; } = new Wypisy();
+        public bool ZastepcaNotWDodCzy { get; set; } = true;
+        public bool ZastepcaNotWRepA { get; set; } = true;
+        public Zestawienia Zestawienia { get; set; } = new Zestawienia();
+
+        /// <summary>Uzupełnia brakujące lub błędne wartości wymagane domyślnymi.</summary>
+        public void SprawdzWymagane()
+        {
+            if (AutoOpis == null) AutoOpis = new AutoOpis();
+            if (Faktura == null) Faktura = new Faktura();
+            if (Finanse == null) Finanse = new Finanse();
+            if (Kalendarz == null) Kalendarz = new Kalendarz();
+            if (KartaTransakcji == null) KartaTransakcji = new KartaTransakcji();
+            if (MarginesyRepA == null) MarginesyRepA = new Marginesy();
+            if (MarginesyRepB == null) MarginesyRepB = new Marginesy();
+            if (Plugins == null) Plugins = new Plugins.Plugins();
+            if (Wypisy == null) Wypisy = new Wypisy();
+            if (Zestawienia == null) Zestawienia = new Zestawienia();
+            if (StronaRepertoriumA < 1) StronaRepertoriumA = 1;
+            if (PoziomSredni > PoziomKrytyczny) PoziomSredni = PoziomKrytyczny;
+            if (CzyscOczekujaceDni < 0) CzyscOczekujaceDni = 0;
+            if (RepACzcionkaRozmiarNaglowek <= 0) RepACzcionkaRozmiarNaglowek = 7;
+            if (RepACzcionkaRozmiarTekst <= 0) RepACzcionkaRozmiarTekst = 7;
+            AutoOpis.SprawdzWymagane();
+            Plugins.SprawdzWymagane();
+        }
+    }
+
+    /// <summary>Frazy, po których odczytuje się dane osoby z opisu.</summary>
+    public class AutoOpis
+    {
+        public bool Auto { get; set; }
+        public bool Autopuste { get; set; }
+        public bool TylkoPuste { get; set; } = true;
+
+        public List<string> ulica { get; set; } = new List<string>();
+        public List<string> nrDomu { get; set; } = new List<string>();
+        public List<string> nrLokalu { get; set; } = new List<string>();
+        public List<string> miejscowosc { get; set; } = new List<string>();
+        public List<string> nip { get; set; } = new List<string>();
+        public List<string> pesel { get; set; } = new List<string>();
+        public List<string> regon { get; set; } = new List<string>();
+        public List<string> nrDowodu { get; set; } = new List<string>();
+        public List<string> nrKsiegiWieczystej { get; set; } = new List<string>();
+
+        [XmlIgnore] public string Ulica { get { return SlowaJoin(ulica); } }
+        [XmlIgnore] public string NrDomu { get { return SlowaJoin(nrDomu); } }
+        [XmlIgnore] public string NrLokalu { get { return SlowaJoin(nrLokalu); } }
+        [XmlIgnore] public string Miejscowosc { get { return SlowaJoin(miejscowosc); } }
+        [XmlIgnore] public string Nip { get { return SlowaJoin(nip); } }
+        [XmlIgnore] public string Pesel { get { return SlowaJoin(pesel); } }
+        [XmlIgnore] public string Regon { get { return SlowaJoin(regon); } }
+        [XmlIgnore] public string NrDowodu { get { return SlowaJoin(nrDowodu); } }
+        [XmlIgnore] public string NrKsiegiWieczystej { get { return SlowaJoin(nrKsiegiWieczystej); } }
+
+        /// <summary>Dzieli tekst frazy oddzielone średnikiem na listę.</summary>
+        public List<string> SlowaParse(string text)
+        {
+            return (text ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(x => x.Trim()).Where(x => x.Length > 0).ToList();
+        }
+
+        public static string SlowaJoin(List<string> slowa)
+        {
+            return slowa == null ? "" : string.Join(";", slowa);
+        }
+
+        public void SprawdzWymagane()
+        {
+            if (ulica == null || ulica.Count == 0) ulica = SlowaParse("ul.;ulica;przy ulicy");
+            if (nrDomu == null || nrDomu.Count == 0) nrDomu = SlowaParse("nr;numer domu");
+            if (nrLokalu == null || nrLokalu.Count == 0) nrLokalu = SlowaParse("m.;lok.;lokal");
+            if (miejscowosc == null || miejscowosc.Count == 0) miejscowosc = SlowaParse("zamieszkały w;zamieszkała w;zam.");
+            if (nip == null || nip.Count == 0) nip = SlowaParse("NIP");
+            if (pesel == null || pesel.Count == 0) pesel = SlowaParse("PESEL");
+            if (regon == null || regon.Count == 0) regon = SlowaParse("REGON");
+            if (nrDowodu == null || nrDowodu.Count == 0) nrDowodu = SlowaParse("dowód osobisty;legitymujący się dowodem osobistym;legitymująca się dowodem osobistym");
+            if (nrKsiegiWieczystej == null || nrKsiegiWieczystej.Count == 0) nrKsiegiWieczystej = SlowaParse("KW;księga wieczysta;księgi wieczystej");
+        }
+    }
+
+    public class Faktura
+    {
+        public bool AutozapisPrzyWydruku { get; set; }
+        public bool CzytajWypisy { get; set; } = true;
+        public string DaneOsobyDoFaktury { get; set; } = "";
+        public bool DataCzynnosci { get; set; } = true;
+        public bool DataCzynnosciWPozycji { get; set; }
+        public bool DrukujIINaOsobnejStronie { get; set; }
+        public bool Oryginal { get; set; } = true;
+        public bool Kopia { get; set; } = true;
+        public bool Duplikat { get; set; }
+        public bool GrupujWypisyNaFakturze { get; set; }
+        public int IdStawkiPodatkuVat { get; set; }
+        public long IdUslugodawcy { get; set; }
+        public bool NumerujStrony { get; set; }
+        public bool OryginalKopia { get; set; } = true;
+        public bool PodpisPoI { get; set; } = true;
+        public bool PodpisPoII { get; set; }
+        public bool PodpisPod { get; set; }
+        public bool PokazIIZZerem { get; set; }
+        public bool SprawdzSume { get; set; } = true;
+        public string TytulFaktury { get; set; } = "Faktura";
+
+        public void SprawdzWymagane()
+        {
+            if (string.IsNullOrWhiteSpace(TytulFaktury)) TytulFaktury = "Faktura";
+            if (DaneOsobyDoFaktury == null) DaneOsobyDoFaktury = "";
+            if (!Oryginal && !Kopia && !Duplikat) Oryginal = true;
+        }
+    }
+
+    public class Finanse
+    {
+        public bool Enable { get; set; } = true;
+    }
+
+    public class Kalendarz
+    {
+        public bool Enable { get; set; } = true;
+    }
+
+    public class KartaTransakcji
+    {
+        public int Dni { get; set; } = 7;
+        public bool DodajTresc { get; set; }
+        public bool ImportDanych { get; set; }
+        public double Kurs { get; set; } = 4.3;
+        public int MFRestUrlTyp { get; set; }
+        public bool NoweKodyDoUwag { get; set; }
+        public bool PobierajKursZInternetu { get; set; }
+        public bool PrzeliczajWartoscPrzedmiotu { get; set; } = true;
+        public bool PrzypominajOKursie { get; set; }
+        public bool Sprawdz { get; set; } = true;
+        public int SprawdzDni { get; set; } = 30;
+        public bool TylkoGiif2 { get; set; } = true;
+        public string WalutaWydrukow { get; set; } = "EUR";
+        public double WartoscPrzedmiotu { get; set; } = 15000;
+        public bool WstawKursPoUruchomieniu { get; set; }
+    }
+
+    /// <summary>Marginesy wydruku w setnych cala.</summary>
+    public class Marginesy
+    {
+        public int Lewy { get; set; } = 40;
+        public int Prawy { get; set; } = 40;
+        public int Gorny { get; set; } = 40;
+        public int Dolny { get; set; } = 40;
+
+        public Marginesy() { }
+
+        public Marginesy(int gorny, int dolny, int lewy, int prawy)
+        {
+            Gorny = gorny;
+            Dolny = dolny;
+            Lewy = lewy;
+            Prawy = prawy;
+        }
+    }
+
+    public class Wypisy
+    {
+        public bool CzytajZAktu { get; set; } = true;
+        public bool Grupuj { get; set; }
+        public double Oplata { get; set; } = 6;
+        public bool PokazLiczbeStron { get; set; }
+        public string OpisGeodezja { get; set; } = "do geodezji";
+        public string OpisGmina { get; set; } = "do gminy";
+        public string OpisINNE { get; set; } = "";
+        public string OpisKRUS { get; set; } = "do KRUS";
+        public string OpisKlient { get; set; } = "dla stron";
+        public string OpisKsiegi { get; set; } = "do sądu wieczystoksięgowego";
+        public string OpisMinisterstwo { get; set; } = "do ministerstwa";
+        public string OpisRolnictwo { get; set; } = "do KOWR";
+        public string OpisSkarbowy { get; set; } = "do urzędu skarbowego";
+        public string OpisSpoldzielnia { get; set; } = "do spółdzielni";
+        public string PotwierdzenieGeodezja { get; set; } = "";
+        public string PotwierdzenieGmina { get; set; } = "";
+        public string PotwierdzenieINNE { get; set; } = "";
+        public string PotwierdzenieKRUS { get; set; } = "";
+        public string PotwierdzenieKlient { get; set; } = "";
+        public string PotwierdzenieKsiegi { get; set; } = "";
+        public string PotwierdzenieMinisterstwo { get; set; } = "";
+        public string PotwierdzenieRolnictwo { get; set; } = "";
+        public string PotwierdzenieSkarbowy { get; set; } = "";
+        public string PotwierdzenieSpoldzielnia { get; set; } = "";
+    }
+
+    public class Zestawienia
+    {
+        public bool DodajOpisOsobyOS { get; set; }
+        public string FolderPlikowXls { get; set; } = "";
+        public string FolderZestawienRejNETXML { get; set; } = "";
+        public long IdDefPoborcaODKW { get; set; }
+        public long IdDefPoborcaOS { get; set; }
+        public long IdDefPoborcaPCC { get; set; }
+        public long IdDefPoborcaSD { get; set; }
+        public long IdDefPoborcaUG { get; set; }
+        public long IdPamietanySad { get; set; }
+        public bool KrotkaTrescGIIF { get; set; }
+        public bool KrotkaTrescODKW { get; set; }
+        public bool KrotkaTrescOS { get; set; }
+        public bool KrotkaTrescPCC { get; set; }
+        public bool KrotkaTrescSD { get; set; }
+        public bool KrotkaTrescSDPCC { get; set; }
+        public bool KrotkaTrescUG { get; set; }
+        public double MinSkladka { get; set; }
+        public bool OstrzegajBrakDanychDoDeklaracji { get; set; } = true;
+        public bool PamietajSad { get; set; }
+        public bool SkladkaNotarialnaWBilansieMiesiecznym { get; set; }
+        public bool SprawdzNumeryStatystyczne { get; set; } = true;
+        public double StawkaSkladki { get; set; }
+        public string SzablonAnkietaPodsumowanie1Docx { get; set; } = "";
+        public string SzablonAnkietaPodsumowanieRtf { get; set; } = "";
+        public string SzablonDepozytyRtf { get; set; } = "";
+        public string SzablonSkorowidzRtf { get; set; } = "";
+        public string SzablonZestGrupPcc { get; set; } = "";
+        public string SzablonZestGrupSd { get; set; } = "";
+        public string SzablonZestOsXls { get; set; } = "";
+        public string SzablonZestPccXls { get; set; } = "";
+        public string SzablonZestSdXls { get; set; } = "";
+        public bool TylkoKsiegaWieczystaWOS { get; set; }
+        public bool WylaczJakWyzejWUG { get; set; }
+
+        /// <summary>Katalog domyślnych szablonów wydruków.</summary>
+        public static string FolderSzablonow
+        {
+            get { return Path.Combine(RepertoriumConfiguration.SavePath, "Szablony"); }
+        }
+
+        /// <summary>
+        /// Ustawia ścieżki szablonów wydruków na pliki domyślne w katalogu szablonów
+        /// (tylkoPuste = true zmienia tylko ścieżki puste albo wskazujące brakujący plik).
+        /// </summary>
+        public void WczytajDomyslneSzablonyWydrukuDoPliku(bool tylkoPuste)
+        {
+            Directory.CreateDirectory(FolderSzablonow);
+            SzablonZestPccXls = Domyslny(SzablonZestPccXls, "ZestawieniePCC.xls", tylkoPuste);
+            SzablonZestSdXls = Domyslny(SzablonZestSdXls, "ZestawienieSD.xls", tylkoPuste);
+            SzablonZestOsXls = Domyslny(SzablonZestOsXls, "ZestawienieOS.xls", tylkoPuste);
+            SzablonZestGrupPcc = Domyslny(SzablonZestGrupPcc, "ZestawienieGrupPCC.rtf", tylkoPuste);
+            SzablonZestGrupSd = Domyslny(SzablonZestGrupSd, "ZestawienieGrupSD.rtf", tylkoPuste);
+            SzablonSkorowidzRtf = Domyslny(SzablonSkorowidzRtf, "Skorowidz.rtf", tylkoPuste);
+            SzablonDepozytyRtf = Domyslny(SzablonDepozytyRtf, "Depozyty.rtf", tylkoPuste);
+            SzablonAnkietaPodsumowanieRtf = Domyslny(SzablonAnkietaPodsumowanieRtf, "AnkietaPodsumowanie.rtf", tylkoPuste);
+            SzablonAnkietaPodsumowanie1Docx = Domyslny(SzablonAnkietaPodsumowanie1Docx, "AnkietaPodsumowanie1.docx", tylkoPuste);
+            if (string.IsNullOrEmpty(FolderPlikowXls)) FolderPlikowXls = RepertoriumConfiguration.SavePath;
+            if (string.IsNullOrEmpty(FolderZestawienRejNETXML)) FolderZestawienRejNETXML = RepertoriumConfiguration.SavePath;
+        }
+
+        private static string Domyslny(string obecny, string nazwa, bool tylkoPuste)
+        {
+            if (tylkoPuste && !string.IsNullOrEmpty(obecny) && File.Exists(obecny)) return obecny;
+            return Path.Combine(FolderSzablonow, nazwa);
+        }
+    }
+}
+
+namespace FENLETEC.Classes.Configuration.Repertorium.Plugins
+{
+    public class Plugins
+    {
+        public CC2DocumentAI CC2DocumentAI { get; set; } = new CC2DocumentAI();
+        public Ekw Ekw { get; set; } = new Ekw();
+        public bool GiiFXTB { get; set; } = true;
+        public LORRORIX LORRORIX { get; set; } = new LORRORIX();
+
+        public void SprawdzWymagane()
+        {
+            if (CC2DocumentAI == null) CC2DocumentAI = new CC2DocumentAI();
+            if (Ekw == null) Ekw = new Ekw();
+            if (LORRORIX == null) LORRORIX = new LORRORIX();
+            if (string.IsNullOrEmpty(Ekw.EkwUrl)) Ekw.EkwUrl = new Ekw().EkwUrl;
+        }
+    }
+
+    public class CC2DocumentAI
+    {
+        public bool DodajNaListeImpotrtuCzynnosci { get; set; }
+    }
+
+    public class Ekw
+    {
+        /// <summary>Adres strony ksiąg wieczystych (na tym komputerze lokalna usługa).</summary>
+        public string EkwUrl { get; set; } = "http://127.0.0.1:8080/eukw_ogol/";
+    }
+
+    public class LORRORIX
+    {
+        public string SzablonRaportow { get; set; } = "";
+        public string SzablonRaportowAML { get; set; } = "";
+    }
+}

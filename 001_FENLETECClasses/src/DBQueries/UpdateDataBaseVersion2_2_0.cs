@@ -3,7 +3,6 @@ using System.Data;
 
 using FENLETEC.DB;
 using FENLETEC.DataBase;
-using	FENLETEC.Classes.Dialogs;
 
 namespace FENLETEC.Classes.DBQueries
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using FENLETEC.DB;
 using FENLETEC.DataBase;
-using	FENLETEC.Classes.Dialogs;
 
 namespace FENLETEC.Classes.DBQueries
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using MySqlConnectionc;
 using FENLETEC.Classes.DataBase;
 using System.Linq;
 using NHibernate;
@@ -13,7 +12,6 @@ using FENLETEC.Classes.BasicData;
 
 
 
-using FENLETEC.Classes.OplatySD;
 
 
 namespace FENLETEC.Classes.FluNH.Entities

@@ -3,15 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Jalvitix.Extensions.Images;
 using FENLETEC.Classes.DataBase;
 using FluentNHibernate.Mapping;
 using FluentNHibernate.Cfg.Db;
-using MySQLDriverCS;
 using NHibernate;
 using FluDB;
 using FluentNHibernate.Cfg;
-using FENLETEC.Classes.Activation;
 using FENLETEC.Classes.BasicData.Bazowe;
 
 namespace FENLETEC.Classes.FluNH.Entities

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 
-using MySqlConnectionc;
 using FENLETEC.Classes.DataBase;
 using NHibernate;
 

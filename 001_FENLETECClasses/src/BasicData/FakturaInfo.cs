@@ -2,11 +2,7 @@ using System;
 using FENLETEC.DB;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Models.XPO.PostgreSQL;
-using FENLETEC.Classes.Dialogs;
-using FENLETEC.Controls;
 using FENLETEC.Classes.FluNH.Entities;
-using Spire.Pdf.Utilities;
 
 namespace FENLETEC.Classes.BasicData
 {
@@ -178,10 +174,10 @@ namespace FENLETEC.Classes.BasicData
 				oplata_pcc = f.OplataPCC;
 				oplata_za_ksiege = f.OplataZaKW;
 				OplataZaWpisRS = f.OplataZaWpisRS;
-				klient = KlientArchiwum.Create(f.IdKlienta);
+				klient = KlientArchiwum.GetById(f.IdKlienta);
 				// A payer id of 0 or below means the client pays, so KlientOdbiorca is null.
 				if (f.IdPlatnika > 0)
-					klientOdbiorca = KlientArchiwum.Create(f.IdPlatnika);
+					klientOdbiorca = KlientArchiwum.GetById(f.IdPlatnika);
 				else
 					klientOdbiorca = null;
 				

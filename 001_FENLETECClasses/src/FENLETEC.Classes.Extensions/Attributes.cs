@@ -48,6 +48,18 @@ namespace FENLETEC.Classes.Extensions
             return d != null ? d.Value : Convert.ToInt32(value).ToString();
         }
 
+        /// <summary>Wartość z atrybutu DB (tekst zapisywany w bazie).</summary>
+        public static string ToDBVal2(this Enum value)
+        {
+            return value.DBValue();
+        }
+
+        /// <summary>Nazwa z atrybutu Disp.</summary>
+        public static string ToStringName(this Enum value)
+        {
+            return value.DispName();
+        }
+
         /// <summary>Wartość wyliczenia o podanej wartości DB (albo nazwie); brak daje wartość domyślną.</summary>
         public static T FromDBValue<T>(string dbValue) where T : struct
         {

@@ -123,7 +123,7 @@ namespace FENLETEC.Classes.FluNH.Entities
                     // The counter is written back with ost.Save only after the commit, so a failed
                     // transaction does not advance it.
                     ost = new OstatnieId();
-                    IdKlienta = ost.IdKlienta;
+                    IdKlienta = ost.IdKlientaArchiwum;
                     session.Save("id_klienta", this, ost.IdKlientaArchiwum);
 
                     ost.UpdateIdKlientaArchiwum();

@@ -6,7 +6,6 @@ using NHibernate;
 using FluDB =FENLETEC.Classes.FluNH;
 using TwentyFiveMigrations = FENLETEC.DB.Migrations;
 using storage = FENLETEC.DB;
-using FENLETEC.Classes.Helpers;
 
 namespace FENLETEC.Classes.FluNH.Entities
 {

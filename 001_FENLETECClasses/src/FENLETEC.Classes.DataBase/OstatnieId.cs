@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using FENLETEC.DB;
+
+namespace FENLETEC.Classes.DataBase
+{
+    /// <summary>
+    /// Liczniki kolejnych numerów (tabela ostatnie_id, jeden wiersz): każde pole to numer, który
+    /// dostanie następny zapisywany rekord. Update* przesuwa licznik w obiekcie, Save zapisuje
+    /// liczniki w bazie, Abort wczytuje je ponownie bez zapisu.
+    /// </summary>
+    public class OstatnieId
+    {
+        public long IdCzynnosci { get; set; } = 1;
+        public long RodzinaOplat { get; set; } = 1;
+        public long IdOplaty { get; set; } = 1;
+        public long IdKlienta { get; set; } = 1;
+        public long IdKlientaArchiwum { get; set; } = 1;
+        public long IdKarty { get; set; } = 1;
+        public int NumerRepertorium { get; set; } = 1;
+        public int NumerAktu { get; set; } = 1;
+        public int NumerFaktury { get; set; } = 1;
+        public DateTime DataRepertorium { get; set; } = DateTime.Today;
+
+        public OstatnieId()
+        {
+            Load();
+        }
+
+        /// <summary>Bieżące liczniki z bazy.</summary>
+        public static OstatnieId CurrentData()
+        {
+            return new OstatnieId();
+        }
+
+        private static long L(DataRow r, string c)
+        {
+            long v;
+            return r.Table.Columns.Contains(c) && long.TryParse(r[c].ToString(), out v) ? v : 1;
+        }
+
+        public void Load()
+        {
+            DataTable dt = BD.SExQueryDT("SELECT * FROM ostatnie_id LIMIT 1");
+            if (dt.Rows.Count == 0) return;
+            DataRow r = dt.Rows[0];
+            IdCzynnosci = L(r, "id_czynnosci");
+            RodzinaOplat = L(r, "rodzina_oplat");
+            IdOplaty = L(r, "id_oplaty");
+            IdKlienta = L(r, "id_klienta");
+            IdKlientaArchiwum = L(r, "id_klienta_archiwum");
+            IdKarty = L(r, "id_karty");
+            NumerRepertorium = (int)L(r, "numer_repertorium");
+            NumerAktu = (int)L(r, "numer_aktu");
+            NumerFaktury = (int)L(r, "numer_faktury");
+            if (r.Table.Columns.Contains("data_repertorium"))
+            {
+                DateTime d = Convertions.DateMToR(r["data_repertorium"]);
+                if (d > DateTime.MinValue) DataRepertorium = d;
+            }
+        }
+
+        /// <summary>Odrzuca zmiany liczników w obiekcie (wczytuje je ponownie).</summary>
+        public void Abort()
+        {
+            Load();
+        }
+
+        public void UpdateIdCzynnosci() { IdCzynnosci++; }
+        public void UpdateRodzinaOplat() { RodzinaOplat++; }
+        public void UpdateIdOplaty() { IdOplaty++; }
+        public void UpdateIdKlienta() { IdKlienta++; }
+        public void UpdateIdKlientaArchiwum() { IdKlientaArchiwum++; }
+        public void UpdateIdKarty() { IdKarty++; }
+        public void UpdateNumerRepertorium() { NumerRepertorium++; }
+        public void UpdateNumerAktu() { NumerAktu++; }
+        public void UpdateNumerFaktury() { NumerFaktury++; }
+
+        /// <summary>Zapisuje liczniki (zakłada wiersz, gdy tabela jest pusta).</summary>
+        public bool Save()
+        {
+            Dictionary<string, object> p = new Dictionary<string, object>
+            {
+                { "@id_czynnosci", IdCzynnosci }, { "@rodzina_oplat", RodzinaOplat }, { "@id_oplaty", IdOplaty },
+                { "@id_klienta", IdKlienta }, { "@id_klienta_archiwum", IdKlientaArchiwum }, { "@id_karty", IdKarty },
+                { "@numer_repertorium", NumerRepertorium }, { "@numer_aktu", NumerAktu }, { "@numer_faktury", NumerFaktury },
+                { "@data_repertorium", DataRepertorium.Date }
+            };
+            string set = "id_czynnosci=@id_czynnosci, rodzina_oplat=@rodzina_oplat, id_oplaty=@id_oplaty, id_klienta=@id_klienta, " +
+                "id_klienta_archiwum=@id_klienta_archiwum, id_karty=@id_karty, numer_repertorium=@numer_repertorium, " +
+                "numer_aktu=@numer_aktu, numer_faktury=@numer_faktury, data_repertorium=@data_repertorium";
+            if (BD.SExQueryS("SELECT COUNT(*) FROM ostatnie_id") == "0")
+                return BD.SBD.ExNonQuery("INSERT INTO ostatnie_id SET " + set, p) != -2;
+            return BD.SBD.ExNonQuery("UPDATE ostatnie_id SET " + set, p) != -2;
+        }
+
+        private static string OstatniNumer(string warunek)
+        {
+            return BD.SExQueryS("SELECT numer_faktury FROM faktura" + warunek + " ORDER BY data_faktury DESC, id_faktury DESC LIMIT 1");
+        }
+
+        /// <summary>Numer ostatnio wystawionej faktury (także korekty).</summary>
+        public static string OstatniNumerFaktury()
+        {
+            return OstatniNumer("");
+        }
+
+        public static string OstatniNumerFakturyBezKor()
+        {
+            return OstatniNumer(" WHERE numer_faktury NOT LIKE 'K%'");
+        }
+
+        public static string OstatniNumerFakturyKor()
+        {
+            return OstatniNumer(" WHERE numer_faktury LIKE 'K%'");
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using FENLETEC.DB;
+
+namespace FENLETEC.Classes.DataBase
+{
+    /// <summary>
+    /// Notariusz (usługodawca) z tabeli uslugodawca: dane kancelarii do dokumentów, faktur
+    /// i deklaracji.
+    /// </summary>
+    public class Uslugodawca
+    {
+        public long IdUslugodawcy { get; set; }
+        public string Imie { get; set; } = "";
+        public string Nazwisko { get; set; } = "";
+        public string Nazwa { get; set; } = "";
+        public string NIP { get; set; } = "";
+        public string Regon { get; set; } = "";
+        public string Ulica { get; set; } = "";
+        public string NumerDomu { get; set; } = "";
+        public string NumerLokalu { get; set; } = "";
+        public string KodPocztowy { get; set; } = "";
+        public string Miejscowosc { get; set; } = "";
+        public string Gmina { get; set; } = "";
+        public string Powiat { get; set; } = "";
+        public string Wojewodztwo { get; set; } = "";
+        public string Kraj { get; set; } = "PL";
+        public string NumerKonta { get; set; } = "";
+        public string UrzadSkarbowy { get; set; } = "";
+        public string Mail { get; set; } = "";
+        public string MailZwrotny { get; set; } = "";
+        public string Tel { get; set; } = "";
+        public string MiejscowoscKarty { get; set; } = "";
+        public string JednostkaKarty { get; set; } = "";
+        public string NumerJednostki { get; set; } = "";
+        public string GiifPublicKeyDir { get; set; } = "";
+
+        public long Id { get { return IdUslugodawcy; } }
+        public string Nip { get { return NIP; } set { NIP = value; } }
+        public string Numer_konta { get { return NumerKonta; } set { NumerKonta = value; } }
+
+        /// <summary>Adres jednym wierszem: ulica nr/lokal, kod miejscowość.</summary>
+        public string Adres
+        {
+            get
+            {
+                string nr = NumerDomu + (string.IsNullOrEmpty(NumerLokalu) ? "" : "/" + NumerLokalu);
+                return (Ulica + " " + nr).Trim() + ", " + (KodPocztowy + " " + Miejscowosc).Trim();
+            }
+        }
+
+        public string NazwaId
+        {
+            get { return (Imie + " " + Nazwisko).Trim() + (string.IsNullOrEmpty(Nazwa) ? "" : " " + Nazwa); }
+        }
+
+        public override string ToString()
+        {
+            return NazwaId;
+        }
+
+        // kolumna tabeli -> właściwość
+        private static readonly string[,] Kolumny = {
+            { "imie", "Imie" }, { "nazwisko", "Nazwisko" }, { "nazwa", "Nazwa" }, { "nip", "NIP" }, { "regon", "Regon" },
+            { "ulica", "Ulica" }, { "numer_domu", "NumerDomu" }, { "numer_lokalu", "NumerLokalu" },
+            { "kod_pocztowy", "KodPocztowy" }, { "miejscowosc", "Miejscowosc" }, { "gmina", "Gmina" },
+            { "powiat", "Powiat" }, { "wojewodztwo", "Wojewodztwo" }, { "kraj", "Kraj" }, { "numer_konta", "NumerKonta" },
+            { "urzad_skarbowy", "UrzadSkarbowy" }, { "mail", "Mail" }, { "mail_zwrotny", "MailZwrotny" }, { "tel", "Tel" },
+            { "miejscowosc_karty", "MiejscowoscKarty" }, { "jednostka_karty", "JednostkaKarty" },
+            { "numer_jednostki", "NumerJednostki" }, { "giif_pulic_key_dir", "GiifPublicKeyDir" } };
+
+        private static Uslugodawca FromRow(DataRow r)
+        {
+            Uslugodawca u = new Uslugodawca();
+            u.IdUslugodawcy = Convert.ToInt64(r["id_uslugodawcy"]);
+            for (int i = 0; i < Kolumny.GetLength(0); i++)
+            {
+                if (r.Table.Columns.Contains(Kolumny[i, 0]) && !(r[Kolumny[i, 0]] is DBNull))
+                    typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).SetValue(u, r[Kolumny[i, 0]].ToString());
+            }
+            return u;
+        }
+
+        /// <summary>Usługodawca o podanym id albo null.</summary>
+        public static Uslugodawca GetById(long id)
+        {
+            DataTable dt = BD.SExQueryDT("SELECT * FROM uslugodawca WHERE id_uslugodawcy = " + id.ToString());
+            return dt.Rows.Count > 0 ? FromRow(dt.Rows[0]) : null;
+        }
+
+        /// <summary>Usługodawca o podanym id albo null (odczyt przez wspólne połączenie, nie przez sesję).</summary>
+        public static Uslugodawca GetById(long id, NHibernate.ISession session)
+        {
+            return GetById(id);
+        }
+
+        /// <summary>Usługodawca o podanym id; brak rekordu zgłasza ApplicationException.</summary>
+        public static Uslugodawca Create(long id)
+        {
+            Uslugodawca u = GetById(id);
+            if (u == null) throw new ApplicationException("Brak usługodawcy o id " + id);
+            return u;
+        }
+
+        /// <summary>Wszyscy usługodawcy.</summary>
+        public static List<Uslugodawca> GetAll()
+        {
+            List<Uslugodawca> l = new List<Uslugodawca>();
+            foreach (DataRow r in BD.SExQueryDT("SELECT * FROM uslugodawca ORDER BY id_uslugodawcy").Rows) l.Add(FromRow(r));
+            return l;
+        }
+
+        /// <summary>Zapisuje dane (nowy rekord dostaje kolejny id).</summary>
+        public bool Save()
+        {
+            Dictionary<string, object> p = new Dictionary<string, object>();
+            List<string> set = new List<string>();
+            for (int i = 0; i < Kolumny.GetLength(0); i++)
+            {
+                set.Add(Kolumny[i, 0] + "=@" + Kolumny[i, 0]);
+                p["@" + Kolumny[i, 0]] = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).GetValue(this) ?? "";
+            }
+            if (IdUslugodawcy < 1)
+            {
+                string next = BD.SExQueryS("SELECT IFNULL(MAX(id_uslugodawcy),0)+1 FROM uslugodawca");
+                IdUslugodawcy = string.IsNullOrEmpty(next) ? 1 : Convert.ToInt64(next);
+                p["@id"] = IdUslugodawcy;
+                return BD.SBD.ExNonQuery("INSERT INTO uslugodawca SET id_uslugodawcy=@id, " + string.Join(", ", set), p) != -2;
+            }
+            p["@id"] = IdUslugodawcy;
+            return BD.SBD.ExNonQuery("UPDATE uslugodawca SET " + string.Join(", ", set) + " WHERE id_uslugodawcy=@id", p) != -2;
+        }
+    }
+}

@@ -149,9 +149,20 @@ namespace FENLETEC.DB
         private MySqlConnection Otworz()
         {
             if (connection == null) connection = new MySqlConnection(ConnectionString());
-            if (connection.State != ConnectionState.Open) connection.Open();
+            if (connection.State != ConnectionState.Open)
+            {
+                connection.Open();
+                // Zapytania programu zapisują np. '' w kolumnach liczbowych (kolumny z AUTO_INCREMENT),
+                // czego tryb ścisły serwera nie przyjmuje.
+                using (MySqlCommand cmd = new MySqlCommand("SET SESSION sql_mode='NO_ENGINE_SUBSTITUTION'", connection))
+                    cmd.ExecuteNonQuery();
+            }
             return connection;
         }
+
+        // Błędy poleceń zmiany schematu, które znaczą "już zrobione": tabela/kolumna/klucz już
+        // istnieje albo usuwanego klucza lub kolumny nie ma.
+        private static readonly int[] JuzZrobione = { 1050, 1060, 1061, 1068, 1091 };
 
         private void Zamknij()
         {
@@ -249,7 +260,10 @@ namespace FENLETEC.DB
             return ExNonQuery(new Queries(new[] { sql }), timeout);
         }
 
-        /// <summary>Wykonuje polecenia po kolei, zatrzymuje się na pierwszym błędzie (wynik -2).</summary>
+        /// <summary>
+        /// Wykonuje polecenia po kolei na jednym połączeniu. Polecenie zmiany schematu, które już
+        /// było wykonane (np. kolumna istnieje), jest pomijane; inny błąd kończy wykonywanie (wynik -2).
+        /// </summary>
         public int ExNonQuery(Queries queries, int timeout = 60)
         {
             int result = 0;
@@ -264,8 +278,15 @@ namespace FENLETEC.DB
                     using (MySqlCommand cmd = new MySqlCommand(q, c))
                     {
                         cmd.CommandTimeout = timeout;
-                        int n = cmd.ExecuteNonQuery();
-                        if (n > 0) result += n;
+                        try
+                        {
+                            int n = cmd.ExecuteNonQuery();
+                            if (n > 0) result += n;
+                        }
+                        catch (MySqlException e) when (Array.IndexOf(JuzZrobione, e.Number) >= 0)
+                        {
+                            Logger.Log(Logger.Level.Info, e.Message + " SQL: " + q);
+                        }
                     }
                 }
             }

@@ -9,6 +9,8 @@ namespace FENLETEC.Classes.Extensions
     {
         public string Name { get; set; } = "";
         public string Description { get; set; } = "";
+        /// <summary>Nazwa typu danych pola (np. typ ze schematu XSD).</summary>
+        public string Typ { get; set; } = "";
     }
 
     /// <summary>Wartość zapisywana w bazie dla wartości wyliczenia.</summary>

@@ -48,6 +48,18 @@ namespace FENLETEC.Classes.BasicData
             else tekst = text ?? "";
         }
 
+        /// <summary>
+        /// Numer repertorium zapisany w tekście po oznaczeniu "Repertorium A" / "Rep. A" (np. "Repertorium A
+        /// nr 125/2024" daje "125/2024"); "" gdy go nie ma.
+        /// </summary>
+        public static string Find(string text)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(text ?? "",
+                @"Rep(?:ertorium)?\.?\s*A\s*(?:nr|numer|Nr)?\.?\s*((?:[A-Za-z]+-)?[0-9]+(?:\.[0-9]+)?\s*/\s*[0-9]{4})",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return m.Success ? System.Text.RegularExpressions.Regex.Replace(m.Groups[1].Value, "\\s", "") : "";
+        }
+
         private void Parse(string text)
         {
             string s = (text ?? "").Trim();

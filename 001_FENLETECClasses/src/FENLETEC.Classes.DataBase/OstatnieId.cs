@@ -23,9 +23,34 @@ namespace FENLETEC.Classes.DataBase
         public int NumerFaktury { get; set; } = 1;
         public DateTime DataRepertorium { get; set; } = DateTime.Today;
 
+        private BD blokada;
+
         public OstatnieId()
         {
             Load();
+        }
+
+        /// <summary>
+        /// zablokuj = true: liczniki są czytane pod blokadą (GET_LOCK na serwerze), którą inne
+        /// stanowiska czekają aż do Save albo Abort; tak nadawane numery się nie powtarzają.
+        /// </summary>
+        public OstatnieId(bool zablokuj)
+        {
+            if (zablokuj)
+            {
+                BD b = BD.SBD;
+                blokada = new BD(b.Typ, b.Serwer, b.BazaDanych, b.Uzytkownik, b.Haslo, b.Port);
+                if (blokada.polacz(true)) blokada.ExQueryS("SELECT GET_LOCK('fenletec_ostatnie_id', 30)");
+            }
+            Load();
+        }
+
+        private void Odblokuj()
+        {
+            if (blokada == null) return;
+            blokada.ExQueryS("SELECT RELEASE_LOCK('fenletec_ostatnie_id')");
+            blokada.Rozlacz();
+            blokada = null;
         }
 
         /// <summary>Bieżące liczniki z bazy.</summary>
@@ -65,6 +90,7 @@ namespace FENLETEC.Classes.DataBase
         public void Abort()
         {
             Load();
+            Odblokuj();
         }
 
         public void UpdateIdCzynnosci() { IdCzynnosci++; }
@@ -90,9 +116,13 @@ namespace FENLETEC.Classes.DataBase
             string set = "id_czynnosci=@id_czynnosci, rodzina_oplat=@rodzina_oplat, id_oplaty=@id_oplaty, id_klienta=@id_klienta, " +
                 "id_klienta_archiwum=@id_klienta_archiwum, id_karty=@id_karty, numer_repertorium=@numer_repertorium, " +
                 "numer_aktu=@numer_aktu, numer_faktury=@numer_faktury, data_repertorium=@data_repertorium";
+            bool ok;
             if (BD.SExQueryS("SELECT COUNT(*) FROM ostatnie_id") == "0")
-                return BD.SBD.ExNonQuery("INSERT INTO ostatnie_id SET " + set, p) != -2;
-            return BD.SBD.ExNonQuery("UPDATE ostatnie_id SET " + set, p) != -2;
+                ok = BD.SBD.ExNonQuery("INSERT INTO ostatnie_id SET " + set, p) != -2;
+            else
+                ok = BD.SBD.ExNonQuery("UPDATE ostatnie_id SET " + set, p) != -2;
+            Odblokuj();
+            return ok;
         }
 
         private static string OstatniNumer(string warunek)

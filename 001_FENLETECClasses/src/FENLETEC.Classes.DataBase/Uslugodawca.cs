@@ -5,6 +5,13 @@ using FENLETEC.DB;
 
 namespace FENLETEC.Classes.DataBase
 {
+    /// <summary>Serwer poczty wysyłającej dokumenty: skrzynka kancelarii albo serwer programu.</summary>
+    public enum MailSerwerType
+    {
+        Zewnetrzny = 0,
+        Wewnetrzny = 1
+    }
+
     /// <summary>
     /// Notariusz (usługodawca) z tabeli uslugodawca: dane kancelarii do dokumentów, faktur
     /// i deklaracji.
@@ -35,6 +42,23 @@ namespace FENLETEC.Classes.DataBase
         public string JednostkaKarty { get; set; } = "";
         public string NumerJednostki { get; set; } = "";
         public string GiifPublicKeyDir { get; set; } = "";
+        public string poczta { get; set; } = "";
+        /// <summary>Oznaczenie instytucji obowiązanej w GIIF.</summary>
+        public string OznaczenieIO { get; set; } = "";
+        public MailSerwerType MailSerwerTyp { get; set; } = MailSerwerType.Zewnetrzny;
+        public string GminaZamieszkania { get; set; } = "";
+        public string KodPocztowyZamieszkania { get; set; } = "";
+        public string MiejscowoscZamieszkania { get; set; } = "";
+        public string NrDomuZamieszkania { get; set; } = "";
+        public string NrLokaluZamieszkania { get; set; } = "";
+        public string PocztaZamieszkania { get; set; } = "";
+        public string PowiatZamieszkania { get; set; } = "";
+        public string UlicaZamieszkania { get; set; } = "";
+        public string WojewodztwoZamieszkania { get; set; } = "";
+        public DateTime dataUrodzeniaNotariusza { get; set; } = new DateTime(1900, 1, 1);
+
+        public string Email { get { return Mail; } set { Mail = value; } }
+        public string Telefon { get { return Tel; } set { Tel = value; } }
 
         public long Id { get { return IdUslugodawcy; } }
         public string Nip { get { return NIP; } set { NIP = value; } }
@@ -68,7 +92,13 @@ namespace FENLETEC.Classes.DataBase
             { "powiat", "Powiat" }, { "wojewodztwo", "Wojewodztwo" }, { "kraj", "Kraj" }, { "numer_konta", "NumerKonta" },
             { "urzad_skarbowy", "UrzadSkarbowy" }, { "mail", "Mail" }, { "mail_zwrotny", "MailZwrotny" }, { "tel", "Tel" },
             { "miejscowosc_karty", "MiejscowoscKarty" }, { "jednostka_karty", "JednostkaKarty" },
-            { "numer_jednostki", "NumerJednostki" }, { "giif_pulic_key_dir", "GiifPublicKeyDir" } };
+            { "numer_jednostki", "NumerJednostki" }, { "giif_pulic_key_dir", "GiifPublicKeyDir" }, { "poczta", "poczta" },
+            { "oznaczenie_io", "OznaczenieIO" }, { "mail_serwer_typ", "MailSerwerTyp" }, { "gmina_zamieszkania", "GminaZamieszkania" },
+            { "kod_pocztowy_zamieszkania", "KodPocztowyZamieszkania" }, { "miejscowosc_zamieszkania", "MiejscowoscZamieszkania" },
+            { "nr_domu_zamieszkania", "NrDomuZamieszkania" }, { "nr_lokalu_zamieszkania", "NrLokaluZamieszkania" },
+            { "poczta_zamieszkania", "PocztaZamieszkania" }, { "powiat_zamieszkania", "PowiatZamieszkania" },
+            { "ulica_zamieszkania", "UlicaZamieszkania" }, { "wojewodztwo_zamieszkania", "WojewodztwoZamieszkania" },
+            { "data_urodzenia_notariusza", "dataUrodzeniaNotariusza" } };
 
         private static Uslugodawca FromRow(DataRow r)
         {
@@ -76,8 +106,12 @@ namespace FENLETEC.Classes.DataBase
             u.IdUslugodawcy = Convert.ToInt64(r["id_uslugodawcy"]);
             for (int i = 0; i < Kolumny.GetLength(0); i++)
             {
-                if (r.Table.Columns.Contains(Kolumny[i, 0]) && !(r[Kolumny[i, 0]] is DBNull))
-                    typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).SetValue(u, r[Kolumny[i, 0]].ToString());
+                if (!r.Table.Columns.Contains(Kolumny[i, 0]) || r[Kolumny[i, 0]] is DBNull) continue;
+                System.Reflection.PropertyInfo p = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]);
+                object v = r[Kolumny[i, 0]];
+                if (p.PropertyType == typeof(string)) p.SetValue(u, v.ToString());
+                else if (p.PropertyType == typeof(DateTime)) p.SetValue(u, Convertions.DateMToR(v));
+                else if (p.PropertyType.IsEnum) p.SetValue(u, Enum.ToObject(p.PropertyType, Convert.ToInt32(v)));
             }
             return u;
         }
@@ -119,7 +153,8 @@ namespace FENLETEC.Classes.DataBase
             for (int i = 0; i < Kolumny.GetLength(0); i++)
             {
                 set.Add(Kolumny[i, 0] + "=@" + Kolumny[i, 0]);
-                p["@" + Kolumny[i, 0]] = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).GetValue(this) ?? "";
+                object v = typeof(Uslugodawca).GetProperty(Kolumny[i, 1]).GetValue(this) ?? "";
+                p["@" + Kolumny[i, 0]] = v is Enum ? (object)Convert.ToInt32(v) : v;
             }
             if (IdUslugodawcy < 1)
             {

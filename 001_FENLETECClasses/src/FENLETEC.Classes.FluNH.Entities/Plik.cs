@@ -35,6 +35,12 @@ namespace FENLETEC.Classes.FluNH.Entities
             Data = DateTime.Now;
         }
 
+        /// <summary>Zawartość pliku.</summary>
+        public virtual byte[] GetBytes()
+        {
+            return Dane ?? new byte[0];
+        }
+
         /// <summary>Zawartość jako tekst UTF-8.</summary>
         public virtual string GetFileString()
         {

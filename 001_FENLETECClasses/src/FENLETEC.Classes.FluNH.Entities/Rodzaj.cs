@@ -24,6 +24,9 @@ namespace FENLETEC.Classes.FluNH.Entities
         public virtual DateTime AktywnaDo { get; set; } = new DateTime(9999, 12, 31);
         public virtual long NowyNumerId { get; set; }
 
+        /// <summary>Rodzaj główny czynności (pozostałe przypisane rodzaje są dodatkowe); zapisywany w powiązaniu.</summary>
+        public virtual bool CzyNadrzedny { get; set; }
+
         public override string ToString()
         {
             return Numer + " " + Nazwa;
@@ -45,13 +48,16 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// <summary>Rodzaje przypisane czynności.</summary>
         public static List<Rodzaj> GetByIdCzynnosci(long idCzynnosci, ISession sesja)
         {
-            IList<object> ids = sesja.CreateSQLQuery("SELECT id_rodzaju FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = :id ORDER BY id_powiazania")
-                .SetParameter("id", idCzynnosci).List<object>();
+            IList<object[]> rows = sesja.CreateSQLQuery("SELECT id_rodzaju, nadrzedny FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = :id ORDER BY id_powiazania")
+                .SetParameter("id", idCzynnosci).List<object[]>();
             List<Rodzaj> result = new List<Rodzaj>();
-            foreach (object o in ids)
+            foreach (object[] o in rows)
             {
-                Rodzaj r = sesja.Get<Rodzaj>(Convert.ToInt64(o));
-                if (r != null) result.Add(r);
+                Rodzaj r = sesja.Get<Rodzaj>(Convert.ToInt64(o[0]));
+                if (r == null) continue;
+                sesja.Evict(r);
+                r.CzyNadrzedny = Convert.ToInt32(o[1]) != 0;
+                result.Add(r);
             }
             return result;
         }
@@ -59,8 +65,8 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// <summary>Przypisuje rodzaj czynności (gdy nie jest już przypisany).</summary>
         public virtual void Save(long idCzynnosci)
         {
-            Dictionary<string, object> p = new Dictionary<string, object> { { "@c", idCzynnosci }, { "@r", IdRodzaju } };
-            BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju) SELECT @c, @r FROM DUAL " +
+            Dictionary<string, object> p = new Dictionary<string, object> { { "@c", idCzynnosci }, { "@r", IdRodzaju }, { "@n", CzyNadrzedny ? 1 : 0 } };
+            BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju, nadrzedny) SELECT @c, @r, @n FROM DUAL " +
                 "WHERE NOT EXISTS (SELECT 1 FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = @c AND id_rodzaju = @r)", p);
         }
     }

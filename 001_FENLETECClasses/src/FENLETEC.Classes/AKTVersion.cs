@@ -4,8 +4,37 @@ namespace FENLETEC.Classes
     /// Wersja programu, a zarazem wersja schematu bazy danych, którą program obsługuje
     /// (najnowszy krok aktualizacji w DBTools).
     /// </summary>
-    public static class AKTVersion
+    public sealed class AKTVersion
     {
+        /// <summary>Wersja jako tekst "a.b.c".</summary>
+        public string Value { get; }
+
+        public AKTVersion(string value)
+        {
+            Value = value ?? "";
+        }
+
+        public static implicit operator AKTVersion(string value)
+        {
+            return new AKTVersion(value);
+        }
+
+        public static implicit operator string(AKTVersion version)
+        {
+            return version?.Value;
+        }
+
+        /// <summary>Wersja jako liczba (jak VersionToInt).</summary>
+        public int AsInt
+        {
+            get { return VersionToInt(Value); }
+        }
+
+        public override string ToString()
+        {
+            return Value;
+        }
+
         public const string ActualVersion = "4.1.9";
 
         public static string ActualVersionFull

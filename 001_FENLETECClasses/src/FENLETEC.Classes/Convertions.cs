@@ -212,6 +212,15 @@ namespace FENLETEC.Classes
             return (int)Math.Round(ToDecimalZPL(s));
         }
 
+        /// <summary>Liczba całkowita 64-bitowa z wartości bazy; pusta lub błędna daje 0.</summary>
+        public static long ToInt64(object value)
+        {
+            if (value == null || value is DBNull) return 0;
+            long r;
+            if (long.TryParse(value.ToString().Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out r)) return r;
+            return (long)Math.Round(ToDecimalZPL(value.ToString()));
+        }
+
         /// <summary>Tekst do wstawienia między apostrofy w zapytaniu MySQL.</summary>
         public static string StringToMysqlString(this string value)
         {

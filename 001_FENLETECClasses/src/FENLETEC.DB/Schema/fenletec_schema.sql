@@ -214,6 +214,7 @@ CREATE TABLE `powiazanie_czynnosc_rodzaj` (
 `id_powiazania` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',
 `id_rodzaju` BIGINT(20) NOT NULL DEFAULT '0',
+`nadrzedny` TINYINT(1) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_powiazania`),
 KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
@@ -289,6 +290,19 @@ CREATE TABLE `uslugodawca` (
 `jednostka_karty` VARCHAR(255) NOT NULL DEFAULT '',
 `numer_jednostki` VARCHAR(50) NOT NULL DEFAULT '',
 `giif_pulic_key_dir` VARCHAR(255) NOT NULL DEFAULT '',
+`poczta` VARCHAR(100) NOT NULL DEFAULT '',
+`oznaczenie_io` VARCHAR(50) NOT NULL DEFAULT '',
+`mail_serwer_typ` INT(11) NOT NULL DEFAULT '0',
+`gmina_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`kod_pocztowy_zamieszkania` VARCHAR(10) NOT NULL DEFAULT '',
+`miejscowosc_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`nr_domu_zamieszkania` VARCHAR(10) NOT NULL DEFAULT '',
+`nr_lokalu_zamieszkania` VARCHAR(10) NOT NULL DEFAULT '',
+`poczta_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`powiat_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`ulica_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`wojewodztwo_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
+`data_urodzenia_notariusza` DATE NOT NULL DEFAULT '1900-01-01',
 PRIMARY KEY (`id_uslugodawcy`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 

@@ -1,0 +1,54 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using FENLETEC.Classes;
+using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.MaintenanceTools;
+using FENLETEC.DB;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    [Collection("core-db")]
+    public class DBToolsTests
+    {
+        private readonly CoreDatabase db;
+
+        public DBToolsTests(CoreDatabase db)
+        {
+            this.db = db;
+        }
+
+        /// <summary>Answers "Yes" to the update's confirmation box.</summary>
+        private static System.Threading.Timer ConfirmUpdate()
+        {
+            return new System.Threading.Timer(_ =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Text == "UWAGA OPERACJA NIEODWRACALNA!!!")
+                        f.BeginInvoke(new MethodInvoker(() => f.DialogResult = DialogResult.Yes));
+            }, null, 200, 200);
+        }
+
+        [Fact]
+        public void UpdateBringsAVersion300DatabaseToTheCurrentVersion()
+        {
+            BD bd = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);
+            // the database as it was at 3.0.0: without the columns and tables of later steps
+            bd.ExNonQuery(new FENLETEC.DataBase.Queries(new[] {
+                "ALTER TABLE czynnosc DROP COLUMN numerRepC, DROP COLUMN numerRepRef",
+                "ALTER TABLE oplata DROP COLUMN GiifRyzyko, DROP COLUMN GiifTytul, DROP COLUMN GiifDyspozycja",
+                "DROP TABLE numerwydzialukw",
+                "INSERT INTO informacja (data, wersja, opis) VALUES (NOW(), '3.0.0', 'test')" }));
+
+            using (ConfirmUpdate())
+                DBTools.UpdateDataBaseToCurrent("127.0.0.1", db.Name, "root", "", CoreDatabase.Port, null);
+
+            BD.SBD = bd;
+            Assert.Equal(AKTVersion.ActualVersion, Informacja.CurrentDBVersion());
+            Assert.Equal("", bd.ExQueryS("SELECT numerRepC FROM czynnosc LIMIT 1"));
+            Assert.Equal(0, bd.ExQueryDT("SELECT GiifRyzyko FROM oplata").Rows.Count);
+            Assert.Equal("0", bd.ExQueryS("SELECT COUNT(*) FROM numerwydzialukw"));
+        }
+    }
+}

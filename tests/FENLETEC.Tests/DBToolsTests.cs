@@ -46,8 +46,8 @@ namespace FENLETEC.Tests
 
             BD.SBD = bd;
             Assert.Equal(AKTVersion.ActualVersion, Informacja.CurrentDBVersion());
-            Assert.Equal("", bd.ExQueryS("SELECT numerRepC FROM czynnosc LIMIT 1"));
-            Assert.Equal(0, bd.ExQueryDT("SELECT GiifRyzyko FROM oplata").Rows.Count);
+            Assert.Equal(1, bd.ExQueryDT("SHOW COLUMNS FROM czynnosc LIKE 'numerRepC'").Rows.Count);
+            Assert.Equal(1, bd.ExQueryDT("SHOW COLUMNS FROM oplata LIKE 'GiifRyzyko'").Rows.Count);
             Assert.Equal("0", bd.ExQueryS("SELECT COUNT(*) FROM numerwydzialukw"));
         }
     }

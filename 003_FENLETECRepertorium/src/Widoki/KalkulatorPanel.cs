@@ -5,7 +5,7 @@ using ELNEDOR.PrintLib;
 
 
 namespace FENLETEC.Repertorium.Widoki {
-	public class KalkulatorPanel : FENLETEC.Controls.WindowPanel {
+	public class KalkulatorPanel : WindowPanel {
 
 		private System.ComponentModel.Container components = null;
 		private FENLETEC.Controls.Common.PriceTextBox wartPrzedmiotPTB;

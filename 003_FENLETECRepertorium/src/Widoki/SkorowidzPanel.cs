@@ -22,7 +22,7 @@ using FENLETEC.Repertorium.Formularze;
 
 namespace FENLETEC.Repertorium.Widoki
 {
-	public sealed class SkorowidzPanel : FENLETEC.Controls.WindowPanel
+	public sealed class SkorowidzPanel : WindowPanel
 	{
 		public delegate void ZmianaSumyKontrolnejEventHandler(object sender, SumaKontrolnaOplatEventArgs newKwotyInfo);
 		public static event ZmianaSumyKontrolnejEventHandler OnSumaChange;

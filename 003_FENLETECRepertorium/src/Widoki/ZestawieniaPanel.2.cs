@@ -9,7 +9,7 @@ using FENLETEC.Classes.XPO.Extensions;
 
 namespace FENLETEC.Repertorium.Widoki
 {
-    public partial class ZestawieniaPanel : Controls.WindowPanel
+    public partial class ZestawieniaPanel : WindowPanel
     {
 
         //////////// SD2 //////////////////////

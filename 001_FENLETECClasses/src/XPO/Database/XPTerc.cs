@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using System.Drawing;
@@ -90,6 +92,43 @@ namespace FENLETEC.Classes.XPO.Database
         {
             get { return fNazwaidx; }
             set { SetPropertyValue("Nazwaidx", ref fNazwaidx, value); }
+        }
+
+        [NonPersistent]
+        public long Oid => Id_terc;
+        [NonPersistent]
+        public DateTime AktywneOd => Aktywne_od;
+        [NonPersistent]
+        public DateTime AktywneDo => Aktywne_do;
+        [NonPersistent]
+        public string NazwaId => Kod + " " + Nazwa + (string.IsNullOrEmpty(Nazwa_dod) ? "" : " (" + Nazwa_dod + ")");
+
+        static List<XPTerc> Active(string criteria, DateTime data, Session session, params object[] values)
+        {
+            var args = new List<object>(values) { data, data };
+            return new XPCollection<XPTerc>(session, CriteriaOperator.Parse(criteria + " AND Aktywne_od <= ? AND Aktywne_do >= ?", args.ToArray()))
+                .OrderBy(t => t.Nazwa).ToList();
+        }
+
+        /// <summary>
+        /// Units with this exact code (2 digits: voivodeship, 4: county, 7: municipality) valid
+        /// on the date.
+        /// </summary>
+        public static List<XPTerc> GetByKod(string kod, DateTime data, Session session)
+        {
+            return Active("Kod = ?", data, session, kod);
+        }
+        public static List<XPTerc> GetWoj(string text, DateTime data, Session session)
+        {
+            return Active("Len(Kod) = 2 AND StartsWith(Nazwa, ?)", data, session, text ?? "");
+        }
+        public static List<XPTerc> GetPow(string text, string woj, DateTime data, Session session)
+        {
+            return Active("Len(Kod) = 4 AND StartsWith(Kod, ?) AND StartsWith(Nazwa, ?)", data, session, woj ?? "", text ?? "");
+        }
+        public static List<XPTerc> GetGmi(string text, string pow, DateTime data, Session session)
+        {
+            return Active("Len(Kod) = 7 AND StartsWith(Kod, ?) AND StartsWith(Nazwa, ?)", data, session, pow ?? "", text ?? "");
         }
 
         public XPTerc(Session session)

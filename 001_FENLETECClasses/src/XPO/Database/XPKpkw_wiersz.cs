@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.Data.Filtering;
+using FENLETEC.Classes.XPO.Extensions;
+using FENLETEC.Classes.Extensions;
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.XPO.Database
+{
+    /// <summary>
+    /// One row of a cash slip, usually one payment.
+    /// </summary>
+    [Persistent("kpkw_wiersz")]
+    public partial class XPKpkw_wiersz : XPLiteObject
+    {
+        long fOid;
+        [Key(true)]
+        [Persistent("oid")]
+        public long Oid
+        {
+            get { return fOid; }
+            set { SetPropertyValue("Oid", ref fOid, value); }
+        }
+        XPKpkw fKpKw;
+        [Association("Kpkw-Wiersze")]
+        [Persistent("id_kpkw")]
+        public XPKpkw KpKw
+        {
+            get { return fKpKw; }
+            set { SetPropertyValue("KpKw", ref fKpKw, value); }
+        }
+        XPPlatnosc fPlatnosc;
+        [Persistent("id_platnosci")]
+        public XPPlatnosc Platnosc
+        {
+            get { return fPlatnosc; }
+            set { SetPropertyValue("Platnosc", ref fPlatnosc, value); }
+        }
+        int fRodzajDB;
+        [Persistent("rodzaj")]
+        public int RodzajDB
+        {
+            get { return fRodzajDB; }
+            set { SetPropertyValue("RodzajDB", ref fRodzajDB, value); }
+        }
+        string fOpis;
+        [Size(-1)]
+        [Persistent("opis")]
+        public string Opis
+        {
+            get { return fOpis; }
+            set { SetPropertyValue("Opis", ref fOpis, value); }
+        }
+        decimal fKwotaRecznie;
+        [Persistent("kwota")]
+        public decimal KwotaRecznie
+        {
+            get { return fKwotaRecznie; }
+            set { SetPropertyValue("KwotaRecznie", ref fKwotaRecznie, value); }
+        }
+
+        public XPKpkw_wiersz(Session session)
+            : base(session)
+        {
+        }
+
+        [NonPersistent]
+        public KpWierszRodzajEnum RodzajKP
+        {
+            get { return (KpWierszRodzajEnum)RodzajDB; }
+            set { RodzajDB = (int)value; }
+        }
+        [NonPersistent]
+        public KwWierszRodzajEnum RodzajKW
+        {
+            get { return (KwWierszRodzajEnum)RodzajDB; }
+            set { RodzajDB = (int)value; }
+        }
+        [NonPersistent]
+        public decimal Kwota => Platnosc != null ? Platnosc.Kwota : KwotaRecznie;
+    }
+}

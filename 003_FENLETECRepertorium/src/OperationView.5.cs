@@ -19,7 +19,7 @@ using FENLETEC.Controls.Repertorium;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Classes.BasicData.Ankiety;
 using FENLETEC.Repertorium.Widoki.Ankieta;
 

@@ -13,7 +13,7 @@ using FENLETEC.Classes.Collections.Repertorium;
 using FENLETEC.Classes.Delegates;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -6,7 +6,7 @@ using System.Drawing;
 using FENLETEC;
 using FENLETEC.Classes;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.DataBase;
 

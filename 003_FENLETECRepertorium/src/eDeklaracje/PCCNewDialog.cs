@@ -6,7 +6,7 @@ using FENLETEC.Classes.eDeklaracje.XPO;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Common;
 using FENLETEC.DB;
 using System;

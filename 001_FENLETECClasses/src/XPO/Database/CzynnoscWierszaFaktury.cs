@@ -3,10 +3,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.XtraPrinting;
 using MySql.Data.MySqlClient;
 using DevExpress.Xpo;
-using NotarisEKWLIB;
 using FENLETEC.Classes.Extensions;
 
 namespace FENLETEC.Classes.XPO.Database

@@ -203,3 +203,17 @@ namespace FENLETEC.Classes.XPO.Database
         Wysokie = 2
     }
 }
+
+namespace FENLETEC.Classes.XPO.Database
+{
+    /// <summary>
+    /// Which questions of the AML survey are asked (XPAnkietaPytanie.Typ).
+    /// </summary>
+    public enum PytaniaFiltr
+    {
+        Pola = 0,
+        Konflikt = 1,
+        KlientText = 2,
+        AllText = 3
+    }
+}

@@ -210,8 +210,8 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public NipPeselEnum NipPesel
         {
-            get { return NipPeselEnum.Brak.FromDBVal(Nip_pesel); }
-            set { Nip_pesel = value.ToDBVal(); }
+            get { return EnumExtension.FromDBValue<NipPeselEnum>(Nip_pesel); }
+            set { Nip_pesel = value.DBValue(); }
         }
         [NonPersistent]
         public RodzajGrupowania RodzajGrupowania
@@ -252,7 +252,7 @@ namespace FENLETEC.Classes.XPO.Database
             DataCzynnosci = DateTime.Today;
             DataFaktury = DateTime.Today;
             DataPlatnosci = DateTime.Today.AddDays(7);
-            FormaZaplaty = FakturaFormaZaplaty.Gotówka.ToDBVal();
+            FormaZaplaty = FakturaFormaZaplaty.Gotówka.DBValue();
             NipPesel = NipPeselEnum.Nip;
             Uwagi = "";
         }

@@ -3,7 +3,7 @@ using FENLETEC.Classes.GiiF.MT940;
 using FENLETEC.Classes.GiiF.TrTransfer;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Dex;
 using FENLETEC.Controls.Dex.Base;

@@ -10,7 +10,7 @@ using FENLETEC.Classes.KS.Document;
 using FENLETEC.Classes.KS.Document.Items;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Controls.Dex.Reports;

@@ -24,7 +24,7 @@ using FENLETEC.Classes.WnioskiCeidg.WnioskiCeidgZe.EdgDane;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Helpers;
 using FENLETEC.Classes.XPO.WnioskiEKW;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.KRS2_2019;
 using FENLETEC.Repertorium.Widoki.Czynnosc.HipotekaTab;

@@ -1,6 +1,6 @@
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using DevExpress.Data.Filtering;

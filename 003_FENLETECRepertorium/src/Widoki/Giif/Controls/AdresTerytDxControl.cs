@@ -2,7 +2,7 @@ using FENLETEC.Classes.DB;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.GiiF.TrNotarialna;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Controls.Extensions;

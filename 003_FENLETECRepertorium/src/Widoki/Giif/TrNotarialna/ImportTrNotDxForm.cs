@@ -11,7 +11,7 @@ using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.GiiF.TrNotarialna;
 using FENLETEC.Classes.Xml;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Dex;
 using FENLETEC.Controls.Dex.Base;

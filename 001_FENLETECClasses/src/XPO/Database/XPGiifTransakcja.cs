@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.Data.Filtering;
+using FENLETEC.Classes.XPO.Extensions;
+using FENLETEC.Classes.Extensions;
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.XPO.Database
+{
+    /// <summary>
+    /// A transaction reported to GIIF.
+    /// </summary>
+    [Persistent("giiftransakcja")]
+    public partial class XPGiifTransakcja : XPLiteObject
+    {
+        long fOid;
+        [Key(true)]
+        [Persistent("oid")]
+        public long Oid
+        {
+            get { return fOid; }
+            set { SetPropertyValue("Oid", ref fOid, value); }
+        }
+        string fIdentyfikator;
+        [Size(255)]
+        [Persistent("identyfikator")]
+        public string Identyfikator
+        {
+            get { return fIdentyfikator; }
+            set { SetPropertyValue("Identyfikator", ref fIdentyfikator, value); }
+        }
+        DateTime fData;
+        [Persistent("data")]
+        public DateTime Data
+        {
+            get { return fData; }
+            set { SetPropertyValue("Data", ref fData, value); }
+        }
+        decimal fKwota;
+        [Persistent("kwota")]
+        public decimal Kwota
+        {
+            get { return fKwota; }
+            set { SetPropertyValue("Kwota", ref fKwota, value); }
+        }
+        decimal fKwotaPo;
+        [Persistent("kwota_po")]
+        public decimal KwotaPo
+        {
+            get { return fKwotaPo; }
+            set { SetPropertyValue("KwotaPo", ref fKwotaPo, value); }
+        }
+        string fWaluta;
+        [Size(3)]
+        [Persistent("waluta")]
+        public string Waluta
+        {
+            get { return fWaluta; }
+            set { SetPropertyValue("Waluta", ref fWaluta, value); }
+        }
+        int fStatus;
+        [Persistent("status")]
+        public int Status
+        {
+            get { return fStatus; }
+            set { SetPropertyValue("Status", ref fStatus, value); }
+        }
+        long fUslugodawcaId;
+        [Persistent("id_uslugodawcy")]
+        public long UslugodawcaId
+        {
+            get { return fUslugodawcaId; }
+            set { SetPropertyValue("UslugodawcaId", ref fUslugodawcaId, value); }
+        }
+        long fCzynnoscId;
+        [Persistent("id_czynnosci")]
+        public long CzynnoscId
+        {
+            get { return fCzynnoscId; }
+            set { SetPropertyValue("CzynnoscId", ref fCzynnoscId, value); }
+        }
+        string fStrIdx;
+        [Size(-1)]
+        [Persistent("str_idx")]
+        public string StrIdx
+        {
+            get { return fStrIdx; }
+            set { SetPropertyValue("StrIdx", ref fStrIdx, value); }
+        }
+        string fTransakcjaXml;
+        [Size(-1)]
+        [Persistent("transakcja")]
+        public string TransakcjaXml
+        {
+            get { return fTransakcjaXml; }
+            set { SetPropertyValue("TransakcjaXml", ref fTransakcjaXml, value); }
+        }
+
+        public XPGiifTransakcja(Session session)
+            : base(session)
+        {
+        }
+
+        [NonPersistent]
+        public string SearchString => string.Join(" ", Identyfikator, Data.ToString("yyyy-MM-dd"), Kwota.ToString(System.Globalization.CultureInfo.InvariantCulture), Waluta);
+
+        public void InitDefault()
+        {
+            Data = DateTime.Today;
+            Waluta = "PLN";
+        }
+        public void SaveFull()
+        {
+            StrIdx = SearchString;
+            Save();
+            if (Session is UnitOfWork uow)
+                uow.CommitChanges();
+        }
+        /// <summary>
+        /// The transaction with this identifier, or null.
+        /// </summary>
+        public static XPGiifTransakcja FindByIdentyfikator(string identyfikator, Session session)
+        {
+            Session s = session ?? XPDB.NotarisXDB.Session;
+            return new XPCollection<XPGiifTransakcja>(s, CriteriaOperator.Parse("Identyfikator = ?", identyfikator)).FirstOrDefault();
+        }
+    }
+}

@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors {
    }
 
    /// <summary>Base of all editors: one inner WinForms control showing the EditValue.</summary>
-   public class BaseEdit : Control {
+   public class BaseEdit : Control, ISupportInitialize {
       readonly RepositoryItem properties;
       object editValue;
       bool updating;
@@ -127,6 +127,8 @@ namespace DevExpress.XtraEditors {
          set { if (Inner != null) Inner.Text = value; else base.Text = value; }
       }
 
+      public void BeginInit() { }
+      public void EndInit() { }
       public virtual bool DoValidate() { var f = FindForm(); return f == null || f.Validate(); }
       public void SelectAll() { if (Inner is TextBoxBase tb) tb.SelectAll(); }
       public void Reset() { EditValue = null; }
@@ -153,7 +155,7 @@ namespace DevExpress.XtraEditors {
       internal TextBox Box => Inner as TextBox;
 
       public TextEdit() {
-         if (Inner is TextBox tb) tb.TextChanged += (s, e) => { if (!Updating) { SetValueFromUser(ParseLike(tb.Text)); base.OnTextChanged(e); } };
+         if (Inner is TextBox tb) tb.TextChanged += (s, e) => { if (!Updating) SetValueFromUser(ParseLike(tb.Text)); };
       }
       protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
       internal override Control CreateInner() => new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
@@ -352,6 +354,15 @@ namespace DevExpress.XtraEditors {
          if (!ReferenceEquals(boundSource, Properties.DataSource) || boundDisplay != Properties.DisplayMember) Reload();
       }
 
+      bool reloading;
+      internal override void UpdateDisplay() {
+         ShowComboValue();
+         if (Combo.SelectedIndex < 0 && EditValue != null && !(EditValue is DBNull) && Properties.DataSource != null && !reloading) {
+            reloading = true;
+            try { Reload(); } finally { reloading = false; }
+         }
+      }
+
       public object GetSelectedDataRow() => Combo.SelectedIndex >= 0 && Combo.SelectedIndex < items.Count ? items[Combo.SelectedIndex].Row : null;
       public int ItemIndex { get => Combo.SelectedIndex; set => SelectedIndex = value; }
       public object GetColumnValue(string fieldName) => DataAccess.GetValue(GetSelectedDataRow(), fieldName);
@@ -385,6 +396,7 @@ namespace DevExpress.XtraEditors {
       DateTimePicker Picker => (DateTimePicker)Inner;
       public DateEdit() {
          Picker.ValueChanged += (s, e) => { if (!Updating) { ShowFormat(true); SetValueFromUser(Picker.Value); } };
+         Picker.CloseUp += (s, e) => { if (!Updating && EditValue == null) { ShowFormat(true); SetValueFromUser(Picker.Value); } };
          Picker.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !ReadOnly) { SetValueFromUser(null); RunUpdate(() => UpdateDisplay()); } };
       }
       internal override Control CreateInner() => new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd" };
@@ -484,7 +496,7 @@ namespace DevExpress.XtraEditors {
       public CheckEdit() {
          Box.CheckStateChanged += (s, e) => {
             if (Updating) return;
-            SetValueFromUser(Box.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : Box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked);
+            SetValueFromUser(Box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked);
             Properties.RaiseCheckedChanged(this);
          };
          base.EditValue = false;
@@ -501,12 +513,11 @@ namespace DevExpress.XtraEditors {
       public CheckState CheckState { get => Box.CheckState; set => Checked = value == CheckState.Checked; }
       internal override void ApplyProperties() {
          base.ApplyProperties();
-         Box.Text = Properties.Caption; Box.AutoCheck = !Properties.ReadOnly; Box.ThreeState = Properties.AllowGrayed;
+         Box.Text = Properties.Caption; Box.AutoCheck = !Properties.ReadOnly;
       }
       internal override void UpdateDisplay() {
          var v = EditValue;
          if (DataAccess.KeyEquals(v, Properties.ValueChecked) || (v is bool b && b)) Box.CheckState = CheckState.Checked;
-         else if (Properties.AllowGrayed && (v == null || v is DBNull)) Box.CheckState = CheckState.Indeterminate;
          else Box.CheckState = CheckState.Unchecked;
       }
       public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
@@ -590,8 +601,6 @@ namespace DevExpress.XtraEditors {
          get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None;
          set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
       }
-      public bool AllowHtmlString { get; set; }
-      public bool LineVisible { get; set; }
       public IStyleController StyleController { get; set; }
       public LabelImageOptions ImageOptions { get; } = new LabelImageOptions();
       void ApplyAppearance() {
@@ -623,7 +632,6 @@ namespace DevExpress.XtraEditors {
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public bool AllowFocus { get; set; } = true;
       public ButtonPaintStyle PaintStyle { get; set; }
-      public bool AutoWidthInLayoutControl { get; set; }
       public IStyleController StyleController { get; set; }
       public SuperToolTip SuperTip { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -632,12 +640,11 @@ namespace DevExpress.XtraEditors {
    public enum ButtonPaintStyle { Default, Standard }
 
    public class DropDownButton : SimpleButton {
-      public object DropDownControl { get; set; }
-      public bool DropDownArrowStyle { get; set; }
-      public event EventHandler ArrowButtonClick;
    }
 
-   public class PanelControl : Panel {
+   public class PanelControl : Panel, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       BorderStyles borderStyle;
       public new BorderStyles BorderStyle {
@@ -649,21 +656,7 @@ namespace DevExpress.XtraEditors {
    }
 
    /// <summary>Panel with a caption drawn on top.</summary>
-   public class GroupControl : PanelControl {
-      public GroupControl() { Padding = new Padding(2, 22, 2, 2); BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple; }
-      [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
-      public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-      protected override void OnPaint(PaintEventArgs e) {
-         base.OnPaint(e);
-         using (var b = new SolidBrush(Color.FromArgb(230, 230, 235))) e.Graphics.FillRectangle(b, 0, 0, Width, 20);
-         TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, new Rectangle(4, 0, Width - 8, 20), ForeColor, TextFormatFlags.VerticalCenter);
-      }
-   }
 
-   public class XtraScrollableControl : ScrollableControl {
-      public XtraScrollableControl() { AutoScroll = true; }
-      public AppearanceObject Appearance { get; } = new AppearanceObject();
-   }
 
    public enum SplitFixedPanel { None, Panel1, Panel2 }
    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
@@ -671,7 +664,9 @@ namespace DevExpress.XtraEditors {
    public class SplitGroupPanel : PanelControl { }
 
    /// <summary>Two panels with a splitter between them, over a WinForms SplitContainer.</summary>
-   public class SplitContainerControl : Control {
+   public class SplitContainerControl : Control, ISupportInitialize {
+      public void BeginInit() { }
+      public void EndInit() { }
       readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
       int splitterPosition = 100;
       public SplitContainerControl() {
@@ -701,6 +696,7 @@ namespace DevExpress.XtraEditors {
    }
 
    public class XtraForm : Form {
+      public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public ImageOptionsForm IconOptions { get; } = new ImageOptionsForm();
@@ -709,6 +705,7 @@ namespace DevExpress.XtraEditors {
    public class ImageOptionsForm { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; }
 
    public class XtraUserControl : UserControl {
+      public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public AppearanceObject Appearance { get; } = new AppearanceObject();
    }
@@ -729,14 +726,10 @@ namespace DevExpress.XtraEditors {
 
 namespace DevExpress.LookAndFeel {
    using System.Drawing;
-   public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
    public class UserLookAndFeel {
       public string SkinName { get; set; } = "";
       public Color SkinMaskColor { get; set; }
       public Color SkinMaskColor2 { get; set; }
-      public LookAndFeelStyle Style { get; set; }
       public bool UseDefaultLookAndFeel { get; set; } = true;
-      public bool UseWindowsXPTheme { get; set; }
-      public void SetSkinStyle(string skinName) { SkinName = skinName; }
    }
 }

@@ -265,8 +265,8 @@ namespace FENLETEC.Repertorium.Widoki
                         {
                             // The window title tells a correction from a first filing by the "K"
                             // mark.
-                            Controls.XmlViewer xv = new Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
-                            xv.SaveXml += new Controls.SaveEventHandler(Xx_SaveXml);
+                            FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
+                            xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
                             xv.ShowDialog();
                         }
                         catch (Exception)
@@ -301,8 +301,8 @@ namespace FENLETEC.Repertorium.Widoki
                 {
                     try
                     {
-                        Controls.XmlViewer xv = new Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
-                        xv.SaveXml += new Controls.SaveEventHandler(Xx_SaveXml);
+                        FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
+                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
                         xv.ShowDialog();
                     }
                     catch (Exception)
@@ -322,8 +322,8 @@ namespace FENLETEC.Repertorium.Widoki
                 {
                     try
                     {
-                        Controls.XmlViewer xv = new Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + "_Podpisany.XML");
-                        xv.SaveXml += new Controls.SaveEventHandler(Xx_SaveXml);
+                        FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + "_Podpisany.XML");
+                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
                         xv.ShowDialog();
                     }
                     catch (Exception)
@@ -363,7 +363,7 @@ namespace FENLETEC.Repertorium.Widoki
                         basia.ReplaceVariables();
                         // The template with its variables filled in is converted to PDF and shown
                         // in a viewer.
-                        Controls.PdfViewerForm pdfView = new Controls.PdfViewerForm(basia.GetBytes(Classes.Pdf.DexDocxGenerationMode.ToPDF));
+                        FENLETEC.Controls.PdfViewerForm pdfView = new FENLETEC.Controls.PdfViewerForm(basia.GetBytes(Classes.Pdf.DexDocxGenerationMode.ToPDF));
                         pdfView.ShowDialog();
                     }
                     catch (Exception)

@@ -82,7 +82,7 @@ namespace FENLETEC.Repertorium.Widoki
             newTransferImportBT = new DevExpress.XtraBars.BarButtonItem();
             validacjaBT = new DevExpress.XtraBars.BarButtonItem();
             uslugodawcaBarEdit = new DevExpress.XtraBars.BarEditItem();
-            repositoryItemComboBox1 = new Controls.Dex.Editors.UslugodawcaEditor();
+            repositoryItemComboBox1 = new FENLETEC.Controls.Dex.Editors.UslugodawcaEditor();
             saveXmlFileBT = new DevExpress.XtraBars.BarButtonItem();
             refreschFileBT = new DevExpress.XtraBars.BarButtonItem();
             giifUrlBarItem = new DevExpress.XtraBars.BarStaticItem();
@@ -820,7 +820,7 @@ namespace FENLETEC.Repertorium.Widoki
         private DevExpress.XtraBars.BarButtonItem newTransferImportBT;
         private DevExpress.XtraBars.BarButtonItem validacjaBT;
         private DevExpress.XtraBars.BarEditItem uslugodawcaBarEdit;
-        private Controls.Dex.Editors.UslugodawcaEditor repositoryItemComboBox1;
+        private FENLETEC.Controls.Dex.Editors.UslugodawcaEditor repositoryItemComboBox1;
         private DevExpress.XtraBars.BarButtonItem saveXmlFileBT;
         private DevExpress.XtraBars.BarButtonItem refreschFileBT;
         private DevExpress.XtraBars.BarButtonItem prodGiif2UrlText;

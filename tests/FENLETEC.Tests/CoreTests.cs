@@ -72,6 +72,29 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void NewActIsSavedUnderTheNextIdWithItsKindAndFeeAndReadBack()
+        {
+            Czynnosc c = new Czynnosc { IdUslugodawcy = 1, NumerRepertorium = "7/2026", NumerRepC = "", NumerRepRef = "", Tytul = "Umowa sprzedaży", Data = new DateTime(2026, 3, 2) };
+            Rodzaj kind = Rodzaj.GetById(1);
+            kind.CzyNadrzedny = true;
+            c.Rodzaje.Add(kind);
+            c.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = 1500, IdStawki = 7, ProcentPodatku = 23, PodatekVAT = 345, PodatekOdCzynnosciCywilnoprawnych = 6000,
+                DoZestawieniaSD = "N", DoZestawieniaPCC = "Y", PccOdSKapitlowej = "N", DoZestawieniaUG = "N", DoZestawieniaOS = "N", DoZestawieniaODKW = "N", NumerKW = "" });
+            c.Save();
+
+            Czynnosc read = Czynnosc.GetById(c.IdCzynnosci);
+            Assert.Equal("7/2026", read.NumerRepertorium);
+            Assert.Equal(StatusCzynnosciEnum.DZISIEJSZY, read.Status);
+            Assert.Equal("Akt notarialny", Assert.Single(read.Rodzaje).Nazwa);
+            Assert.True(read.Rodzaje[0].CzyNadrzedny);
+            Oplata fee = Assert.Single(read.Oplaty);
+            Assert.Equal(1500, fee.WynagrodzenieNotariusza, 6);
+            Assert.Equal(6000, fee.PodatekOdCzynnosciCywilnoprawnych, 6);
+            Assert.Equal("Y", fee.DoZestawieniaPCC);
+            Assert.Equal(c.IdCzynnosci + 1, new FENLETEC.Classes.DataBase.OstatnieId().IdCzynnosci);
+        }
+
+        [Fact]
         public void ClientDescriptionFillsLandRegisterFields()
         {
             Klient k = new Klient

@@ -74,12 +74,39 @@ namespace FENLETEC.Classes.DBQueries
         }
     }
 
-    /// <summary>Tabela numerwydzialukw (kody wydziałów ksiąg wieczystych).</summary>
+    /// <summary>
+    /// Kody wydziałów ksiąg wieczystych (tabela numerwydzialukw). Dane wczytuje się z pliku
+    /// WydzialyKW.csv w katalogu ustawień programu, kolumny jak w tabeli:
+    /// Kod;Num1;Num2;Nazwa;Ulica;NrDomu;NrLokalu;Miasto;KodPocztowy;Miasto2;NumerRzymski.
+    /// </summary>
     public static class NumerWydzialuKW
     {
         public static string Query_CreateTeable()
         {
             return Schema.CreateTableIfNotExists("numerwydzialukw");
+        }
+
+        public static bool Update()
+        {
+            string plik = System.IO.Path.Combine(Configuration.RepertoriumConfiguration.SavePath, "WydzialyKW.csv");
+            if (!System.IO.File.Exists(plik))
+            {
+                SimpleLogger.Logger.Log(SimpleLogger.Logger.Level.Info, "Brak pliku wydziałów KW " + plik);
+                return false;
+            }
+            string[] kolumny = { "Kod", "Num1", "Num2", "Nazwa", "Ulica", "NrDomu", "NrLokalu", "Miasto", "KodPocztowy", "Miasto2", "NumerRzymski" };
+            DB.BD.SExNonQuery("DELETE FROM numerwydzialukw");
+            foreach (string line in System.IO.File.ReadAllLines(plik, System.Text.Encoding.UTF8))
+            {
+                string[] f = line.Split(';');
+                if (f.Length < kolumny.Length || f[0] == "Kod") continue;
+                var p = new System.Collections.Generic.Dictionary<string, object>();
+                for (int i = 0; i < kolumny.Length; i++) p["@" + kolumny[i]] = f[i].Trim();
+                p["@NazwaIdx"] = TextTools.StringUtils.RemoveAccentLower(f[3].Trim());
+                if (DB.BD.SBD.ExNonQuery("INSERT INTO numerwydzialukw (" + string.Join(", ", kolumny) + ", NumerId, AktywneOd, AktywneDo, NazwaIdx) VALUES (@" +
+                    string.Join(", @", kolumny) + ", 0, '1990-01-01', '9999-12-31', @NazwaIdx)", p) == -2) return false;
+            }
+            return true;
         }
     }
 

@@ -35,6 +35,12 @@ namespace FENLETEC.Classes.FluNH.Entities
             Data = DateTime.Now;
         }
 
+        /// <summary>Zawartość z tekstu (zapisywana w UTF-8).</summary>
+        public virtual void LoadFile(string tekst, string nazwa, string rozszerzenie)
+        {
+            LoadFile(Encoding.UTF8.GetBytes(tekst ?? ""), nazwa, rozszerzenie);
+        }
+
         /// <summary>Zawartość pliku.</summary>
         public virtual byte[] GetBytes()
         {

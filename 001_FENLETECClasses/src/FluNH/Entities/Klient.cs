@@ -6,7 +6,7 @@ using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Classes.FluNH.Entities
 {
-    public class Klient
+    public partial class Klient
     {
         [OsobaRequiredAttr(Value = OsobaDaneWymaganeDo.SystemoweUkryte), Disp(Name = "Id Osoby", Description = "Numer identyfikacyjny Osoby")]
         public virtual long IdKlienta { get; set; }

@@ -1,0 +1,14 @@
+using System.Reflection;
+
+namespace FENLETEC.Classes.FluNH.Entities
+{
+    public partial class Klient
+    {
+        /// <summary>Kopia danych klienta (wszystkie właściwości z zapisem).</summary>
+        public Klient(Klient zrodlo) : this()
+        {
+            foreach (PropertyInfo p in typeof(Klient).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0) p.SetValue(this, p.GetValue(zrodlo));
+        }
+    }
+}

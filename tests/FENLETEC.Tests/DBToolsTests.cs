@@ -12,12 +12,6 @@ namespace FENLETEC.Tests
     [Collection("core-db")]
     public class DBToolsTests
     {
-        private readonly CoreDatabase db;
-
-        public DBToolsTests(CoreDatabase db)
-        {
-            this.db = db;
-        }
 
         /// <summary>Answers "Yes" to the update's confirmation box.</summary>
         private static System.Threading.Timer ConfirmUpdate()
@@ -32,6 +26,12 @@ namespace FENLETEC.Tests
 
         [Fact]
         public void UpdateBringsAVersion300DatabaseToTheCurrentVersion()
+        {
+            using (CoreDatabase db = new CoreDatabase())
+                UpdateToCurrent(db);
+        }
+
+        private static void UpdateToCurrent(CoreDatabase db)
         {
             BD bd = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);
             // the database as it was at 3.0.0: without the columns and tables of later steps

@@ -42,6 +42,11 @@ namespace FENLETEC.Classes.Xml
         protected bool Validate(string xml, string xsd, OfflineXsd[] required)
         {
             StringBuilder errors = new StringBuilder();
+            if (string.IsNullOrWhiteSpace(xsd))
+            {
+                ValidationErr = "Brak schematu XSD do sprawdzenia dokumentu.";
+                return false;
+            }
             try
             {
                 XmlSchemaSet set = new XmlSchemaSet { XmlResolver = null };

@@ -32,10 +32,10 @@ namespace FENLETEC.Classes.BasicData.Bazowe
 			if (start < 0)
 				return new string[0][];
 
-			BD bd = new BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "<DB_PASSWORD>", 0);
+			BD bd = new BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "PASSWORD_PLACEHOLDER", 0);
 			// The row count is read again on every page load, so RowCount follows inserts and
 			// deletes.
-			RowCount = (int)bd.ExQueryScalar(SQLCountQuery + " " + SQLSelectWherePart + ";");
+			RowCount = Convert.ToInt32(bd.ExQueryScalar(SQLCountQuery + " " + SQLSelectWherePart + ";"));
 
 			string limit = "LIMIT " + start.ToString() + ", " + PageSize.ToString();
 			string query = "";

@@ -17,7 +17,7 @@ namespace FENLETEC.Classes.XPO.Database
     public partial class XPCzynnosc : XPLiteObject
     {
         long fId_czynnosci;
-        [Key(true)]
+        [Key]
         [Persistent("id_czynnosci")]
         public long Id_czynnosci
         {
@@ -278,10 +278,18 @@ namespace FENLETEC.Classes.XPO.Database
             Analiza_data = new DateTime(1900, 1, 1);
         }
 
+        /// <summary>
+        /// A new act takes its id and fee family from the counters of ostatnie_id.
+        /// </summary>
         protected override void OnSaving()
         {
             base.OnSaving();
             Znacznik_czasu = DateTime.Now;
+            if (Id_czynnosci <= 0)
+            {
+                Id_czynnosci = XPOstatnie_id.NextId(Session, o => o.Id_czynnosci, (o, v) => o.Id_czynnosci = v);
+                Rodzina_oplat = XPOstatnie_id.NextId(Session, o => o.Rodzina_oplat, (o, v) => o.Rodzina_oplat = v);
+            }
         }
 
         /// <summary>

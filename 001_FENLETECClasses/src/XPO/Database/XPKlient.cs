@@ -21,6 +21,8 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
+        protected override long NextId() => XPOstatnie_id.NextId(Session, o => o.Id_klienta, (o, v) => o.Id_klienta = v);
+
         public static string[] SQL_UpdateTo_3_1_0()
         {
             return SQL_UpdateTo_3_1_0("klient");

@@ -13,10 +13,10 @@ namespace FENLETEC.Classes.XPO.Database
     /// Columns shared by the client table (klient) and the archived client copies (klient_archiwum).
     /// </summary>
     [NonPersistent]
-    public partial class XPKlientBase : XPLiteObject
+    public abstract partial class XPKlientBase : XPLiteObject
     {
         long fId_klienta;
-        [Key(true)]
+        [Key]
         [Persistent("id_klienta")]
         public long Id_klienta
         {
@@ -247,6 +247,29 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_klienta;
+
+        /// <summary>
+        /// The id of a new client comes from the counters of ostatnie_id.
+        /// </summary>
+        protected abstract long NextId();
+
+        protected override void OnSaving()
+        {
+            base.OnSaving();
+            if (Id_klienta <= 0)
+                Id_klienta = NextId();
+        }
+
+        /// <summary>
+        /// Clears every data column of a new client.
+        /// </summary>
+        public void InitDefault()
+        {
+            Typ = Imie = Nazwisko = Nazwa = Ulica = Numer_domu = Numer_lokalu = Kod_pocztowy = Miejscowosc = "";
+            Kraj = "Polska"; Obywatelstwo = "PL";
+            Mail = Rodzaj = Tel = Fax = Nip = Pesel = Regon = Rodzaj_dokumentu_tozsamosci = Numer_dokumentu_tozsamosci = "";
+            Numer_konta = Numer_rejestru_sadowego = Numer_swift = Opis = Dodatkowe_informacje = Komentarz = Walidacja = "";
+        }
 
         /// <summary>
         /// The client as one line: person (surname, first name) or company name, with the

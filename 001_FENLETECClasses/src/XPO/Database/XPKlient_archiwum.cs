@@ -49,6 +49,8 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
+        protected override long NextId() => XPOstatnie_id.NextId(Session, o => o.Id_klienta_archiwum, (o, v) => o.Id_klienta_archiwum = v);
+
         public static string[] SQL_UpdateTo_3_1_0()
         {
             var q = new List<string>(SQL_UpdateTo_3_1_0("klient_archiwum"));

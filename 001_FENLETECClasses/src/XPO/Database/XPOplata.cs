@@ -16,7 +16,7 @@ namespace FENLETEC.Classes.XPO.Database
     public partial class XPOplata : XPLiteObject
     {
         long fId_oplaty;
-        [Key(true)]
+        [Key]
         [Persistent("id_oplaty")]
         public long Id_oplaty
         {
@@ -264,6 +264,13 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_oplaty;
+
+        protected override void OnSaving()
+        {
+            base.OnSaving();
+            if (Id_oplaty <= 0)
+                Id_oplaty = XPOstatnie_id.NextId(Session, o => o.Id_oplaty, (o, v) => o.Id_oplaty = v);
+        }
 
         public override void AfterConstruction()
         {

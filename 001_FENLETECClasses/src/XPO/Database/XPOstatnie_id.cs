@@ -182,6 +182,19 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
+        /// Gives the next id of a counter (id_czynnosci, id_oplaty, ...) and moves the counter on;
+        /// the row is saved at once so that other sessions do not give the same id.
+        /// </summary>
+        public static long NextId(Session session, Func<XPOstatnie_id, long> get, Action<XPOstatnie_id, long> set)
+        {
+            XPOstatnie_id row = Load(session);
+            long id = Math.Max(get(row), 1);
+            set(row, id + 1);
+            row.Save();
+            return id;
+        }
+
+        /// <summary>
         /// Keeps exactly one row and raises each counter to at least the highest number used.
         /// </summary>
         public static bool Repair(Session session)
@@ -189,10 +202,12 @@ namespace FENLETEC.Classes.XPO.Database
             var rows = new XPCollection<XPOstatnie_id>(session).OrderBy(o => o.Id).ToList();
             XPOstatnie_id row = Load(session);
             foreach (var r in rows.Where(r => r != row)) r.Delete();
-            row.Id_czynnosci = Math.Max(row.Id_czynnosci, Max(session, "SELECT MAX(id_czynnosci) FROM czynnosc"));
-            row.Id_klienta = Math.Max(row.Id_klienta, Max(session, "SELECT MAX(id_klienta) FROM klient"));
-            row.Id_klienta_archiwum = Math.Max(row.Id_klienta_archiwum, Max(session, "SELECT MAX(id_klienta) FROM klient_archiwum"));
-            row.Id_oplaty = Math.Max(row.Id_oplaty, Max(session, "SELECT MAX(id_oplaty) FROM oplata"));
+            // Ids hold the next id to give, so each is raised above the highest one used.
+            row.Id_czynnosci = Math.Max(row.Id_czynnosci, Max(session, "SELECT MAX(id_czynnosci) FROM czynnosc") + 1);
+            row.Id_klienta = Math.Max(row.Id_klienta, Max(session, "SELECT MAX(id_klienta) FROM klient") + 1);
+            row.Id_klienta_archiwum = Math.Max(row.Id_klienta_archiwum, Max(session, "SELECT MAX(id_klienta) FROM klient_archiwum") + 1);
+            row.Id_oplaty = Math.Max(row.Id_oplaty, Max(session, "SELECT MAX(id_oplaty) FROM oplata") + 1);
+            row.Rodzina_oplat = Math.Max(row.Rodzina_oplat, Max(session, "SELECT MAX(rodzina_oplat) FROM czynnosc") + 1);
             row.Save();
             return true;
         }

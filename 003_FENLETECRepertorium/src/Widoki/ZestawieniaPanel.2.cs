@@ -592,11 +592,11 @@ namespace FENLETEC.Repertorium.Widoki
 
 
             Repertorium.eDeklaracje.JpkVatXmlNewDialog sdd = new Repertorium.eDeklaracje.JpkVatXmlNewDialog();
-            Classes.FluNH.Entities.Uslugodawca uslugodawca = new Classes.FluNH.Entities.Uslugodawca();
+            Classes.DataBase.Uslugodawca uslugodawca = new Classes.DataBase.Uslugodawca();
 
             if (sdd.ShowDialog() == DialogResult.OK)
             {
-                uslugodawca = Classes.FluNH.Entities.Uslugodawca.GetById(sdd.IdUslugodawcy, null);
+                uslugodawca = Classes.DataBase.Uslugodawca.GetById(sdd.IdUslugodawcy, null);
             }
             else return;
             Cursor = Cursors.WaitCursor;

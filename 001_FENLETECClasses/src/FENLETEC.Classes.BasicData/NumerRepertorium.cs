@@ -1,100 +1,101 @@
 using System;
-using System.Text.RegularExpressions;
 
 namespace FENLETEC.Classes.BasicData
 {
     /// <summary>
-    /// A repertory number "[prefix]number[/sub-number]/year", e.g. "12/2024" or "A 12/1/2024".
-    /// An entry that has no number yet carries a text in its place (Typ Czynność).
+    /// Numer repertorium w postaci "[prefiks-]numer/rok" (np. "125/2024", "A-7/2024").
     /// </summary>
     public class NumerRepertorium
     {
         public enum TypNumeruRepertorium
         {
+            /// <summary>Numer z księgi repertorium.</summary>
             Repertorium,
+            /// <summary>Numer zastępczy czynności spoza repertorium (dowolny tekst).</summary>
             Czynność,
+            /// <summary>Numer zastępczy z id czynności.</summary>
             IdCzynnosci
         }
 
-        static readonly Regex Wzor = new Regex(@"^\s*(?<p>\D*?)\s*(?<n>\d+)(/(?<s>\d+))?/(?<r>\d{4})\s*$");
-
         public TypNumeruRepertorium Typ { get; set; } = TypNumeruRepertorium.Repertorium;
-        public long Numer { get; set; }
-        public int Rok { get; set; } = DateTime.Now.Year;
-        public int Podnumer { get; set; }
-        public string Przedrostek { get; set; } = "";
-        public string Tekst { get; set; } = "";
+        public string Prefix { get; set; } = "";
+        public string Numer { get; set; } = "";
+        public string Rok { get; set; } = DateTime.Now.Year.ToString();
+        private string tekst = "";
 
-        public NumerRepertorium()
+        public NumerRepertorium() { }
+
+        public NumerRepertorium(int numer, int rok) : this(numer, rok, 0, "") { }
+
+        /// <summary>Numer z części; podnumer większy od zera dopisuje się po kropce (np. "12.1/2024").</summary>
+        public NumerRepertorium(int numer, int rok, int podnumer, string prefix)
         {
+            Numer = numer.ToString() + (podnumer > 0 ? "." + podnumer : "");
+            Rok = rok.ToString();
+            Prefix = prefix ?? "";
         }
 
-        public NumerRepertorium(long numer, int rok, int podnumer = 0, string przedrostek = "")
+        /// <summary>Numer odczytany z tekstu "[prefiks-]numer/rok".</summary>
+        public NumerRepertorium(string text)
         {
-            Numer = numer;
-            Rok = rok;
-            Podnumer = podnumer;
-            Przedrostek = przedrostek ?? "";
+            Parse(text);
         }
 
-        /// <summary>
-        /// Reads a number; a text that is not one keeps the entry as Typ Czynność with that text.
-        /// </summary>
-        public NumerRepertorium(string numer)
-        {
-            Match m = Wzor.Match(numer ?? "");
-            if (m.Success)
-            {
-                Przedrostek = m.Groups["p"].Value;
-                Numer = long.Parse(m.Groups["n"].Value);
-                Podnumer = m.Groups["s"].Success ? int.Parse(m.Groups["s"].Value) : 0;
-                Rok = int.Parse(m.Groups["r"].Value);
-            }
-            else
-            {
-                Typ = TypNumeruRepertorium.Czynność;
-                Tekst = numer ?? "";
-            }
-        }
-
-        public NumerRepertorium(TypNumeruRepertorium typ, string tekst)
+        public NumerRepertorium(TypNumeruRepertorium typ, string text)
         {
             Typ = typ;
-            Tekst = tekst ?? "";
+            if (typ == TypNumeruRepertorium.Repertorium) Parse(text);
+            else tekst = text ?? "";
         }
-
-        public NumerRepertorium(NumerRepertorium n)
-            : this(n.Numer, n.Rok, n.Podnumer, n.Przedrostek)
-        {
-            Typ = n.Typ;
-            Tekst = n.Tekst;
-        }
-
-        public string CalyNumer => ToString(true);
 
         /// <summary>
-        /// Repertorium: "[prefix]number[/sub]/year"; IdCzynnosci: the digits of number and year
-        /// only (for registration numbers); Czynność: the text.
+        /// Numer repertorium zapisany w tekście po oznaczeniu "Repertorium A" / "Rep. A" (np. "Repertorium A
+        /// nr 125/2024" daje "125/2024"); "" gdy go nie ma.
         /// </summary>
-        public override string ToString()
+        public static string Find(string text)
         {
-            switch (Typ)
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(text ?? "",
+                @"Rep(?:ertorium)?\.?\s*A\s*(?:nr|numer|Nr)?\.?\s*((?:[A-Za-z]+-)?[0-9]+(?:\.[0-9]+)?\s*/\s*[0-9]{4})",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return m.Success ? System.Text.RegularExpressions.Regex.Replace(m.Groups[1].Value, "\\s", "") : "";
+        }
+
+        private void Parse(string text)
+        {
+            string s = (text ?? "").Trim();
+            tekst = s;
+            int slash = s.LastIndexOf('/');
+            if (slash < 0) { Numer = s; Rok = ""; return; }
+            Rok = s.Substring(slash + 1).Trim();
+            string przed = s.Substring(0, slash);
+            int minus = przed.LastIndexOf('-');
+            if (minus >= 0)
             {
-                case TypNumeruRepertorium.Czynność:
-                    return Tekst;
-                case TypNumeruRepertorium.IdCzynnosci:
-                    return Numer.ToString() + (Podnumer > 0 ? Podnumer.ToString() : "") + Rok.ToString();
-                default:
-                    return Przedrostek + Numer + (Podnumer > 0 ? "/" + Podnumer : "") + "/" + Rok;
+                Prefix = przed.Substring(0, minus);
+                Numer = przed.Substring(minus + 1).Trim();
+            }
+            else Numer = przed.Trim();
+        }
+
+        /// <summary>Cały numer jako tekst ("" dla numeru bez cyfr).</summary>
+        public string CalyNumer
+        {
+            get
+            {
+                if (Typ != TypNumeruRepertorium.Repertorium) return tekst;
+                if (string.IsNullOrEmpty(Numer) || Numer == "0") return "";
+                return (string.IsNullOrEmpty(Prefix) ? "" : Prefix + "-") + Numer + (string.IsNullOrEmpty(Rok) ? "" : "/" + Rok);
             }
         }
 
-        /// <summary>
-        /// With full the whole number, else only the number within the year.
-        /// </summary>
-        public string ToString(bool full)
+        public string Text
         {
-            return full || Typ != TypNumeruRepertorium.Repertorium ? ToString() : Numer.ToString();
+            get { return CalyNumer; }
+        }
+
+        public override string ToString()
+        {
+            return CalyNumer;
         }
     }
 }

@@ -9,6 +9,8 @@ namespace FENLETEC.Classes.Extensions
     {
         public string Name { get; set; } = "";
         public string Description { get; set; } = "";
+        /// <summary>Nazwa typu danych pola (np. typ ze schematu XSD).</summary>
+        public string Typ { get; set; } = "";
     }
 
     /// <summary>Wartość zapisywana w bazie dla wartości wyliczenia.</summary>
@@ -46,6 +48,18 @@ namespace FENLETEC.Classes.Extensions
         {
             DBAttribute d = Attr<DBAttribute>(value);
             return d != null ? d.Value : Convert.ToInt32(value).ToString();
+        }
+
+        /// <summary>Wartość z atrybutu DB (tekst zapisywany w bazie).</summary>
+        public static string ToDBVal2(this Enum value)
+        {
+            return value.DBValue();
+        }
+
+        /// <summary>Nazwa z atrybutu Disp.</summary>
+        public static string ToStringName(this Enum value)
+        {
+            return value.DispName();
         }
 
         /// <summary>Wartość wyliczenia o podanej wartości DB (albo nazwie); brak daje wartość domyślną.</summary>

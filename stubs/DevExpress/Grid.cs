@@ -113,6 +113,7 @@ namespace DevExpress.XtraGrid.Columns {
       public bool ReadOnly { get; set; }
       public bool AllowFocus { get; set; } = true;
       public DefaultBoolean AllowSort { get; set; }
+      public bool FixedWidth { get; set; }
       public bool ShowCaption { get; set; } = true;
       public DefaultBoolean AllowGroup { get; set; }
       public bool ShowInCustomizationForm { get; set; } = true;
@@ -170,6 +171,7 @@ namespace DevExpress.XtraGrid.Columns {
       public FormatInfo DisplayFormat { get; } = new FormatInfo();
       public FormatInfo GroupFormat { get; } = new FormatInfo();
       public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+      public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
       public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
       public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
       public UnboundColumnType UnboundType { get; set; }

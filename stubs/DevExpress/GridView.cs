@@ -28,6 +28,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public bool ColumnAutoWidth { get => columnAutoWidth; set { columnAutoWidth = value; OnChange?.Invoke(); } }
       public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
       public bool ShowIndicator { get => showIndicator; set { showIndicator = value; OnChange?.Invoke(); } }
+      public bool ShowAutoFilterRow { get; set; }
       public bool ShowColumnHeaders { get; set; } = true;
       public bool RightToLeftMirroringApplied { get; set; }
    }

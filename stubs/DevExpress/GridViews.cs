@@ -111,8 +111,10 @@ namespace DevExpress.XtraGrid.Views.Base {
    }
 
    public class ColumnViewOptionsFind {
+      public bool AlwaysVisible { get; set; }
       public bool ShowCloseButton { get; set; } = true;
       public DevExpress.XtraEditors.FindMode FindMode { get; set; }
+      public bool AllowFindPanel { get; set; } = true;
    }
 
    public class ColumnViewOptionsLayout {
@@ -145,6 +147,7 @@ namespace DevExpress.XtraGrid.Views.Base {
       public GridColumnCollection Columns { get; }
       public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
       public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+      public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
       public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
       public bool ActiveFilterEnabled { get; set; } = true;
       public string FindFilterText => findText;

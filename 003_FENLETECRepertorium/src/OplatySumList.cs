@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using FENLETEC.Classes;
 using FENLETEC.DB;
 
-namespace FENLETEC.Repertorium
+namespace FENLETEC.Repertorium.Wydruki
 {
 	/// <summary>
 	/// Fee and tax totals for one day. A new instance holds zeros with a placeholder date of

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.Words;
 using System.Windows.Forms;
 using System.Drawing;
 

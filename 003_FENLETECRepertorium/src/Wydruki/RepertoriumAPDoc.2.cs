@@ -11,7 +11,7 @@ namespace FENLETEC.Repertorium.Wydruki
     /// Repertorium A - wydruk repertorium. Klasa implementuje interfejs PrintDoc. Klasa prowadzi cały wydruk repertorium, którego
     /// elementy opisane są w odpowiednich zmiennych i właściwościach. Całość wydruku przechowywana jest w obiekcie Document.
     /// </summary>
-    public partial class RepertoriumAPDoc : IPL.PrintLib.PrintDoc
+    public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
     {
         /// <summary>
         /// Metoda implementuje z klasy IPL.PrintLib.PrintDoc. Odpowiada za inicjalizację repertorium A - dodanie szablonu repertorium.

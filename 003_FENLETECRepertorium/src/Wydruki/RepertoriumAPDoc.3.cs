@@ -5,7 +5,7 @@ using IPL.PrintLib;
 
 namespace FENLETEC.Repertorium.Wydruki
 {
-    public class RepertoriumAPDoc : PrintDoc
+    public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
     {
         public PrintSquare StrA(double fontSizeA, double fontSizeB)
         {

@@ -11,7 +11,7 @@ namespace FENLETEC.Repertorium.Wydruki
 	/// a sample row, three balance rows and a footer. Every block is a PrintSquare tree, and the
 	/// method returns the page node.
 	/// </summary>
-	public class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
+	public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
   {
     /// <summary>
     /// fontSizeA sets the title font and fontSizeB sets every other cell. Both are converted to

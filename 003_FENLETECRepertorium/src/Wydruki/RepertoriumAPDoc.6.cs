@@ -4,28 +4,16 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using FENLETEC.Repertorium;
-using FENLETEC.Repertorium.Biznes;
-using FENLETEC.Repertorium.GUI;
-using FENLETEC.Repertorium.Wiersze;
 using ELNEDOR.PrintLib;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using DevExpress.Xpo;
-using FENLETEC.Repertorium.Faktury;
-using FENLETEC.Repertorium.FakturyGui;
 using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Repertorium.Wydruki
 {
-    public class RepertoriumAPDoc : PrintDoc
+    public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
     {
-        /// <summary>
-        /// DataOd and DataDo must be set before BanerPS is called; if they are left unset, the
-        /// period line prints as 0001-01-01.
-        /// </summary>
-        public DateTime DataOd;
-        public DateTime DataDo;
-
         /// <summary>
         /// Builds the one-page cover with the provider's details, the title, the period covered and
         /// a version footer, and returns it unprinted.

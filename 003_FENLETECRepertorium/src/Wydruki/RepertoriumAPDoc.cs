@@ -9,7 +9,7 @@ namespace FENLETEC.Repertorium.Wydruki
     /// <summary>
     /// Raport z podsumowaniem pobranych opłat i podatków.
     /// </summary>
-    public class RepertoriumAPDoc : PrintDoc
+    public partial class RepertoriumAPDoc : ELNEDOR.PrintLib.PrintDoc
     {
         /// <summary>Numer z rep. A od podaje użytkownik.</summary>
         public string NumerOd;

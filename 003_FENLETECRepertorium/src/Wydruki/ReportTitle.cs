@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraLayout;
 using DevExpress.Xpo;
-using FENLETEC.Repertorium.KL.BR;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;

@@ -61,7 +61,6 @@ namespace DevExpress.XtraEditors {
       public IStyleController StyleController { get; set; }
       public string ErrorText { get; set; }
       public bool IsModified { get; set; }
-      public bool EnterMoveNextControl { get; set; }
       public AppearanceObject Appearance => properties.Appearance;
       public ToolTipAnchor ToolTipAnchor { get; set; }
       public string ToolTip { get; set; }
@@ -235,7 +234,7 @@ namespace DevExpress.XtraEditors {
          };
          combo.TextChanged += (s, e) => {
             if (Updating || combo.SelectedIndex >= 0 && combo.Text == combo.GetItemText(combo.SelectedItem)) return;
-            if (!TextEditorDisabled) SetValueFromUser(combo.Text);
+            if (!TextEditorDisabled) SetValueFromUser(ValueFromText(combo.Text));
          };
          combo.KeyPress += (s, e) => { if (TextEditorDisabled || ReadOnly) e.Handled = true; };
          combo.MouseDown += (s, e) => { if (TextEditorDisabled && !ReadOnly && Enabled) combo.DroppedDown = true; };
@@ -253,6 +252,7 @@ namespace DevExpress.XtraEditors {
       internal ComboBox NewCombo() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, FlatStyle = FlatStyle.Standard, IntegralHeight = false, MaxDropDownItems = 12 };
       internal bool TextEditorDisabled => Properties.TextEditStyle != TextEditStyles.Standard;
       internal virtual object ItemValue(int index) => Combo.Items[index];
+      internal virtual object ValueFromText(string text) => text;
       internal virtual void OnPopup() { Properties.RaisePopup(this); }
       internal virtual void OnSelectedIndexChangedInternal() { }
 
@@ -332,6 +332,7 @@ namespace DevExpress.XtraEditors {
       public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
 
       internal override object ItemValue(int index) => index >= 0 && index < items.Count ? Properties.GetKey(items[index].Row) : null;
+      internal override object ValueFromText(string text) { var hit = items.Find(i => i.Text == text); return hit != null ? Properties.GetKey(hit.Row) : (text.Length == 0 ? null : EditValue); }
       internal override void OnPopup() { Reload(); base.OnPopup(); }
 
       internal void Reload() {
@@ -597,7 +598,7 @@ namespace DevExpress.XtraEditors {
    public class LabelControl : Label {
       public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => ApplyAppearance(); }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public new LabelAutoSizeMode AutoSizeMode {
+      public LabelAutoSizeMode AutoSizeMode {
          get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None;
          set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
       }
@@ -619,7 +620,6 @@ namespace DevExpress.XtraEditors {
       public object ImageList { get; set; }
       public ImageAlignToText ImageToTextAlignment { get; set; }
       public ImageLocation Location { get; set; }
-      public Size SvgImageSize { get; set; }
    }
    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
@@ -680,9 +680,6 @@ namespace DevExpress.XtraEditors {
       public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
       public bool Horizontal { get => split.Orientation == Orientation.Vertical; set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
       public int SplitterPosition { get => splitterPosition; set { splitterPosition = value; ApplyPosition(); } }
-      public SplitFixedPanel FixedPanel { get; set; }
-      public bool Collapsed { get; set; }
-      public SplitFixedPanel CollapsePanel { get; set; }
       public SplitPanelVisibility PanelVisibility {
          get => split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
          set { split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
@@ -727,7 +724,6 @@ namespace DevExpress.XtraEditors {
 namespace DevExpress.LookAndFeel {
    using System.Drawing;
    public class UserLookAndFeel {
-      public string SkinName { get; set; } = "";
       public Color SkinMaskColor { get; set; }
       public Color SkinMaskColor2 { get; set; }
       public bool UseDefaultLookAndFeel { get; set; } = true;

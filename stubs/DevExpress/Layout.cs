@@ -43,7 +43,6 @@ namespace DevExpress.XtraLayout {
       public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
       public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
       public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
-      public bool AllowPrint { get; set; } = true;
    }
 
    public class LayoutControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DefaultBoolean AllowGlyphSkinning { get; set; } }
@@ -73,14 +72,12 @@ namespace DevExpress.XtraLayout {
       public TextAlignModeItem TextAlignMode { get; set; }
       public int TextToControlDistance { get; set; } = 5;
       public Utils.Padding Padding { get => padding ?? new Utils.Padding(2); set { padding = value; Changed(); } }
-      public Utils.Padding Spacing { get; set; }
       public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
-      public bool Visible => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (ParentGroup?.Visible ?? true);
+      public bool Visible => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (ParentGroup?.Visible ?? (this as LayoutGroup)?.OwnerTab?.Visible ?? true);
       public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
       public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
       public BaseLayoutItemOptionsPrint OptionsPrint { get; } = new BaseLayoutItemOptionsPrint();
       public object Tag { get; set; }
-      public bool AllowHide { get; set; } = true;
       public bool AllowHotTrack { get; set; }
       public LayoutGroup Parent => ParentGroup;
       public virtual LayoutControl Owner => ParentGroup?.Owner;
@@ -100,7 +97,6 @@ namespace DevExpress.XtraLayout {
       public Control Control { get => control; set { control = value; Changed(); } }
       public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.TopLeft;
       public bool ContentVisible { get; set; } = true;
-      public bool AllowHtmlStringInCaption { get; set; }
       public LayoutControlImageOptions ImageOptions { get; } = new LayoutControlImageOptions();
       public bool ShowInCustomizationForm { get; set; } = true;
       internal override IEnumerable<Control> OwnControls() { if (control != null) yield return control; }
@@ -138,16 +134,15 @@ namespace DevExpress.XtraLayout {
          CustomHeaderButtons.Changed += (s, e) => Changed();
       }
       public LayoutGroupItemCollection Items { get; }
-      public override LayoutControl Owner => RootOwner ?? base.Owner;
+      internal TabbedGroup OwnerTab;
+      public override LayoutControl Owner => RootOwner ?? OwnerTab?.Owner ?? base.Owner;
       public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Changed(); } }
       public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
       public LayoutType DefaultLayoutType { get; set; }
       public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
       public bool Expanded { get => expanded; set { expanded = value; Changed(); } }
-      public bool ExpandButtonVisible { get; set; }
       public GroupElementLocation HeaderButtonsLocation { get; set; }
-      public bool AllowDrawBackground { get; set; } = true;
       public BaseButtonCollection CustomHeaderButtons { get; } = new BaseButtonCollection();
       public LayoutControlImageOptions CaptionImageOptions { get; } = new LayoutControlImageOptions();
       public event BaseButtonEventHandler CustomButtonClick;
@@ -195,8 +190,7 @@ namespace DevExpress.XtraLayout {
       protected TabbedGroup() { TabPages = new TabbedGroupsCollection(this); }
       public TabbedGroupsCollection TabPages { get; }
       internal readonly TabHost Host = new TabHost();
-      internal void AttachPage(LayoutGroup page) { page.ParentGroup = ParentGroup; pageOwner[page] = this; if (selected == null) selected = page; Changed(); }
-      internal static readonly Dictionary<LayoutGroup, TabbedGroup> pageOwner = new Dictionary<LayoutGroup, TabbedGroup>();
+      internal void AttachPage(LayoutGroup page) { page.OwnerTab = this; if (selected == null) selected = page; Changed(); }
       public LayoutGroup SelectedTabPage {
          get => selected;
          set {
@@ -210,7 +204,6 @@ namespace DevExpress.XtraLayout {
       public event LayoutTabPageChangedEventHandler SelectedPageChanged;
       public event LayoutTabPageChangedEventHandler SelectedPageChanging;
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
-      public bool ShowTabHeader { get; set; } = true;
       public LayoutGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
       internal override IEnumerable<Control> OwnControls() { foreach (var p in TabPages) foreach (var c in p.OwnControls()) yield return c; }
       internal class TabHost { public List<Rectangle> Headers = new List<Rectangle>(); }
@@ -222,14 +215,7 @@ namespace DevExpress.XtraLayout {
 
    public class OptionsView {
       public AutoSizeModes AutoSizeInLayoutControl { get; set; }
-      public bool UseDefaultDragAndDropRendering { get; set; } = true;
-      public bool ShareLookAndFeelWithChildren { get; set; } = true;
       public bool AllowHotTrack { get; set; }
-      public bool HighlightFocusedItem { get; set; }
-      public bool DrawItemBorders { get; set; }
-      public bool EnableIndentsInGroupsWithoutBorders { get; set; }
-      public bool UseParentAutoScaleFactor { get; set; }
-      public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
       public bool IsReadOnly { get; set; }
       public bool FitControlsToDisplayAreaWidth { get; set; } = true;
       public bool RightToLeftMirroringApplied { get; set; }
@@ -237,9 +223,6 @@ namespace DevExpress.XtraLayout {
 
    public class OptionsCustomizationForm {
       public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-      public bool ShowPropertyGrid { get; set; }
-      public bool ShowLoadButton { get; set; } = true;
-      public bool ShowSaveButton { get; set; } = true;
    }
 
    public class OptionsItemText {
@@ -248,10 +231,6 @@ namespace DevExpress.XtraLayout {
    }
 
    public class OptionsFocus {
-      public bool EnableAutoTabOrder { get; set; } = true;
-      public bool AllowFocusGroups { get; set; } = true;
-      public bool AllowFocusTabbedGroups { get; set; } = true;
-      public bool AllowFocusControlOnActivatedTabPage { get; set; }
    }
 
    /// <summary>Lays out its Root group's items; captions and borders are painted by the control.</summary>
@@ -277,7 +256,6 @@ namespace DevExpress.XtraLayout {
       public OptionsPrintLayout OptionsPrint { get; } = new OptionsPrintLayout();
       public bool AllowCustomization { get; set; }
       public AutoSizeMode AutoSizeMode { get; set; }
-      public bool AllowCustomizationMenu { get; set; } = true;
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
@@ -323,11 +301,12 @@ namespace DevExpress.XtraLayout {
          var ext = Extent(items);
          var design = g.Size.Width > 0 ? g.Size : new Size(ext.Width, ext.Height);
          bool borders = g.GroupBordersVisible && !isRoot && !IsTabPage(g);
-         int side = Math.Max(0, (design.Width - ext.Width) / 2);
+         int side = Math.Min(12, Math.Max(0, (design.Width - ext.Width) / 2));
          int top, bottom;
-         if (borders) { bottom = side; top = Math.Max(side, design.Height - ext.Height - bottom); }
-         else { top = Math.Max(0, (design.Height - ext.Height) / 2); bottom = top; }
-         if (g.padding.HasValue && !borders) { side = g.padding.Value.Left; top = g.padding.Value.Top; }
+         if (borders) { bottom = side; top = Math.Min(30, Math.Max(side, design.Height - ext.Height - bottom)); }
+         else { top = Math.Min(12, Math.Max(0, (design.Height - ext.Height) / 2)); bottom = top; }
+         var gp = g.padding;
+         if (gp.HasValue && !borders) { side = gp.Value.Left; top = gp.Value.Top; }
          var content = new Rectangle(rect.X + side, rect.Y + top, Math.Max(1, rect.Width - 2 * side), Math.Max(1, rect.Height - top - bottom));
          if (borders) {
             var grp = g; var r = rect;
@@ -336,18 +315,21 @@ namespace DevExpress.XtraLayout {
          }
          if (borders && !g.Expanded) return;
          double sx = ext.Width > 0 ? (double)content.Width / ext.Width : 1;
-         double sy = ext.Height > 0 ? Math.Max(1.0, (double)content.Height / ext.Height) : 1;
+         bool growable = items.Any(i => i.Visible && Grows(i));
+         double sy = ext.Height > 0 && growable ? Math.Max(1.0, (double)content.Height / ext.Height) : 1;
          foreach (var item in items) {
             if (!item.Visible) { Hide(item); continue; }
             int x = content.X + (int)Math.Round(item.Location.X * sx);
             int right = content.X + (int)Math.Round((item.Location.X + item.Size.Width) * sx);
             int y = content.Y + (int)Math.Round(item.Location.Y * sy);
-            int h = item.Size.Height > 40 || item is LayoutGroup || item is TabbedGroup || item is EmptySpaceItem ? (int)Math.Round((item.Location.Y + item.Size.Height) * sy) - (int)Math.Round(item.Location.Y * sy) : item.Size.Height;
+            int h = Grows(item) ? (int)Math.Round((item.Location.Y + item.Size.Height) * sy) - (int)Math.Round(item.Location.Y * sy) : item.Size.Height;
             PlaceItem(item, new Rectangle(x, y, Math.Max(1, right - x), Math.Max(1, h)), placed);
          }
       }
 
-      static bool IsTabPage(LayoutGroup g) => TabbedGroup.pageOwner.ContainsKey(g);
+      static bool Grows(BaseLayoutItem i) => i.Size.Height > 40 || i is LayoutGroup || i is TabbedGroup;
+
+      static bool IsTabPage(LayoutGroup g) => g.OwnerTab != null;
 
       void Hide(BaseLayoutItem item) { foreach (var c in item.OwnControls()) c.Visible = false; }
 

@@ -29,6 +29,12 @@ namespace FENLETEC.Tests
         {
             BD root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", Port);
             Assert.True(CreateDataBase.Create(root, Name), root.LastError);
+            Use();
+        }
+
+        /// <summary>Points the shared connection and the settings at this database.</summary>
+        public void Use()
+        {
             BD.SBD = new BD(DBType.MySQL, "127.0.0.1", Name, "root", "", Port);
             RepertoriumConfiguration.IP = "127.0.0.1";
             RepertoriumConfiguration.Port = Port;
@@ -54,7 +60,7 @@ namespace FENLETEC.Tests
         public CoreTests(CoreDatabase db)
         {
             this.db = db;
-            BD.SBD = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);
+            db.Use();
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Xml.Serialization;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.Configuration
@@ -125,24 +126,51 @@ namespace FENLETEC.Classes.Configuration.Edytor
         public string ZarsText { get; set; } = "opłata za wpis do CREWAN";
     }
 
-    /// <summary>Frazy poprzedzające dane osoby w opisie (odczyt danych do eKW).</summary>
+    /// <summary>
+    /// Frazy poprzedzające dane osoby w opisie (odczyt danych do eKW). W pliku ustawień każda
+    /// lista jest tekstem z frazami oddzielonymi średnikiem.
+    /// </summary>
     public class AutoOpisEKW
     {
-        public List<string> imieOjca { get; set; } = new List<string> { "imię ojca", "syn", "córka" };
-        public List<string> imieMatki { get; set; } = new List<string> { "imię matki" };
-        public List<string> pesel { get; set; } = new List<string> { "PESEL" };
-        public List<string> nrDowodu { get; set; } = new List<string> { "dowód osobisty", "dowodem osobistym" };
-        public List<string> regon { get; set; } = new List<string> { "REGON" };
-        public List<string> nip { get; set; } = new List<string> { "NIP" };
-        public List<string> krs { get; set; } = new List<string> { "KRS" };
-        public List<string> siedziba { get; set; } = new List<string> { "z siedzibą w" };
-        public List<string> ulica { get; set; } = new List<string> { "ul.", "ulica", "przy ulicy" };
-        public List<string> nrDomu { get; set; } = new List<string> { "nr domu" };
-        public List<string> nrLokalu { get; set; } = new List<string> { "m.", "lok." };
-        public List<string> miejscowosc { get; set; } = new List<string> { "zamieszkały w", "zamieszkała w", "zam." };
-        public List<string> kodPocztowy { get; set; } = new List<string> { "kod pocztowy" };
-        public List<string> poczta { get; set; } = new List<string> { "poczta" };
-        public List<string> kraj { get; set; } = new List<string> { "kraj" };
+        [XmlIgnore] public List<string> imieOjca { get; set; } = Lista("imię ojca;syn;córka");
+        [XmlIgnore] public List<string> imieMatki { get; set; } = Lista("imię matki");
+        [XmlIgnore] public List<string> pesel { get; set; } = Lista("PESEL");
+        [XmlIgnore] public List<string> nrDowodu { get; set; } = Lista("dowód osobisty;dowodem osobistym");
+        [XmlIgnore] public List<string> regon { get; set; } = Lista("REGON");
+        [XmlIgnore] public List<string> nip { get; set; } = Lista("NIP");
+        [XmlIgnore] public List<string> krs { get; set; } = Lista("KRS");
+        [XmlIgnore] public List<string> siedziba { get; set; } = Lista("z siedzibą w");
+        [XmlIgnore] public List<string> ulica { get; set; } = Lista("ul.;ulica;przy ulicy");
+        [XmlIgnore] public List<string> nrDomu { get; set; } = Lista("nr domu");
+        [XmlIgnore] public List<string> nrLokalu { get; set; } = Lista("m.;lok.");
+        [XmlIgnore] public List<string> miejscowosc { get; set; } = Lista("zamieszkały w;zamieszkała w;zam.");
+        [XmlIgnore] public List<string> kodPocztowy { get; set; } = Lista("kod pocztowy");
+        [XmlIgnore] public List<string> poczta { get; set; } = Lista("poczta");
+        [XmlIgnore] public List<string> kraj { get; set; } = Lista("kraj");
+
+        [XmlElement("imieOjca")] public string ImieOjcaTekst { get { return string.Join(";", imieOjca); } set { imieOjca = Lista(value); } }
+        [XmlElement("imieMatki")] public string ImieMatkiTekst { get { return string.Join(";", imieMatki); } set { imieMatki = Lista(value); } }
+        [XmlElement("pesel")] public string PeselTekst { get { return string.Join(";", pesel); } set { pesel = Lista(value); } }
+        [XmlElement("nrDowodu")] public string NrDowoduTekst { get { return string.Join(";", nrDowodu); } set { nrDowodu = Lista(value); } }
+        [XmlElement("regon")] public string RegonTekst { get { return string.Join(";", regon); } set { regon = Lista(value); } }
+        [XmlElement("nip")] public string NipTekst { get { return string.Join(";", nip); } set { nip = Lista(value); } }
+        [XmlElement("krs")] public string KrsTekst { get { return string.Join(";", krs); } set { krs = Lista(value); } }
+        [XmlElement("siedziba")] public string SiedzibaTekst { get { return string.Join(";", siedziba); } set { siedziba = Lista(value); } }
+        [XmlElement("ulica")] public string UlicaTekst { get { return string.Join(";", ulica); } set { ulica = Lista(value); } }
+        [XmlElement("nrDomu")] public string NrDomuTekst { get { return string.Join(";", nrDomu); } set { nrDomu = Lista(value); } }
+        [XmlElement("nrLokalu")] public string NrLokaluTekst { get { return string.Join(";", nrLokalu); } set { nrLokalu = Lista(value); } }
+        [XmlElement("miejscowosc")] public string MiejscowoscTekst { get { return string.Join(";", miejscowosc); } set { miejscowosc = Lista(value); } }
+        [XmlElement("kodPocztowy")] public string KodPocztowyTekst { get { return string.Join(";", kodPocztowy); } set { kodPocztowy = Lista(value); } }
+        [XmlElement("poczta")] public string PocztaTekst { get { return string.Join(";", poczta); } set { poczta = Lista(value); } }
+        [XmlElement("kraj")] public string KrajTekst { get { return string.Join(";", kraj); } set { kraj = Lista(value); } }
+
+        private static List<string> Lista(string tekst)
+        {
+            List<string> l = new List<string>();
+            foreach (string f in (tekst ?? "").Split(';'))
+                if (f.Trim().Length > 0) l.Add(f.Trim());
+            return l;
+        }
     }
 
     public class WstawTextZPliku

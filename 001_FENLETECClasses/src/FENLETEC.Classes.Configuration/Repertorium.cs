@@ -18,7 +18,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
     public class Repertorium
     {
         public string AktyDoZaznaczenia { get; set; } = "";
-        public AutoOpis AutoOpis { get; set; } = new AutoOpis();
+        public OpisParser AutoOpis { get; set; } = new OpisParser();
         public bool AutoUwagiOS { get; set; }
         public bool CzyscOczekujace { get; set; }
         public int CzyscOczekujaceDni { get; set; } = 30;
@@ -75,7 +75,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         /// <summary>Uzupełnia brakujące lub błędne wartości wymagane domyślnymi.</summary>
         public void SprawdzWymagane()
         {
-            if (AutoOpis == null) AutoOpis = new AutoOpis();
+            if (AutoOpis == null) AutoOpis = new OpisParser();
             if (Faktura == null) Faktura = new Faktura();
             if (Finanse == null) Finanse = new Finanse();
             if (Kalendarz == null) Kalendarz = new Kalendarz();
@@ -90,37 +90,52 @@ namespace FENLETEC.Classes.Configuration.Repertorium
             if (CzyscOczekujaceDni < 0) CzyscOczekujaceDni = 0;
             if (RepACzcionkaRozmiarNaglowek <= 0) RepACzcionkaRozmiarNaglowek = 7;
             if (RepACzcionkaRozmiarTekst <= 0) RepACzcionkaRozmiarTekst = 7;
-            AutoOpis.SprawdzWymagane();
             Plugins.SprawdzWymagane();
         }
     }
 
-    /// <summary>Frazy, po których odczytuje się dane osoby z opisu.</summary>
-    public class AutoOpis
+    /// <summary>
+    /// Frazy, po których odczytuje się dane osoby z opisu (nowy obiekt ma frazy domyślne).
+    /// W pliku ustawień każda lista jest zapisana jako tekst z frazami oddzielonymi średnikiem.
+    /// </summary>
+    public class OpisParser
     {
         public bool Auto { get; set; }
         public bool Autopuste { get; set; }
         public bool TylkoPuste { get; set; } = true;
 
-        public List<string> ulica { get; set; } = new List<string>();
-        public List<string> nrDomu { get; set; } = new List<string>();
-        public List<string> nrLokalu { get; set; } = new List<string>();
-        public List<string> miejscowosc { get; set; } = new List<string>();
-        public List<string> nip { get; set; } = new List<string>();
-        public List<string> pesel { get; set; } = new List<string>();
-        public List<string> regon { get; set; } = new List<string>();
-        public List<string> nrDowodu { get; set; } = new List<string>();
-        public List<string> nrKsiegiWieczystej { get; set; } = new List<string>();
+        [XmlIgnore] public List<string> ulica { get; set; }
+        [XmlIgnore] public List<string> nrDomu { get; set; }
+        [XmlIgnore] public List<string> nrLokalu { get; set; }
+        [XmlIgnore] public List<string> miejscowosc { get; set; }
+        [XmlIgnore] public List<string> nip { get; set; }
+        [XmlIgnore] public List<string> pesel { get; set; }
+        [XmlIgnore] public List<string> regon { get; set; }
+        [XmlIgnore] public List<string> nrDowodu { get; set; }
+        [XmlIgnore] public List<string> nrKsiegiWieczystej { get; set; }
 
-        [XmlIgnore] public string Ulica { get { return SlowaJoin(ulica); } }
-        [XmlIgnore] public string NrDomu { get { return SlowaJoin(nrDomu); } }
-        [XmlIgnore] public string NrLokalu { get { return SlowaJoin(nrLokalu); } }
-        [XmlIgnore] public string Miejscowosc { get { return SlowaJoin(miejscowosc); } }
-        [XmlIgnore] public string Nip { get { return SlowaJoin(nip); } }
-        [XmlIgnore] public string Pesel { get { return SlowaJoin(pesel); } }
-        [XmlIgnore] public string Regon { get { return SlowaJoin(regon); } }
-        [XmlIgnore] public string NrDowodu { get { return SlowaJoin(nrDowodu); } }
-        [XmlIgnore] public string NrKsiegiWieczystej { get { return SlowaJoin(nrKsiegiWieczystej); } }
+        public OpisParser()
+        {
+            ulica = SlowaParse("ul.;ulica;przy ulicy");
+            nrDomu = SlowaParse("nr;numer domu");
+            nrLokalu = SlowaParse("m.;lok.;lokal");
+            miejscowosc = SlowaParse("zamieszkały w;zamieszkała w;zam.");
+            nip = SlowaParse("NIP");
+            pesel = SlowaParse("PESEL");
+            regon = SlowaParse("REGON");
+            nrDowodu = SlowaParse("dowód osobisty;legitymujący się dowodem osobistym;legitymująca się dowodem osobistym");
+            nrKsiegiWieczystej = SlowaParse("KW;księga wieczysta;księgi wieczystej");
+        }
+
+        [XmlElement("ulica")] public string Ulica { get { return SlowaJoin(ulica); } set { ulica = SlowaParse(value); } }
+        [XmlElement("nrDomu")] public string NrDomu { get { return SlowaJoin(nrDomu); } set { nrDomu = SlowaParse(value); } }
+        [XmlElement("nrLokalu")] public string NrLokalu { get { return SlowaJoin(nrLokalu); } set { nrLokalu = SlowaParse(value); } }
+        [XmlElement("miejscowosc")] public string Miejscowosc { get { return SlowaJoin(miejscowosc); } set { miejscowosc = SlowaParse(value); } }
+        [XmlElement("nip")] public string Nip { get { return SlowaJoin(nip); } set { nip = SlowaParse(value); } }
+        [XmlElement("pesel")] public string Pesel { get { return SlowaJoin(pesel); } set { pesel = SlowaParse(value); } }
+        [XmlElement("regon")] public string Regon { get { return SlowaJoin(regon); } set { regon = SlowaParse(value); } }
+        [XmlElement("nrDowodu")] public string NrDowodu { get { return SlowaJoin(nrDowodu); } set { nrDowodu = SlowaParse(value); } }
+        [XmlElement("nrKsiegiWieczystej")] public string NrKsiegiWieczystej { get { return SlowaJoin(nrKsiegiWieczystej); } set { nrKsiegiWieczystej = SlowaParse(value); } }
 
         /// <summary>Dzieli tekst frazy oddzielone średnikiem na listę.</summary>
         public List<string> SlowaParse(string text)
@@ -132,19 +147,6 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public static string SlowaJoin(List<string> slowa)
         {
             return slowa == null ? "" : string.Join(";", slowa);
-        }
-
-        public void SprawdzWymagane()
-        {
-            if (ulica == null || ulica.Count == 0) ulica = SlowaParse("ul.;ulica;przy ulicy");
-            if (nrDomu == null || nrDomu.Count == 0) nrDomu = SlowaParse("nr;numer domu");
-            if (nrLokalu == null || nrLokalu.Count == 0) nrLokalu = SlowaParse("m.;lok.;lokal");
-            if (miejscowosc == null || miejscowosc.Count == 0) miejscowosc = SlowaParse("zamieszkały w;zamieszkała w;zam.");
-            if (nip == null || nip.Count == 0) nip = SlowaParse("NIP");
-            if (pesel == null || pesel.Count == 0) pesel = SlowaParse("PESEL");
-            if (regon == null || regon.Count == 0) regon = SlowaParse("REGON");
-            if (nrDowodu == null || nrDowodu.Count == 0) nrDowodu = SlowaParse("dowód osobisty;legitymujący się dowodem osobistym;legitymująca się dowodem osobistym");
-            if (nrKsiegiWieczystej == null || nrKsiegiWieczystej.Count == 0) nrKsiegiWieczystej = SlowaParse("KW;księga wieczysta;księgi wieczystej");
         }
     }
 

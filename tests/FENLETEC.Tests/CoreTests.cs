@@ -29,6 +29,12 @@ namespace FENLETEC.Tests
         {
             BD root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", Port);
             Assert.True(CreateDataBase.Create(root, Name), root.LastError);
+            Use();
+        }
+
+        /// <summary>Points the shared connection and the settings at this database.</summary>
+        public void Use()
+        {
             BD.SBD = new BD(DBType.MySQL, "127.0.0.1", Name, "root", "", Port);
             RepertoriumConfiguration.IP = "127.0.0.1";
             RepertoriumConfiguration.Port = Port;
@@ -54,7 +60,7 @@ namespace FENLETEC.Tests
         public CoreTests(CoreDatabase db)
         {
             this.db = db;
-            BD.SBD = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);
+            db.Use();
         }
 
         [Fact]
@@ -69,6 +75,29 @@ namespace FENLETEC.Tests
             Assert.Equal("Jan Kowalski", read.NazwaId);
             Assert.Equal("44051401359", read.Pesel);
             Assert.Equal(k.IdKlienta + 1, second.IdKlienta);
+        }
+
+        [Fact]
+        public void NewActIsSavedUnderTheNextIdWithItsKindAndFeeAndReadBack()
+        {
+            Czynnosc c = new Czynnosc { IdUslugodawcy = 1, NumerRepertorium = "7/2026", NumerRepC = "", NumerRepRef = "", Tytul = "Umowa sprzedaży", Data = new DateTime(2026, 3, 2) };
+            Rodzaj kind = Rodzaj.GetById(1);
+            kind.CzyNadrzedny = true;
+            c.Rodzaje.Add(kind);
+            c.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = 1500, IdStawki = 7, ProcentPodatku = 23, PodatekVAT = 345, PodatekOdCzynnosciCywilnoprawnych = 6000,
+                DoZestawieniaSD = "N", DoZestawieniaPCC = "Y", PccOdSKapitlowej = "N", DoZestawieniaUG = "N", DoZestawieniaOS = "N", DoZestawieniaODKW = "N", NumerKW = "" });
+            c.Save();
+
+            Czynnosc read = Czynnosc.GetById(c.IdCzynnosci);
+            Assert.Equal("7/2026", read.NumerRepertorium);
+            Assert.Equal(StatusCzynnosciEnum.DZISIEJSZY, read.Status);
+            Assert.Equal("Akt notarialny", Assert.Single(read.Rodzaje).Nazwa);
+            Assert.True(read.Rodzaje[0].CzyNadrzedny);
+            Oplata fee = Assert.Single(read.Oplaty);
+            Assert.Equal(1500, fee.WynagrodzenieNotariusza, 6);
+            Assert.Equal(6000, fee.PodatekOdCzynnosciCywilnoprawnych, 6);
+            Assert.Equal("Y", fee.DoZestawieniaPCC);
+            Assert.Equal(c.IdCzynnosci + 1, new FENLETEC.Classes.DataBase.OstatnieId().IdCzynnosci);
         }
 
         [Fact]

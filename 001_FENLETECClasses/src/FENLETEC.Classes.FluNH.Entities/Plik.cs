@@ -35,6 +35,18 @@ namespace FENLETEC.Classes.FluNH.Entities
             Data = DateTime.Now;
         }
 
+        /// <summary>Zawartość z tekstu (zapisywana w UTF-8).</summary>
+        public virtual void LoadFile(string tekst, string nazwa, string rozszerzenie)
+        {
+            LoadFile(Encoding.UTF8.GetBytes(tekst ?? ""), nazwa, rozszerzenie);
+        }
+
+        /// <summary>Zawartość pliku.</summary>
+        public virtual byte[] GetBytes()
+        {
+            return Dane ?? new byte[0];
+        }
+
         /// <summary>Zawartość jako tekst UTF-8.</summary>
         public virtual string GetFileString()
         {

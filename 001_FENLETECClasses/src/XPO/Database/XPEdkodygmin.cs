@@ -10,7 +10,8 @@ using FENLETEC.Classes.FluNH.Entities;
 namespace FENLETEC.Classes.XPO.Database
 {
     /// <summary>
-    /// A municipality code of the e-Deklaracje dictionary (woj/pow/gmi).
+    /// A municipality of the e-Deklaracje dictionary: its TERC code and the names of the voivodeship,
+    /// county and municipality.
     /// </summary>
     [Persistent("edkodygmin")]
     public partial class XPEdkodygmin : XPLiteObject
@@ -31,16 +32,8 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKod; }
             set { SetPropertyValue("Kod", ref fKod, value); }
         }
-        string fNazwa;
-        [Size(255)]
-        [Persistent("nazwa")]
-        public string Nazwa
-        {
-            get { return fNazwa; }
-            set { SetPropertyValue("Nazwa", ref fNazwa, value); }
-        }
         string fWoj;
-        [Size(2)]
+        [Size(50)]
         [Persistent("woj")]
         public string Woj
         {
@@ -48,7 +41,7 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("Woj", ref fWoj, value); }
         }
         string fPow;
-        [Size(2)]
+        [Size(50)]
         [Persistent("pow")]
         public string Pow
         {
@@ -56,42 +49,20 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("Pow", ref fPow, value); }
         }
         string fGmi;
-        [Size(2)]
+        [Size(100)]
         [Persistent("gmi")]
         public string Gmi
         {
             get { return fGmi; }
             set { SetPropertyValue("Gmi", ref fGmi, value); }
         }
-        string fRodz;
-        [Size(1)]
-        [Persistent("rodz")]
-        public string Rodz
-        {
-            get { return fRodz; }
-            set { SetPropertyValue("Rodz", ref fRodz, value); }
-        }
-        DateTime fAktywneOd;
-        [Persistent("aktywne_od")]
-        public DateTime AktywneOd
-        {
-            get { return fAktywneOd; }
-            set { SetPropertyValue("AktywneOd", ref fAktywneOd, value); }
-        }
-        DateTime fAktywneDo;
-        [Persistent("aktywne_do")]
-        public DateTime AktywneDo
-        {
-            get { return fAktywneDo; }
-            set { SetPropertyValue("AktywneDo", ref fAktywneDo, value); }
-        }
-        string fNazwaIdx;
+        string fIdx;
         [Size(255)]
-        [Persistent("nazwaidx")]
-        public string NazwaIdx
+        [Persistent("idx")]
+        public string Idx
         {
-            get { return fNazwaIdx; }
-            set { SetPropertyValue("NazwaIdx", ref fNazwaIdx, value); }
+            get { return fIdx; }
+            set { SetPropertyValue("Idx", ref fIdx, value); }
         }
 
         public XPEdkodygmin(Session session)
@@ -100,6 +71,8 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         [NonPersistent]
-        public string NazwaId => Kod + " " + Nazwa;
+        public string NazwaId => Kod + " " + Gmi;
+        [NonPersistent]
+        public string NazwaIdx => Idx;
     }
 }

@@ -40,7 +40,7 @@ namespace FENLETEC.Classes.XPO.Database
         }
         string fOpis;
         [Size(-1)]
-        [Persistent("opis")]
+        [Persistent("tytul_oplaty")]
         public string Opis
         {
             get { return fOpis; }
@@ -104,7 +104,7 @@ namespace FENLETEC.Classes.XPO.Database
         public XPPodatekStawki StawkaPodatku
         {
             get { return Session.GetObjectByKey<XPPodatekStawki>(Id_stawki); }
-            set { Id_stawki = value?.Id_stawki ?? 0; Procent_podatku = value?.Procent ?? 0; }
+            set { Id_stawki = value?.Id_stawki ?? 0; Procent_podatku = value?.Stawka ?? 0; }
         }
 
         public static string[] SQL_UpdateTo_4_1_3()
@@ -113,7 +113,7 @@ namespace FENLETEC.Classes.XPO.Database
         }
         public static string[] SQL_UpdateTo_4_1_4()
         {
-            return new[] { "ALTER TABLE powiazanie_czynnosc_faktura ADD COLUMN IF NOT EXISTS opis TEXT" };
+            return new[] { "ALTER TABLE powiazanie_czynnosc_faktura ADD COLUMN IF NOT EXISTS tytul_oplaty TEXT" };
         }
         public static string[] SQL_UpdateTo_4_1_5()
         {

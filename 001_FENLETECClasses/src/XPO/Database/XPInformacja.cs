@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -30,17 +31,33 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
+        string fWersja;
+        [Size(20)]
+        [Persistent("wersja")]
+        public string Wersja
+        {
+            get { return fWersja; }
+            set { SetPropertyValue("Wersja", ref fWersja, value); }
+        }
+        string fRodzaj;
+        [Size(100)]
+        [Persistent("rodzaj")]
+        public string Rodzaj
+        {
+            get { return fRodzaj; }
+            set { SetPropertyValue("Rodzaj", ref fRodzaj, value); }
+        }
         string fOperacja;
         [Size(-1)]
-        [Persistent("operacja")]
+        [Persistent("opis")]
         public string Operacja
         {
             get { return fOperacja; }
             set { SetPropertyValue("Operacja", ref fOperacja, value); }
         }
         string fOsoba;
-        [Size(200)]
-        [Persistent("osoba")]
+        [Size(100)]
+        [Persistent("autor")]
         public string Osoba
         {
             get { return fOsoba; }
@@ -63,6 +80,8 @@ namespace FENLETEC.Classes.XPO.Database
         public void InitDefault()
         {
             Data = DateTime.Now;
+            Wersja = AKTVersion.ActualVersion.ToString();
+            Rodzaj = "Operacja";
             Operacja = "";
             Osoba = "";
             Komentarz = "";

@@ -17,14 +17,14 @@ namespace FENLETEC.Classes.XPO.Database
     {
         long fOid;
         [Key(true)]
-        [Persistent("id_kodus")]
+        [Persistent("kodus_id")]
         public long Oid
         {
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
         string fKod;
-        [Size(4)]
+        [Size(6)]
         [Persistent("kod")]
         public string Kod
         {
@@ -38,6 +38,13 @@ namespace FENLETEC.Classes.XPO.Database
         {
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
+        }
+        DateTime fStan_na;
+        [Persistent("stan_na")]
+        public DateTime Stan_na
+        {
+            get { return fStan_na; }
+            set { SetPropertyValue("Stan_na", ref fStan_na, value); }
         }
         DateTime fAktywneOd;
         [Persistent("aktywne_od")]

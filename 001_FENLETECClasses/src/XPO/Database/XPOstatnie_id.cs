@@ -94,35 +94,35 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("NumerFaktura", ref fNumerFaktura, value); }
         }
         long fNumerFakturaKorekta;
-        [Persistent("numer_faktury_korekta")]
+        [Persistent("NumerFakturaKorekta")]
         public long NumerFakturaKorekta
         {
             get { return fNumerFakturaKorekta; }
             set { SetPropertyValue("NumerFakturaKorekta", ref fNumerFakturaKorekta, value); }
         }
         long fNumerKP;
-        [Persistent("numer_kp")]
+        [Persistent("NumerKP")]
         public long NumerKP
         {
             get { return fNumerKP; }
             set { SetPropertyValue("NumerKP", ref fNumerKP, value); }
         }
         long fNumerKW;
-        [Persistent("numer_kw")]
+        [Persistent("NumerKW")]
         public long NumerKW
         {
             get { return fNumerKW; }
             set { SetPropertyValue("NumerKW", ref fNumerKW, value); }
         }
         long fNumerDokument;
-        [Persistent("numer_dokument")]
+        [Persistent("NumerDokument")]
         public long NumerDokument
         {
             get { return fNumerDokument; }
             set { SetPropertyValue("NumerDokument", ref fNumerDokument, value); }
         }
         long fNumerKorespondencja;
-        [Persistent("numer_korespondencja")]
+        [Persistent("NumerKorespondencja")]
         public long NumerKorespondencja
         {
             get { return fNumerKorespondencja; }
@@ -221,15 +221,16 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_UpdateTo_3_5_0()
         {
             return new[] {
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_faktury_korekta BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_kp BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_kw BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS id INT NOT NULL AUTO_INCREMENT PRIMARY KEY FIRST",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerFakturaKorekta INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKP INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKW INT NOT NULL DEFAULT 0" };
         }
         public static string[] SQL_UpdateTo_4_0_1()
         {
             return new[] {
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_dokument BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_korespondencja BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerDokument INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKorespondencja INT NOT NULL DEFAULT 0" };
         }
     }
 }

@@ -47,13 +47,6 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDane; }
             set { SetPropertyValue("Dane", ref fDane, value); }
         }
-        long fSize;
-        [Persistent("rozmiar")]
-        public long Size
-        {
-            get { return fSize; }
-            set { SetPropertyValue("Size", ref fSize, value); }
-        }
         DateTime fData;
         [Persistent("data")]
         public DateTime Data
@@ -66,6 +59,9 @@ namespace FENLETEC.Classes.XPO.Database
             : base(session)
         {
         }
+
+        [NonPersistent]
+        public long Size => Dane?.LongLength ?? 0;
 
         /// <summary>
         /// Reads the file from disk; false when it cannot be read.
@@ -80,7 +76,6 @@ namespace FENLETEC.Classes.XPO.Database
         public void LoadFile(byte[] dane, string nazwa, string rozszerzenie)
         {
             Dane = dane ?? new byte[0];
-            Size = Dane.Length;
             Nazwa = nazwa;
             Rozszerzenie = rozszerzenie;
             Data = DateTime.Now;
@@ -104,7 +99,7 @@ namespace FENLETEC.Classes.XPO.Database
 
         public static string[] SQL_UpdateTo_3_1_0()
         {
-            return new[] { "CREATE TABLE IF NOT EXISTS plik (id_pliku BIGINT NOT NULL AUTO_INCREMENT, nazwa VARCHAR(255), rozszerzenie VARCHAR(50), dane LONGBLOB, rozmiar BIGINT NOT NULL DEFAULT 0, data DATETIME, PRIMARY KEY (id_pliku))" };
+            return new[] { "CREATE TABLE IF NOT EXISTS plik (id_pliku BIGINT NOT NULL AUTO_INCREMENT, nazwa VARCHAR(255), rozszerzenie VARCHAR(20), dane LONGBLOB, data DATETIME, PRIMARY KEY (id_pliku))" };
         }
     }
 }

@@ -24,41 +24,34 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("Id_stawki", ref fId_stawki, value); }
         }
         string fNazwa;
-        [Size(50)]
+        [Size(100)]
         [Persistent("nazwa")]
         public string Nazwa
         {
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fSkrot;
+        string fNazwa_skr;
         [Size(20)]
-        [Persistent("skrot")]
-        public string Skrot
+        [Persistent("nazwa_skr")]
+        public string Nazwa_skr
         {
-            get { return fSkrot; }
-            set { SetPropertyValue("Skrot", ref fSkrot, value); }
+            get { return fNazwa_skr; }
+            set { SetPropertyValue("Nazwa_skr", ref fNazwa_skr, value); }
         }
-        decimal fProcent;
-        [Persistent("procent")]
-        public decimal Procent
+        decimal fStawka;
+        [Persistent("stawka")]
+        public decimal Stawka
         {
-            get { return fProcent; }
-            set { SetPropertyValue("Procent", ref fProcent, value); }
+            get { return fStawka; }
+            set { SetPropertyValue("Stawka", ref fStawka, value); }
         }
-        DateTime fAktywna_od;
-        [Persistent("aktywna_od")]
-        public DateTime Aktywna_od
+        bool fAktywna;
+        [Persistent("aktywna")]
+        public bool Aktywna
         {
-            get { return fAktywna_od; }
-            set { SetPropertyValue("Aktywna_od", ref fAktywna_od, value); }
-        }
-        DateTime fAktywna_do;
-        [Persistent("aktywna_do")]
-        public DateTime Aktywna_do
-        {
-            get { return fAktywna_do; }
-            set { SetPropertyValue("Aktywna_do", ref fAktywna_do, value); }
+            get { return fAktywna; }
+            set { SetPropertyValue("Aktywna", ref fAktywna, value); }
         }
 
         public XPPodatekStawki(Session session)
@@ -69,17 +62,18 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_UpdateTo_2_8_0()
         {
             return new[] {
-                "CREATE TABLE IF NOT EXISTS podatek_stawki (id_stawki INT NOT NULL AUTO_INCREMENT, nazwa VARCHAR(50), skrot VARCHAR(20), procent DECIMAL(10,2) NOT NULL DEFAULT 0, aktywna_od DATE NOT NULL DEFAULT '1990-01-01', aktywna_do DATE NOT NULL DEFAULT '9999-12-31', PRIMARY KEY (id_stawki))",
-                "INSERT IGNORE INTO podatek_stawki (id_stawki, nazwa, skrot, procent) VALUES (1,'zwolniony','zw',0),(2,'0%','0%',0),(3,'3%','3%',3),(4,'5%','5%',5),(5,'7%','7%',7),(6,'22%','22%',22),(7,'8%','8%',8),(8,'23%','23%',23)" };
+                "CREATE TABLE IF NOT EXISTS podatek_stawki (id_stawki INT NOT NULL AUTO_INCREMENT, nazwa VARCHAR(100) NOT NULL DEFAULT '', nazwa_skr VARCHAR(20) NOT NULL DEFAULT '', stawka DOUBLE NOT NULL DEFAULT 0, aktywna TINYINT(1) NOT NULL DEFAULT 1, PRIMARY KEY (id_stawki))",
+                "INSERT IGNORE INTO podatek_stawki (id_stawki, nazwa, nazwa_skr, stawka) VALUES (1,'zwolniony','zw',0),(2,'0%','0%',0),(3,'3%','3%',3),(4,'5%','5%',5),(5,'7%','7%',7),(6,'22%','22%',22)" };
         }
         /// <summary>
-        /// Rates 22% and 7% end with 2010; 23% and 8% start with 2011.
+        /// Rates 22% and 7% are no longer offered; 23% and 8% are.
         /// </summary>
         public static string[] SQL_UpdateDataTo_4_1_8()
         {
             return new[] {
-                "UPDATE podatek_stawki SET aktywna_do='2010-12-31' WHERE id_stawki IN (5,6)",
-                "UPDATE podatek_stawki SET aktywna_od='2011-01-01' WHERE id_stawki IN (7,8)" };
+                "UPDATE podatek_stawki SET aktywna = 0 WHERE stawka IN (22, 7)",
+                "INSERT INTO podatek_stawki (nazwa, nazwa_skr, stawka, aktywna) SELECT '23%', '23%', 23, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM podatek_stawki WHERE stawka = 23)",
+                "INSERT INTO podatek_stawki (nazwa, nazwa_skr, stawka, aktywna) SELECT '8%', '8%', 8, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM podatek_stawki WHERE stawka = 8)" };
         }
     }
 }

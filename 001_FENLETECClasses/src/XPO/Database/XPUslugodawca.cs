@@ -153,7 +153,7 @@ namespace FENLETEC.Classes.XPO.Database
         }
         string fTelefon;
         [Size(100)]
-        [Persistent("telefon")]
+        [Persistent("tel")]
         public string Telefon
         {
             get { return fTelefon; }

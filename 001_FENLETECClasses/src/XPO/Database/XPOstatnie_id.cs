@@ -94,35 +94,35 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("NumerFaktura", ref fNumerFaktura, value); }
         }
         long fNumerFakturaKorekta;
-        [Persistent("numer_faktury_korekta")]
+        [Persistent("NumerFakturaKorekta")]
         public long NumerFakturaKorekta
         {
             get { return fNumerFakturaKorekta; }
             set { SetPropertyValue("NumerFakturaKorekta", ref fNumerFakturaKorekta, value); }
         }
         long fNumerKP;
-        [Persistent("numer_kp")]
+        [Persistent("NumerKP")]
         public long NumerKP
         {
             get { return fNumerKP; }
             set { SetPropertyValue("NumerKP", ref fNumerKP, value); }
         }
         long fNumerKW;
-        [Persistent("numer_kw")]
+        [Persistent("NumerKW")]
         public long NumerKW
         {
             get { return fNumerKW; }
             set { SetPropertyValue("NumerKW", ref fNumerKW, value); }
         }
         long fNumerDokument;
-        [Persistent("numer_dokument")]
+        [Persistent("NumerDokument")]
         public long NumerDokument
         {
             get { return fNumerDokument; }
             set { SetPropertyValue("NumerDokument", ref fNumerDokument, value); }
         }
         long fNumerKorespondencja;
-        [Persistent("numer_korespondencja")]
+        [Persistent("NumerKorespondencja")]
         public long NumerKorespondencja
         {
             get { return fNumerKorespondencja; }
@@ -182,6 +182,19 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
+        /// Gives the next id of a counter (id_czynnosci, id_oplaty, ...) and moves the counter on;
+        /// the row is saved at once so that other sessions do not give the same id.
+        /// </summary>
+        public static long NextId(Session session, Func<XPOstatnie_id, long> get, Action<XPOstatnie_id, long> set)
+        {
+            XPOstatnie_id row = Load(session);
+            long id = Math.Max(get(row), 1);
+            set(row, id + 1);
+            row.Save();
+            return id;
+        }
+
+        /// <summary>
         /// Keeps exactly one row and raises each counter to at least the highest number used.
         /// </summary>
         public static bool Repair(Session session)
@@ -189,10 +202,12 @@ namespace FENLETEC.Classes.XPO.Database
             var rows = new XPCollection<XPOstatnie_id>(session).OrderBy(o => o.Id).ToList();
             XPOstatnie_id row = Load(session);
             foreach (var r in rows.Where(r => r != row)) r.Delete();
-            row.Id_czynnosci = Math.Max(row.Id_czynnosci, Max(session, "SELECT MAX(id_czynnosci) FROM czynnosc"));
-            row.Id_klienta = Math.Max(row.Id_klienta, Max(session, "SELECT MAX(id_klienta) FROM klient"));
-            row.Id_klienta_archiwum = Math.Max(row.Id_klienta_archiwum, Max(session, "SELECT MAX(id_klienta) FROM klient_archiwum"));
-            row.Id_oplaty = Math.Max(row.Id_oplaty, Max(session, "SELECT MAX(id_oplaty) FROM oplata"));
+            // Ids hold the next id to give, so each is raised above the highest one used.
+            row.Id_czynnosci = Math.Max(row.Id_czynnosci, Max(session, "SELECT MAX(id_czynnosci) FROM czynnosc") + 1);
+            row.Id_klienta = Math.Max(row.Id_klienta, Max(session, "SELECT MAX(id_klienta) FROM klient") + 1);
+            row.Id_klienta_archiwum = Math.Max(row.Id_klienta_archiwum, Max(session, "SELECT MAX(id_klienta) FROM klient_archiwum") + 1);
+            row.Id_oplaty = Math.Max(row.Id_oplaty, Max(session, "SELECT MAX(id_oplaty) FROM oplata") + 1);
+            row.Rodzina_oplat = Math.Max(row.Rodzina_oplat, Max(session, "SELECT MAX(rodzina_oplat) FROM czynnosc") + 1);
             row.Save();
             return true;
         }
@@ -206,15 +221,16 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_UpdateTo_3_5_0()
         {
             return new[] {
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_faktury_korekta BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_kp BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_kw BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS id INT NOT NULL AUTO_INCREMENT PRIMARY KEY FIRST",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerFakturaKorekta INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKP INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKW INT NOT NULL DEFAULT 0" };
         }
         public static string[] SQL_UpdateTo_4_0_1()
         {
             return new[] {
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_dokument BIGINT NOT NULL DEFAULT 0",
-                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS numer_korespondencja BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerDokument INT NOT NULL DEFAULT 0",
+                "ALTER TABLE ostatnie_id ADD COLUMN IF NOT EXISTS NumerKorespondencja INT NOT NULL DEFAULT 0" };
         }
     }
 }

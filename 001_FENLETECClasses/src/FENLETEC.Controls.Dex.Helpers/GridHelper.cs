@@ -57,15 +57,12 @@ namespace FENLETEC.Controls.Dex.Helpers
         /// <summary>Ustawienia menu i wyszukiwania widoku.</summary>
         public static void ConfigureOptions(this GridView view)
         {
-            view.OptionsFind.AllowFindPanel = true;
             view.OptionsMenu.EnableGroupPanelMenu = false;
         }
 
-        /// <summary>Pokazuje wiersz filtrowania i panel wyszukiwania.</summary>
+        /// <summary>Pokazuje panel wyszukiwania nad siatką.</summary>
         public static void ShowFiler(this GridView view)
         {
-            view.OptionsView.ShowAutoFilterRow = true;
-            view.OptionsFind.AlwaysVisible = true;
             view.ShowFindPanel();
         }
 
@@ -88,7 +85,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                 VisibleIndex = view.Columns.Count
             };
             col.OptionsColumn.AllowEdit = false;
-            col.OptionsColumn.FixedWidth = fixedSize;
+            if (fixedSize) col.MinWidth = width;
             view.Columns.Add(col);
             view.CustomDrawCell += (s, e) =>
             {
@@ -99,7 +96,7 @@ namespace FENLETEC.Controls.Dex.Helpers
 
         public static GridColumn AddColumn(this GridView view, string name, string caption, Type type = null,
             FieldType fieldType = FieldType.String, string fieldName = null, SummaryItemType summaryType = SummaryItemType.None,
-            int fixedWidth = 0, bool fixedSize = true, bool allowEdit = false, bool allowFilter = true)
+            int fixedWidth = 0, bool fixedSize = true, bool allowEdit = false, bool allowSort = true)
         {
             var col = new GridColumn
             {
@@ -110,10 +107,10 @@ namespace FENLETEC.Controls.Dex.Helpers
                 VisibleIndex = view.Columns.Count
             };
             if (fixedWidth > 0) col.Width = fixedWidth;
-            col.OptionsColumn.FixedWidth = fixedSize && fixedWidth > 0;
+            if (fixedSize && fixedWidth > 0) col.MinWidth = fixedWidth;
             col.OptionsColumn.AllowEdit = allowEdit;
             col.OptionsColumn.ReadOnly = !allowEdit;
-            col.OptionsFilter.AllowFilter = allowFilter;
+            col.OptionsColumn.AllowSort = allowSort ? DefaultBoolean.True : DefaultBoolean.False;
             if (type != null && (type == typeof(bool) || type == typeof(bool?)))
                 col.ColumnEdit = new RepositoryItemCheckEdit();
             switch (fieldType)
@@ -176,7 +173,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                 Visible = true,
                 VisibleIndex = view.Columns.Count
             };
-            col.OptionsColumn.FixedWidth = true;
+            col.MinWidth = 25;
             view.Columns.Add(col);
             return col;
         }

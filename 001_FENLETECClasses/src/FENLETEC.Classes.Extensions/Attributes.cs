@@ -56,6 +56,12 @@ namespace FENLETEC.Classes.Extensions
             return value.DBValue();
         }
 
+        /// <summary>Wartość z atrybutu DB (tekst zapisywany w bazie).</summary>
+        public static string ToDBVal(this Enum value)
+        {
+            return value.DBValue();
+        }
+
         /// <summary>Nazwa z atrybutu Disp.</summary>
         public static string ToStringName(this Enum value)
         {

@@ -71,6 +71,7 @@ CREATE TABLE `oplata` (
 `GiifRyzyko` INT(11) NOT NULL DEFAULT '0',
 `GiifTytul` VARCHAR(3) NOT NULL DEFAULT '',
 `GiifDyspozycja` VARCHAR(3) NOT NULL DEFAULT '',
+`oplata_za_wpis_crewan` DOUBLE NULL DEFAULT '0',
 PRIMARY KEY (`id_oplaty`),
 KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
@@ -182,6 +183,9 @@ CREATE TABLE `faktura` (
 `gotowka` DOUBLE NULL DEFAULT '0',
 `nip_pesel` CHAR(1) NOT NULL DEFAULT 'N',
 `uwagi` VARCHAR(1024) NOT NULL DEFAULT '',
+`oplata_za_wpis_crewan` DOUBLE NULL DEFAULT '0',
+`rodzaj_grupowania` INT(11) NOT NULL DEFAULT '0',
+`odbiorca_na_fvat` TINYINT(1) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_faktury`),
 KEY `id_korygowanej` (`id_korygowanej`),
 KEY `id_korygujacej` (`id_korygujacej`),
@@ -197,6 +201,8 @@ CREATE TABLE `powiazanie_czynnosc_faktura` (
 `id_stawki` INT(11) NOT NULL DEFAULT '0',
 `procent_podatku` DOUBLE NULL DEFAULT '0',
 `tytul_oplaty` TEXT NULL,
+`grupa` INT(11) NOT NULL DEFAULT '0',
+`lp` INT(11) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_powiazania`),
 KEY `id_faktury` (`id_faktury`),
 KEY `id_czynnosci` (`id_czynnosci`)
@@ -237,6 +243,7 @@ KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
 CREATE TABLE `ostatnie_id` (
+`id` INT(11) NOT NULL AUTO_INCREMENT PRIMARY KEY,
 `id_czynnosci` BIGINT(20) NOT NULL DEFAULT '1',
 `rodzina_oplat` BIGINT(20) NOT NULL DEFAULT '1',
 `id_oplaty` BIGINT(20) NOT NULL DEFAULT '1',
@@ -261,6 +268,7 @@ CREATE TABLE `informacja` (
 `opis` TEXT NULL,
 `autor` VARCHAR(100) NOT NULL DEFAULT '',
 `rodzaj` VARCHAR(100) NOT NULL DEFAULT '',
+`komentarz` TEXT NULL,
 PRIMARY KEY (`id_informacji`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
@@ -303,6 +311,9 @@ CREATE TABLE `uslugodawca` (
 `ulica_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
 `wojewodztwo_zamieszkania` VARCHAR(100) NOT NULL DEFAULT '',
 `data_urodzenia_notariusza` DATE NOT NULL DEFAULT '1900-01-01',
+`rodzaj` INT(11) NOT NULL DEFAULT '0',
+`enabled` TINYINT(1) NOT NULL DEFAULT '1',
+`private_key_serial` VARCHAR(100) NOT NULL DEFAULT '',
 PRIMARY KEY (`id_uslugodawcy`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
@@ -701,3 +712,305 @@ CREATE TABLE `zestjpkvatxml` (
 `plikid_Xml` BIGINT(20) NOT NULL DEFAULT '0',
 PRIMARY KEY (`ID_ZestJpkVatXml`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8;
+
+-- @wersja 3.1.0
+CREATE TABLE `xpresworker` (
+`OID` INT(11) NOT NULL AUTO_INCREMENT,
+`Uslugodawca` BIGINT(20) NOT NULL DEFAULT '0',
+`Caption` VARCHAR(255) NULL DEFAULT NULL,
+`Color` INT(11) NOT NULL DEFAULT '0',
+PRIMARY KEY (`OID`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `xpappointment` (
+`OID` INT(11) NOT NULL AUTO_INCREMENT,
+`Start` DATETIME NULL DEFAULT NULL,
+`Finish` DATETIME NULL DEFAULT NULL,
+`Subject` VARCHAR(255) NULL DEFAULT NULL,
+`Description` LONGTEXT NULL,
+`Location` VARCHAR(255) NULL DEFAULT NULL,
+`AllDay` TINYINT(1) NOT NULL DEFAULT '0',
+`Label` INT(11) NOT NULL DEFAULT '0',
+`Status` INT(11) NOT NULL DEFAULT '0',
+`AppointmentType` INT(11) NOT NULL DEFAULT '0',
+`RecurrenceInfo` LONGTEXT NULL,
+PRIMARY KEY (`OID`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `xpresworkerresources_xpappointmentappointments` (
+`OID` INT(11) NOT NULL AUTO_INCREMENT,
+`Resources` INT(11) NULL DEFAULT NULL,
+`Appointments` INT(11) NULL DEFAULT NULL,
+KEY `Resources` (`Resources`),
+KEY `Appointments` (`Appointments`),
+PRIMARY KEY (`OID`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 3.0.0
+CREATE TABLE `simc` (
+`id_simc` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`woj` VARCHAR(2) NULL DEFAULT NULL,
+`pow` VARCHAR(2) NULL DEFAULT NULL,
+`gmi` VARCHAR(2) NULL DEFAULT NULL,
+`rodz_gmi` VARCHAR(1) NULL DEFAULT NULL,
+`nazwa` VARCHAR(100) NULL DEFAULT NULL,
+`sym` VARCHAR(7) NULL DEFAULT NULL,
+`sympod` VARCHAR(7) NULL DEFAULT NULL,
+`stan_na` DATETIME NULL DEFAULT NULL,
+`aktywne_od` DATETIME NULL DEFAULT NULL,
+`aktywne_do` DATETIME NULL DEFAULT NULL,
+PRIMARY KEY (`id_simc`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `ulic` (
+`id_ulic` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`woj` VARCHAR(2) NULL DEFAULT NULL,
+`pow` VARCHAR(2) NULL DEFAULT NULL,
+`gmi` VARCHAR(2) NULL DEFAULT NULL,
+`rodz_gmi` VARCHAR(1) NULL DEFAULT NULL,
+`sym` VARCHAR(7) NULL DEFAULT NULL,
+`sym_ul` VARCHAR(5) NULL DEFAULT NULL,
+`cecha` VARCHAR(5) NULL DEFAULT NULL,
+`nazwa_1` VARCHAR(100) NULL DEFAULT NULL,
+`nazwa_2` VARCHAR(100) NULL DEFAULT NULL,
+`aktywne_od` DATETIME NULL DEFAULT NULL,
+`aktywne_do` DATETIME NULL DEFAULT NULL,
+PRIMARY KEY (`id_ulic`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 3.5.0
+CREATE TABLE `platnosc` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`data` DATETIME NULL DEFAULT NULL,
+`kwota` DECIMAL(15,2) NOT NULL DEFAULT '0',
+`metoda_platnosci` INT(11) NOT NULL DEFAULT '0',
+`tytulem` VARCHAR(255) NULL DEFAULT NULL,
+`id_faktury` BIGINT(20) NULL DEFAULT NULL,
+KEY `id_faktury` (`id_faktury`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `kpkw` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`numer` VARCHAR(50) NULL DEFAULT NULL,
+`data` DATETIME NULL DEFAULT NULL,
+`rodzaj` INT(11) NOT NULL DEFAULT '0',
+`platnik_typ` INT(11) NOT NULL DEFAULT '0',
+`platnik_id` BIGINT(20) NOT NULL DEFAULT '0',
+`platnik` LONGTEXT NULL,
+`id_wystawcy` BIGINT(20) NULL DEFAULT NULL,
+`opis` LONGTEXT NULL,
+`uwagi` LONGTEXT NULL,
+KEY `id_wystawcy` (`id_wystawcy`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `kpkw_wiersz` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_kpkw` BIGINT(20) NULL DEFAULT NULL,
+`id_platnosci` BIGINT(20) NULL DEFAULT NULL,
+`rodzaj` INT(11) NOT NULL DEFAULT '0',
+`opis` LONGTEXT NULL,
+`kwota` DECIMAL(15,2) NOT NULL DEFAULT '0',
+KEY `id_kpkw` (`id_kpkw`),
+KEY `id_platnosci` (`id_platnosci`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 3.5.3
+CREATE TABLE `giiftransakcja` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`identyfikator` VARCHAR(255) NULL DEFAULT NULL,
+`data` DATETIME NULL DEFAULT NULL,
+`kwota` DECIMAL(15,2) NOT NULL DEFAULT '0',
+`kwota_po` DECIMAL(15,2) NOT NULL DEFAULT '0',
+`waluta` VARCHAR(3) NULL DEFAULT NULL,
+`status` INT(11) NOT NULL DEFAULT '0',
+`id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
+`id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',
+`str_idx` LONGTEXT NULL,
+`transakcja` LONGTEXT NULL,
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 3.5.4
+CREATE TABLE `giifdocstatus` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_document` BIGINT(20) NULL DEFAULT NULL,
+`data` DATETIME NULL DEFAULT NULL,
+`status` VARCHAR(100) NULL DEFAULT NULL,
+`opis` LONGTEXT NULL,
+KEY `id_document` (`id_document`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `giifdocument` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`identyfikator` VARCHAR(255) NULL DEFAULT NULL,
+`data` DATETIME NULL DEFAULT NULL,
+`id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
+`id_pliku` BIGINT(20) NULL DEFAULT NULL,
+KEY `id_pliku` (`id_pliku`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 3.5.6
+CREATE TABLE `giifusercertreg` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_register` BIGINT(20) NULL DEFAULT NULL,
+`id_uslugodawcy` BIGINT(20) NULL DEFAULT NULL,
+`cert_sign_request` LONGTEXT NULL,
+`cert_priv_rsa` LONGTEXT NULL,
+`cert_communication` LONGTEXT NULL,
+`cert_comm_sha` VARCHAR(255) NULL DEFAULT NULL,
+KEY `id_register` (`id_register`),
+KEY `id_uslugodawcy` (`id_uslugodawcy`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 4.0.1
+CREATE TABLE `przeslany_dokument` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`numer` BIGINT(20) NOT NULL DEFAULT '0',
+`data_utworzenia` DATETIME NULL DEFAULT NULL,
+`dziennik_rodzaj` INT(11) NOT NULL DEFAULT '0',
+`status` INT(11) NOT NULL DEFAULT '0',
+`sposob_doreczenia` INT(11) NOT NULL DEFAULT '0',
+`id_czynnosci` BIGINT(20) NULL DEFAULT NULL,
+`id_klienta` BIGINT(20) NULL DEFAULT NULL,
+`opis` LONGTEXT NULL,
+`uwagi` LONGTEXT NULL,
+`id_po_sign` BIGINT(20) NULL DEFAULT NULL,
+`id_po_poczta` BIGINT(20) NULL DEFAULT NULL,
+KEY `id_czynnosci` (`id_czynnosci`),
+KEY `id_klienta` (`id_klienta`),
+KEY `id_po_sign` (`id_po_sign`),
+KEY `id_po_poczta` (`id_po_poczta`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `przeslany_dokument_zalacznik` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_dokumentu` BIGINT(20) NULL DEFAULT NULL,
+`id_pliku` BIGINT(20) NULL DEFAULT NULL,
+`opis` LONGTEXT NULL,
+`data_utworzenia` DATETIME NULL DEFAULT NULL,
+KEY `id_dokumentu` (`id_dokumentu`),
+KEY `id_pliku` (`id_pliku`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `przeslany_dokument_po_poczta` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`imie` VARCHAR(100) NULL DEFAULT NULL,
+`nazwisko` VARCHAR(100) NULL DEFAULT NULL,
+`pesel` VARCHAR(11) NULL DEFAULT NULL,
+`data_poswiadczenia` DATETIME NULL DEFAULT NULL,
+`numer` VARCHAR(100) NULL DEFAULT NULL,
+`id_skan_nadanie` BIGINT(20) NULL DEFAULT NULL,
+`id_skan_odbior` BIGINT(20) NULL DEFAULT NULL,
+KEY `id_skan_nadanie` (`id_skan_nadanie`),
+KEY `id_skan_odbior` (`id_skan_odbior`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `przeslany_dokument_po_sign` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`imie` VARCHAR(100) NULL DEFAULT NULL,
+`nazwisko` VARCHAR(100) NULL DEFAULT NULL,
+`pesel` VARCHAR(11) NULL DEFAULT NULL,
+`data_poswiadczenia` DATETIME NULL DEFAULT NULL,
+`id_podpisu` BIGINT(20) NULL DEFAULT NULL,
+KEY `id_podpisu` (`id_podpisu`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 4.1.0
+CREATE TABLE `ankieta` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_czynnosci` BIGINT(20) NULL DEFAULT NULL,
+`id_uslugodawcy` BIGINT(20) NULL DEFAULT NULL,
+`data_zlozenia` DATETIME NULL DEFAULT NULL,
+`oplata` DECIMAL(15,2) NOT NULL DEFAULT '0',
+`ocena` INT(11) NOT NULL DEFAULT '0',
+`uwagi` LONGTEXT NULL,
+KEY `id_czynnosci` (`id_czynnosci`),
+KEY `id_uslugodawcy` (`id_uslugodawcy`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `ankieta_pytanie` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`pytanie` LONGTEXT NULL,
+`na_podstawie` LONGTEXT NULL,
+`waga` INT(11) NOT NULL DEFAULT '0',
+`wartosc` INT(11) NOT NULL DEFAULT '0',
+`grupa` INT(11) NOT NULL DEFAULT '0',
+`grupa_or` INT(11) NOT NULL DEFAULT '0',
+`typ` INT(11) NOT NULL DEFAULT '0',
+`selectable` TINYINT(1) NOT NULL DEFAULT '0',
+`odpowiedz_default` TINYINT(1) NOT NULL DEFAULT '0',
+`id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
+`id_parent` BIGINT(20) NULL DEFAULT NULL,
+`aktywnosc_od` DATETIME NULL DEFAULT NULL,
+`aktywnosc_do` DATETIME NULL DEFAULT NULL,
+KEY `id_parent` (`id_parent`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `ankieta_odpowiedz` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_ankiety` BIGINT(20) NULL DEFAULT NULL,
+`id_pytania` BIGINT(20) NULL DEFAULT NULL,
+`odpowiedz` TINYINT(1) NOT NULL DEFAULT '0',
+`opis` LONGTEXT NULL,
+KEY `id_ankiety` (`id_ankiety`),
+KEY `id_pytania` (`id_pytania`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `depozyty` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id_czynnosci` BIGINT(20) NULL DEFAULT NULL,
+`repertorium` VARCHAR(255) NULL DEFAULT NULL,
+`data_zlozenia` DATETIME NULL DEFAULT NULL,
+`data_wydania` DATETIME NULL DEFAULT NULL,
+`id_klienta_skladajacego` BIGINT(20) NULL DEFAULT NULL,
+`id_klienta_wydany` BIGINT(20) NULL DEFAULT NULL,
+`imieSkladajacej` VARCHAR(255) NULL DEFAULT NULL,
+`imieWydany` VARCHAR(255) NULL DEFAULT NULL,
+`oznaczenie` LONGTEXT NULL,
+`pokwitowanie` LONGTEXT NULL,
+`uwagi` LONGTEXT NULL,
+KEY `id_czynnosci` (`id_czynnosci`),
+KEY `id_klienta_skladajacego` (`id_klienta_skladajacego`),
+KEY `id_klienta_wydany` (`id_klienta_wydany`),
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 4.1.9
+CREATE TABLE `cc2aiactivity` (
+`oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`id` VARCHAR(255) NULL DEFAULT NULL,
+`data` DATETIME NULL DEFAULT NULL,
+`nazwa_pliku` VARCHAR(255) NULL DEFAULT NULL,
+`doc` LONGBLOB NULL,
+`pdf` LONGBLOB NULL,
+PRIMARY KEY (`oid`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+
+-- @wersja 4.1.2
+CREATE OR REPLACE VIEW vfinansefaktura AS SELECT f.id_faktury AS oid, f.numer_faktury AS numer, f.data_faktury AS data0, f.data_czynnosci AS data1, TRIM(CONCAT(IFNULL(u.nazwisko,''),' ',IFNULL(u.imie,''))) AS notariusz_nazwa, IF(IFNULL(k.nazwa,'')<>'', k.nazwa, TRIM(CONCAT(IFNULL(k.nazwisko,''),' ',IFNULL(k.imie,'')))) AS klient_nazwa, f.forma_zaplaty AS forma_platnosci, IFNULL((SELECT SUM(ROUND(w.wynagrodzenie_netto*w.ilosc,2) + ROUND(ROUND(w.wynagrodzenie_netto*w.ilosc,2)*w.procent_podatku/100,2)) FROM powiazanie_czynnosc_faktura w WHERE w.id_faktury = f.id_faktury),0) + IFNULL(f.oplata_sadowa,0)+IFNULL(f.oplata_skarbowa,0)+IFNULL(f.oplata_sd,0)+IFNULL(f.oplata_pcc,0)+IFNULL(f.oplata_za_ksiege,0)+IFNULL(f.oplata_za_wpis_rs,0)+IFNULL(f.oplata_za_wpis_crewan,0) AS suma_oplat, IFNULL((SELECT SUM(p.kwota) FROM platnosc p WHERE p.id_faktury = f.id_faktury),0) AS suma_platnosci FROM faktura f LEFT JOIN uslugodawca u ON u.id_uslugodawcy = f.id_notariusza LEFT JOIN klient_archiwum k ON k.id_klienta = f.id_klienta;
+
+CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.metoda_platnosci, f.numer_faktury, p.id_faktury FROM platnosc p LEFT JOIN faktura f ON f.id_faktury = p.id_faktury;
+
+CREATE OR REPLACE VIEW vfinansekasa AS SELECT k.oid, k.numer, k.data, k.rodzaj, k.platnik_typ, k.platnik, k.uwagi, IFNULL((SELECT SUM(IF(w.id_platnosci IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.id_platnosci WHERE w.id_kpkw = k.oid),0) AS kwota FROM kpkw k;

@@ -59,7 +59,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOcena; }
             set { SetPropertyValue("Ocena", ref fOcena, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi

@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOdpowiedz; }
             set { SetPropertyValue("Odpowiedz", ref fOdpowiedz, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis

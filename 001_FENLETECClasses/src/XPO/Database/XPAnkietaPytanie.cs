@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fPytanie;
+        string fPytanie = "";
         [Size(-1)]
         [Persistent("pytanie")]
         public string Pytanie
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPytanie; }
             set { SetPropertyValue("Pytanie", ref fPytanie, value); }
         }
-        string fNaPodstawie;
+        string fNaPodstawie = "";
         [Size(-1)]
         [Persistent("na_podstawie")]
         public string NaPodstawie

@@ -37,7 +37,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fFinish; }
             set { SetPropertyValue("Finish", ref fFinish, value); }
         }
-        string fSubject;
+        string fSubject = "";
         [Size(255)]
         [Persistent("Subject")]
         public string Subject
@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fSubject; }
             set { SetPropertyValue("Subject", ref fSubject, value); }
         }
-        string fDescription;
+        string fDescription = "";
         [Size(-1)]
         [Persistent("Description")]
         public string Description
@@ -53,7 +53,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDescription; }
             set { SetPropertyValue("Description", ref fDescription, value); }
         }
-        string fLocation;
+        string fLocation = "";
         [Size(255)]
         [Persistent("Location")]
         public string Location
@@ -89,7 +89,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fAppointmentType; }
             set { SetPropertyValue("AppointmentType", ref fAppointmentType, value); }
         }
-        string fRecurrenceInfo;
+        string fRecurrenceInfo = "";
         [Size(-1)]
         [Persistent("RecurrenceInfo")]
         public string RecurrenceInfo

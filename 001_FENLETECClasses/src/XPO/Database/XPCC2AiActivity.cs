@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fId;
+        string fId = "";
         [Size(255)]
         [Persistent("id")]
         public string Id
@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        string fNazwaPliku;
+        string fNazwaPliku = "";
         [Size(255)]
         [Persistent("nazwa_pliku")]
         public string NazwaPliku

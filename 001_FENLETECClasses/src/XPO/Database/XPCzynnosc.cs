@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fId_ref_czy; }
             set { SetPropertyValue("Id_ref_czy", ref fId_ref_czy, value); }
         }
-        string fNumer_repertorium;
+        string fNumer_repertorium = "";
         [Size(255)]
         [Persistent("numer_repertorium")]
         public string Numer_repertorium
@@ -53,7 +53,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_repertorium; }
             set { SetPropertyValue("Numer_repertorium", ref fNumer_repertorium, value); }
         }
-        string fNumerRepC;
+        string fNumerRepC = "";
         [Size(255)]
         [Persistent("numerRepC")]
         public string NumerRepC
@@ -61,7 +61,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumerRepC; }
             set { SetPropertyValue("NumerRepC", ref fNumerRepC, value); }
         }
-        string fNumerRepRef;
+        string fNumerRepRef = "";
         [Size(255)]
         [Persistent("numerRepRef")]
         public string NumerRepRef
@@ -90,7 +90,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fZnacznik_czasu; }
             set { SetPropertyValue("Znacznik_czasu", ref fZnacznik_czasu, value); }
         }
-        string fStrony;
+        string fStrony = "";
         [Size(-1)]
         [Persistent("strony")]
         public string Strony
@@ -98,7 +98,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fStrony; }
             set { SetPropertyValue("Strony", ref fStrony, value); }
         }
-        string fTresc;
+        string fTresc = "";
         [Size(-1)]
         [Persistent("tresc")]
         public string Tresc
@@ -106,7 +106,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fTresc; }
             set { SetPropertyValue("Tresc", ref fTresc, value); }
         }
-        string fPotwierdzenie_odbioru;
+        string fPotwierdzenie_odbioru = "";
         [Size(-1)]
         [Persistent("potwierdzenie_odbioru")]
         public string Potwierdzenie_odbioru
@@ -114,7 +114,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPotwierdzenie_odbioru; }
             set { SetPropertyValue("Potwierdzenie_odbioru", ref fPotwierdzenie_odbioru, value); }
         }
-        string fDane_faktury;
+        string fDane_faktury = "";
         [Size(200)]
         [Persistent("dane_faktury")]
         public string Dane_faktury
@@ -122,7 +122,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDane_faktury; }
             set { SetPropertyValue("Dane_faktury", ref fDane_faktury, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi
@@ -130,7 +130,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUwagi; }
             set { SetPropertyValue("Uwagi", ref fUwagi, value); }
         }
-        string fAutor;
+        string fAutor = "";
         [Size(100)]
         [Persistent("autor")]
         public string Autor
@@ -138,7 +138,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fAutor; }
             set { SetPropertyValue("Autor", ref fAutor, value); }
         }
-        string fKomentarz;
+        string fKomentarz = "";
         [Size(-1)]
         [Persistent("komentarz")]
         public string Komentarz
@@ -146,7 +146,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKomentarz; }
             set { SetPropertyValue("Komentarz", ref fKomentarz, value); }
         }
-        string fStatus;
+        string fStatus = "";
         [Size(10)]
         [Persistent("status")]
         public string Status
@@ -154,7 +154,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fStatus; }
             set { SetPropertyValue("Status", ref fStatus, value); }
         }
-        string fTytul;
+        string fTytul = "";
         [Size(-1)]
         [Persistent("tytul")]
         public string Tytul
@@ -169,7 +169,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_aktu; }
             set { SetPropertyValue("Numer_aktu", ref fNumer_aktu, value); }
         }
-        string fAnaliza_uwagi;
+        string fAnaliza_uwagi = "";
         [Size(-1)]
         [Persistent("analiza_uwagi")]
         public string Analiza_uwagi
@@ -177,7 +177,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fAnaliza_uwagi; }
             set { SetPropertyValue("Analiza_uwagi", ref fAnaliza_uwagi, value); }
         }
-        string fAnaliza_opis;
+        string fAnaliza_opis = "";
         [Size(-1)]
         [Persistent("analiza_opis")]
         public string Analiza_opis
@@ -287,8 +287,8 @@ namespace FENLETEC.Classes.XPO.Database
             Znacznik_czasu = DateTime.Now;
             if (Id_czynnosci <= 0)
             {
-                Id_czynnosci = XPOstatnie_id.NextId(Session, o => o.Id_czynnosci, (o, v) => o.Id_czynnosci = v);
-                Rodzina_oplat = XPOstatnie_id.NextId(Session, o => o.Rodzina_oplat, (o, v) => o.Rodzina_oplat = v);
+                Id_czynnosci = XPOstatnie_id.NextId(Session, "id_czynnosci");
+                Rodzina_oplat = XPOstatnie_id.NextId(Session, "rodzina_oplat");
             }
         }
 

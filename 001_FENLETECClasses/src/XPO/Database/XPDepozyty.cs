@@ -30,7 +30,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCzynnosc; }
             set { SetPropertyValue("Czynnosc", ref fCzynnosc, value); }
         }
-        string fRepertorium;
+        string fRepertorium = "";
         [Size(255)]
         [Persistent("repertorium")]
         public string Repertorium
@@ -66,7 +66,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKlientWydany; }
             set { SetPropertyValue("KlientWydany", ref fKlientWydany, value); }
         }
-        string fImieSkladajacej;
+        string fImieSkladajacej = "";
         [Size(255)]
         [Persistent("imieSkladajacej")]
         public string ImieSkladajacej
@@ -74,7 +74,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fImieSkladajacej; }
             set { SetPropertyValue("ImieSkladajacej", ref fImieSkladajacej, value); }
         }
-        string fImieWydany;
+        string fImieWydany = "";
         [Size(255)]
         [Persistent("imieWydany")]
         public string ImieWydany
@@ -82,7 +82,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fImieWydany; }
             set { SetPropertyValue("ImieWydany", ref fImieWydany, value); }
         }
-        string fOznaczenie;
+        string fOznaczenie = "";
         [Size(-1)]
         [Persistent("oznaczenie")]
         public string Oznaczenie
@@ -90,7 +90,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOznaczenie; }
             set { SetPropertyValue("Oznaczenie", ref fOznaczenie, value); }
         }
-        string fPokwitowanie;
+        string fPokwitowanie = "";
         [Size(-1)]
         [Persistent("pokwitowanie")]
         public string Pokwitowanie
@@ -98,7 +98,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPokwitowanie; }
             set { SetPropertyValue("Pokwitowanie", ref fPokwitowanie, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi

@@ -24,7 +24,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fIdeDGminy; }
             set { SetPropertyValue("IdeDGminy", ref fIdeDGminy, value); }
         }
-        string fKod;
+        string fKod = "";
         [Size(7)]
         [Persistent("kod")]
         public string Kod
@@ -32,7 +32,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKod; }
             set { SetPropertyValue("Kod", ref fKod, value); }
         }
-        string fWoj;
+        string fWoj = "";
         [Size(50)]
         [Persistent("woj")]
         public string Woj
@@ -40,7 +40,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWoj; }
             set { SetPropertyValue("Woj", ref fWoj, value); }
         }
-        string fPow;
+        string fPow = "";
         [Size(50)]
         [Persistent("pow")]
         public string Pow
@@ -48,7 +48,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPow; }
             set { SetPropertyValue("Pow", ref fPow, value); }
         }
-        string fGmi;
+        string fGmi = "";
         [Size(100)]
         [Persistent("gmi")]
         public string Gmi
@@ -56,7 +56,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGmi; }
             set { SetPropertyValue("Gmi", ref fGmi, value); }
         }
-        string fIdx;
+        string fIdx = "";
         [Size(255)]
         [Persistent("idx")]
         public string Idx

@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fIdFaktury; }
             set { SetPropertyValue("IdFaktury", ref fIdFaktury, value); }
         }
-        string fNumer;
+        string fNumer = "";
         [Size(50)]
         [Persistent("numer_faktury")]
         public string Numer
@@ -94,7 +94,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDataPlatnosci; }
             set { SetPropertyValue("DataPlatnosci", ref fDataPlatnosci, value); }
         }
-        string fFormaZaplaty;
+        string fFormaZaplaty = "";
         [Size(20)]
         [Persistent("forma_zaplaty")]
         public string FormaZaplaty
@@ -158,7 +158,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGotowka; }
             set { SetPropertyValue("Gotowka", ref fGotowka, value); }
         }
-        string fNip_pesel;
+        string fNip_pesel = "";
         [Size(1)]
         [Persistent("nip_pesel")]
         public string Nip_pesel
@@ -166,7 +166,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNip_pesel; }
             set { SetPropertyValue("Nip_pesel", ref fNip_pesel, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(1024)]
         [Persistent("uwagi")]
         public string Uwagi

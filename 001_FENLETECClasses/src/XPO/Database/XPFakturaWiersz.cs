@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCzynnosc; }
             set { SetPropertyValue("Czynnosc", ref fCzynnosc, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("tytul_oplaty")]
         public string Opis

@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        string fStatus;
+        string fStatus = "";
         [Size(100)]
         [Persistent("status")]
         public string Status
@@ -46,7 +46,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fStatus; }
             set { SetPropertyValue("Status", ref fStatus, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis

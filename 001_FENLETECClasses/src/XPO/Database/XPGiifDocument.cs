@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fIdentyfikator;
+        string fIdentyfikator = "";
         [Size(255)]
         [Persistent("identyfikator")]
         public string Identyfikator

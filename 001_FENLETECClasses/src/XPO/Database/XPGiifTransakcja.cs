@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fIdentyfikator;
+        string fIdentyfikator = "";
         [Size(255)]
         [Persistent("identyfikator")]
         public string Identyfikator
@@ -52,7 +52,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKwotaPo; }
             set { SetPropertyValue("KwotaPo", ref fKwotaPo, value); }
         }
-        string fWaluta;
+        string fWaluta = "";
         [Size(3)]
         [Persistent("waluta")]
         public string Waluta
@@ -81,7 +81,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCzynnoscId; }
             set { SetPropertyValue("CzynnoscId", ref fCzynnoscId, value); }
         }
-        string fStrIdx;
+        string fStrIdx = "";
         [Size(-1)]
         [Persistent("str_idx")]
         public string StrIdx
@@ -89,7 +89,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fStrIdx; }
             set { SetPropertyValue("StrIdx", ref fStrIdx, value); }
         }
-        string fTransakcjaXml;
+        string fTransakcjaXml = "";
         [Size(-1)]
         [Persistent("transakcja")]
         public string TransakcjaXml

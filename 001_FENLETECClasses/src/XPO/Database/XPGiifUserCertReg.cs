@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUslugodawca; }
             set { SetPropertyValue("Uslugodawca", ref fUslugodawca, value); }
         }
-        string fCertSignRequest;
+        string fCertSignRequest = "";
         [Size(-1)]
         [Persistent("cert_sign_request")]
         public string CertSignRequest
@@ -46,7 +46,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCertSignRequest; }
             set { SetPropertyValue("CertSignRequest", ref fCertSignRequest, value); }
         }
-        string fCertPrivRsa;
+        string fCertPrivRsa = "";
         [Size(-1)]
         [Persistent("cert_priv_rsa")]
         public string CertPrivRsa
@@ -54,7 +54,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCertPrivRsa; }
             set { SetPropertyValue("CertPrivRsa", ref fCertPrivRsa, value); }
         }
-        string fCertCommunication;
+        string fCertCommunication = "";
         [Size(-1)]
         [Persistent("cert_communication")]
         public string CertCommunication
@@ -62,7 +62,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCertCommunication; }
             set { SetPropertyValue("CertCommunication", ref fCertCommunication, value); }
         }
-        string fCertCommSHA;
+        string fCertCommSHA = "";
         [Size(255)]
         [Persistent("cert_comm_sha")]
         public string CertCommSHA

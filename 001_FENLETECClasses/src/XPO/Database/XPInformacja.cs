@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        string fWersja;
+        string fWersja = "";
         [Size(20)]
         [Persistent("wersja")]
         public string Wersja
@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWersja; }
             set { SetPropertyValue("Wersja", ref fWersja, value); }
         }
-        string fRodzaj;
+        string fRodzaj = "";
         [Size(100)]
         [Persistent("rodzaj")]
         public string Rodzaj
@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRodzaj; }
             set { SetPropertyValue("Rodzaj", ref fRodzaj, value); }
         }
-        string fOperacja;
+        string fOperacja = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Operacja
@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOperacja; }
             set { SetPropertyValue("Operacja", ref fOperacja, value); }
         }
-        string fOsoba;
+        string fOsoba = "";
         [Size(100)]
         [Persistent("autor")]
         public string Osoba
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOsoba; }
             set { SetPropertyValue("Osoba", ref fOsoba, value); }
         }
-        string fKomentarz;
+        string fKomentarz = "";
         [Size(-1)]
         [Persistent("komentarz")]
         public string Komentarz

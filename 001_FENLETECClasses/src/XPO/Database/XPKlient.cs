@@ -21,7 +21,7 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
-        protected override long NextId() => XPOstatnie_id.NextId(Session, o => o.Id_klienta, (o, v) => o.Id_klienta = v);
+        protected override long NextId() => XPOstatnie_id.NextId(Session, "id_klienta");
 
         public static string[] SQL_UpdateTo_3_1_0()
         {

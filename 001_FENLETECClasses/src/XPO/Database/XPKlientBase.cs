@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fId_klienta; }
             set { SetPropertyValue("Id_klienta", ref fId_klienta, value); }
         }
-        string fTyp;
+        string fTyp = "";
         [Size(100)]
         [Persistent("typ")]
         public string Typ
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fTyp; }
             set { SetPropertyValue("Typ", ref fTyp, value); }
         }
-        string fImie;
+        string fImie = "";
         [Size(100)]
         [Persistent("imie")]
         public string Imie
@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fImie; }
             set { SetPropertyValue("Imie", ref fImie, value); }
         }
-        string fNazwisko;
+        string fNazwisko = "";
         [Size(100)]
         [Persistent("nazwisko")]
         public string Nazwisko
@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwisko; }
             set { SetPropertyValue("Nazwisko", ref fNazwisko, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(200)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fUlica;
+        string fUlica = "";
         [Size(50)]
         [Persistent("ulica")]
         public string Ulica
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUlica; }
             set { SetPropertyValue("Ulica", ref fUlica, value); }
         }
-        string fNumer_domu;
+        string fNumer_domu = "";
         [Size(10)]
         [Persistent("numer_domu")]
         public string Numer_domu
@@ -71,7 +71,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_domu; }
             set { SetPropertyValue("Numer_domu", ref fNumer_domu, value); }
         }
-        string fNumer_lokalu;
+        string fNumer_lokalu = "";
         [Size(10)]
         [Persistent("numer_lokalu")]
         public string Numer_lokalu
@@ -79,7 +79,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_lokalu; }
             set { SetPropertyValue("Numer_lokalu", ref fNumer_lokalu, value); }
         }
-        string fKod_pocztowy;
+        string fKod_pocztowy = "";
         [Size(10)]
         [Persistent("kod_pocztowy")]
         public string Kod_pocztowy
@@ -87,7 +87,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKod_pocztowy; }
             set { SetPropertyValue("Kod_pocztowy", ref fKod_pocztowy, value); }
         }
-        string fMiejscowosc;
+        string fMiejscowosc = "";
         [Size(50)]
         [Persistent("miejscowosc")]
         public string Miejscowosc
@@ -95,7 +95,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fMiejscowosc; }
             set { SetPropertyValue("Miejscowosc", ref fMiejscowosc, value); }
         }
-        string fKraj;
+        string fKraj = "";
         [Size(50)]
         [Persistent("kraj")]
         public string Kraj
@@ -103,7 +103,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKraj; }
             set { SetPropertyValue("Kraj", ref fKraj, value); }
         }
-        string fObywatelstwo;
+        string fObywatelstwo = "";
         [Size(2)]
         [Persistent("obywatelstwo")]
         public string Obywatelstwo
@@ -111,7 +111,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fObywatelstwo; }
             set { SetPropertyValue("Obywatelstwo", ref fObywatelstwo, value); }
         }
-        string fMail;
+        string fMail = "";
         [Size(100)]
         [Persistent("mail")]
         public string Mail
@@ -119,15 +119,14 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fMail; }
             set { SetPropertyValue("Mail", ref fMail, value); }
         }
-        string fRodzaj;
-        [Size(4)]
+        int fRodzaj;
         [Persistent("rodzaj")]
-        public string Rodzaj
+        public int Rodzaj
         {
             get { return fRodzaj; }
             set { SetPropertyValue("Rodzaj", ref fRodzaj, value); }
         }
-        string fTel;
+        string fTel = "";
         [Size(100)]
         [Persistent("tel")]
         public string Tel
@@ -135,7 +134,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fTel; }
             set { SetPropertyValue("Tel", ref fTel, value); }
         }
-        string fFax;
+        string fFax = "";
         [Size(100)]
         [Persistent("fax")]
         public string Fax
@@ -143,7 +142,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fFax; }
             set { SetPropertyValue("Fax", ref fFax, value); }
         }
-        string fNip;
+        string fNip = "";
         [Size(18)]
         [Persistent("nip")]
         public string Nip
@@ -151,7 +150,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNip; }
             set { SetPropertyValue("Nip", ref fNip, value); }
         }
-        string fPesel;
+        string fPesel = "";
         [Size(11)]
         [Persistent("pesel")]
         public string Pesel
@@ -159,7 +158,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPesel; }
             set { SetPropertyValue("Pesel", ref fPesel, value); }
         }
-        string fRegon;
+        string fRegon = "";
         [Size(15)]
         [Persistent("regon")]
         public string Regon
@@ -167,7 +166,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRegon; }
             set { SetPropertyValue("Regon", ref fRegon, value); }
         }
-        string fRodzaj_dokumentu_tozsamosci;
+        string fRodzaj_dokumentu_tozsamosci = "";
         [Size(2)]
         [Persistent("rodzaj_dokumentu_tozsamosci")]
         public string Rodzaj_dokumentu_tozsamosci
@@ -175,7 +174,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRodzaj_dokumentu_tozsamosci; }
             set { SetPropertyValue("Rodzaj_dokumentu_tozsamosci", ref fRodzaj_dokumentu_tozsamosci, value); }
         }
-        string fNumer_dokumentu_tozsamosci;
+        string fNumer_dokumentu_tozsamosci = "";
         [Size(25)]
         [Persistent("numer_dokumentu_tozsamosci")]
         public string Numer_dokumentu_tozsamosci
@@ -183,7 +182,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_dokumentu_tozsamosci; }
             set { SetPropertyValue("Numer_dokumentu_tozsamosci", ref fNumer_dokumentu_tozsamosci, value); }
         }
-        string fNumer_konta;
+        string fNumer_konta = "";
         [Size(56)]
         [Persistent("numer_konta")]
         public string Numer_konta
@@ -191,7 +190,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_konta; }
             set { SetPropertyValue("Numer_konta", ref fNumer_konta, value); }
         }
-        string fNumer_rejestru_sadowego;
+        string fNumer_rejestru_sadowego = "";
         [Size(10)]
         [Persistent("numer_rejestru_sadowego")]
         public string Numer_rejestru_sadowego
@@ -199,7 +198,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_rejestru_sadowego; }
             set { SetPropertyValue("Numer_rejestru_sadowego", ref fNumer_rejestru_sadowego, value); }
         }
-        string fNumer_swift;
+        string fNumer_swift = "";
         [Size(15)]
         [Persistent("numer_swift")]
         public string Numer_swift
@@ -207,7 +206,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_swift; }
             set { SetPropertyValue("Numer_swift", ref fNumer_swift, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis
@@ -215,7 +214,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOpis; }
             set { SetPropertyValue("Opis", ref fOpis, value); }
         }
-        string fDodatkowe_informacje;
+        string fDodatkowe_informacje = "";
         [Size(-1)]
         [Persistent("dodatkowe_informacje")]
         public string Dodatkowe_informacje
@@ -223,7 +222,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDodatkowe_informacje; }
             set { SetPropertyValue("Dodatkowe_informacje", ref fDodatkowe_informacje, value); }
         }
-        string fKomentarz;
+        string fKomentarz = "";
         [Size(-1)]
         [Persistent("komentarz")]
         public string Komentarz
@@ -231,7 +230,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKomentarz; }
             set { SetPropertyValue("Komentarz", ref fKomentarz, value); }
         }
-        string fWalidacja;
+        string fWalidacja = "";
         [Size(1)]
         [Persistent("walidacja")]
         public string Walidacja
@@ -267,7 +266,8 @@ namespace FENLETEC.Classes.XPO.Database
         {
             Typ = Imie = Nazwisko = Nazwa = Ulica = Numer_domu = Numer_lokalu = Kod_pocztowy = Miejscowosc = "";
             Kraj = "Polska"; Obywatelstwo = "PL";
-            Mail = Rodzaj = Tel = Fax = Nip = Pesel = Regon = Rodzaj_dokumentu_tozsamosci = Numer_dokumentu_tozsamosci = "";
+            Rodzaj = 0;
+            Mail = Tel = Fax = Nip = Pesel = Regon = Rodzaj_dokumentu_tozsamosci = Numer_dokumentu_tozsamosci = "";
             Numer_konta = Numer_rejestru_sadowego = Numer_swift = Opis = Dodatkowe_informacje = Komentarz = Walidacja = "";
         }
 

@@ -49,7 +49,7 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
-        protected override long NextId() => XPOstatnie_id.NextId(Session, o => o.Id_klienta_archiwum, (o, v) => o.Id_klienta_archiwum = v);
+        protected override long NextId() => XPOstatnie_id.NextId(Session, "id_klienta_archiwum");
 
         public static string[] SQL_UpdateTo_3_1_0()
         {

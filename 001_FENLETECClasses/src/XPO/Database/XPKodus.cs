@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fKod;
+        string fKod = "";
         [Size(6)]
         [Persistent("kod")]
         public string Kod
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKod; }
             set { SetPropertyValue("Kod", ref fKod, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(255)]
         [Persistent("nazwa")]
         public string Nazwa

@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fNumer;
+        string fNumer = "";
         [Size(50)]
         [Persistent("numer")]
         public string Numer
@@ -59,7 +59,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPlatnikId; }
             set { SetPropertyValue("PlatnikId", ref fPlatnikId, value); }
         }
-        string fPlatnik;
+        string fPlatnik = "";
         [Size(-1)]
         [Persistent("platnik")]
         public string Platnik
@@ -74,7 +74,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWystawca; }
             set { SetPropertyValue("Wystawca", ref fWystawca, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis
@@ -82,7 +82,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOpis; }
             set { SetPropertyValue("Opis", ref fOpis, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi

@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRodzajDB; }
             set { SetPropertyValue("RodzajDB", ref fRodzajDB, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis

@@ -38,10 +38,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWartosc_przedmiotu; }
             set { SetPropertyValue("Wartosc_przedmiotu", ref fWartosc_przedmiotu, value); }
         }
-        string fGrupa_podatkowa;
-        [Size(100)]
+        int fGrupa_podatkowa;
         [Persistent("grupa_podatkowa")]
-        public string Grupa_podatkowa
+        public int Grupa_podatkowa
         {
             get { return fGrupa_podatkowa; }
             set { SetPropertyValue("Grupa_podatkowa", ref fGrupa_podatkowa, value); }
@@ -137,7 +136,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWplaty_na_rachunki_dysponentow; }
             set { SetPropertyValue("Wplaty_na_rachunki_dysponentow", ref fWplaty_na_rachunki_dysponentow, value); }
         }
-        string fDo_zestawienia_sd;
+        string fDo_zestawienia_sd = "";
         [Size(1)]
         [Persistent("do_zestawienia_sd")]
         public string Do_zestawienia_sd
@@ -145,7 +144,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDo_zestawienia_sd; }
             set { SetPropertyValue("Do_zestawienia_sd", ref fDo_zestawienia_sd, value); }
         }
-        string fDo_zestawienia_pcc;
+        string fDo_zestawienia_pcc = "";
         [Size(1)]
         [Persistent("do_zestawienia_pcc")]
         public string Do_zestawienia_pcc
@@ -153,7 +152,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDo_zestawienia_pcc; }
             set { SetPropertyValue("Do_zestawienia_pcc", ref fDo_zestawienia_pcc, value); }
         }
-        string fPcc_od_s_kap;
+        string fPcc_od_s_kap = "";
         [Size(1)]
         [Persistent("pcc_od_s_kap")]
         public string Pcc_od_s_kap
@@ -161,7 +160,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPcc_od_s_kap; }
             set { SetPropertyValue("Pcc_od_s_kap", ref fPcc_od_s_kap, value); }
         }
-        string fDo_zestawienia_ug;
+        string fDo_zestawienia_ug = "";
         [Size(1)]
         [Persistent("do_zestawienia_ug")]
         public string Do_zestawienia_ug
@@ -169,7 +168,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDo_zestawienia_ug; }
             set { SetPropertyValue("Do_zestawienia_ug", ref fDo_zestawienia_ug, value); }
         }
-        string fDo_zestawienia_os;
+        string fDo_zestawienia_os = "";
         [Size(1)]
         [Persistent("do_zestawienia_os")]
         public string Do_zestawienia_os
@@ -177,7 +176,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDo_zestawienia_os; }
             set { SetPropertyValue("Do_zestawienia_os", ref fDo_zestawienia_os, value); }
         }
-        string fDo_zestawienia_odkw;
+        string fDo_zestawienia_odkw = "";
         [Size(1)]
         [Persistent("do_zestawienia_odkw")]
         public string Do_zestawienia_odkw
@@ -248,13 +247,36 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumerKWRodzaj; }
             set { SetPropertyValue("NumerKWRodzaj", ref fNumerKWRodzaj, value); }
         }
-        string fNumerKW;
+        string fNumerKW = "";
         [Size(13)]
         [Persistent("NumerKW")]
         public string NumerKW
         {
             get { return fNumerKW; }
             set { SetPropertyValue("NumerKW", ref fNumerKW, value); }
+        }
+        int fGiifRyzyko;
+        [Persistent("GiifRyzyko")]
+        public int GiifRyzyko
+        {
+            get { return fGiifRyzyko; }
+            set { SetPropertyValue("GiifRyzyko", ref fGiifRyzyko, value); }
+        }
+        string fGiifTytul = "";
+        [Size(3)]
+        [Persistent("GiifTytul")]
+        public string GiifTytul
+        {
+            get { return fGiifTytul; }
+            set { SetPropertyValue("GiifTytul", ref fGiifTytul, value); }
+        }
+        string fGiifDyspozycja = "";
+        [Size(3)]
+        [Persistent("GiifDyspozycja")]
+        public string GiifDyspozycja
+        {
+            get { return fGiifDyspozycja; }
+            set { SetPropertyValue("GiifDyspozycja", ref fGiifDyspozycja, value); }
         }
 
         public XPOplata(Session session)
@@ -269,7 +291,7 @@ namespace FENLETEC.Classes.XPO.Database
         {
             base.OnSaving();
             if (Id_oplaty <= 0)
-                Id_oplaty = XPOstatnie_id.NextId(Session, o => o.Id_oplaty, (o, v) => o.Id_oplaty = v);
+                Id_oplaty = XPOstatnie_id.NextId(Session, "id_oplaty");
         }
 
         public override void AfterConstruction()

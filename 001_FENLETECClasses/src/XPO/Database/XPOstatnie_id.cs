@@ -182,16 +182,16 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
-        /// Gives the next id of a counter (id_czynnosci, id_oplaty, ...) and moves the counter on;
-        /// the row is saved at once so that other sessions do not give the same id.
+        /// Gives the next id of a counter column (id_czynnosci, id_oplaty, ...) and moves the
+        /// counter on at once in the database, outside any pending unit of work, so that no other
+        /// object or workplace gets the same id.
         /// </summary>
-        public static long NextId(Session session, Func<XPOstatnie_id, long> get, Action<XPOstatnie_id, long> set)
+        public static long NextId(Session session, string column)
         {
-            XPOstatnie_id row = Load(session);
-            long id = Math.Max(get(row), 1);
-            set(row, id + 1);
-            row.Save();
-            return id;
+            session.ExecuteNonQuery("INSERT INTO ostatnie_id (data_repertorium) SELECT CURDATE() FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ostatnie_id)");
+            session.ExecuteNonQuery("UPDATE ostatnie_id SET " + column + " = GREATEST(" + column + ", 1) + 1 ORDER BY id LIMIT 1");
+            object o = session.ExecuteScalar("SELECT " + column + " - 1 FROM ostatnie_id ORDER BY id LIMIT 1");
+            return Convert.ToInt64(o);
         }
 
         /// <summary>

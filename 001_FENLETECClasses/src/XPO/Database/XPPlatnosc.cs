@@ -44,7 +44,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fMetodaPlatnosciDB; }
             set { SetPropertyValue("MetodaPlatnosciDB", ref fMetodaPlatnosciDB, value); }
         }
-        string fTytulem;
+        string fTytulem = "";
         [Size(255)]
         [Persistent("tytulem")]
         public string Tytulem

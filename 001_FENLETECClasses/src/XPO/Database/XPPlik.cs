@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(255)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fRozszerzenie;
+        string fRozszerzenie = "";
         [Size(50)]
         [Persistent("rozszerzenie")]
         public string Rozszerzenie

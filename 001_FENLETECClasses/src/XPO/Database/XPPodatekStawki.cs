@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fId_stawki; }
             set { SetPropertyValue("Id_stawki", ref fId_stawki, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(100)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fNazwa_skr;
+        string fNazwa_skr = "";
         [Size(20)]
         [Persistent("nazwa_skr")]
         public string Nazwa_skr

@@ -73,7 +73,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKlient; }
             set { SetPropertyValue("Klient", ref fKlient, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis
@@ -81,7 +81,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOpis; }
             set { SetPropertyValue("Opis", ref fOpis, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi

@@ -24,7 +24,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fImie;
+        string fImie = "";
         [Size(100)]
         [Persistent("imie")]
         public string Imie
@@ -32,7 +32,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fImie; }
             set { SetPropertyValue("Imie", ref fImie, value); }
         }
-        string fNazwisko;
+        string fNazwisko = "";
         [Size(100)]
         [Persistent("nazwisko")]
         public string Nazwisko
@@ -40,7 +40,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwisko; }
             set { SetPropertyValue("Nazwisko", ref fNazwisko, value); }
         }
-        string fPesel;
+        string fPesel = "";
         [Size(11)]
         [Persistent("pesel")]
         public string Pesel

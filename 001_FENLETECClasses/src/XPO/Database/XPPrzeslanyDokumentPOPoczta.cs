@@ -15,7 +15,7 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("przeslany_dokument_po_poczta")]
     public partial class XPPrzeslanyDokumentPOPoczta : XPPrzeslanyDokumentPO
     {
-        string fNumer;
+        string fNumer = "";
         [Size(100)]
         [Persistent("numer")]
         public string Numer

@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPlik; }
             set { SetPropertyValue("Plik", ref fPlik, value); }
         }
-        string fOpis;
+        string fOpis = "";
         [Size(-1)]
         [Persistent("opis")]
         public string Opis

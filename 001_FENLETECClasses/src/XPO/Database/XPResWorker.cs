@@ -30,7 +30,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUslugodawca; }
             set { SetPropertyValue("Uslugodawca", ref fUslugodawca, value); }
         }
-        string fCaption;
+        string fCaption = "";
         [Size(255)]
         [Persistent("Caption")]
         public string Caption

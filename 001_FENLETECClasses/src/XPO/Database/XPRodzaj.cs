@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer; }
             set { SetPropertyValue("Numer", ref fNumer, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(200)]
         [Persistent("nazwa")]
         public string Nazwa

@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fWoj;
+        string fWoj = "";
         [Size(2)]
         [Persistent("woj")]
         public string Woj
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWoj; }
             set { SetPropertyValue("Woj", ref fWoj, value); }
         }
-        string fPow;
+        string fPow = "";
         [Size(2)]
         [Persistent("pow")]
         public string Pow
@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPow; }
             set { SetPropertyValue("Pow", ref fPow, value); }
         }
-        string fGmi;
+        string fGmi = "";
         [Size(2)]
         [Persistent("gmi")]
         public string Gmi
@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGmi; }
             set { SetPropertyValue("Gmi", ref fGmi, value); }
         }
-        string fRodz_gmi;
+        string fRodz_gmi = "";
         [Size(1)]
         [Persistent("rodz_gmi")]
         public string Rodz_gmi
@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRodz_gmi; }
             set { SetPropertyValue("Rodz_gmi", ref fRodz_gmi, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(100)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fSym;
+        string fSym = "";
         [Size(7)]
         [Persistent("sym")]
         public string Sym
@@ -71,7 +71,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fSym; }
             set { SetPropertyValue("Sym", ref fSym, value); }
         }
-        string fSympod;
+        string fSympod = "";
         [Size(7)]
         [Persistent("sympod")]
         public string Sympod

@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fWoj;
+        string fWoj = "";
         [Size(2)]
         [Persistent("woj")]
         public string Woj
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWoj; }
             set { SetPropertyValue("Woj", ref fWoj, value); }
         }
-        string fPow;
+        string fPow = "";
         [Size(2)]
         [Persistent("pow")]
         public string Pow
@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPow; }
             set { SetPropertyValue("Pow", ref fPow, value); }
         }
-        string fGmi;
+        string fGmi = "";
         [Size(2)]
         [Persistent("gmi")]
         public string Gmi
@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGmi; }
             set { SetPropertyValue("Gmi", ref fGmi, value); }
         }
-        string fRodz_gmi;
+        string fRodz_gmi = "";
         [Size(1)]
         [Persistent("rodz_gmi")]
         public string Rodz_gmi
@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRodz_gmi; }
             set { SetPropertyValue("Rodz_gmi", ref fRodz_gmi, value); }
         }
-        string fSym;
+        string fSym = "";
         [Size(7)]
         [Persistent("sym")]
         public string Sym
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fSym; }
             set { SetPropertyValue("Sym", ref fSym, value); }
         }
-        string fSym_ul;
+        string fSym_ul = "";
         [Size(5)]
         [Persistent("sym_ul")]
         public string Sym_ul
@@ -71,7 +71,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fSym_ul; }
             set { SetPropertyValue("Sym_ul", ref fSym_ul, value); }
         }
-        string fCecha;
+        string fCecha = "";
         [Size(5)]
         [Persistent("cecha")]
         public string Cecha
@@ -79,7 +79,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCecha; }
             set { SetPropertyValue("Cecha", ref fCecha, value); }
         }
-        string fNazwa_1;
+        string fNazwa_1 = "";
         [Size(100)]
         [Persistent("nazwa_1")]
         public string Nazwa_1
@@ -87,7 +87,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa_1; }
             set { SetPropertyValue("Nazwa_1", ref fNazwa_1, value); }
         }
-        string fNazwa_2;
+        string fNazwa_2 = "";
         [Size(100)]
         [Persistent("nazwa_2")]
         public string Nazwa_2

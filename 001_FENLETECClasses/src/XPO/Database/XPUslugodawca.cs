@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fId_uslugodawcy; }
             set { SetPropertyValue("Id_uslugodawcy", ref fId_uslugodawcy, value); }
         }
-        string fImie;
+        string fImie = "";
         [Size(100)]
         [Persistent("imie")]
         public string Imie
@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fImie; }
             set { SetPropertyValue("Imie", ref fImie, value); }
         }
-        string fNazwisko;
+        string fNazwisko = "";
         [Size(100)]
         [Persistent("nazwisko")]
         public string Nazwisko
@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwisko; }
             set { SetPropertyValue("Nazwisko", ref fNazwisko, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(255)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNazwa; }
             set { SetPropertyValue("Nazwa", ref fNazwa, value); }
         }
-        string fNip;
+        string fNip = "";
         [Size(18)]
         [Persistent("nip")]
         public string Nip
@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNip; }
             set { SetPropertyValue("Nip", ref fNip, value); }
         }
-        string fRegon;
+        string fRegon = "";
         [Size(15)]
         [Persistent("regon")]
         public string Regon
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRegon; }
             set { SetPropertyValue("Regon", ref fRegon, value); }
         }
-        string fUlica;
+        string fUlica = "";
         [Size(100)]
         [Persistent("ulica")]
         public string Ulica
@@ -71,7 +71,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUlica; }
             set { SetPropertyValue("Ulica", ref fUlica, value); }
         }
-        string fNumer_domu;
+        string fNumer_domu = "";
         [Size(10)]
         [Persistent("numer_domu")]
         public string Numer_domu
@@ -79,7 +79,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_domu; }
             set { SetPropertyValue("Numer_domu", ref fNumer_domu, value); }
         }
-        string fNumer_lokalu;
+        string fNumer_lokalu = "";
         [Size(10)]
         [Persistent("numer_lokalu")]
         public string Numer_lokalu
@@ -87,7 +87,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_lokalu; }
             set { SetPropertyValue("Numer_lokalu", ref fNumer_lokalu, value); }
         }
-        string fKod_pocztowy;
+        string fKod_pocztowy = "";
         [Size(10)]
         [Persistent("kod_pocztowy")]
         public string Kod_pocztowy
@@ -95,7 +95,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKod_pocztowy; }
             set { SetPropertyValue("Kod_pocztowy", ref fKod_pocztowy, value); }
         }
-        string fMiejscowosc;
+        string fMiejscowosc = "";
         [Size(100)]
         [Persistent("miejscowosc")]
         public string Miejscowosc
@@ -103,7 +103,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fMiejscowosc; }
             set { SetPropertyValue("Miejscowosc", ref fMiejscowosc, value); }
         }
-        string fPoczta;
+        string fPoczta = "";
         [Size(100)]
         [Persistent("poczta")]
         public string Poczta
@@ -111,7 +111,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPoczta; }
             set { SetPropertyValue("Poczta", ref fPoczta, value); }
         }
-        string fGmina;
+        string fGmina = "";
         [Size(100)]
         [Persistent("gmina")]
         public string Gmina
@@ -119,7 +119,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGmina; }
             set { SetPropertyValue("Gmina", ref fGmina, value); }
         }
-        string fPowiat;
+        string fPowiat = "";
         [Size(100)]
         [Persistent("powiat")]
         public string Powiat
@@ -127,7 +127,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPowiat; }
             set { SetPropertyValue("Powiat", ref fPowiat, value); }
         }
-        string fWojewodztwo;
+        string fWojewodztwo = "";
         [Size(100)]
         [Persistent("wojewodztwo")]
         public string Wojewodztwo
@@ -135,7 +135,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWojewodztwo; }
             set { SetPropertyValue("Wojewodztwo", ref fWojewodztwo, value); }
         }
-        string fKraj;
+        string fKraj = "";
         [Size(50)]
         [Persistent("kraj")]
         public string Kraj
@@ -143,7 +143,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fKraj; }
             set { SetPropertyValue("Kraj", ref fKraj, value); }
         }
-        string fNumer_konta;
+        string fNumer_konta = "";
         [Size(56)]
         [Persistent("numer_konta")]
         public string Numer_konta
@@ -151,7 +151,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_konta; }
             set { SetPropertyValue("Numer_konta", ref fNumer_konta, value); }
         }
-        string fTelefon;
+        string fTelefon = "";
         [Size(100)]
         [Persistent("tel")]
         public string Telefon
@@ -159,7 +159,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fTelefon; }
             set { SetPropertyValue("Telefon", ref fTelefon, value); }
         }
-        string fMail;
+        string fMail = "";
         [Size(100)]
         [Persistent("mail")]
         public string Mail
@@ -188,7 +188,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fEnabled; }
             set { SetPropertyValue("Enabled", ref fEnabled, value); }
         }
-        string fPrivateKeySerial;
+        string fPrivateKeySerial = "";
         [Size(100)]
         [Persistent("private_key_serial")]
         public string PrivateKeySerial
@@ -196,7 +196,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fPrivateKeySerial; }
             set { SetPropertyValue("PrivateKeySerial", ref fPrivateKeySerial, value); }
         }
-        string fGiif_pulic_key_dir;
+        string fGiif_pulic_key_dir = "";
         [Size(255)]
         [Persistent("giif_pulic_key_dir")]
         public string Giif_pulic_key_dir
@@ -204,7 +204,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fGiif_pulic_key_dir; }
             set { SetPropertyValue("Giif_pulic_key_dir", ref fGiif_pulic_key_dir, value); }
         }
-        string fJednostka_karty;
+        string fJednostka_karty = "";
         [Size(255)]
         [Persistent("jednostka_karty")]
         public string Jednostka_karty
@@ -212,7 +212,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fJednostka_karty; }
             set { SetPropertyValue("Jednostka_karty", ref fJednostka_karty, value); }
         }
-        string fNumer_jednostki;
+        string fNumer_jednostki = "";
         [Size(50)]
         [Persistent("numer_jednostki")]
         public string Numer_jednostki
@@ -220,7 +220,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer_jednostki; }
             set { SetPropertyValue("Numer_jednostki", ref fNumer_jednostki, value); }
         }
-        string fMiejscowosc_karty;
+        string fMiejscowosc_karty = "";
         [Size(100)]
         [Persistent("miejscowosc_karty")]
         public string Miejscowosc_karty

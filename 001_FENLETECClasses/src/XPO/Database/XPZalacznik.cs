@@ -31,7 +31,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCzynnosc; }
             set { SetPropertyValue("Czynnosc", ref fCzynnosc, value); }
         }
-        string fNazwa;
+        string fNazwa = "";
         [Size(255)]
         [Persistent("nazwa")]
         public string Nazwa
@@ -46,7 +46,7 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fRozmiar; }
             set { SetPropertyValue("Rozmiar", ref fRozmiar, value); }
         }
-        string fKomentarz;
+        string fKomentarz = "";
         [Size(-1)]
         [Persistent("komentarz")]
         public string Komentarz

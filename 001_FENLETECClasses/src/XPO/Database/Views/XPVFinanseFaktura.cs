@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fNumer;
+        string fNumer = "";
         [Size(50)]
         [Persistent("numer")]
         public string Numer
@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fData1; }
             set { SetPropertyValue("Data1", ref fData1, value); }
         }
-        string fNotariuszNazwa;
+        string fNotariuszNazwa = "";
         [Size(255)]
         [Persistent("notariusz_nazwa")]
         public string NotariuszNazwa
@@ -53,7 +53,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fNotariuszNazwa; }
             set { SetPropertyValue("NotariuszNazwa", ref fNotariuszNazwa, value); }
         }
-        string fKlientNazwa;
+        string fKlientNazwa = "";
         [Size(255)]
         [Persistent("klient_nazwa")]
         public string KlientNazwa
@@ -61,7 +61,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fKlientNazwa; }
             set { SetPropertyValue("KlientNazwa", ref fKlientNazwa, value); }
         }
-        string fFormaPlatnosci;
+        string fFormaPlatnosci = "";
         [Size(20)]
         [Persistent("forma_platnosci")]
         public string FormaPlatnosci

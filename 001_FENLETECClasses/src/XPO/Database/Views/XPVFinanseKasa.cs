@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fOid; }
             set { SetPropertyValue("Oid", ref fOid, value); }
         }
-        string fNumer;
+        string fNumer = "";
         [Size(50)]
         [Persistent("numer")]
         public string Numer
@@ -52,7 +52,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fPlatnikTypDB; }
             set { SetPropertyValue("PlatnikTypDB", ref fPlatnikTypDB, value); }
         }
-        string fPlatnik;
+        string fPlatnik = "";
         [Size(-1)]
         [Persistent("platnik")]
         public string Platnik
@@ -60,7 +60,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fPlatnik; }
             set { SetPropertyValue("Platnik", ref fPlatnik, value); }
         }
-        string fUwagi;
+        string fUwagi = "";
         [Size(-1)]
         [Persistent("uwagi")]
         public string Uwagi

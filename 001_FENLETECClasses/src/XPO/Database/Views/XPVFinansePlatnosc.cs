@@ -44,7 +44,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             get { return fMetodaPlatnosciDB; }
             set { SetPropertyValue("MetodaPlatnosciDB", ref fMetodaPlatnosciDB, value); }
         }
-        string fNumerFaktury;
+        string fNumerFaktury = "";
         [Size(50)]
         [Persistent("numer_faktury")]
         public string NumerFaktury

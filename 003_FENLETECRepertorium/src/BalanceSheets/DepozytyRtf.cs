@@ -5,16 +5,12 @@ using System.Text;
 using System.Windows.Forms;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.XPO.Types;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes;
-using FENLETEC.Repertorium.Document;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using FENLETEC.Classes.BalanceSheets;
-using FENLETEC.Classes.Documents;
 
 
 namespace FENLETEC.Repertorium.BalanceSheets {
@@ -80,7 +76,7 @@ namespace FENLETEC.Repertorium.BalanceSheets {
                     .Replace("<imie.skladajaca>", depozyt.ImieSkladajacej)
                     .Replace("<oznaczenie>", depozyt.Oznaczenie)
                     .Replace("<imie.wydany>", depozyt.ImieWydany)
-                    .Replace("<data.wydania>", depozyt.DataWydania == null ? "brak daty" : depozyt.DataWydania.Value.ToString("dd/MM/yyyy"))
+                    .Replace("<data.wydania>", depozyt.DataWydania == null ? "brak daty" : depozyt.DataWydania.ToString("dd/MM/yyyy"))
                     .Replace("<pokwitowanie>", depozyt.Pokwitowanie)
                     .Replace("<uwagi>", depozyt.Uwagi);
                // Inserting at a start that moves forward keeps the rows in list order, in the

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using FENLETEC.Classes.BalanceSheets;
+using FENLETEC.Classes.Pdf;
 using System.Data;
 using System.Windows.Forms;
 using FENLETEC.Classes;
-using FENLETEC.Classes.DataBase.SQLClasses;
 using FENLETEC.Classes.XPO.Database;
 using DevExpress.Xpo;
 using FENLETEC.Classes.Extensions;

@@ -29,7 +29,7 @@ namespace FENLETEC.Repertorium.Wydruki
         /// Must be set before Init runs. Its NazwaId goes into the header and its IdUslugodawcy
         /// filters every query, so a null value fails at the header line.
         /// </summary>
-        public DataBase.Uslugodawca Notariusz;
+        public Classes.DataBase.Uslugodawca Notariusz;
 
         /// <summary>
         /// The order of steps matters. The base is initialised first, then the template is built

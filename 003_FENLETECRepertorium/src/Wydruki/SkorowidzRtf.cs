@@ -6,8 +6,6 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.IO;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.AktNotarialny;
-using FENLETEC.Classes.Digitalizacja;
 using FENLETEC.DB;
 
 namespace FENLETEC.Repertorium.Wydruki

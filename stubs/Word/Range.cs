@@ -1,0 +1,346 @@
+// Stand-in for Word's Range (Microsoft.Office.Interop.Word.Range) and the objects reached from it:
+// Find/Replacement, Font/_Font, Shading, ParagraphFormat, TabStops, Words, Characters, Fields.
+// A range is a live span [Start, End) of its in-memory document: edits elsewhere move it.
+// Font, shading and paragraph values other than bold are held on the object that was given them.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Office.Interop.Word
+{
+    public class Range
+    {
+        internal readonly _Document doc;
+        internal int start, end;
+        private Find find;
+        private Font font;
+        private Shading shading;
+        private ParagraphFormat paragraphFormat;
+
+        internal Range(_Document doc, int start, int end)
+        {
+            this.doc = doc;
+            SetRange(start, end);
+            doc.Track(this);
+        }
+
+        private int Clamp(int p) { return Math.Max(0, Math.Min(p, doc.text.Length)); }
+
+        public int Start
+        {
+            get { return start; }
+            set { start = Clamp(value); if (end < start) end = start; }
+        }
+
+        public int End
+        {
+            get { return end; }
+            set { end = Clamp(value); if (start > end) start = end; }
+        }
+
+        public void SetRange(int Start, int End)
+        {
+            start = Clamp(Math.Min(Start, End));
+            end = Clamp(Math.Max(Start, End));
+        }
+
+        /// <summary>The text of the span; setting it replaces the span, which then covers the new
+        /// text.</summary>
+        public string Text
+        {
+            get { return doc.text.ToString(start, end - start); }
+            set { doc.Replace(this, start, end, value); }
+        }
+
+        /// <summary>The length of the whole text the range is in.</summary>
+        public int StoryLength { get { return doc.text.Length; } }
+
+        public Range Duplicate { get { return new Range(doc, start, end); } }
+        public Document Document { get { return (Document)doc; } }
+        public Application Application { get { return doc.Application; } }
+
+        public void InsertAfter(string Text)
+        {
+            int s = start;
+            doc.Replace(this, end, end, Text);
+            start = s;
+        }
+
+        public void InsertBefore(string Text)
+        {
+            int e = end;
+            doc.Replace(this, start, start, Text);
+            end = e + (Text ?? "").Length;
+        }
+
+        public void InsertParagraphAfter() { InsertAfter("\r"); }
+
+        public void Collapse(ref object Direction)
+        {
+            if (Direction is WdCollapseDirection d && d == WdCollapseDirection.wdCollapseEnd) start = end;
+            else end = start;
+        }
+
+        /// <summary>True when this range lies wholly inside the given one.</summary>
+        public bool InRange(Range Range)
+        {
+            return Range != null && start >= Range.start && end <= Range.end;
+        }
+
+        public void Select() { doc.selection.SetRange(start, end); }
+
+        public int Delete(ref object Unit, ref object Count)
+        {
+            if (start == end) end = Clamp(end + 1);
+            int n = end - start;
+            Text = "";
+            return n;
+        }
+
+        /// <summary>Inserts the text of a file in place of the range (the text of a .docx's
+        /// paragraphs, any other file read as plain text).</summary>
+        public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
+        {
+            Text = FileText.Read(FileName);
+        }
+
+        /// <summary>-1 when every character is bold, 0 when none is, wdUndefined when mixed.</summary>
+        public int Bold
+        {
+            get { return doc.GetBold(start, end); }
+            set { doc.SetBold(start, end, value); }
+        }
+
+        public Find Find { get { return find ?? (find = new Find(this)); } }
+        public Font Font { get { return font ?? (font = new Font(this)); } set { font = value; } }
+        public Shading Shading { get { return shading ?? (shading = new Shading()); } }
+        public ParagraphFormat ParagraphFormat { get { return paragraphFormat ?? (paragraphFormat = new ParagraphFormat()); } set { paragraphFormat = value; } }
+        public Fields Fields { get { return new Fields(); } }
+
+        /// <summary>The paragraphs the range touches; each ends after its paragraph mark.</summary>
+        public Paragraphs Paragraphs
+        {
+            get
+            {
+                var list = new List<Paragraph>();
+                string t = doc.text.ToString();
+                int ps = 0;
+                for (int i = 0; i < t.Length; i++)
+                {
+                    if (t[i] != '\r') continue;
+                    if (i + 1 > start && ps <= Math.Max(end - 1, start)) list.Add(new Paragraph(new Range(doc, ps, i + 1)));
+                    ps = i + 1;
+                }
+                return new Paragraphs(doc, list);
+            }
+        }
+
+        /// <summary>Words as Word counts them: a run of letters or digits, or one other character,
+        /// with the spaces after it.</summary>
+        public Words Words
+        {
+            get
+            {
+                var list = new List<Range>();
+                foreach (Match m in Regex.Matches(Text, @"[\w]+ *|[^\w ] *| +"))
+                    list.Add(new Range(doc, start + m.Index, start + m.Index + m.Length));
+                return new Words(list);
+            }
+        }
+
+        public Characters Characters
+        {
+            get { return new Characters(Enumerable.Range(start, end - start).Select(i => new Range(doc, i, i + 1)).ToList()); }
+        }
+    }
+
+    /// <summary>A list of ranges, 1-based as Word counts.</summary>
+    public class RangeList : IEnumerable
+    {
+        private readonly List<Range> items;
+
+        internal RangeList(List<Range> items) { this.items = items; }
+
+        public int Count { get { return items.Count; } }
+        public Range First { get { return items.FirstOrDefault(); } }
+        public Range Last { get { return items.LastOrDefault(); } }
+        public Range this[int Index] { get { return items[Index - 1]; } }
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+    }
+
+    public class Words : RangeList { internal Words(List<Range> items) : base(items) { } }
+    public class Characters : RangeList { internal Characters(List<Range> items) : base(items) { } }
+
+    /// <summary>Find on a range: Execute looks for Text from the range's start to its end (case
+    /// sensitive when MatchCase); when found the range becomes the found text. With Replace set
+    /// to wdReplaceAll every match in the range is replaced by ReplaceWith or Replacement.Text.</summary>
+    public class Find
+    {
+        private readonly Range range;
+
+        internal Find(Range range) { this.range = range; Replacement = new Replacement(); }
+
+        public string Text { get; set; } = "";
+        public bool MatchCase { get; set; }
+        public bool Forward { get; set; } = true;
+        public object Wrap { get; set; }
+        public bool Format { get; set; }
+        public Replacement Replacement { get; private set; }
+
+        public void ClearFormatting() { Format = false; }
+
+        public bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards,
+            ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format,
+            ref object ReplaceWith, ref object Replace, ref object MatchKashida, ref object MatchDiacritics,
+            ref object MatchAlefHamza, ref object MatchControl)
+        {
+            string what = FindText as string ?? Text;
+            if (string.IsNullOrEmpty(what)) return false;
+            bool matchCase = MatchCase is bool mc ? mc : this.MatchCase;
+            var cmp = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            string with = ReplaceWith as string ?? Replacement.Text ?? "";
+            WdReplace mode = Replace is WdReplace r ? r : WdReplace.wdReplaceNone;
+
+            if (mode == WdReplace.wdReplaceAll)
+            {
+                bool found = false;
+                Range scope = range.Duplicate;
+                int pos = scope.Start;
+                while (true)
+                {
+                    int i = scope.Text.IndexOf(what, pos - scope.Start, cmp);
+                    if (i < 0) break;
+                    new Range(range.doc, scope.Start + i, scope.Start + i + what.Length).Text = with;
+                    pos = scope.Start + i + with.Length;
+                    found = true;
+                }
+                return found;
+            }
+
+            int at = range.Text.IndexOf(what, cmp);
+            if (at < 0) return false;
+            int s = range.Start + at;
+            range.SetRange(s, s + what.Length);
+            if (mode == WdReplace.wdReplaceOne) range.Text = with;
+            return true;
+        }
+    }
+
+    public class Replacement
+    {
+        public string Text { get; set; } = "";
+        public void ClearFormatting() { }
+    }
+
+    public class _Font
+    {
+        private readonly Range range;
+        private Shading shading;
+
+        internal _Font(Range range) { this.range = range; }
+
+        public float Size { get; set; } = 12;
+        public string Name { get; set; } = "Times New Roman";
+        public WdColor Color { get; set; } = WdColor.wdColorAutomatic;
+        public int Italic { get; set; }
+        public int Underline { get; set; }
+
+        /// <summary>Bold of the font's range, kept per character in the document.</summary>
+        public int Bold
+        {
+            get { return range.Bold; }
+            set { range.Bold = value; }
+        }
+
+        public Shading Shading { get { return shading ?? (shading = new Shading()); } }
+    }
+
+    public class Font : _Font { internal Font(Range range) : base(range) { } }
+
+    public class Shading
+    {
+        public WdColor BackgroundPatternColor { get; set; } = WdColor.wdColorAutomatic;
+        public WdColor ForegroundPatternColor { get; set; } = WdColor.wdColorAutomatic;
+        public WdTextureIndex Texture { get; set; } = WdTextureIndex.wdTextureNone;
+    }
+
+    public class ParagraphFormat
+    {
+        private TabStops tabStops;
+
+        public WdParagraphAlignment Alignment { get; set; }
+        public float FirstLineIndent { get; set; }
+        public WdLineSpacing LineSpacingRule { get; set; }
+        public TabStops TabStops { get { return tabStops ?? (tabStops = new TabStops()); } }
+    }
+
+    public class TabStop
+    {
+        public float Position { get; set; }
+        public object Alignment { get; set; }
+        public object Leader { get; set; }
+    }
+
+    public class TabStops : List<TabStop>
+    {
+        public void ClearAll() { Clear(); }
+
+        public TabStop Add(float Position, ref object Alignment, ref object Leader)
+        {
+            return Add(Position, Alignment, Leader);
+        }
+
+        public TabStop Add(float Position, object Alignment = null, object Leader = null)
+        {
+            var t = new TabStop { Position = Position, Alignment = Alignment, Leader = Leader };
+            base.Add(t);
+            return t;
+        }
+    }
+
+    public class Field
+    {
+        public WdFieldType Type { get; set; }
+        public Range Result { get; set; }
+    }
+
+    /// <summary>Fields: Add records the field over the range; no field codes are computed.</summary>
+    public class Fields : List<Field>
+    {
+        public Field Add(Range Range, object Type = null, object Text = null, object PreserveFormatting = null)
+        {
+            var f = new Field { Type = Type is WdFieldType t ? t : WdFieldType.wdFieldEmpty, Result = Range };
+            base.Add(f);
+            return f;
+        }
+    }
+
+    /// <summary>Reads a file's text: the paragraphs of a .docx (a zip with word/document.xml), or
+    /// any other file as UTF-8 text. Paragraphs are separated by "\r" as in a Word range.</summary>
+    internal static class FileText
+    {
+        public static string Read(string file)
+        {
+            try
+            {
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+                {
+                    var entry = zip.GetEntry("word/document.xml");
+                    if (entry != null)
+                        using (var s = entry.Open())
+                        {
+                            System.Xml.Linq.XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+                            var x = System.Xml.Linq.XDocument.Load(s);
+                            return string.Join("\r", x.Descendants(w + "p").Select(p =>
+                                string.Concat(p.Descendants(w + "r").SelectMany(r => r.Elements()).Select(e => e.Name == w + "t" ? e.Value : e.Name == w + "tab" ? "\t" : ""))));
+                        }
+                }
+            }
+            catch (InvalidDataException) { }
+            return File.ReadAllText(file).Replace("\r\n", "\r").Replace('\n', '\r');
+        }
+    }
+}

@@ -62,18 +62,20 @@ namespace Microsoft.Office.Interop.Word
         public Document Document { get { return (Document)doc; } }
         public Application Application { get { return doc.Application; } }
 
+        /// <summary>Inserts after the range, which grows to take the text in (text goes before
+        /// the document's final paragraph mark).</summary>
         public void InsertAfter(string Text)
         {
             int s = start;
             doc.Replace(this, end, end, Text);
-            start = s;
+            start = Math.Min(s, start);
         }
 
         public void InsertBefore(string Text)
         {
             int e = end;
             doc.Replace(this, start, start, Text);
-            end = e + (Text ?? "").Length;
+            end = Clamp(e + (Text ?? "").Length);
         }
 
         public void InsertParagraphAfter() { InsertAfter("\r"); }

@@ -57,13 +57,16 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>Collapses the selection and moves it by Count characters, words or paragraphs
-        /// (wdParagraph: to the start of the next paragraph, or of the current one going back).</summary>
+        /// (wdParagraph: to the start of the next paragraph, or of the current one going back).
+        /// Returns the number of units moved, negative going back.</summary>
         public int Move(ref object Unit, ref object Count)
         {
             int n = Count is int c ? c : 1;
             WdUnits unit = Unit is WdUnits u ? u : WdUnits.wdCharacter;
             string t = r.doc.text.ToString();
             int p = n < 0 ? r.Start : r.End, moved = 0;
+            // Collapsing a selection that spans text counts as the first unit moved.
+            if (r.Start != r.End && n != 0) moved = 1;
             for (; moved < Math.Abs(n); moved++)
             {
                 int q = p;

@@ -26,17 +26,17 @@ namespace Microsoft.Office.Interop.Word
     public class Paragraphs : IEnumerable
     {
         private readonly _Document doc;
-        private readonly List<Paragraph> items;
+        private readonly List<int[]> spans;
         private TabStops tabStops;
 
-        internal Paragraphs(_Document doc, List<Paragraph> items) { this.doc = doc; this.items = items; }
+        internal Paragraphs(_Document doc, List<int[]> spans) { this.doc = doc; this.spans = spans; }
 
-        public int Count { get { return items.Count; } }
-        public Paragraph First { get { return items.FirstOrDefault(); } }
-        public Paragraph Last { get { return items.LastOrDefault(); } }
-        public Paragraph this[int Index] { get { return items[Index - 1]; } }
+        public int Count { get { return spans.Count; } }
+        public Paragraph First { get { return Count > 0 ? this[1] : null; } }
+        public Paragraph Last { get { return Count > 0 ? this[Count] : null; } }
+        public Paragraph this[int Index] { get { return new Paragraph(new Range(doc, spans[Index - 1][0], spans[Index - 1][1])); } }
         public TabStops TabStops { get { return tabStops ?? (tabStops = new TabStops()); } }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 1; i <= Count; i++) yield return this[i]; }
 
         /// <summary>Adds an empty paragraph after the given range, or at the end of the document,
         /// and returns it.</summary>

@@ -17,6 +17,7 @@ namespace Microsoft.Office.Interop.Word
         internal readonly StringBuilder text = new StringBuilder("\r");
         internal readonly List<bool> bold = new List<bool> { false };
         private readonly List<WeakReference<Range>> live = new List<WeakReference<Range>>();
+        private int pruneAt = 256;
         internal readonly Selection selection;
         private readonly Application app;
         private Sections sections;
@@ -106,7 +107,11 @@ namespace Microsoft.Office.Interop.Word
 
         internal void Track(Range r)
         {
-            if (live.Count > 256) live.RemoveAll(w => !w.TryGetTarget(out Range _));
+            if (live.Count >= pruneAt)
+            {
+                live.RemoveAll(w => !w.TryGetTarget(out Range _));
+                pruneAt = Math.Max(256, live.Count * 2);
+            }
             live.Add(new WeakReference<Range>(r));
         }
 

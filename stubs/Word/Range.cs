@@ -127,16 +127,16 @@ namespace Microsoft.Office.Interop.Word
         {
             get
             {
-                var list = new List<Paragraph>();
+                var spans = new List<int[]>();
                 string t = doc.text.ToString();
                 int ps = 0;
                 for (int i = 0; i < t.Length; i++)
                 {
                     if (t[i] != '\r') continue;
-                    if (i + 1 > start && ps <= Math.Max(end - 1, start)) list.Add(new Paragraph(new Range(doc, ps, i + 1)));
+                    if (i + 1 > start && ps <= Math.Max(end - 1, start)) spans.Add(new[] { ps, i + 1 });
                     ps = i + 1;
                 }
-                return new Paragraphs(doc, list);
+                return new Paragraphs(doc, spans);
             }
         }
 
@@ -146,35 +146,37 @@ namespace Microsoft.Office.Interop.Word
         {
             get
             {
-                var list = new List<Range>();
+                var spans = new List<int[]>();
                 foreach (Match m in Regex.Matches(Text, @"[\w]+ *|[^\w ] *| +"))
-                    list.Add(new Range(doc, start + m.Index, start + m.Index + m.Length));
-                return new Words(list);
+                    spans.Add(new[] { start + m.Index, start + m.Index + m.Length });
+                return new Words(doc, spans);
             }
         }
 
         public Characters Characters
         {
-            get { return new Characters(Enumerable.Range(start, end - start).Select(i => new Range(doc, i, i + 1)).ToList()); }
+            get { return new Characters(doc, Enumerable.Range(start, end - start).Select(i => new[] { i, i + 1 }).ToList()); }
         }
     }
 
-    /// <summary>A list of ranges, 1-based as Word counts.</summary>
+    /// <summary>Spans of a document, 1-based as Word counts; each is made a range when it is
+    /// asked for.</summary>
     public class RangeList : IEnumerable
     {
-        private readonly List<Range> items;
+        private readonly _Document doc;
+        private readonly List<int[]> spans;
 
-        internal RangeList(List<Range> items) { this.items = items; }
+        internal RangeList(_Document doc, List<int[]> spans) { this.doc = doc; this.spans = spans; }
 
-        public int Count { get { return items.Count; } }
-        public Range First { get { return items.FirstOrDefault(); } }
-        public Range Last { get { return items.LastOrDefault(); } }
-        public Range this[int Index] { get { return items[Index - 1]; } }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        public int Count { get { return spans.Count; } }
+        public Range First { get { return Count > 0 ? this[1] : null; } }
+        public Range Last { get { return Count > 0 ? this[Count] : null; } }
+        public Range this[int Index] { get { return new Range(doc, spans[Index - 1][0], spans[Index - 1][1]); } }
+        public IEnumerator GetEnumerator() { for (int i = 1; i <= Count; i++) yield return this[i]; }
     }
 
-    public class Words : RangeList { internal Words(List<Range> items) : base(items) { } }
-    public class Characters : RangeList { internal Characters(List<Range> items) : base(items) { } }
+    public class Words : RangeList { internal Words(_Document doc, List<int[]> spans) : base(doc, spans) { } }
+    public class Characters : RangeList { internal Characters(_Document doc, List<int[]> spans) : base(doc, spans) { } }
 
     /// <summary>Find on a range: Execute looks for Text from the range's start to its end (case
     /// sensitive when MatchCase); when found the range becomes the found text. With Replace set

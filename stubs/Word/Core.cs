@@ -33,7 +33,7 @@ namespace Microsoft.Office.Core
             LoadXML(xml);
         }
 
-        public string Id { get; private set; }
+        public string Id { get; internal set; }
         public string XML { get; private set; }
 
         /// <summary>Replaces the part's XML; text that is not well-formed XML is refused.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for Word's document (Microsoft.Office.Interop.Word._Document / Document): an in-memory
 // text that always ends with a paragraph mark, with live ranges that move as text is inserted or
 // removed before them, bold kept per character, bookmarks, document variables, custom XML parts and
-// custom document properties. Saving writes the text as plain UTF-8; opening reads a .docx's paragraphs or a text file.
+// custom document properties, saved to and opened from a .docx (Docx.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -66,15 +66,17 @@ namespace Microsoft.Office.Interop.Word
             return new Range(this, s, e);
         }
 
-        /// <summary>Writes the text to FileName (the format is not converted: the file holds the
-        /// document's text) and makes FileName the document's name.</summary>
+        /// <summary>Writes the document to FileName as a .docx and makes FileName its name; a PDF
+        /// (the plain text) is only an export and leaves the name as it was.</summary>
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
             ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
             ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter)
         {
             string file = FileName as string;
             if (string.IsNullOrEmpty(file)) file = FullName;
-            WriteTo(file);
+            bool pdf = FileFormat is WdSaveFormat f && f == WdSaveFormat.wdFormatPDF;
+            WriteTo(file, pdf);
+            if (pdf) return;
             FullName = file;
             Saved = true;
         }
@@ -93,15 +95,28 @@ namespace Microsoft.Office.Interop.Word
             Saved = true;
         }
 
-        internal void WriteTo(string file)
+        /// <summary>Writes the document as a .docx; a PDF gets the plain text.</summary>
+        internal void WriteTo(string file, bool pdf = false)
         {
-            string t = text.ToString(0, text.Length - 1).Replace("\r", Environment.NewLine);
-            File.WriteAllText(file, t, System.Text.Encoding.UTF8);
+            if (pdf) File.WriteAllText(file, text.ToString(0, text.Length - 1).Replace("\r", Environment.NewLine), System.Text.Encoding.UTF8);
+            else Docx.Write(this, file);
         }
 
         internal void Load(string file)
         {
-            Replace(null, 0, text.Length - 1, FileText.Read(file));
+            DocxContent c = Docx.Read(file);
+            if (c == null)
+            {
+                Replace(null, 0, text.Length - 1, File.ReadAllText(file).Replace("\r\n", "\r").Replace('\n', '\r'));
+                return;
+            }
+            text.Clear().Append(c.Text);
+            bold.Clear();
+            bold.AddRange(c.Bold);
+            foreach (var b in c.Bookmarks) { object r = new Range(this, b.Item2, b.Item3); Bookmarks.Add(b.Item1, ref r); }
+            foreach (var v in c.Variables) { object val = v.Value; Variables.Add(v.Key, ref val); }
+            foreach (var p in c.Parts) CustomXMLParts.Add(p.Value).Id = p.Key;
+            foreach (var p in c.Properties) ((DocumentProperties)CustomDocumentProperties).Add(p.Key, false, MsoDocProperties.msoPropertyTypeString, p.Value);
             Saved = true;
         }
 

@@ -106,7 +106,8 @@ namespace Microsoft.Office.Interop.Word
         /// paragraphs, any other file read as plain text).</summary>
         public void InsertFile(string FileName, ref object Range, ref object ConfirmConversions, ref object Link, ref object Attachment)
         {
-            Text = FileText.Read(FileName);
+            string t = Docx.Read(FileName)?.Text.ToString() ?? File.ReadAllText(FileName).Replace("\r\n", "\r").Replace('\n', '\r');
+            Text = t.EndsWith("\r") ? t.Substring(0, t.Length - 1) : t;
         }
 
         /// <summary>-1 when every character is bold, 0 when none is, wdUndefined when mixed.</summary>
@@ -319,32 +320,6 @@ namespace Microsoft.Office.Interop.Word
             var f = new Field { Type = Type is WdFieldType t ? t : WdFieldType.wdFieldEmpty, Result = Range };
             base.Add(f);
             return f;
-        }
-    }
-
-    /// <summary>Reads a file's text: the paragraphs of a .docx (a zip with word/document.xml), or
-    /// any other file as UTF-8 text. Paragraphs are separated by "\r" as in a Word range.</summary>
-    internal static class FileText
-    {
-        public static string Read(string file)
-        {
-            try
-            {
-                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
-                {
-                    var entry = zip.GetEntry("word/document.xml");
-                    if (entry != null)
-                        using (var s = entry.Open())
-                        {
-                            System.Xml.Linq.XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
-                            var x = System.Xml.Linq.XDocument.Load(s);
-                            return string.Join("\r", x.Descendants(w + "p").Select(p =>
-                                string.Concat(p.Descendants(w + "r").SelectMany(r => r.Elements()).Select(e => e.Name == w + "t" ? e.Value : e.Name == w + "tab" ? "\t" : ""))));
-                        }
-                }
-            }
-            catch (InvalidDataException) { }
-            return File.ReadAllText(file).Replace("\r\n", "\r").Replace('\n', '\r');
         }
     }
 }

@@ -67,7 +67,7 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>Writes the document to FileName as a .docx and makes FileName its name; a PDF
-        /// (the plain text) is only an export and leaves the name as it was.</summary>
+        /// (Pdf.cs) is only an export and leaves the name as it was.</summary>
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
             ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts,
             ref object SaveNativePictureFormat, ref object SaveFormsData, ref object SaveAsAOCELetter)
@@ -95,10 +95,10 @@ namespace Microsoft.Office.Interop.Word
             Saved = true;
         }
 
-        /// <summary>Writes the document as a .docx; a PDF gets the plain text.</summary>
+        /// <summary>Writes the document as a .docx, or its text as a PDF.</summary>
         internal void WriteTo(string file, bool pdf = false)
         {
-            if (pdf) File.WriteAllText(file, text.ToString(0, text.Length - 1).Replace("\r", Environment.NewLine), System.Text.Encoding.UTF8);
+            if (pdf) Pdf.Write(text.ToString(), file);
             else Docx.Write(this, file);
         }
 

@@ -72,13 +72,8 @@ namespace AddinExpress.MSO
 
     public class ADXKeyboardShortcut : ADXComponent
     {
-        public ADXKeyboardShortcut() { }
-        public ADXKeyboardShortcut(IContainer container) : base(container) { }
-
         public string ShortcutText { get; set; }
         public event ADXAction_EventHandler Action;
-
-        public void PerformAction() { Action?.Invoke(this); }
     }
 }
 
@@ -89,8 +84,6 @@ namespace AddinExpress.WD
     {
         public ADXWordTaskPanesManager(System.ComponentModel.IContainer container) : base(container) { }
 
-        public AddinExpress.MSO.ADXAddinModule Owner { get; private set; }
-
-        public void SetOwner(AddinExpress.MSO.ADXAddinModule owner) { Owner = owner; }
+        public void SetOwner(AddinExpress.MSO.ADXAddinModule owner) { }
     }
 }

@@ -21,8 +21,6 @@ namespace AddinExpress.MSO
     public interface IRibbonControl
     {
         string Id { get; }
-        object Context { get; }
-        string Tag { get; }
     }
 
     /// <summary>The child controls of a ribbon container; Owner is the container.</summary>
@@ -46,8 +44,6 @@ namespace AddinExpress.MSO
         public ADXRibbonCustomControl(IContainer container) : base(container) { }
 
         public string Id { get; set; }
-        public string Tag { get; set; }
-        public object Context { get { return null; } }
         public string Caption { get; set; }
         public string Description { get; set; }
         public string ScreenTip { get; set; }

@@ -12,18 +12,10 @@ namespace AddinExpress.MSO
 
     public class ADXHostBeforeActionEventArgs : EventArgs
     {
-        public ADXHostBeforeActionEventArgs(object hostObject) { HostObject = hostObject; }
-
-        public object HostObject { get; private set; }
         public bool Cancel { get; set; }
     }
 
-    public class ADXHostBeforeSaveEventArgs : ADXHostBeforeActionEventArgs
-    {
-        public ADXHostBeforeSaveEventArgs(object hostObject, bool saveAsUI) : base(hostObject) { SaveAsUI = saveAsUI; }
-
-        public bool SaveAsUI { get; set; }
-    }
+    public class ADXHostBeforeSaveEventArgs : ADXHostBeforeActionEventArgs { }
 
     public class ADXWordAppEvents : ADXComponent
     {
@@ -43,23 +35,23 @@ namespace AddinExpress.MSO
         public void RaiseNewDocument(object document) { NewDocument?.Invoke(this, document); }
 
         /// <summary>Returns true when a handler cancelled the save.</summary>
-        public bool RaiseDocumentBeforeSave(object document, bool saveAsUI)
+        public bool RaiseDocumentBeforeSave()
         {
-            var e = new ADXHostBeforeSaveEventArgs(document, saveAsUI);
+            var e = new ADXHostBeforeSaveEventArgs();
             DocumentBeforeSave?.Invoke(this, e);
             return e.Cancel;
         }
 
-        public bool RaiseWindowBeforeDoubleClick(object selection)
+        public bool RaiseWindowBeforeDoubleClick()
         {
-            var e = new ADXHostBeforeActionEventArgs(selection);
+            var e = new ADXHostBeforeActionEventArgs();
             WindowBeforeDoubleClick?.Invoke(this, e);
             return e.Cancel;
         }
 
-        public bool RaiseWindowBeforeRightClick(object selection)
+        public bool RaiseWindowBeforeRightClick()
         {
-            var e = new ADXHostBeforeActionEventArgs(selection);
+            var e = new ADXHostBeforeActionEventArgs();
             WindowBeforeRightClick?.Invoke(this, e);
             return e.Cancel;
         }

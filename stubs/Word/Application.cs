@@ -20,13 +20,11 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public Application Application { get { return (Application)this; } }
-        public string Name { get { return "Microsoft Word"; } }
         public string Version { get { return "16.0"; } }
         public Documents Documents { get; private set; }
         public Options Options { get; } = new Options();
         public Window ActiveWindow { get; } = new Window();
         public CommandBars CommandBars { get; } = new CommandBars();
-        public bool Visible { get; set; } = true;
 
         /// <summary>The active document; with none open it throws, as Word does.</summary>
         public Document ActiveDocument
@@ -41,9 +39,6 @@ namespace Microsoft.Office.Interop.Word
         public Selection Selection { get { return active?.selection; } }
 
         internal void SetActive(Document doc) { active = doc; }
-        internal void Closed(Document doc) { if (active == doc) active = Documents.Cast<Document>().LastOrDefault(); }
-
-        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
     }
 
     public class Application : _Application { }
@@ -57,7 +52,6 @@ namespace Microsoft.Office.Interop.Word
         internal Documents(Application app) { this.app = app; }
 
         public int Count { get { return items.Count; } }
-        public Document this[int Index] { get { return items[Index - 1]; } }
         public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
 
         /// <summary>A new empty document, made active.</summary>
@@ -80,11 +74,6 @@ namespace Microsoft.Office.Interop.Word
             return d;
         }
 
-        internal void Remove(Document d)
-        {
-            items.Remove(d);
-            app.Closed(d);
-        }
     }
 
     public class Options

@@ -33,7 +33,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count { get { return spans.Count; } }
         public Paragraph First { get { return Count > 0 ? this[1] : null; } }
-        public Paragraph Last { get { return Count > 0 ? this[Count] : null; } }
         public Paragraph this[int Index] { get { return new Paragraph(new Range(doc, spans[Index - 1][0], spans[Index - 1][1])); } }
         public TabStops TabStops { get { return tabStops ?? (tabStops = new TabStops()); } }
         public IEnumerator GetEnumerator() { for (int i = 1; i <= Count; i++) yield return this[i]; }
@@ -73,7 +72,6 @@ namespace Microsoft.Office.Interop.Word
         internal Bookmarks(_Document doc) { this.doc = doc; }
 
         public int Count { get { return items.Count; } }
-        public bool ShowHidden { get; set; }
 
         public bool Exists(string Name) { return Find(Name) != null; }
 
@@ -112,7 +110,6 @@ namespace Microsoft.Office.Interop.Word
 
         public string Name { get; private set; }
         public string Value { get; set; }
-        public int Index { get { return owner.items.IndexOf(this) + 1; } }
         public void Delete() { owner.items.Remove(this); }
     }
 
@@ -148,7 +145,6 @@ namespace Microsoft.Office.Interop.Word
     {
         // A4 in points with 2.5 cm margins.
         public float PageWidth { get; set; } = 595.3f;
-        public float PageHeight { get; set; } = 841.9f;
         public float TopMargin { get; set; } = 70.9f;
         public float BottomMargin { get; set; } = 70.9f;
         public float LeftMargin { get; set; } = 70.9f;
@@ -206,9 +202,7 @@ namespace Microsoft.Office.Interop.Word
 
         internal Sections(Application app) { items = new List<Section> { new Section(app) }; }
 
-        public int Count { get { return items.Count; } }
         public Section this[int Index] { get { return items[Index - 1]; } }
-        public Section First { get { return items[0]; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 }

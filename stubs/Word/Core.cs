@@ -11,14 +11,7 @@ using System.Xml;
 
 namespace Microsoft.Office.Core
 {
-    public enum MsoDocProperties
-    {
-        msoPropertyTypeNumber = 1,
-        msoPropertyTypeBoolean = 2,
-        msoPropertyTypeDate = 3,
-        msoPropertyTypeString = 4,
-        msoPropertyTypeFloat = 5
-    }
+    public enum MsoDocProperties { msoPropertyTypeString = 4 }
 
     public enum MsoControlType { msoControlButton = 1 }
 
@@ -47,11 +40,9 @@ namespace Microsoft.Office.Core
         public void Delete() { owner.items.Remove(this); }
     }
 
-    public class CustomXMLParts : IEnumerable
+    public class CustomXMLParts
     {
         internal readonly List<CustomXMLPart> items = new List<CustomXMLPart>();
-
-        public int Count { get { return items.Count; } }
 
         public CustomXMLPart Add(string XML = null, object SchemaCollection = null)
         {
@@ -62,33 +53,27 @@ namespace Microsoft.Office.Core
 
         /// <summary>The part with the id, or null when there is none.</summary>
         public CustomXMLPart SelectByID(string Id) { return items.FirstOrDefault(p => p.Id == Id); }
-
-        public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
     }
 
     public class DocumentProperty
     {
         private readonly DocumentProperties owner;
 
-        internal DocumentProperty(DocumentProperties owner, string name, MsoDocProperties type, object value)
+        internal DocumentProperty(DocumentProperties owner, string name, object value)
         {
             this.owner = owner;
             Name = name;
-            Type = type;
             Value = value;
         }
 
         public string Name { get; private set; }
-        public MsoDocProperties Type { get; private set; }
         public dynamic Value { get; set; }
         public void Delete() { owner.items.Remove(this); }
     }
 
-    public class DocumentProperties : IEnumerable
+    public class DocumentProperties
     {
         internal readonly List<DocumentProperty> items = new List<DocumentProperty>();
-
-        public int Count { get { return items.Count; } }
 
         /// <summary>By name or 1-based number; a missing one throws as Office does.</summary>
         public DocumentProperty this[object Index]
@@ -104,17 +89,14 @@ namespace Microsoft.Office.Core
 
         public DocumentProperty Add(string Name, bool LinkToContent, object Type = null, object Value = null, object LinkSource = null)
         {
-            var p = new DocumentProperty(this, Name, Type is MsoDocProperties t ? t : MsoDocProperties.msoPropertyTypeString, Value);
+            var p = new DocumentProperty(this, Name, Value);
             items.Add(p);
             return p;
         }
-
-        public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
     }
 
     public class CommandBarControl
     {
-        public int Id { get; set; }
         public void Execute() { }
     }
 

@@ -46,7 +46,7 @@ namespace Microsoft.Office.Interop.Word
             get { return Path.GetExtension(FullName).ToLowerInvariant() == ".docx" ? (int)WdSaveFormat.wdFormatXMLDocument : (int)WdSaveFormat.wdFormatDocument; }
         }
 
-        public bool Saved { get; set; } = true;
+        internal bool Saved { get; set; } = true;
         public Bookmarks Bookmarks { get; private set; }
         public Variables Variables { get; private set; }
         public CustomXMLParts CustomXMLParts { get; private set; }
@@ -178,12 +178,6 @@ namespace Microsoft.Office.Interop.Word
             for (int i = s; i < e && i < bold.Count; i++) bold[i] = value != 0;
         }
 
-        public void Activate() { app.SetActive((Document)this); }
-
-        public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
-        {
-            app.Documents.Remove((Document)this);
-        }
     }
 
     /// <summary>The document as the add-in types it. IPersistFile.Save writes a copy of the text

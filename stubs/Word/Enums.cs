@@ -3,7 +3,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdCollapseDirection { wdCollapseEnd = 0, wdCollapseStart = 1 }
 
-    public enum WdUnits { wdCharacter = 1, wdWord = 2, wdSentence = 3, wdParagraph = 4 }
+    public enum WdUnits { wdCharacter = 1, wdParagraph = 4 }
 
     public enum WdReplace { wdReplaceNone = 0, wdReplaceOne = 1, wdReplaceAll = 2 }
 
@@ -21,13 +21,13 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdLineSpacing { wdLineSpaceSingle = 0, wdLineSpace1pt5 = 1, wdLineSpaceDouble = 2 }
 
-    public enum WdTabAlignment { wdAlignTabLeft = 0, wdAlignTabCenter = 1, wdAlignTabRight = 2 }
+    public enum WdTabAlignment { wdAlignTabCenter = 1, wdAlignTabRight = 2 }
 
-    public enum WdTabLeader { wdTabLeaderSpaces = 0, wdTabLeaderDots = 1, wdTabLeaderDashes = 2 }
+    public enum WdTabLeader { wdTabLeaderDashes = 2 }
 
     public enum WdTextureIndex { wdTextureNone = 0 }
 
-    public enum WdHeaderFooterIndex { wdHeaderFooterPrimary = 1, wdHeaderFooterFirstPage = 2, wdHeaderFooterEvenPages = 3 }
+    public enum WdHeaderFooterIndex { wdHeaderFooterPrimary = 1, wdHeaderFooterFirstPage = 2 }
 
     public enum WdFieldType { wdFieldEmpty = -1, wdFieldPage = 33 }
 
@@ -35,8 +35,6 @@ namespace Microsoft.Office.Interop.Word
     public enum WdColor
     {
         wdColorAutomatic = -16777216,
-        wdColorBlack = 0x000000,
-        wdColorWhite = 0xFFFFFF,
         wdColorRed = 0x0000FF,
         wdColorGreen = 0x008000,
         wdColorBlue = 0xFF0000,

@@ -59,8 +59,6 @@ namespace Microsoft.Office.Interop.Word
         public int StoryLength { get { return doc.text.Length; } }
 
         public Range Duplicate { get { return new Range(doc, start, end); } }
-        public Document Document { get { return (Document)doc; } }
-        public Application Application { get { return doc.Application; } }
 
         /// <summary>Inserts after the range, which grows to take the text in (text goes before
         /// the document's final paragraph mark).</summary>
@@ -90,16 +88,6 @@ namespace Microsoft.Office.Interop.Word
         public bool InRange(Range Range)
         {
             return Range != null && start >= Range.start && end <= Range.end;
-        }
-
-        public void Select() { doc.selection.SetRange(start, end); }
-
-        public int Delete(ref object Unit, ref object Count)
-        {
-            if (start == end) end = Clamp(end + 1);
-            int n = end - start;
-            Text = "";
-            return n;
         }
 
         /// <summary>Inserts the text of a file in place of the range (the text of a .docx's
@@ -171,7 +159,6 @@ namespace Microsoft.Office.Interop.Word
 
         public int Count { get { return spans.Count; } }
         public Range First { get { return Count > 0 ? this[1] : null; } }
-        public Range Last { get { return Count > 0 ? this[Count] : null; } }
         public Range this[int Index] { get { return new Range(doc, spans[Index - 1][0], spans[Index - 1][1]); } }
         public IEnumerator GetEnumerator() { for (int i = 1; i <= Count; i++) yield return this[i]; }
     }
@@ -189,13 +176,9 @@ namespace Microsoft.Office.Interop.Word
         internal Find(Range range) { this.range = range; Replacement = new Replacement(); }
 
         public string Text { get; set; } = "";
-        public bool MatchCase { get; set; }
-        public bool Forward { get; set; } = true;
-        public object Wrap { get; set; }
-        public bool Format { get; set; }
         public Replacement Replacement { get; private set; }
 
-        public void ClearFormatting() { Format = false; }
+        public void ClearFormatting() { }
 
         public bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards,
             ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format,
@@ -204,8 +187,7 @@ namespace Microsoft.Office.Interop.Word
         {
             string what = FindText as string ?? Text;
             if (string.IsNullOrEmpty(what)) return false;
-            bool matchCase = MatchCase is bool mc ? mc : this.MatchCase;
-            var cmp = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            var cmp = MatchCase is bool mc && mc ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             string with = ReplaceWith as string ?? Replacement.Text ?? "";
             WdReplace mode = Replace is WdReplace r ? r : WdReplace.wdReplaceNone;
 
@@ -249,9 +231,6 @@ namespace Microsoft.Office.Interop.Word
 
         public float Size { get; set; } = 12;
         public string Name { get; set; } = "Times New Roman";
-        public WdColor Color { get; set; } = WdColor.wdColorAutomatic;
-        public int Italic { get; set; }
-        public int Underline { get; set; }
 
         /// <summary>Bold of the font's range, kept per character in the document.</summary>
         public int Bold
@@ -309,7 +288,6 @@ namespace Microsoft.Office.Interop.Word
     public class Field
     {
         public WdFieldType Type { get; set; }
-        public Range Result { get; set; }
     }
 
     /// <summary>Fields: Add records the field over the range; no field codes are computed.</summary>
@@ -317,7 +295,7 @@ namespace Microsoft.Office.Interop.Word
     {
         public Field Add(Range Range, object Type = null, object Text = null, object PreserveFormatting = null)
         {
-            var f = new Field { Type = Type is WdFieldType t ? t : WdFieldType.wdFieldEmpty, Result = Range };
+            var f = new Field { Type = Type is WdFieldType t ? t : WdFieldType.wdFieldEmpty };
             base.Add(f);
             return f;
         }

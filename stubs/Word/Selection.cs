@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>A new range over the selected span.</summary>
         public Range Range { get { return r.Duplicate; } }
-        public Document Document { get { return r.Document; } }
         public int Start { get { return r.Start; } set { r.Start = value; } }
         public int End { get { return r.End; } set { r.End = value; } }
         public Paragraphs Paragraphs { get { return r.Paragraphs; } }
@@ -30,14 +29,13 @@ namespace Microsoft.Office.Interop.Word
         public void Collapse(ref object Direction) { r.Collapse(ref Direction); }
         public bool InRange(Range Range) { return r.InRange(Range); }
         public void InsertAfter(string Text) { r.InsertAfter(Text); }
-        public void InsertBefore(string Text) { r.InsertBefore(Text); }
         public void InsertParagraphAfter() { r.InsertParagraphAfter(); }
 
         /// <summary>Types over the selection (Options.ReplaceSelection) or before it, leaving the
         /// cursor after the typed text.</summary>
         public void TypeText(string Text)
         {
-            if (!r.Application.Options.ReplaceSelection) r.End = r.Start;
+            if (!r.doc.Application.Options.ReplaceSelection) r.End = r.Start;
             r.Text = Text;
             r.Start = r.End;
         }
@@ -56,7 +54,7 @@ namespace Microsoft.Office.Interop.Word
             return len;
         }
 
-        /// <summary>Collapses the selection and moves it by Count characters, words or paragraphs
+        /// <summary>Collapses the selection and moves it by Count characters or paragraphs
         /// (wdParagraph: to the start of the next paragraph, or of the current one going back).
         /// Returns the number of units moved, negative going back.</summary>
         public int Move(ref object Unit, ref object Count)
@@ -71,12 +69,8 @@ namespace Microsoft.Office.Interop.Word
             {
                 int q = p;
                 if (unit == WdUnits.wdCharacter) q = p + Math.Sign(n);
-                else
-                {
-                    char stop = unit == WdUnits.wdParagraph ? '\r' : ' ';
-                    if (n > 0) { int i = t.IndexOf(stop, p); q = i < 0 ? t.Length - 1 : i + 1; }
-                    else { int i = p > 1 ? t.LastIndexOf(stop, p - 2) : -1; q = i + 1; }
-                }
+                else if (n > 0) { int i = t.IndexOf('\r', p); q = i < 0 ? t.Length - 1 : i + 1; }
+                else { int i = p > 1 ? t.LastIndexOf('\r', p - 2) : -1; q = i + 1; }
                 q = Math.Max(0, Math.Min(q, t.Length - 1));
                 if (q == p) break;
                 p = q;

@@ -59,7 +59,7 @@ namespace WordHost
 
             view.TextChanged += (s, e) => TextTyped();
             view.SelectionChanged += (s, e) => { if (!updating && Doc != null) word.Selection.SetRange(view.SelectionStart, view.SelectionStart + view.SelectionLength); };
-            view.MouseDoubleClick += (s, e) => Command(() => Raise(a => a.RaiseWindowBeforeDoubleClick(word.Selection)));
+            view.MouseDoubleClick += (s, e) => Command(() => Raise(a => a.RaiseWindowBeforeDoubleClick()));
             view.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) RightClick(e.Location); };
             view.KeyDown += (s, e) =>
             {
@@ -112,7 +112,7 @@ namespace WordHost
             var d = Doc;
             bool hasFile = d.FullName.IndexOfAny(new[] { '/', '\\' }) >= 0;
             bool cancel = false;
-            Raise(a => cancel |= a.RaiseDocumentBeforeSave(d, asNew || !hasFile));
+            Raise(a => cancel |= a.RaiseDocumentBeforeSave());
             if (cancel) return;
             if (hasFile && !asNew) { d.Save(); return; }
             using (var dlg = new SaveFileDialog { FileName = d.Name, Filter = "Dokument (*.docx)|*.docx|Wszystkie pliki|*.*" })
@@ -176,7 +176,7 @@ namespace WordHost
 
         private void RightClick(Point at)
         {
-            Command(() => Raise(a => a.RaiseWindowBeforeRightClick(word.Selection)));
+            Command(() => Raise(a => a.RaiseWindowBeforeRightClick()));
             var menu = new ContextMenuStrip();
             foreach (var cm in Components<ADXRibbonContextMenu>())
                 foreach (ADXRibbonCustomControl c in cm.Controls)

@@ -177,11 +177,10 @@ namespace Microsoft.Office.Interop.Word
         {
             for (int i = s; i < e && i < bold.Count; i++) bold[i] = value != 0;
         }
-
     }
 
-    /// <summary>The document as the add-in types it. IPersistFile.Save writes a copy of the text
-    /// to another file without renaming the document.</summary>
+    /// <summary>The document as the add-in types it. IPersistFile.Save writes a copy (.docx) to
+    /// another file without renaming the document.</summary>
     public class Document : _Document, IPersistFile
     {
         internal Document(Application app, string fullName) : base(app, fullName) { }

@@ -583,7 +583,7 @@ namespace FENLETEC.EdytorWord
       if (FENLETEC.EdytorWord.AKT3docs.Active.Statystyki.Glowna > -1 && State == EdytorState.OnOnline && FENLETEC.Classes.FluNH.FluDB.DravoliaFDB != null)
       {
         String dane = "";
-        FENLETEC.Classes.DataBase.Rodzaj rodzaj = FENLETEC.Classes.DataBase.Rodzaj.GetById(FENLETEC.EdytorWord.AKT3docs.Active.Statystyki.Glowna);
+        FENLETEC.Classes.FluNH.Entities.Rodzaj rodzaj = FENLETEC.Classes.FluNH.Entities.Rodzaj.GetById(FENLETEC.EdytorWord.AKT3docs.Active.Statystyki.Glowna);
         if (rodzaj != null)
         {
           if (rodzaj.IdRodzaju > -1)

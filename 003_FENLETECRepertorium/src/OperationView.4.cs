@@ -28,7 +28,7 @@ namespace FENLETEC.Repertorium
                 // Each copy gets the configured classification, looked up for the act's date. It
                 // is attached only when the lookup returns a real id above 0, and it is marked as
                 // superior.
-                FENLETEC.Classes.DataBase.Rodzaj rodzaj = FENLETEC.Classes.DataBase.Rodzaj.CreateByNr(FENLETEC.Classes.Configuration.RepertoriumConfiguration2.Repertorium.KlasyfikujWypisy, ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Dane.Data);
+                FENLETEC.Classes.FluNH.Entities.Rodzaj rodzaj = FENLETEC.Classes.FluNH.Entities.Rodzaj.CreateByNr(FENLETEC.Classes.Configuration.RepertoriumConfiguration2.Repertorium.KlasyfikujWypisy, ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Dane.Data);
                 if ((rodzaj is not null) && rodzaj.IdRodzaju > 0L)
                 {
                     rodzaj.CzyNadrzedny = true;

@@ -10,7 +10,7 @@ namespace FENLETEC.Classes.FluNH.Entities
     /// Rodzaj czynności (pozycja statystyki, tabela rodzaj); czynność wiąże się z rodzajami
     /// przez tabelę powiazanie_czynnosc_rodzaj.
     /// </summary>
-    public class Rodzaj
+    public partial class Rodzaj
     {
         public virtual long IdRodzaju { get; set; }
         public virtual int Numer { get; set; }

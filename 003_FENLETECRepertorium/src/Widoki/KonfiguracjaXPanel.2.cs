@@ -312,7 +312,7 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
         else
         {
             // SelectedItem is cast to Rodzaj, so the combo's list items must be of that type.
-            config.KlasyfikujWypisy = (int)((FENLETEC.Classes.DataBase.Rodzaj)statystykaWypisowCB.SelectedItem).Numer;
+            config.KlasyfikujWypisy = (int)((FENLETEC.Classes.FluNH.Entities.Rodzaj)statystykaWypisowCB.SelectedItem).Numer;
         }
         
         config.SortujDodawanieCzynnosci = SortowanieComboBoxYesNo.Value;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.DB;
 
 namespace FENLETEC.Classes.DataIntegrity
 {
@@ -19,7 +18,7 @@ namespace FENLETEC.Classes.DataIntegrity
         {
             DateTime dzien = OstatnieId.CurrentData().DataRepertorium.Date;
             var sb = new StringBuilder();
-            CheckActs(sb, "c.data = '" + dzien.ToString("yyyy-MM-dd") + "'");
+            CheckActs(sb, "c.data = @p", dzien);
             message = sb.ToString();
             return sb.Length == 0;
         }
@@ -32,23 +31,23 @@ namespace FENLETEC.Classes.DataIntegrity
         {
             int rok = OstatnieId.CurrentData().DataRepertorium.Year;
             var sb = new StringBuilder();
-            CheckActs(sb, "YEAR(c.data) = " + rok);
-            DataTable dt = BD.SExQueryDT("SELECT numer_repertorium, COUNT(*) FROM czynnosc WHERE YEAR(data) = " + rok +
-                " AND status NOT IN ('SZABLON','GIIF') AND numer_repertorium <> '' GROUP BY numer_repertorium HAVING COUNT(*) > 1");
+            CheckActs(sb, "YEAR(c.data) = @p", rok);
+            DataTable dt = Sql.Table("SELECT numer_repertorium, COUNT(*) FROM czynnosc WHERE YEAR(data) = @p" +
+                " AND status NOT IN ('SZABLON','GIIF') AND numer_repertorium <> '' GROUP BY numer_repertorium HAVING COUNT(*) > 1", "@p", rok);
             foreach (DataRow r in dt.Rows)
                 sb.AppendLine("Numer repertorium " + r[0] + " występuje " + r[1] + " razy.");
             message = sb.ToString();
             return sb.Length == 0;
         }
 
-        static void CheckActs(StringBuilder sb, string where)
+        static void CheckActs(StringBuilder sb, string where, object p)
         {
             string acts = "FROM czynnosc c WHERE " + where + " AND c.status NOT IN ('SZABLON','GIIF') ";
-            foreach (DataRow r in BD.SExQueryDT("SELECT c.numer_repertorium " + acts + "AND c.id_uslugodawcy = 0").Rows)
+            foreach (DataRow r in Sql.Table("SELECT c.numer_repertorium " + acts + "AND c.id_uslugodawcy = 0", "@p", p).Rows)
                 sb.AppendLine("Czynność " + r[0] + " nie ma przypisanego notariusza.");
-            foreach (DataRow r in BD.SExQueryDT("SELECT c.numer_repertorium " + acts + "AND NOT EXISTS (SELECT 1 FROM powiazanie_czynnosc_rodzaj p WHERE p.id_czynnosci = c.id_czynnosci)").Rows)
+            foreach (DataRow r in Sql.Table("SELECT c.numer_repertorium " + acts + "AND NOT EXISTS (SELECT 1 FROM powiazanie_czynnosc_rodzaj p WHERE p.id_czynnosci = c.id_czynnosci)", "@p", p).Rows)
                 sb.AppendLine("Czynność " + r[0] + " nie ma przypisanego rodzaju czynności.");
-            foreach (DataRow r in BD.SExQueryDT("SELECT c.numer_repertorium " + acts + "AND TRIM(IFNULL(c.tytul,'')) = ''").Rows)
+            foreach (DataRow r in Sql.Table("SELECT c.numer_repertorium " + acts + "AND TRIM(IFNULL(c.tytul,'')) = ''", "@p", p).Rows)
                 sb.AppendLine("Czynność " + r[0] + " nie ma tytułu.");
         }
     }

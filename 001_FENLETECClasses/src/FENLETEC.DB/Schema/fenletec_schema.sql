@@ -938,11 +938,12 @@ CREATE TABLE `ankieta` (
 `id_czynnosci` BIGINT(20) NULL DEFAULT NULL,
 `id_uslugodawcy` BIGINT(20) NULL DEFAULT NULL,
 `data_zlozenia` DATETIME NULL DEFAULT NULL,
-`oplata` DECIMAL(15,2) NOT NULL DEFAULT '0',
+`id_oplaty` BIGINT(20) NULL DEFAULT NULL,
 `ocena` INT(11) NOT NULL DEFAULT '0',
 `uwagi` LONGTEXT NULL,
 KEY `id_czynnosci` (`id_czynnosci`),
 KEY `id_uslugodawcy` (`id_uslugodawcy`),
+KEY `id_oplaty` (`id_oplaty`),
 PRIMARY KEY (`oid`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 

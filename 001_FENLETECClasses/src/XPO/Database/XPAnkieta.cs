@@ -45,9 +45,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDataZlozenia; }
             set { SetPropertyValue("DataZlozenia", ref fDataZlozenia, value); }
         }
-        decimal fOplata;
-        [Persistent("oplata")]
-        public decimal Oplata
+        XPOplata fOplata;
+        [Persistent("id_oplaty")]
+        public XPOplata Oplata
         {
             get { return fOplata; }
             set { SetPropertyValue("Oplata", ref fOplata, value); }
@@ -81,6 +81,12 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public string Czynnosc_NumerRepertorium => Czynnosc?.Numer_repertorium;
+        /// <summary>
+        /// The fee of the act being edited that the survey concerns, until the act is saved and
+        /// the survey can point at its XPOplata.
+        /// </summary>
+        [NonPersistent]
+        public Oplata OplataEdit { get; set; }
 
         public void InitDefault()
         {
@@ -100,7 +106,8 @@ namespace FENLETEC.Classes.XPO.Database
         public void FromDuplicate(XPAnkieta a)
         {
             DataZlozenia = a.DataZlozenia;
-            Oplata = a.Oplata;
+            Oplata = a.Oplata == null ? null : Session.GetObjectByKey<XPOplata>(a.Oplata.Id_oplaty);
+            OplataEdit = a.OplataEdit;
             Ocena = a.Ocena;
             Uwagi = a.Uwagi;
             Uslugodawca = a.Uslugodawca == null ? null : Session.GetObjectByKey<XPUslugodawca>(a.Uslugodawca.Id_uslugodawcy);
@@ -125,7 +132,7 @@ namespace FENLETEC.Classes.XPO.Database
 
         public static string[] SQL_Create_4_1_0()
         {
-            return new[] { "CREATE TABLE IF NOT EXISTS ankieta (oid BIGINT NOT NULL AUTO_INCREMENT, id_czynnosci BIGINT NULL, id_uslugodawcy BIGINT NULL, data_zlozenia DATETIME, oplata DECIMAL(15,2) NOT NULL DEFAULT 0, ocena INT NOT NULL DEFAULT 0, PRIMARY KEY (oid))" };
+            return new[] { "CREATE TABLE IF NOT EXISTS ankieta (oid BIGINT NOT NULL AUTO_INCREMENT, id_czynnosci BIGINT NULL, id_uslugodawcy BIGINT NULL, data_zlozenia DATETIME, id_oplaty BIGINT NULL, ocena INT NOT NULL DEFAULT 0, PRIMARY KEY (oid))" };
         }
         public static string[] SQL_UpdateTo_4_1_5()
         {

@@ -829,10 +829,12 @@ CREATE TABLE `giiftransakcja` (
 `kwota_po` DECIMAL(15,2) NOT NULL DEFAULT '0',
 `waluta` VARCHAR(3) NULL DEFAULT NULL,
 `status` INT(11) NOT NULL DEFAULT '0',
-`id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
-`id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',
+`id_uslugodawcy` BIGINT(20) NULL DEFAULT NULL,
+`id_czynnosci` BIGINT(20) NULL DEFAULT NULL,
 `str_idx` LONGTEXT NULL,
 `transakcja` LONGTEXT NULL,
+KEY `id_uslugodawcy` (`id_uslugodawcy`),
+KEY `id_czynnosci` (`id_czynnosci`),
 PRIMARY KEY (`oid`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
@@ -868,6 +870,8 @@ CREATE TABLE `giifusercertreg` (
 `cert_priv_rsa` LONGTEXT NULL,
 `cert_communication` LONGTEXT NULL,
 `cert_comm_sha` VARCHAR(255) NULL DEFAULT NULL,
+`zatwierdzony` TINYINT(1) NOT NULL DEFAULT '0',
+`zastrzezony` TINYINT(1) NOT NULL DEFAULT '0',
 KEY `id_register` (`id_register`),
 KEY `id_uslugodawcy` (`id_uslugodawcy`),
 PRIMARY KEY (`oid`)
@@ -939,6 +943,7 @@ CREATE TABLE `ankieta` (
 `id_uslugodawcy` BIGINT(20) NULL DEFAULT NULL,
 `data_zlozenia` DATETIME NULL DEFAULT NULL,
 `id_oplaty` BIGINT(20) NULL DEFAULT NULL,
+`numer_oplaty` INT(11) NOT NULL DEFAULT '0',
 `ocena` INT(11) NOT NULL DEFAULT '0',
 `uwagi` LONGTEXT NULL,
 KEY `id_czynnosci` (`id_czynnosci`),
@@ -957,7 +962,7 @@ CREATE TABLE `ankieta_pytanie` (
 `grupa_or` INT(11) NOT NULL DEFAULT '0',
 `typ` INT(11) NOT NULL DEFAULT '0',
 `selectable` TINYINT(1) NOT NULL DEFAULT '0',
-`odpowiedz_default` TINYINT(1) NOT NULL DEFAULT '0',
+`domyslna_wartosc` TINYINT(1) NOT NULL DEFAULT '0',
 `id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
 `id_parent` BIGINT(20) NULL DEFAULT NULL,
 `aktywnosc_od` DATETIME NULL DEFAULT NULL,
@@ -972,6 +977,7 @@ CREATE TABLE `ankieta_odpowiedz` (
 `id_pytania` BIGINT(20) NULL DEFAULT NULL,
 `odpowiedz` TINYINT(1) NOT NULL DEFAULT '0',
 `opis` LONGTEXT NULL,
+`pytanie_tresc` LONGTEXT NULL,
 KEY `id_ankiety` (`id_ankiety`),
 KEY `id_pytania` (`id_pytania`),
 PRIMARY KEY (`oid`)
@@ -1007,7 +1013,6 @@ CREATE TABLE `cc2aiactivity` (
 `pdf` LONGBLOB NULL,
 PRIMARY KEY (`oid`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
-
 
 -- @wersja 4.1.2
 CREATE OR REPLACE VIEW vfinansefaktura AS SELECT f.id_faktury AS oid, f.numer_faktury AS numer, f.data_faktury AS data0, f.data_czynnosci AS data1, TRIM(CONCAT(IFNULL(u.nazwisko,''),' ',IFNULL(u.imie,''))) AS notariusz_nazwa, IF(IFNULL(k.nazwa,'')<>'', k.nazwa, TRIM(CONCAT(IFNULL(k.nazwisko,''),' ',IFNULL(k.imie,'')))) AS klient_nazwa, f.forma_zaplaty AS forma_platnosci, IFNULL((SELECT SUM(ROUND(w.wynagrodzenie_netto*w.ilosc,2) + ROUND(ROUND(w.wynagrodzenie_netto*w.ilosc,2)*w.procent_podatku/100,2)) FROM powiazanie_czynnosc_faktura w WHERE w.id_faktury = f.id_faktury),0) + IFNULL(f.oplata_sadowa,0)+IFNULL(f.oplata_skarbowa,0)+IFNULL(f.oplata_sd,0)+IFNULL(f.oplata_pcc,0)+IFNULL(f.oplata_za_ksiege,0)+IFNULL(f.oplata_za_wpis_rs,0)+IFNULL(f.oplata_za_wpis_crewan,0) AS suma_oplat, IFNULL((SELECT SUM(p.kwota) FROM platnosc p WHERE p.id_faktury = f.id_faktury),0) AS suma_platnosci FROM faktura f LEFT JOIN uslugodawca u ON u.id_uslugodawcy = f.id_notariusza LEFT JOIN klient_archiwum k ON k.id_klienta = f.id_klienta;

@@ -52,6 +52,13 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOplata; }
             set { SetPropertyValue("Oplata", ref fOplata, value); }
         }
+        int fNumerOplaty;
+        [Persistent("numer_oplaty")]
+        public int NumerOplaty
+        {
+            get { return fNumerOplaty; }
+            set { SetPropertyValue("NumerOplaty", ref fNumerOplaty, value); }
+        }
         int fOcena;
         [Persistent("ocena")]
         public int Ocena
@@ -82,6 +89,11 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public string Czynnosc_NumerRepertorium => Czynnosc?.Numer_repertorium;
         /// <summary>
+        /// The id of the fee the survey concerns.
+        /// </summary>
+        [NonPersistent]
+        public long Id => Oplata?.Id_oplaty ?? 0;
+        /// <summary>
         /// The fee of the act being edited that the survey concerns, until the act is saved and
         /// the survey can point at its XPOplata.
         /// </summary>
@@ -107,6 +119,7 @@ namespace FENLETEC.Classes.XPO.Database
         {
             DataZlozenia = a.DataZlozenia;
             Oplata = a.Oplata == null ? null : Session.GetObjectByKey<XPOplata>(a.Oplata.Id_oplaty);
+            NumerOplaty = a.NumerOplaty;
             OplataEdit = a.OplataEdit;
             Ocena = a.Ocena;
             Uwagi = a.Uwagi;
@@ -136,7 +149,9 @@ namespace FENLETEC.Classes.XPO.Database
         }
         public static string[] SQL_UpdateTo_4_1_5()
         {
-            return new[] { "ALTER TABLE ankieta ADD COLUMN IF NOT EXISTS uwagi TEXT" };
+            return new[] {
+                "ALTER TABLE ankieta ADD COLUMN IF NOT EXISTS uwagi TEXT",
+                "ALTER TABLE ankieta ADD COLUMN IF NOT EXISTS numer_oplaty INT NOT NULL DEFAULT 0" };
         }
     }
 }

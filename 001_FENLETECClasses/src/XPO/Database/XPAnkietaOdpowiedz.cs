@@ -53,6 +53,14 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOpis; }
             set { SetPropertyValue("Opis", ref fOpis, value); }
         }
+        string fPytanieTresc = "";
+        [Size(-1)]
+        [Persistent("pytanie_tresc")]
+        public string PytanieTresc
+        {
+            get { return fPytanieTresc; }
+            set { SetPropertyValue("PytanieTresc", ref fPytanieTresc, value); }
+        }
 
         public XPAnkietaOdpowiedz(Session session)
             : base(session)
@@ -74,7 +82,9 @@ namespace FENLETEC.Classes.XPO.Database
         }
         public static string[] SQL_UpdateTo_4_1_5()
         {
-            return new[] { "ALTER TABLE ankieta_odpowiedz ADD COLUMN IF NOT EXISTS opis TEXT" };
+            return new[] {
+                "ALTER TABLE ankieta_odpowiedz ADD COLUMN IF NOT EXISTS opis TEXT",
+                "ALTER TABLE ankieta_odpowiedz ADD COLUMN IF NOT EXISTS pytanie_tresc TEXT" };
         }
     }
 }

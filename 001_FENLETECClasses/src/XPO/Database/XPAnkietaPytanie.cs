@@ -81,12 +81,12 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fSelectable; }
             set { SetPropertyValue("Selectable", ref fSelectable, value); }
         }
-        bool fOdpowiedzDefault;
-        [Persistent("odpowiedz_default")]
-        public bool OdpowiedzDefault
+        bool fDomyslnaWartosc;
+        [Persistent("domyslna_wartosc")]
+        public bool DomyslnaWartosc
         {
-            get { return fOdpowiedzDefault; }
-            set { SetPropertyValue("OdpowiedzDefault", ref fOdpowiedzDefault, value); }
+            get { return fDomyslnaWartosc; }
+            set { SetPropertyValue("DomyslnaWartosc", ref fDomyslnaWartosc, value); }
         }
         long fId_uslugodawcy;
         [Persistent("id_uslugodawcy")]
@@ -153,6 +153,23 @@ namespace FENLETEC.Classes.XPO.Database
             return p;
         }
 
+        /// <summary>
+        /// A new question based on this one (same text, weight, group and kind) in the given
+        /// session, valid from today.
+        /// </summary>
+        public XPAnkietaPytanie CreateNaPostawie(Session session)
+        {
+            var p = new XPAnkietaPytanie(session)
+            {
+                Pytanie = Pytanie, NaPodstawie = NaPodstawie, Waga = Waga, Wartosc = Wartosc, Grupa = Grupa, GrupaOR = GrupaOR,
+                Typ = Typ, Selectable = Selectable, DomyslnaWartosc = DomyslnaWartosc, Id_uslugodawcy = Id_uslugodawcy,
+                AktywnoscOd = DateTime.Today, AktywnoscDo = new DateTime(9999, 12, 31)
+            };
+            if (Parent != null)
+                p.Parent = session.GetObjectByKey<XPAnkietaPytanie>(Parent.Oid);
+            return p;
+        }
+
         public static string[] SQL_Create_4_1_0()
         {
             return new[] { "CREATE TABLE IF NOT EXISTS ankieta_pytanie (oid BIGINT NOT NULL AUTO_INCREMENT, pytanie TEXT, waga INT NOT NULL DEFAULT 0, grupa INT NOT NULL DEFAULT 0, typ INT NOT NULL DEFAULT 0, selectable TINYINT(1) NOT NULL DEFAULT 1, aktywnosc_od DATETIME, aktywnosc_do DATETIME, PRIMARY KEY (oid))" };
@@ -163,7 +180,7 @@ namespace FENLETEC.Classes.XPO.Database
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS na_podstawie TEXT",
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS wartosc INT NOT NULL DEFAULT 0",
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS grupa_or INT NOT NULL DEFAULT 0",
-                "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS odpowiedz_default TINYINT(1) NOT NULL DEFAULT 0",
+                "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS domyslna_wartosc TINYINT(1) NOT NULL DEFAULT 0",
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS id_uslugodawcy BIGINT NOT NULL DEFAULT 0",
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS id_parent BIGINT NULL" };
         }

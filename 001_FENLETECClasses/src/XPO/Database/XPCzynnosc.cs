@@ -250,6 +250,11 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_czynnosci;
+        /// <summary>
+        /// The notary of the act.
+        /// </summary>
+        [NonPersistent]
+        public XPUslugodawca Notariusz => UslugodawcaId > 0 ? Session.GetObjectByKey<XPUslugodawca>(UslugodawcaId) : null;
         [NonPersistent]
         public string Opis => Numer_repertorium + " " + Tytul;
 

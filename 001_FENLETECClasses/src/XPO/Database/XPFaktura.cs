@@ -235,6 +235,47 @@ namespace FENLETEC.Classes.XPO.Database
         public decimal PlatnosciSum => Platnosci.Sum(p => p.Kwota);
         [NonPersistent]
         public decimal ZaplaconoSum => PlatnosciSum;
+        /// <summary>
+        /// The rows of the invoice (fees of its acts).
+        /// </summary>
+        [NonPersistent]
+        public List<XPFakturaWiersz> Oplaty => Wiersze.ToList();
+        /// <summary>
+        /// Payments received in cash, by transfer and by card.
+        /// </summary>
+        [NonPersistent]
+        public decimal GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
+        [NonPersistent]
+        public decimal PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
+        [NonPersistent]
+        public decimal KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
+
+        /// <summary>
+        /// A correction takes the parties, dates, payment form and rows of the corrected invoice.
+        /// </summary>
+        public void Init(XPFaktura korygowana)
+        {
+            if (korygowana == null)
+                return;
+            Uslugodawca = korygowana.Uslugodawca;
+            Notariusz = korygowana.Notariusz;
+            KlientArchiwum = korygowana.KlientArchiwum;
+            Platnik = korygowana.Platnik;
+            DataCzynnosci = korygowana.DataCzynnosci;
+            FormaZaplaty = korygowana.FormaZaplaty;
+            Nip_pesel = korygowana.Nip_pesel;
+            RodzajGrupowaniaDB = korygowana.RodzajGrupowaniaDB;
+            OdbiorcaNaFVat = korygowana.OdbiorcaNaFVat;
+            foreach (XPFakturaWiersz w in korygowana.Wiersze)
+            {
+                var n = new XPFakturaWiersz(Session)
+                {
+                    Czynnosc = w.Czynnosc, Opis = w.Opis, Wynagrodzenie_netto = w.Wynagrodzenie_netto, Ilosc = w.Ilosc,
+                    Id_stawki = w.Id_stawki, Procent_podatku = w.Procent_podatku, Grupa = w.Grupa, Lp = w.Lp
+                };
+                Wiersze.Add(n);
+            }
+        }
 
         /// <summary>
         /// Clears the fees collected for others (they are summed again from the acts).

@@ -67,19 +67,19 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fStatus; }
             set { SetPropertyValue("Status", ref fStatus, value); }
         }
-        long fUslugodawcaId;
+        XPUslugodawca fUslugodawca;
         [Persistent("id_uslugodawcy")]
-        public long UslugodawcaId
+        public XPUslugodawca Uslugodawca
         {
-            get { return fUslugodawcaId; }
-            set { SetPropertyValue("UslugodawcaId", ref fUslugodawcaId, value); }
+            get { return fUslugodawca; }
+            set { SetPropertyValue("Uslugodawca", ref fUslugodawca, value); }
         }
-        long fCzynnoscId;
+        XPCzynnosc fCzynnosc;
         [Persistent("id_czynnosci")]
-        public long CzynnoscId
+        public XPCzynnosc Czynnosc
         {
-            get { return fCzynnoscId; }
-            set { SetPropertyValue("CzynnoscId", ref fCzynnoscId, value); }
+            get { return fCzynnosc; }
+            set { SetPropertyValue("Czynnosc", ref fCzynnosc, value); }
         }
         string fStrIdx = "";
         [Size(-1)]
@@ -103,6 +103,18 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
+        [NonPersistent]
+        public long UslugodawcaId
+        {
+            get { return Uslugodawca?.Id_uslugodawcy ?? 0; }
+            set { Uslugodawca = value > 0 ? Session.GetObjectByKey<XPUslugodawca>(value) : null; }
+        }
+        [NonPersistent]
+        public long CzynnoscId
+        {
+            get { return Czynnosc?.Id_czynnosci ?? 0; }
+            set { Czynnosc = value > 0 ? Session.GetObjectByKey<XPCzynnosc>(value) : null; }
+        }
         [NonPersistent]
         public string SearchString => string.Join(" ", Identyfikator, Data.ToString("yyyy-MM-dd"), Kwota.ToString(System.Globalization.CultureInfo.InvariantCulture), Waluta);
 

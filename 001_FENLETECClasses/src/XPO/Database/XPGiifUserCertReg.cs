@@ -70,6 +70,20 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fCertCommSHA; }
             set { SetPropertyValue("CertCommSHA", ref fCertCommSHA, value); }
         }
+        bool fZatwierdzony;
+        [Persistent("zatwierdzony")]
+        public bool Zatwierdzony
+        {
+            get { return fZatwierdzony; }
+            set { SetPropertyValue("Zatwierdzony", ref fZatwierdzony, value); }
+        }
+        bool fZastrzezony;
+        [Persistent("zastrzezony")]
+        public bool Zastrzezony
+        {
+            get { return fZastrzezony; }
+            set { SetPropertyValue("Zastrzezony", ref fZastrzezony, value); }
+        }
 
         public XPGiifUserCertReg(Session session)
             : base(session)

@@ -238,6 +238,45 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWalidacja; }
             set { SetPropertyValue("Walidacja", ref fWalidacja, value); }
         }
+        int fRodzaj_osoby;
+        [Persistent("rodzaj_osoby")]
+        public int Rodzaj_osoby
+        {
+            get { return fRodzaj_osoby; }
+            set { SetPropertyValue("Rodzaj_osoby", ref fRodzaj_osoby, value); }
+        }
+        string fSiedziba_firmy = "";
+        [Size(255)]
+        [Persistent("siedziba_firmy")]
+        public string Siedziba_firmy
+        {
+            get { return fSiedziba_firmy; }
+            set { SetPropertyValue("Siedziba_firmy", ref fSiedziba_firmy, value); }
+        }
+        string fKrs = "";
+        [Size(20)]
+        [Persistent("krs")]
+        public string Krs
+        {
+            get { return fKrs; }
+            set { SetPropertyValue("Krs", ref fKrs, value); }
+        }
+        string fPoczta = "";
+        [Size(100)]
+        [Persistent("poczta")]
+        public string Poczta
+        {
+            get { return fPoczta; }
+            set { SetPropertyValue("Poczta", ref fPoczta, value); }
+        }
+        string fKraj_nazwa = "";
+        [Size(100)]
+        [Persistent("kraj_nazwa")]
+        public string Kraj_nazwa
+        {
+            get { return fKraj_nazwa; }
+            set { SetPropertyValue("Kraj_nazwa", ref fKraj_nazwa, value); }
+        }
 
         public XPKlientBase(Session session)
             : base(session)
@@ -246,6 +285,34 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_klienta;
+
+        [NonPersistent]
+        public RodzajOsobyEnum RodzajOsoby
+        {
+            get { return (RodzajOsobyEnum)Rodzaj_osoby; }
+            set { Rodzaj_osoby = (int)value; }
+        }
+
+        /// <summary>
+        /// Street, house/flat, postcode and place as one line.
+        /// </summary>
+        public string Adres()
+        {
+            string ulica = ((Ulica ?? "") + " " + (Numer_domu ?? "") + (string.IsNullOrEmpty(Numer_lokalu) ? "" : "/" + Numer_lokalu)).Trim();
+            string miejsce = ((Kod_pocztowy ?? "") + " " + (Miejscowosc ?? "")).Trim();
+            return ulica.Length > 0 && miejsce.Length > 0 ? ulica + ", " + miejsce : ulica + miejsce;
+        }
+
+        /// <summary>
+        /// Takes the seat, KRS number and the rest that the eKW import writes into the
+        /// description into their own fields (as the NHibernate client does).
+        /// </summary>
+        public void ParseOpisEKW()
+        {
+            var k = new Klient { Opis = Opis ?? "", Imie = Imie ?? "", Nazwisko = Nazwisko ?? "", RodzajOsoby = RodzajOsoby, SiedzibaFirmy = Siedziba_firmy, KRS = Krs, Poczta = Poczta, KrajNazwa = Kraj_nazwa };
+            k.ParseOpisEKW();
+            Opis = k.Opis; Siedziba_firmy = k.SiedzibaFirmy; Krs = k.KRS; Poczta = k.Poczta; Kraj_nazwa = k.KrajNazwa;
+        }
 
         /// <summary>
         /// The id of a new client comes from the counters of ostatnie_id.
@@ -305,6 +372,7 @@ namespace FENLETEC.Classes.XPO.Database
             Rodzaj_dokumentu_tozsamosci = k.Rodzaj_dokumentu_tozsamosci; Numer_dokumentu_tozsamosci = k.Numer_dokumentu_tozsamosci;
             Numer_konta = k.Numer_konta; Numer_rejestru_sadowego = k.Numer_rejestru_sadowego; Numer_swift = k.Numer_swift;
             Opis = k.Opis; Dodatkowe_informacje = k.Dodatkowe_informacje; Komentarz = k.Komentarz; Walidacja = k.Walidacja;
+            Rodzaj_osoby = k.Rodzaj_osoby; Siedziba_firmy = k.Siedziba_firmy; Krs = k.Krs; Poczta = k.Poczta; Kraj_nazwa = k.Kraj_nazwa;
         }
 
         internal static string[] SQL_UpdateTo_3_1_0(string table)

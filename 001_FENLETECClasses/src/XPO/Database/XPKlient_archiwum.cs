@@ -15,13 +15,6 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("klient_archiwum")]
     public partial class XPKlient_archiwum : XPKlientBase
     {
-        int fRodzaj_osoby;
-        [Persistent("rodzaj_osoby")]
-        public int Rodzaj_osoby
-        {
-            get { return fRodzaj_osoby; }
-            set { SetPropertyValue("Rodzaj_osoby", ref fRodzaj_osoby, value); }
-        }
         bool fStrona_czynnosci;
         [Persistent("strona_czynnosci")]
         public bool Strona_czynnosci

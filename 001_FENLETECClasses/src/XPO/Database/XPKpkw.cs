@@ -116,6 +116,19 @@ namespace FENLETEC.Classes.XPO.Database
         }
         [NonPersistent]
         public long WystawcaId => Wystawca?.Id_uslugodawcy ?? 0;
+        /// <summary>
+        /// The client who pays or receives, when the payer is a client.
+        /// </summary>
+        [NonPersistent]
+        public XPKlient PlatnikKlient
+        {
+            get { return PlatnikTyp == KwKpPlatnikRodzajEnum.Klient && PlatnikId > 0 ? Session.GetObjectByKey<XPKlient>(PlatnikId) : null; }
+            set
+            {
+                PlatnikTyp = value == null ? KwKpPlatnikRodzajEnum.Nie : KwKpPlatnikRodzajEnum.Klient;
+                PlatnikId = value?.Id_klienta ?? 0;
+            }
+        }
         [NonPersistent]
         public bool Przychod => Rodzaj == PlatnoscKwKpEnum.KP || Rodzaj == PlatnoscKwKpEnum.PrzyjecieGotowka || Rodzaj == PlatnoscKwKpEnum.Przychodowa || Rodzaj == PlatnoscKwKpEnum.KpPlus;
         [NonPersistent]

@@ -286,6 +286,14 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_oplaty;
+        [NonPersistent]
+        public long Id => Id_oplaty;
+        /// <summary>
+        /// The fee of the act being edited (NHibernate entity) that this row stands for until the
+        /// act is saved.
+        /// </summary>
+        [NonPersistent]
+        public Oplata OplataEdit { get; set; }
 
         protected override void OnSaving()
         {

@@ -142,12 +142,17 @@ namespace FENLETEC.Classes.XPO.Database
         public long NumerAktu { get { return Numer_aktu; } set { Numer_aktu = value; } }
 
         /// <summary>
-        /// The next invoice number in the form "n/yyyy" (a correction: "nK/yyyy").
+        /// The next invoice number "n/yyyy" (a correction: "nK/yyyy"); without the year when
+        /// zRokiem is false.
         /// </summary>
-        [NonPersistent]
-        public string NumerFakturaNext => (NumerFaktura + 1).ToString() + "/" + DateTime.Now.Year.ToString();
-        [NonPersistent]
-        public string NumerFakturaKorektaNext => (NumerFakturaKorekta + 1).ToString() + "K/" + DateTime.Now.Year.ToString();
+        public string NumerFakturaNext(bool zRokiem = true)
+        {
+            return (NumerFaktura + 1).ToString() + (zRokiem ? "/" + DateTime.Now.Year : "");
+        }
+        public string NumerFakturaKorektaNext(bool zRokiem = true)
+        {
+            return (NumerFakturaKorekta + 1).ToString() + "K" + (zRokiem ? "/" + DateTime.Now.Year : "");
+        }
 
         public static XPOstatnie_id Load()
         {

@@ -60,8 +60,14 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
-        [NonPersistent]
-        public long Size => Dane?.LongLength ?? 0;
+        public long Size()
+        {
+            return Dane?.LongLength ?? 0;
+        }
+        public string GetFileString()
+        {
+            return GetString();
+        }
 
         /// <summary>
         /// Reads the file from disk; false when it cannot be read.

@@ -1033,7 +1033,7 @@ namespace FENLETEC.Repertorium
             s2[2] = drukDane.daneKlienta[3];
             // The buyer's ID label follows the nip setting. The recipient label comes from
             // NIP.ToStringName().
-            if (nip == Classes.FluNH.Entities.NipPeselEnum.NIP)
+            if (nip == Classes.FluNH.Entities.NipPeselEnum.Nip)
             {
                 s2[3] = "NIP: " + drukDane.daneKlienta[4];
             }

@@ -235,7 +235,7 @@ namespace FENLETEC.EdytorWord.Doc
                     db.Poczta = DravoliaEKWLIB.Helpers.RemoveBadChars(tml.TextAfterFraze(EdytorConfiguration.Edytor.AutoOpisEKW.poczta, ",\r\n"));
                     db.Regon = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Klient.Regon);
 
-                    db.Rodzaj = DravoliaEKWLIB.Helpers.RemoveBadChars((osoba.Klient.RodzajOsoby == RodzajOsobyEnum.ROFizyczna) ? "F" : "O");
+                    db.Rodzaj = DravoliaEKWLIB.Helpers.RemoveBadChars((osoba.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna) ? "F" : "O");
                     db.Siedziba = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Klient.Siedziba_firmy);
                     db.Typ = "";
                     db.Ulica = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Klient.Ulica);
@@ -1379,7 +1379,7 @@ namespace FENLETEC.EdytorWord.Doc
                         eo.Opis = k.Opis;
                         if (eo.Klient.RodzajOsoby != k.RodzajOsoby)
                         {
-                            if (k.RodzajOsoby == RodzajOsobyEnum.ROFizyczna)
+                            if (k.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna)
                             {
                                 eo.Prawna2FizycznaRange();
                             }
@@ -1430,7 +1430,7 @@ namespace FENLETEC.EdytorWord.Doc
             dokument.Application.Selection.Range.Start = dokument.Application.Selection.Range.End;
             this.ReadAllElements();
             ElOsoba eo = new ElOsoba();
-            eo.Klient.RodzajOsoby = RodzajOsobyEnum.ROPrawna;
+            eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaPrawna;
             Oplaty.DelInRange(dokument.Application.Selection.Range);
             Osoby.DelInRange(dokument.Application.Selection.Range);
             eo.Wstaw(dokument.Application.Selection.Range);
@@ -1450,16 +1450,16 @@ namespace FENLETEC.EdytorWord.Doc
                 ElOsoba eo = new ElOsoba();
                 FENLETEC.Classes.DataBase.Klient k = klientForm.Klient;
                 eo.Klient = new Classes.XPO.Database.XPKlient(DravoliaXDB.Session);
-                if (k.RodzajOsoby == RodzajOsobyEnum.ROFizyczna)
+                if (k.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna)
                 {
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.ROFizyczna;
+                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna;
                     // A natural person with under two letters of name and surname but with a
                     // company name is inserted as a legal person.
-                    if (k.Nazwisko.Length + k.Imie.Length < 2 && k.Nazwa.Length > 0) eo.Klient.RodzajOsoby = RodzajOsobyEnum.ROPrawna;
+                    if (k.Nazwisko.Length + k.Imie.Length < 2 && k.Nazwa.Length > 0) eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaPrawna;
                 }
                 else
                 {
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.ROPrawna;
+                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaPrawna;
                 }
                 eo.Nazwisko = k.Nazwisko;
                 eo.Imie = k.Imie;

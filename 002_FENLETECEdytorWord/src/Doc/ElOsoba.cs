@@ -134,7 +134,7 @@ namespace FENLETEC.EdytorWord.Doc
 
             if (prawna)
             {
-                this.Klient.RodzajOsoby = RodzajOsobyEnum.KupujacyFir;
+                this.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaPrawna;
 
                 // odszukaj klienta w nawiasach, pierwszy w nawiasach i ostatni w nawiasach
                 List<TAToken> listNAPos = t.FindAll(x => Array.Exists(new string[] { "\"", "„", "”" }, y => y == x.Text));
@@ -472,7 +472,7 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public override void Zapisz()
         {
-            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.KupujacyFir)
+            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaPrawna)
             {
                 addBookmark(BkName(ElOsobaPartType.NAZ), this.NazwaRange);
             }
@@ -518,7 +518,7 @@ namespace FENLETEC.EdytorWord.Doc
 
             string ins = "";
 
-            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.KupujacyFiz)
+            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna)
             {
                 if (Configuration.EdytorConfiguration.Edytor.SurnameBf)
                 {
@@ -603,7 +603,7 @@ namespace FENLETEC.EdytorWord.Doc
             ins = this.Opis;
 
             // podczas wstawiania, rozgraniczamy wstawieni tekstu (osoba/firma)
-            if (this.Klient != null && this.Klient.RodzajOsoby == RodzajOsobyEnum.KupujacyFir)
+            if (this.Klient != null && this.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaPrawna)
             {
                 ins = ",siedziba:  Warszawa, numer REGON: 12345678901234, ulica: Ulica, nr domu: 1, nr lokalu: 1, miejscowość: Miejscowość, Kraj: Polska, poczta: Poczta, kod pocztowy: 00-000, numer NIP: 118-27-51-815, wpisanej pod numer KRS: 1234567890 do Rejestru Przedsiębiorców  prowadzonego przez Sąd Rejonowy dla Miasta w Mieście  I Wydział Gospodarczy Krajowego Rejestru Sądowego.";
 
@@ -633,7 +633,7 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public bool InRange(Word.Range ra)
         {
-            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.KupujacyFir)
+            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaPrawna)
             {
                 if (NazwaRange.InRange(ra) && TextRange.InRange(ra))
                 {
@@ -656,7 +656,7 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public bool PartInRange(Word.Range ra)
         {
-            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.KupujacyFir)
+            if (this.Klient.RodzajOsoby == RodzajOsobyEnum.OsobaPrawna)
             {
                 if ((this.NazwaRange.End >= ra.Start && this.NazwaRange.Start <= ra.End) || (this.TextRange.End >= ra.Start && this.TextRange.Start <= ra.End))
                 {

@@ -72,19 +72,19 @@ namespace FENLETEC.EdytorWord.Doc
                 case ElOsobaPartType.NME:
                     eo.Imie = bk.Range.Text.Trim();
                     eo.ImieRange = bk.Range;
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.Osoba_Fizyczna;
+                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna;
                     break;
                 case ElOsobaPartType.SRN:
                     eo.Nazwisko = bk.Range.Text.Trim();
                     eo.NazwiskoRange = bk.Range;
                     // A surname alone marks a natural person; a company is recognised only by its
                     // NAZ part.
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.Osoba_Fizyczna; // firma zawsze ma nazwę
+                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna; // firma zawsze ma nazwę
                     break;
                 case ElOsobaPartType.NAZ:
                     eo.Nazwa = bk.Range.Text.Trim();
                     eo.NazwaRange = bk.Range;
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.Firma;
+                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaPrawna;
                     break;
                 case ElOsobaPartType.TXT:
                     eo.Opis = bk.Range.Text.Trim();

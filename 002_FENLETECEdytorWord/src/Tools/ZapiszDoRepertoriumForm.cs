@@ -632,7 +632,7 @@ namespace FENLETEC.EdytorWord.Tools
 
                 // Natural persons show surname and first name. Any other client shows its name
                 // with an empty first-name cell.
-                if (((XPKlientBase)os.Klient).RodzajOsoby == RodzajOsobyEnum.Fizyczna)
+                if (((XPKlientBase)os.Klient).RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna)
                 {
                     osobyStronyListView.Items.Add(new System.Windows.Forms.ListViewItem(new string[] {
 					i.ToString(),

@@ -157,7 +157,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                     if (String.IsNullOrEmpty(d.Regon))
                         d.Regon = k.Regon;
                     // Only natural persons get "F"; every other kind of person gets "O".
-                    d.Rodzaj = k.RodzajOsoby == RodzajOsobyEnum.Fizyczna ? "F" : "O";
+                    d.Rodzaj = k.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna ? "F" : "O";
                     if (!String.IsNullOrEmpty(k.Siedziba_firmy))
                     {
                         d.Siedziba = k.Siedziba_firmy;

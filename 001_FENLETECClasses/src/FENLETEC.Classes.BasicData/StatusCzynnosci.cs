@@ -33,6 +33,27 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
+        /// The text kept in czynnosc.status (at most 10 characters): an act entered in the
+        /// repertory is today's (DZISIEJSZY) until the day is closed, a number reserved from the
+        /// editor waits (OCZEKUJACY); the other values keep their names.
+        /// </summary>
+        public static string ToDB(Typ status)
+        {
+            switch (status)
+            {
+                case Typ.REPERTORIUM:
+                case Typ.Dzisiejszy:
+                    return Typ.DZISIEJSZY.ToString();
+                case Typ.Zarezerwowany:
+                    return Typ.OCZEKUJACY.ToString();
+                case Typ.Szablon:
+                    return Typ.SZABLON.ToString();
+                default:
+                    return status.ToString();
+            }
+        }
+
+        /// <summary>
         /// The status of the text kept in the database (any letter case); OCZEKUJACY when the
         /// text is none of them.
         /// </summary>

@@ -37,6 +37,14 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUsd; }
             set { SetPropertyValue("Usd", ref fUsd, value); }
         }
+        string fNr_tabeli = "";
+        [Size(50)]
+        [Persistent("nr_tabeli")]
+        public string Nr_tabeli
+        {
+            get { return fNr_tabeli; }
+            set { SetPropertyValue("Nr_tabeli", ref fNr_tabeli, value); }
+        }
 
         public XPKurs_euro(Session session)
             : base(session)

@@ -14,7 +14,6 @@ namespace FENLETEC.Controls
     /// </summary>
     public class KlientForm26 : Form
     {
-        private readonly bool isDialog;
         private readonly TextBox szukajTB = new TextBox();
         private readonly ListBox lista = new ListBox();
         private readonly TextBox imieTB = new TextBox(), nazwiskoTB = new TextBox(), nazwaTB = new TextBox(),
@@ -24,7 +23,6 @@ namespace FENLETEC.Controls
 
         public KlientForm26(bool isDialog)
         {
-            this.isDialog = isDialog;
             Text = "Klient";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(640, 400);

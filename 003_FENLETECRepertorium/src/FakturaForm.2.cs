@@ -7,7 +7,6 @@ using FENLETEC.Classes;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using com.pb.common.htmllabel;
-using FENLETEC.Controls.common.PHVForms.Base;
 using FENLETEC.PHV.Templates.Base;
 using FENLETEC.PHV.Templates.MyClasses;
 using FENLETEC.PHV.Manager.BaseData;
@@ -18,7 +17,6 @@ using FENLETEC.Classes.FluNH.Base;
 using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Controls;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Controls.common.Factory;
 using GPS.Core.DataBase;
 using GPS.Core;
 

@@ -13,7 +13,6 @@ using FENLETEC.Controls.Common;
 using DevExpress.XtraGrid;
 using System.Data;
 using FENLETEC.Controls;
-using FENLETEC.Controls.Enumerators;
 using FENLETEC.DodatkoweTypy;
 
 using System;

@@ -6,7 +6,6 @@ using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Database.Views;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Controls.Windows;
 using FENLETEC.QRKodGenerator;
 using FENLETEC.Template;
 using DevExpress.Utils;

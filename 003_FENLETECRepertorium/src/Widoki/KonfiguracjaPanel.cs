@@ -17,7 +17,6 @@ using FENLETEC.Repertorium.Business.RepertoriumDB;
 using FENLETEC.Repertorium.Business.FakturaVAT;
 using FENLETEC.Repertorium.Business.SD3;
 using FENLETEC.Repertorium.Business.Zestawienia;
-using FENLETEC.Controls.Grids.Repertorium;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
 using DevExpress.XtraReports.UserDesigner;

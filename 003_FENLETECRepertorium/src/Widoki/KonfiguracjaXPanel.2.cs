@@ -10,7 +10,6 @@ using FENLETEC.Widoki;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Controls.Dex.Base;
-using FENLETEC.Controls.Dex.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Api.Config2023Model;
 

@@ -2,15 +2,12 @@ using System.Windows.Forms;
 
 using FENLETEC.Controls.Dex;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Controls.Filtrowalne;
 using FENLETEC.Repertorium.Export;
 using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.RepertoriumXPO.Wydruki;
 using FENLETEC.Wydruki;
 using FENLETEC.Wydruki.Krokodylowe;
 using FENLETEC.Controls;
-using FENLETEC.Controls.Sorter;
-using FENLETEC.Controls.Utils;
 using FENLETEC.Export.Repertorium;
 using FENLETEC.LibUtils;
 using FENLETEC.LibUtils.Classes.CollectionView;

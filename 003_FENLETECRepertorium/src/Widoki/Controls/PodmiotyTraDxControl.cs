@@ -1,7 +1,6 @@
 using FENLETEC.Classes.GiiF.Transakcja;
 using FENLETEC.Classes.GiiF.TrTransfer;
 using FENLETEC.Controls.Dex;
-using FENLETEC.Controls.Dex.Forms;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Repertorium.Widoki.Giif;
 using DevExpress.Data;

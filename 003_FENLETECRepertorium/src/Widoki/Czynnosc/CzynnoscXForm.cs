@@ -6,7 +6,6 @@ using FENLETEC.Classes.XPO.Base;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls.Common;
-using FENLETEC.Controls.Dex.EKW.Lib;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Repertorium.Controls;
 using FENLETEC.Repertorium.Widoki.Ankieta;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FENLETEC.Controls.Dex.Base;
 using DevExpress.XtraLayout;
-using FENLETEC.Controls.Dex.Grids;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Controls.Common;

@@ -3,6 +3,7 @@ using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DBQueries;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
 using Xunit;
 

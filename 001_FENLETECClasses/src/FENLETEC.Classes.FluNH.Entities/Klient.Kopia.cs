@@ -1,6 +1,8 @@
 using System.Reflection;
 
-namespace FENLETEC.Classes.FluNH.Entities
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.DataBase
 {
     public partial class Klient
     {

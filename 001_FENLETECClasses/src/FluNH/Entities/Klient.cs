@@ -4,7 +4,9 @@ using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Configuration;
 
-namespace FENLETEC.Classes.FluNH.Entities
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.DataBase
 {
     public partial class Klient
     {

@@ -11,7 +11,9 @@ using FluDB;
 using FluentNHibernate.Cfg;
 using FENLETEC.Classes.BasicData.Bazowe;
 
-namespace FENLETEC.Classes.FluNH.Entities
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
     /// Snapshot of a client kept with a document, plus the client's role flags and the lists of

@@ -7,7 +7,9 @@ using FENLETEC.Classes.DataBase;
 using NHibernate;
 
 
-namespace FENLETEC.Classes.FluNH.Entities
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
     /// Fees and taxes due for one notarial act, linked to the act by IdCzynnosci.

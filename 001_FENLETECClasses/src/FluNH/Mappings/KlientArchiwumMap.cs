@@ -5,6 +5,7 @@ using NHibernate.Engine;
 using NHibernate.SqlTypes;
 using FluentNHibernate.Conventions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.FluNH.Mappings

@@ -6,6 +6,7 @@ using NHibernate.Engine;
 using NHibernate.SqlTypes;
 using FluentNHibernate.Conventions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.FluNH.Mappings
 {

@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {

@@ -13,7 +13,6 @@ using FENLETEC.Controls.Common;
 using DevExpress.XtraGrid;
 using System.Data;
 using FENLETEC.Controls;
-using FENLETEC.Controls.Enumerators;
 using FENLETEC.DodatkoweTypy;
 
 using System;
@@ -1418,7 +1417,7 @@ namespace FENLETEC.Repertorium
             // 
             // danePlatnika
             // 
-            this.danePlatnika.KlientArchiwum =(new FENLETEC.Classes.DataBase.KlientArchiwum {DodatkoweInformacje="",Faxy="",IdKlienta=(long)(0),Imie="",Imie1="",Imie2="",KodPocztowy="",Komentarz="",Kraj="",KrajNazwa="",Krs="",Mail="",Miejscowosc="",Nazwa="",Nazwisko="",Nazwisko1="",Nazwisko2="",NIP="",NumerDokumentuTożsamości="",NumerDomu="",NumerKonta="",NumerLokalu="",NumerRejestruSadowego="",NumerSwift="",Obywatelstwo="",Opis="",Pesel="",Poczta="",Regon="",Rodzaj=(int)(0),RodzajDokumentuTożsamości="",RodzajOsoby=FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.Fizyczna,SiedzibaFirmy="",StronaCzynnosci=(bool)(false),Telefony="",Typ="",UczestnikPostepowania=(bool)(false),Ulica="",Walidacja="?",Wnioskodawca=(bool)(false)});
+            this.danePlatnika.KlientArchiwum =(new FENLETEC.Classes.DataBase.KlientArchiwum {DodatkoweInformacje="",Faxy="",IdKlienta=(long)(0),Imie="",Imie1="",Imie2="",KodPocztowy="",Komentarz="",Kraj="",KrajNazwa="",Krs="",Mail="",Miejscowosc="",Nazwa="",Nazwisko="",Nazwisko1="",Nazwisko2="",NIP="",NumerDokumentuTożsamości="",NumerDomu="",NumerKonta="",NumerLokalu="",NumerRejestruSadowego="",NumerSwift="",Obywatelstwo="",Opis="",Pesel="",Poczta="",Regon="",Rodzaj=(int)(0),RodzajDokumentuTożsamości="",RodzajOsoby=FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna,SiedzibaFirmy="",StronaCzynnosci=(bool)(false),Telefony="",Typ="",UczestnikPostepowania=(bool)(false),Ulica="",Walidacja="?",Wnioskodawca=(bool)(false)});
             this.danePlatnika.Location = new System.Drawing.Point(2, -2);
             this.danePlatnika.Margin = new System.Windows.Forms.Padding(0);
             this.danePlatnika.Name = "danePlatnika";
@@ -1438,7 +1437,7 @@ namespace FENLETEC.Repertorium
             // 
             // daneOdbiorcy
             // 
-            this.daneOdbiorcy.KlientArchiwum =(new FENLETEC.Classes.DataBase.KlientArchiwum {DodatkoweInformacje="",Faxy="",IdKlienta=(long)(0),Imie="",Imie1="",Imie2="",KodPocztowy="",Komentarz="",Kraj="",KrajNazwa="",Krs="",Mail="",Miejscowosc="",Nazwa="",Nazwisko="",Nazwisko1="",Nazwisko2="",NIP="",NumerDokumentuTożsamości="",NumerDomu="",NumerKonta="",NumerLokalu="",NumerRejestruSadowego="",NumerSwift="",Obywatelstwo="",Opis="",Pesel="",Poczta="",Regon="",Rodzaj=(int)(0),RodzajDokumentuTożsamości="",RodzajOsoby=FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.Fizyczna,SiedzibaFirmy="",StronaCzynnosci=(bool)(false),Telefony="",Typ="",UczestnikPostepowania=(bool)(false),Ulica="",Walidacja="?",Wnioskodawca=(bool)(false)});
+            this.daneOdbiorcy.KlientArchiwum =(new FENLETEC.Classes.DataBase.KlientArchiwum {DodatkoweInformacje="",Faxy="",IdKlienta=(long)(0),Imie="",Imie1="",Imie2="",KodPocztowy="",Komentarz="",Kraj="",KrajNazwa="",Krs="",Mail="",Miejscowosc="",Nazwa="",Nazwisko="",Nazwisko1="",Nazwisko2="",NIP="",NumerDokumentuTożsamości="",NumerDomu="",NumerKonta="",NumerLokalu="",NumerRejestruSadowego="",NumerSwift="",Obywatelstwo="",Opis="",Pesel="",Poczta="",Regon="",Rodzaj=(int)(0),RodzajDokumentuTożsamości="",RodzajOsoby=FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna,SiedzibaFirmy="",StronaCzynnosci=(bool)(false),Telefony="",Typ="",UczestnikPostepowania=(bool)(false),Ulica="",Walidacja="?",Wnioskodawca=(bool)(false)});
             this.daneOdbiorcy.Location = new System.Drawing.Point(2, -2);
             this.daneOdbiorcy.Margin = new System.Windows.Forms.Padding(0);
             this.daneOdbiorcy.Name = "daneOdbiorcy";
@@ -1761,7 +1760,7 @@ namespace FENLETEC.Repertorium
             // danePlatnikaK
             // 
             this.danePlatnikaK.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.danePlatnikaK.KlientArchiwum = (new FENLETEC.Classes.DataBase.KlientArchiwum { DodatkoweInformacje = "", Faxy = "", IdKlienta = (long)(0), Imie = "", Imie1 = "", Imie2 = "", KodPocztowy = "", Komentarz = "", Kraj = "", KrajNazwa = "", Krs = "", Mail = "", Miejscowosc = "", Nazwa = "", Nazwisko = "", Nazwisko1 = "", Nazwisko2 = "", NIP = "", NumerDokumentuTożsamości = "", NumerDomu = "", NumerKonta = "", NumerLokalu = "", NumerRejestruSadowego = "", NumerSwift = "", Obywatelstwo = "", Opis = "", Pesel = "", Poczta = "", Regon = "", Rodzaj = (int)(0), RodzajDokumentuTożsamości = "", RodzajOsoby = FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.Fizyczna, SiedzibaFirmy = "", StronaCzynnosci = (bool)(false), Telefony = "", Typ = "", UczestnikPostepowania = (bool)(false), Ulica = "", Walidacja = "?", Wnioskodawca = (bool)(false) });
+            this.danePlatnikaK.KlientArchiwum = (new FENLETEC.Classes.DataBase.KlientArchiwum { DodatkoweInformacje = "", Faxy = "", IdKlienta = (long)(0), Imie = "", Imie1 = "", Imie2 = "", KodPocztowy = "", Komentarz = "", Kraj = "", KrajNazwa = "", Krs = "", Mail = "", Miejscowosc = "", Nazwa = "", Nazwisko = "", Nazwisko1 = "", Nazwisko2 = "", NIP = "", NumerDokumentuTożsamości = "", NumerDomu = "", NumerKonta = "", NumerLokalu = "", NumerRejestruSadowego = "", NumerSwift = "", Obywatelstwo = "", Opis = "", Pesel = "", Poczta = "", Regon = "", Rodzaj = (int)(0), RodzajDokumentuTożsamości = "", RodzajOsoby = FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna, SiedzibaFirmy = "", StronaCzynnosci = (bool)(false), Telefony = "", Typ = "", UczestnikPostepowania = (bool)(false), Ulica = "", Walidacja = "?", Wnioskodawca = (bool)(false) });
             this.danePlatnikaK.Location = new System.Drawing.Point(-3, -2);
             this.danePlatnikaK.Margin = new System.Windows.Forms.Padding(0);
             this.danePlatnikaK.Name = "danePlatnikaK";
@@ -1782,7 +1781,7 @@ namespace FENLETEC.Repertorium
             // daneOdbiorcyK
             // 
             this.daneOdbiorcyK.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.daneOdbiorcyK.KlientArchiwum = (new FENLETEC.Classes.DataBase.KlientArchiwum { DodatkoweInformacje = "", Faxy = "", IdKlienta = (long)(0), Imie = "", Imie1 = "", Imie2 = "", KodPocztowy = "", Komentarz = "", Kraj = "", KrajNazwa = "", Krs = "", Mail = "", Miejscowosc = "", Nazwa = "", Nazwisko = "", Nazwisko1 = "", Nazwisko2 = "", NIP = "", NumerDokumentuTożsamości = "", NumerDomu = "", NumerKonta = "", NumerLokalu = "", NumerRejestruSadowego = "", NumerSwift = "", Obywatelstwo = "", Opis = "", Pesel = "", Poczta = "", Regon = "", Rodzaj = (int)(0), RodzajDokumentuTożsamości = "", RodzajOsoby = FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.Fizyczna, SiedzibaFirmy = "", StronaCzynnosci = (bool)(false), Telefony = "", Typ = "", UczestnikPostepowania = (bool)(false), Ulica = "", Walidacja = "?", Wnioskodawca = (bool)(false) });
+            this.daneOdbiorcyK.KlientArchiwum = (new FENLETEC.Classes.DataBase.KlientArchiwum { DodatkoweInformacje = "", Faxy = "", IdKlienta = (long)(0), Imie = "", Imie1 = "", Imie2 = "", KodPocztowy = "", Komentarz = "", Kraj = "", KrajNazwa = "", Krs = "", Mail = "", Miejscowosc = "", Nazwa = "", Nazwisko = "", Nazwisko1 = "", Nazwisko2 = "", NIP = "", NumerDokumentuTożsamości = "", NumerDomu = "", NumerKonta = "", NumerLokalu = "", NumerRejestruSadowego = "", NumerSwift = "", Obywatelstwo = "", Opis = "", Pesel = "", Poczta = "", Regon = "", Rodzaj = (int)(0), RodzajDokumentuTożsamości = "", RodzajOsoby = FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna, SiedzibaFirmy = "", StronaCzynnosci = (bool)(false), Telefony = "", Typ = "", UczestnikPostepowania = (bool)(false), Ulica = "", Walidacja = "?", Wnioskodawca = (bool)(false) });
             this.daneOdbiorcyK.Location = new System.Drawing.Point(-3, -2);
             this.daneOdbiorcyK.Margin = new System.Windows.Forms.Padding(0);
             this.daneOdbiorcyK.Name = "daneOdbiorcyK";

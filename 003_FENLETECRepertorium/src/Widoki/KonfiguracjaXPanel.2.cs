@@ -10,7 +10,6 @@ using FENLETEC.Widoki;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Controls.Dex.Base;
-using FENLETEC.Controls.Dex.DataBase;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Api.Config2023Model;
 
@@ -312,7 +311,7 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
         else
         {
             // SelectedItem is cast to Rodzaj, so the combo's list items must be of that type.
-            config.KlasyfikujWypisy = (int)((FENLETEC.Classes.DataBase.Rodzaj)statystykaWypisowCB.SelectedItem).Numer;
+            config.KlasyfikujWypisy = (int)((FENLETEC.Classes.FluNH.Entities.Rodzaj)statystykaWypisowCB.SelectedItem).Numer;
         }
         
         config.SortujDodawanieCzynnosci = SortowanieComboBoxYesNo.Value;

@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -250,6 +251,11 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_czynnosci;
+        /// <summary>
+        /// The notary of the act.
+        /// </summary>
+        [NonPersistent]
+        public XPUslugodawca Notariusz => UslugodawcaId > 0 ? Session.GetObjectByKey<XPUslugodawca>(UslugodawcaId) : null;
         [NonPersistent]
         public string Opis => Numer_repertorium + " " + Tytul;
 

@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -69,6 +70,20 @@ namespace FENLETEC.Classes.XPO.Database
         {
             get { return fCertCommSHA; }
             set { SetPropertyValue("CertCommSHA", ref fCertCommSHA, value); }
+        }
+        bool fZatwierdzony;
+        [Persistent("zatwierdzony")]
+        public bool Zatwierdzony
+        {
+            get { return fZatwierdzony; }
+            set { SetPropertyValue("Zatwierdzony", ref fZatwierdzony, value); }
+        }
+        bool fZastrzezony;
+        [Persistent("zastrzezony")]
+        public bool Zastrzezony
+        {
+            get { return fZastrzezony; }
+            set { SetPropertyValue("Zastrzezony", ref fZastrzezony, value); }
         }
 
         public XPGiifUserCertReg(Session session)

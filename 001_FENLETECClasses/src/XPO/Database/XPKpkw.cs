@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -116,6 +117,19 @@ namespace FENLETEC.Classes.XPO.Database
         }
         [NonPersistent]
         public long WystawcaId => Wystawca?.Id_uslugodawcy ?? 0;
+        /// <summary>
+        /// The client who pays or receives, when the payer is a client.
+        /// </summary>
+        [NonPersistent]
+        public XPKlient PlatnikKlient
+        {
+            get { return PlatnikTyp == KwKpPlatnikRodzajEnum.Klient && PlatnikId > 0 ? Session.GetObjectByKey<XPKlient>(PlatnikId) : null; }
+            set
+            {
+                PlatnikTyp = value == null ? KwKpPlatnikRodzajEnum.Nie : KwKpPlatnikRodzajEnum.Klient;
+                PlatnikId = value?.Id_klienta ?? 0;
+            }
+        }
         [NonPersistent]
         public bool Przychod => Rodzaj == PlatnoscKwKpEnum.KP || Rodzaj == PlatnoscKwKpEnum.PrzyjecieGotowka || Rodzaj == PlatnoscKwKpEnum.Przychodowa || Rodzaj == PlatnoscKwKpEnum.KpPlus;
         [NonPersistent]

@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -286,6 +287,14 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => Id_oplaty;
+        [NonPersistent]
+        public long Id => Id_oplaty;
+        /// <summary>
+        /// The fee of the act being edited (NHibernate entity) that this row stands for until the
+        /// act is saved.
+        /// </summary>
+        [NonPersistent]
+        public Oplata OplataEdit { get; set; }
 
         protected override void OnSaving()
         {

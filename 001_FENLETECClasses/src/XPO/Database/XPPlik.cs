@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -60,8 +61,14 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
-        [NonPersistent]
-        public long Size => Dane?.LongLength ?? 0;
+        public long Size()
+        {
+            return Dane?.LongLength ?? 0;
+        }
+        public string GetFileString()
+        {
+            return GetString();
+        }
 
         /// <summary>
         /// Reads the file from disk; false when it cannot be read.

@@ -146,6 +146,12 @@ namespace FENLETEC.Classes
             return DoubleToFString((double)value, rodzaj);
         }
 
+        /// <summary>Wartość z bazy (liczba albo tekst liczby) jako tekst.</summary>
+        public static string DoubleToFString(object value, RodzajKonwersji rodzaj)
+        {
+            return DoubleToFString(DoubleMToR(value), rodzaj);
+        }
+
         /// <summary>Liczba jako tekst do zapytania MySQL (kropka dziesiętna).</summary>
         public static string ToStringMySql(this object value)
         {

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes;
 namespace FENLETEC.Repertorium.Wydruki
 {

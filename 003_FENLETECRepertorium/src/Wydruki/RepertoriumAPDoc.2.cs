@@ -46,8 +46,8 @@ namespace FENLETEC.Repertorium.Wydruki
             {
                 //StronyAB połaczone
 
-                OnePagePS s = this.StrA(rep.RepACzcionkaRozmiarNaglowek, rep.RepACzcionkaRozmiarTekst);
-                OnePagePS s2 = this.StrB(rep.RepACzcionkaRozmiarNaglowek, rep.RepACzcionkaRozmiarTekst);
+                PrintSquare s = this.StrA(rep.RepACzcionkaRozmiarNaglowek, rep.RepACzcionkaRozmiarTekst);
+                PrintSquare s2 = this.StrB(rep.RepACzcionkaRozmiarNaglowek, rep.RepACzcionkaRozmiarTekst);
 
                 // Combined mode grafts the B page's header cells, and its data-row cells, onto the
                 // end of the A page's matching rows, so one row carries all columns. The index

@@ -40,8 +40,8 @@ namespace FENLETEC.Repertorium.Wydruki
         {
             switch(title)
             {
-                case ReportTitle.MiesiecznePodsumowanieOplat: return "Miesięczne podsumowanie pobranych opłat i podatków.";
-                case ReportTitle.KonczowePodsumowanieOplat: return "Końcowe podsumowanie pobranych opłat i podatków.";
+                case ReportTitle.Month: return "Miesięczne podsumowanie pobranych opłat i podatków.";
+                case ReportTitle.End: return "Końcowe podsumowanie pobranych opłat i podatków.";
             }
 
             return "Końcowe podsumowanie pobranych opłat i podatków.";

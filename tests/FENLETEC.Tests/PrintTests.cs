@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
 using System.IO;
 using System.Text;
 using FENLETEC.DB;
 using FENLETEC.Repertorium.BalanceSheet;
+using FENLETEC.Repertorium.Wydruki;
 using Xunit;
 
 namespace FENLETEC.Tests
@@ -32,7 +37,7 @@ namespace FENLETEC.Tests
                 { "@id", id }, { "@nr", numer }, { "@data", data }, { "@strony", strony }, { "@tytul", tytul }, { "@akt", numerAktu },
                 { "@pcc", pcc }, { "@sd", sd }, { "@wyn", wynagrodzenie }, { "@vat", vat }, { "@dopcc", pcc > 0 ? "Y" : "N" }, { "@gmina", gminaPcc }
             };
-            Assert.Equal(1, BD.SBD.ExNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data, strony, tresc, tytul, numer_aktu, status, uwagi, potwierdzenie_odbioru, dane_faktury) VALUES (@id, 1, @nr, @data, @strony, @tytul, @tytul, @akt, 'DZISIEJSZY', '', '', '')", p));
+            Assert.Equal(1, BD.SBD.ExNonQuery("INSERT INTO czynnosc (id_czynnosci, rodzina_oplat, id_uslugodawcy, numer_repertorium, data, strony, tresc, tytul, numer_aktu, status, uwagi, potwierdzenie_odbioru, dane_faktury) VALUES (@id, @id, 1, @nr, @data, @strony, @tytul, @tytul, @akt, 'DZISIEJSZY', '', '', '')", p));
             Assert.Equal(1, BD.SBD.ExNonQuery("INSERT INTO oplata (id_oplaty, id_czynnosci, podatek_od_czynnosci_cywilnoprawnych, podatek_od_spadkow_i_darowizn, wynagrodzenie_notariusza, podatek_vat, do_zestawienia_pcc, id_edgminy_pcc) VALUES (@id, @id, @pcc, @sd, @wyn, @vat, @dopcc, @gmina)", p));
         }
 
@@ -75,6 +80,75 @@ namespace FENLETEC.Tests
             Assert.Contains("40\\cell", rtf);
             Assert.Contains("Razem: 150", rtf);
             Assert.DoesNotContain("104/2026", rtf);
+        }
+    
+        /// <summary>Lays the document out page by page onto a bitmap (no printer needed); returns the page count.</summary>
+        internal static int Pages(IPL.PrintLib.PrintDoc doc)
+        {
+            PrintDocument d = doc.Document;
+            MethodInfo begin = typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo page = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+            begin.Invoke(d, new object[] { new PrintEventArgs() });
+            int pages = 0;
+            using (Bitmap bmp = new Bitmap(1169, 827))
+            {
+                PrintPageEventArgs e;
+                do
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        e = new PrintPageEventArgs(g, new Rectangle(50, 50, 1069, 727), new Rectangle(0, 0, 1169, 827), new PageSettings());
+                        page.Invoke(d, new object[] { e });
+                    }
+                    pages++;
+                } while (e.HasMorePages && pages < 100);
+            }
+            return pages;
+        }
+
+        internal static void Texts(IPL.PrintLib.PrintSquare ps, List<string> texts)
+        {
+            if (!string.IsNullOrEmpty(ps.Text)) texts.Add(ps.Text);
+            foreach (IPL.PrintLib.PrintSquare c in ps.Childrens) Texts(c, texts);
+        }
+
+        [Fact]
+        public void RepertoryBookAListsTwoDaysOfActsWithTheirFees()
+        {
+            Akt(9201, "201/2026", new DateTime(2026, 6, 1), "Jan Kowalski", "Umowa sprzedaży", 11, 0, 0, 1000, 230, 0);
+            Akt(9202, "202/2026", new DateTime(2026, 6, 1), "Anna Nowak", "Darowizna", 12, 0, 0, 500, 115, 0);
+            Akt(9203, "203/2026", new DateTime(2026, 6, 2), "Piotr Wiśniewski", "Pełnomocnictwo", 13, 0, 0, 100, 23, 0);
+
+            // The office's machines run under the Polish culture (dates as dd.MM.yyyy).
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            RepertoriumAPDoc doc = new RepertoriumAPDoc { PoDacie = true, DataOd = new DateTime(2026, 6, 1), DataDo = new DateTime(2026, 6, 2), StrABPolaczone = false };
+            int pages;
+            try
+            {
+                doc.Init();
+                pages = Pages(doc);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            List<string> texts = new List<string>();
+            Texts(doc.Szablon, texts);
+            if (doc.Szablon is IPL.PrintLib.ABPagePS ab) { Texts(ab.PageA, texts); Texts(ab.PageB, texts); }
+
+            Assert.Equal(2, pages); // one sheet: page A and page B
+            Assert.Contains("201/2026", texts);
+            Assert.Contains("202/2026", texts);
+            Assert.Contains("203/2026", texts);
+            Assert.Contains("Jan Kowalski", texts);
+            Assert.Contains("1230,00", texts); // act 201: fee 1000 + VAT 230
+            Assert.Contains("615,00", texts);
+            Assert.Contains("Bilans za dzień - 01-06-2026", texts);
+            Assert.Contains("1845.00", texts); // day 1
+            Assert.Contains("123.00", texts); // day 2
+            Assert.Contains("1968.00", texts); // 1 to 2 June
         }
     }
 }

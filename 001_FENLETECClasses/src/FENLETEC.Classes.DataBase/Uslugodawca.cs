@@ -137,6 +137,18 @@ namespace FENLETEC.Classes.DataBase
             return u;
         }
 
+        /// <summary>
+        /// Usługodawca kancelarii: ustawiony w konfiguracji (faktury), a bez niego pierwszy zapisany;
+        /// gdy nie ma żadnego, pusty.
+        /// </summary>
+        public static Uslugodawca Create()
+        {
+            long id = Configuration.RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy;
+            Uslugodawca u = id > 0 ? GetById(id) : null;
+            if (u == null) u = GetAll().Find(x => true);
+            return u ?? new Uslugodawca();
+        }
+
         /// <summary>Wszyscy usługodawcy.</summary>
         public static List<Uslugodawca> GetAll()
         {

@@ -6,10 +6,11 @@ using FENLETEC.DB;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
+using Configuration = FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {
-	public sealed class RepertoriumBalanceSheet : BalanceSheet
+	public sealed class RepertoriumBalanceSheet : Classes.BalanceSheet
 	{
 		public RepertoriumBalanceSheet()
 			: this(new Contents())

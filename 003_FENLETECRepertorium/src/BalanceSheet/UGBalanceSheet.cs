@@ -11,7 +11,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 	/// <summary>
 	/// Monthly stamp-duty register printed in landscape, with a single total row.
 	/// </summary>
-	public sealed class UGBalanceSheet:BalanceSheet
+	public sealed class UGBalanceSheet:Classes.BalanceSheet
 	{
 		/// <summary>
 		/// Sums all office holders for the month, since the total is added with bforall set to

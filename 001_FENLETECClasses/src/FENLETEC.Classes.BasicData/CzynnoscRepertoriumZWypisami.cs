@@ -138,6 +138,7 @@ namespace FENLETEC.Classes.BasicData
                     Procent_podatku = (decimal)o.ProcentPodatku,
                     Podatek_vat = (decimal)o.PodatekVAT,
                     Wplaty_na_rachunki_dysponentow = (decimal)o.WplatyNaRachunkiDysponentow,
+                    Oplata_za_wpis_crewan = (decimal)o.OplataZaWpisCrewan,
                     OplataEdit = o
                 };
                 x.Oplaty.Add(xo);

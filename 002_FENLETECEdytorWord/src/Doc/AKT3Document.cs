@@ -2126,7 +2126,7 @@ namespace FENLETEC.EdytorWord.Doc
                                 0,
                                 0,
                                 0,
-                                Classes.XPO.Database.TypNumeruKWEnum.GrupaA, // Typ KW
+                                Classes.FluNH.Entities.TypNumeruKWEnum.NumerZKW, // Typ KW
                                 "", // Numer KW
                                 Classes.XPO.Database.TypGiifRyzykoEnum.Niskie, // Rodzaj ryzka
                                 "", // Uzasadnienie

@@ -19,7 +19,7 @@ namespace FENLETEC.Classes.DataBase
     /// Snapshot of a client kept with a document, plus the client's role flags and the lists of
     /// proxies and legal representatives attached to it.
     /// </summary>
-    public class KlientArchiwum : Klient
+    public partial class KlientArchiwum : Klient
     {
         public virtual bool StronaCzynnosci { get; set; }
         public virtual bool Wnioskodawca { get; set; }

@@ -14,7 +14,7 @@ namespace FENLETEC.Classes.DataBase
     /// <summary>
     /// Fees and taxes due for one notarial act, linked to the act by IdCzynnosci.
     /// </summary>
-    public class Oplata
+    public partial class Oplata
     {
 
         public virtual long IdOplaty { get; set; }

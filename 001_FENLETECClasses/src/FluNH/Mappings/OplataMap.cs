@@ -33,6 +33,7 @@ namespace FENLETEC.Classes.FluNH.Mappings
             Map(x => x.OplataSadowa).Column("oplata_sadowa").Nullable();
             Map(x => x.OplataZaDrukKsiegiWieczystej).Column("oplata_za_druk_ksiegi_wieczystej").Nullable();
             Map(x => x.OplataZaWpisRejestruSpadkowego).Column("oplata_za_wpis_rs").Nullable();
+            Map(x => x.OplataZaWpisCrewan).Column("oplata_za_wpis_crewan").Nullable();
             Map(x => x.WynagrodzenieNotariusza).Column("wynagrodzenie_notariusza").Nullable();
             Map(x => x.IdStawki).Column("id_stawki").Length(11);
             Map(x => x.ProcentPodatku).Column("procent_podatku").Default("0").Not.Nullable();

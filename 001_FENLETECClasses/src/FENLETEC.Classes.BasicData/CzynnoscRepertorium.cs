@@ -113,7 +113,7 @@ namespace FENLETEC.Classes.BasicData
     {
         public DaneCzynnosciRepertorium Dane { get; set; } = new DaneCzynnosciRepertorium();
         public List<KlientArchiwum> Klienci { get; set; } = new List<KlientArchiwum>();
-        public List<Oplata> Oplaty { get; set; } = new List<Oplata>();
+        public ListaOplat Oplaty { get; set; } = new ListaOplat();
         public ListaRodzajowCzynnosci Rodzaje { get; set; } = new ListaRodzajowCzynnosci();
         public Uslugodawca Uslugodawca { get; set; } = new Uslugodawca();
 
@@ -128,7 +128,7 @@ namespace FENLETEC.Classes.BasicData
         {
             Dane = (DaneCzynnosciRepertorium)c.Dane.Clone();
             Klienci = new List<KlientArchiwum>(c.Klienci);
-            Oplaty = new List<Oplata>(c.Oplaty);
+            Oplaty = new ListaOplat(c.Oplaty);
             Rodzaje = new ListaRodzajowCzynnosci();
             Rodzaje.AddRange(c.Rodzaje);
             Uslugodawca = c.Uslugodawca;
@@ -137,7 +137,7 @@ namespace FENLETEC.Classes.BasicData
                 Dane.IdCzynnosci = 0;
                 Dane.RodzinaOplat = 0;
                 Klienci = c.Klienci.Select(k => { var n = Kopia(k); n.IdKlienta = 0; return n; }).ToList();
-                Oplaty = c.Oplaty.Select(o => { var n = Kopia(o); n.IdOplaty = 0; n.IdCzynnosci = 0; return n; }).ToList();
+                Oplaty = new ListaOplat(c.Oplaty.Select(o => { var n = Kopia(o); n.IdOplaty = 0; n.IdCzynnosci = 0; return n; }));
             }
         }
 
@@ -188,7 +188,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 Klienci = CzynnoscKlientA.GetByIdCzynnosci(idCzynnosci, s)
                     .Select(l => KlientArchiwum.GetById(l.IdKlienta, s)).Where(k => k != null && k.IdKlienta > 0).ToList();
-                Oplaty = Oplata.GetByIdCzynnosci(idCzynnosci, s);
+                Oplaty = new ListaOplat(Oplata.GetByIdCzynnosci(idCzynnosci, s));
                 Rodzaje = new ListaRodzajowCzynnosci();
                 Rodzaje.AddRange(Rodzaj.GetByIdCzynnosci(idCzynnosci, s));
             }

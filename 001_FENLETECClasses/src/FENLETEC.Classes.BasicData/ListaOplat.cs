@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
 using MySql.Data.MySqlClient;
 
@@ -20,12 +22,33 @@ namespace FENLETEC.Classes.BasicData
     }
 
     /// <summary>
-    /// Sums of the taxes and fees of the acts of a period (repertory book A summary): templates
-    /// and reservations are left out. "Nieprzypisane" lists give the sum per recipient, with the
-    /// fees that have no recipient under "nieprzypisane".
+    /// The fees of an act, with the sums of each amount. Its static members give the sums of the
+    /// acts of a period (repertory book A summary): templates are left out, and "Nieprzypisane"
+    /// lists give the sum per recipient, with the fees that have no recipient under
+    /// "nieprzypisane".
     /// </summary>
-    public static class ListaOplat
+    public class ListaOplat : List<Oplata>
     {
+        public ListaOplat()
+        {
+        }
+
+        public ListaOplat(IEnumerable<Oplata> oplaty)
+            : base(oplaty)
+        {
+        }
+
+        public double SumWynagrodzenieNotariusza() => this.Sum(o => o.WynagrodzenieNotariusza);
+        public double SumPodatekVAT() => this.Sum(o => o.PodatekVAT);
+        public double SumPodatekOdSpadkowIDarowizn() => this.Sum(o => o.PodatekOdSpadkowIDarowizn);
+        public double SumPodatekOdCzynnosciCywilnoprawnych() => this.Sum(o => o.PodatekOdCzynnosciCywilnoprawnych);
+        public double SumOplataSkarbowa() => this.Sum(o => o.OplataSkarbowa);
+        public double SumOplataSadowa() => this.Sum(o => o.OplataSadowa);
+        public double SumOplataZaDrukKsiegiWieczystej() => this.Sum(o => o.OplataZaDrukKsiegiWieczystej);
+        public double SumOplataZaWpisRejestruSpadkowego() => this.Sum(o => o.OplataZaWpisRejestruSpadkowego);
+        public double SumaOplat() => this.Sum(o => o.SumaOplat());
+        public double SumaWartosciPrzedmiotow() => this.Sum(o => o.WartoscPrzedmiotu);
+
         const string Czynnosci = "FROM oplata o INNER JOIN czynnosc c ON c.id_czynnosci = o.id_czynnosci " +
             "WHERE c.data >= @od AND c.data <= @do AND c.status <> 'SZABLON' ";
 

@@ -467,10 +467,21 @@ CREATE TABLE `karta_transakcji` (
 `jednostka_transakcji` VARCHAR(10) NOT NULL DEFAULT '',
 `uwagi` TEXT NULL,
 `blok` CHAR(1) NOT NULL DEFAULT 'N',
-`transmisja` CHAR(1) NOT NULL DEFAULT 'N',
+`transmisja` VARCHAR(255) NOT NULL DEFAULT '',
 `wydruk` CHAR(1) NOT NULL DEFAULT 'N',
 `typ_xml` VARCHAR(10) NOT NULL DEFAULT '',
 `nr` VARCHAR(20) NOT NULL DEFAULT '',
+`kod_rodzaju_transakcji` VARCHAR(10) NOT NULL DEFAULT '',
+`kwota_po_zamianie` DOUBLE NOT NULL DEFAULT '0',
+`jednostka_po_zamianie` VARCHAR(10) NOT NULL DEFAULT '',
+`numer_rachunku_docelowego` VARCHAR(50) NOT NULL DEFAULT '',
+`numer_rachunku_zrodlowego` VARCHAR(50) NOT NULL DEFAULT '',
+`numer_jednostki_organizacyjnej` VARCHAR(50) NOT NULL DEFAULT '',
+`miejsce_transakcji` VARCHAR(255) NOT NULL DEFAULT '',
+`sposob_wydania_dyspozycji` INT(11) NOT NULL DEFAULT '0',
+`numer_dokumentu_transakcji` VARCHAR(50) NOT NULL DEFAULT '',
+`nip` VARCHAR(18) NOT NULL DEFAULT '',
+`stan_pliku` INT(11) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_karty`),
 KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
@@ -488,6 +499,7 @@ CREATE TABLE `osoba_giif` (
 `imie` VARCHAR(100) NOT NULL DEFAULT '',
 `nazwisko` VARCHAR(100) NOT NULL DEFAULT '',
 `pesel` VARCHAR(11) NOT NULL DEFAULT '',
+`stanowisko` VARCHAR(255) NOT NULL DEFAULT '',
 PRIMARY KEY (`id_osoby`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 

@@ -196,7 +196,7 @@ namespace FENLETEC.Repertorium
                             for (int j = opGr.Count - 1; j >= 0; j--)
                             {
                                 RepertoriumOperationData data = opGr[j];
-                                ostatnieId.NumerRepertorium = new RepertoriumNumber(data.Data.NumerRepertorium).Number;
+                                ostatnieId.NumerRepertorium = Convert.ToInt32(new FENLETEC.Classes.BasicData.NumerRepertorium(data.Data.NumerRepertorium).Numer);
                                 // A deed number of 0 means the entry has no deed, so the last-used
                                 // deed number is left as it was by an earlier entry.
                                 if (data.Data.NumerAktu != 0L)
@@ -214,7 +214,7 @@ namespace FENLETEC.Repertorium
                         for (int k = this.operations.Count - 1; k >= 0; k--)
                         {
                             RepertoriumOperationData data2 = this.operations[k];
-                            ostatnieId.NumerRepertorium = new RepertoriumNumber(data2.Data.NumerRepertorium).Number;
+                            ostatnieId.NumerRepertorium = Convert.ToInt32(new FENLETEC.Classes.BasicData.NumerRepertorium(data2.Data.NumerRepertorium).Numer);
                             if (data2.Data.NumerAktu != 0L)
                             {
                                 ostatnieId.NumerAktu = data2.Data.NumerAktu;

@@ -131,9 +131,8 @@ namespace FENLETEC.Classes
     /// <summary>
     /// An act and the entries that are its copies (the act first).
     /// </summary>
-    public class OperationGroupData : List<RepertoriumOperationData>
+    public partial class OperationGroupData
     {
-        public List<RepertoriumOperationData> Operations => this;
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using FENLETEC.Classes;
 
 namespace FENLETEC.Controls
@@ -9,8 +10,11 @@ namespace FENLETEC.Controls
         {
             get
             {
-                if (IsDate) return IsDateFromTo ? RepertoriumGroups.Create(DayFrom, DayTo) : RepertoriumGroups.Create(Day);
-                return IsNumberFromTo ? RepertoriumGroups.Create(FromNumber, ToNumber) : RepertoriumGroups.Create(SingleNumber, SingleNumber);
+                if (!IsDate) return IsNumberFromTo ? RepertoriumGroups.Create(FromNumber, ToNumber) : RepertoriumGroups.Create(SingleNumber, SingleNumber);
+                if (!IsDateFromTo) return RepertoriumGroups.Create(Day);
+                RepertoriumGroups groups = new RepertoriumGroups();
+                for (DateTime d = DayFrom; d <= DayTo; d = d.AddDays(1)) groups.AddRange(RepertoriumGroups.Create(d));
+                return groups;
             }
         }
     }

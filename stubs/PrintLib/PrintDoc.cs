@@ -69,7 +69,8 @@ namespace IPL.PrintLib
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 dlg.Document = Document;
-                dlg.Bounds = Screen.PrimaryScreen.WorkingArea;
+                // Sized once shown: under Mono a preview sized before ShowDialog stays blank.
+                dlg.Shown += delegate { dlg.Bounds = Screen.PrimaryScreen.WorkingArea; };
                 dlg.ShowDialog();
             }
         }
@@ -84,6 +85,8 @@ namespace IPL.PrintLib
         {
             if (!Initialized) Init();
             Initialized = true;
+            // A print dialog may leave its own controller on the document; preview and print take the default one.
+            Document.PrintController = null;
             if (!string.IsNullOrEmpty(PrintSettings.PrinterSelected)) Document.PrinterSettings.PrinterName = PrintSettings.PrinterSelected;
             if (PrintSettings.Landscape) Document.DefaultPageSettings.Landscape = true;
             if (PrintSettings.Margins != null) Document.DefaultPageSettings.Margins = PrintSettings.Margins;

@@ -550,7 +550,7 @@ namespace FENLETEC.Repertorium
                     ankietyGridView.RefreshData();
 
                     // The XPO record is found by reference to the removed Oplata, not by value.
-                    xPczynnosc.Oplaty.Remove(xPczynnosc.Oplaty.ToList().Find(x => ReferenceEquals(x.Oplata, op)));
+                    xPczynnosc.Oplaty.Remove(xPczynnosc.Oplaty.ToList().Find(x => ReferenceEquals(x.OplataEdit, op)));
 
                     // Surveys marked 0 here are deleted, together with any that already had no
                     // group.

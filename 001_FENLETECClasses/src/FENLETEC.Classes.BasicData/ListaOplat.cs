@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes;
 using FENLETEC.DB;
 using MySql.Data.MySqlClient;
 
@@ -48,6 +49,43 @@ namespace FENLETEC.Classes.BasicData
         public double SumOplataZaWpisRejestruSpadkowego() => this.Sum(o => o.OplataZaWpisRejestruSpadkowego);
         public double SumaOplat() => this.Sum(o => o.SumaOplat());
         public double SumaWartosciPrzedmiotow() => this.Sum(o => o.WartoscPrzedmiotu);
+
+        /// <summary>
+        /// Numbers the fees 1, 2, ... in their order.
+        /// </summary>
+        public void AddLP()
+        {
+            for (int i = 0; i < Count; i++)
+                this[i].Lp = i + 1;
+        }
+
+        // Texts for the repertory book and the reports: one line per fee, or the sum, as Polish
+        // amounts ("1 234,50").
+        static string Kwota(double v) => Convertions.DoubleToFString(v);
+        string Linie(Func<Oplata, string> wartosc) => string.Join(Environment.NewLine, this.Select(wartosc));
+
+        public string WartoscPrzedmiotu() => Linie(o => Kwota(o.WartoscPrzedmiotu));
+        public string GrupaPodatkowa() => Linie(o => o.GrupaPodatkowa > 0 ? o.GrupaPodatkowa.ToString() : "");
+        public string StawkaPodatku() => Linie(o => o.StawkaPodatku > 0 ? o.StawkaPodatku.ToString("0.##", Convertions.PL) + "%" : "");
+        public string PodatekOdSpadkowIDarowizn() => Linie(o => Kwota(o.PodatekOdSpadkowIDarowizn));
+        public string PodatekOdCzynnosciCywilnoprawnych() => Linie(o => Kwota(o.PodatekOdCzynnosciCywilnoprawnych));
+        public string OplataSkarbowa() => Linie(o => Kwota(o.OplataSkarbowa));
+        public string OplataSadowa() => Linie(o => Kwota(o.OplataSadowa));
+        public string OplataZaDrukKsiegiWieczystej() => Linie(o => Kwota(o.OplataZaDrukKsiegiWieczystej));
+
+        public string PodatekOdSpadkowIDarowiznSum() => Kwota(SumPodatekOdSpadkowIDarowizn());
+        public string PodatekOdCzynnosciCywilnoprawnychSum() => Kwota(SumPodatekOdCzynnosciCywilnoprawnych());
+        public string OplataSkarbowaSum() => Kwota(SumOplataSkarbowa());
+        public string OplataSadowaSum() => Kwota(SumOplataSadowa());
+        public string OplataZaDrukKsiegiWieczystejSum() => Kwota(SumOplataZaDrukKsiegiWieczystej());
+        public string OplataZaWpisDoRejestruSpadkowegoSum() => Kwota(SumOplataZaWpisRejestruSpadkowego());
+        public string OplataZaWpisDoCrewanSum() => Kwota(this.Sum(o => o.OplataZaWpisCrewan));
+        public string WynagrodzenieNotariuszaSum() => Kwota(SumWynagrodzenieNotariusza());
+        public string PodatekVatSum() => Kwota(SumPodatekVAT());
+        /// <summary>Notary's fees with VAT.</summary>
+        public string KwotaBrutto() => Kwota(SumWynagrodzenieNotariusza() + SumPodatekVAT());
+        /// <summary>Every amount of the fees.</summary>
+        public string Razem() => Kwota(SumaOplat());
 
         const string Czynnosci = "FROM oplata o INNER JOIN czynnosc c ON c.id_czynnosci = o.id_czynnosci " +
             "WHERE c.data >= @od AND c.data <= @do AND c.status <> 'SZABLON' ";

@@ -16,6 +16,19 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
+        /// A new archived copy of the client's data (for an act or invoice).
+        /// </summary>
+        public virtual KlientArchiwum ToKlientArchiwum()
+        {
+            var ka = new KlientArchiwum();
+            foreach (var p in typeof(Klient).GetProperties())
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0)
+                    p.SetValue(ka, p.GetValue(this));
+            ka.IdKlienta = 0;
+            return ka;
+        }
+
+        /// <summary>
         /// How many fees point at the client (as the office, court or municipality of a report,
         /// or the payer of a court fee); a client with none may be removed.
         /// </summary>

@@ -30,6 +30,13 @@ namespace FENLETEC.Classes.XPO
             User = user;
             connectionString = MySqlConnectionProvider.GetConnectionString(server, port, user, password, database);
         }
+        /// <summary>
+        /// The database the program is logged in to (the settings of BD.SBD).
+        /// </summary>
+        public XPODBo()
+            : this(FENLETEC.DB.BD.SBD.Serwer, FENLETEC.DB.BD.SBD.BazaDanych, FENLETEC.DB.BD.SBD.Port, FENLETEC.DB.BD.SBD.Uzytkownik, FENLETEC.DB.BD.SBD.Haslo)
+        {
+        }
         public XPODBo(string server, string database, string port, string user, string password)
             : this(server, database, Convert.ToInt32(port), user, password)
         {

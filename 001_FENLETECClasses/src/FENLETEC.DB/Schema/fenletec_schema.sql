@@ -952,7 +952,7 @@ CREATE TABLE `przeslany_dokument_po_poczta` (
 `nazwisko` VARCHAR(100) NULL DEFAULT NULL,
 `pesel` VARCHAR(11) NULL DEFAULT NULL,
 `data_poswiadczenia` DATETIME NULL DEFAULT NULL,
-`numer` VARCHAR(100) NULL DEFAULT NULL,
+`numer_nadania` VARCHAR(100) NULL DEFAULT NULL,
 `id_skan_nadanie` BIGINT(20) NULL DEFAULT NULL,
 `id_skan_odbior` BIGINT(20) NULL DEFAULT NULL,
 KEY `id_skan_nadanie` (`id_skan_nadanie`),

@@ -16,13 +16,13 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("przeslany_dokument_po_poczta")]
     public partial class XPPrzeslanyDokumentPOPoczta : XPPrzeslanyDokumentPO
     {
-        string fNumer = "";
+        string fNumerNadania = "";
         [Size(100)]
-        [Persistent("numer")]
-        public string Numer
+        [Persistent("numer_nadania")]
+        public string NumerNadania
         {
-            get { return fNumer; }
-            set { SetPropertyValue("Numer", ref fNumer, value); }
+            get { return fNumerNadania; }
+            set { SetPropertyValue("NumerNadania", ref fNumerNadania, value); }
         }
         XPPlik fSkanNadanie;
         [Persistent("id_skan_nadanie")]
@@ -65,7 +65,7 @@ namespace FENLETEC.Classes.XPO.Database
 
         public static string[] SQL_Create_4_0_1()
         {
-            return new[] { "CREATE TABLE IF NOT EXISTS przeslany_dokument_po_poczta (oid BIGINT NOT NULL AUTO_INCREMENT, imie VARCHAR(100), nazwisko VARCHAR(100), pesel VARCHAR(11), data_poswiadczenia DATETIME, numer VARCHAR(100), id_skan_nadanie BIGINT NULL, id_skan_odbior BIGINT NULL, PRIMARY KEY (oid))" };
+            return new[] { "CREATE TABLE IF NOT EXISTS przeslany_dokument_po_poczta (oid BIGINT NOT NULL AUTO_INCREMENT, imie VARCHAR(100), nazwisko VARCHAR(100), pesel VARCHAR(11), data_poswiadczenia DATETIME, numer_nadania VARCHAR(100), id_skan_nadanie BIGINT NULL, id_skan_odbior BIGINT NULL, PRIMARY KEY (oid))" };
         }
     }
 }

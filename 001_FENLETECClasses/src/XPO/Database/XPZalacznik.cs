@@ -98,6 +98,14 @@ namespace FENLETEC.Classes.XPO.Database
         {
             return Dane_binarne == null ? "" : System.Text.Encoding.UTF8.GetString(Dane_binarne);
         }
+        /// <summary>
+        /// The contents as Base64 text (for XML files).
+        /// </summary>
+        public string Base64Binary()
+        {
+            return Convert.ToBase64String(Dane_binarne ?? new byte[0]);
+        }
+
         public void FromDuplicate(XPZalacznik z)
         {
             Nazwa = z.Nazwa;

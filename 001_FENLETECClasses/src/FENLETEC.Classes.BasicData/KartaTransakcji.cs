@@ -45,7 +45,7 @@ namespace FENLETEC.Classes.BasicData
         public bool Zablokowana { get; set; }
         /// <summary>The XML file the card was sent in ("" when not sent yet).</summary>
         public string Transmisja { get; set; } = "";
-        public int StanPliku { get; set; }
+        public TypPlikuGiiF StanPliku { get; set; }
 
         internal static DaneKartyTransakcji Create(DataRow r)
         {
@@ -66,7 +66,7 @@ namespace FENLETEC.Classes.BasicData
                 NumerRachunkuZrodlowego = Sql.S(r, "numer_rachunku_zrodlowego"), NumerJednostkiOrganizacyjnej = Sql.S(r, "numer_jednostki_organizacyjnej"),
                 MiejsceTransakcji = Sql.S(r, "miejsce_transakcji"), SposobWydaniaDyspozycji = (int)Sql.L(r, "sposob_wydania_dyspozycji"),
                 NumerDokumentuTransakcji = Sql.S(r, "numer_dokumentu_transakcji"), NIP = Sql.S(r, "nip"), Uwagi = Sql.S(r, "uwagi"),
-                Zablokowana = Sql.S(r, "blok") == "Y", Transmisja = Sql.S(r, "transmisja"), StanPliku = (int)Sql.L(r, "stan_pliku"),
+                Zablokowana = Sql.S(r, "blok") == "Y", Transmisja = Sql.S(r, "transmisja"), StanPliku = (TypPlikuGiiF)Sql.L(r, "stan_pliku"),
             };
         }
 
@@ -83,7 +83,7 @@ namespace FENLETEC.Classes.BasicData
                 "@kr", KodRodzajuTransakcji ?? "", "@kw", KwotaTransakcji, "@jt", JednostkaTransakcji ?? "", "@kz", KwotaPoZamianie, "@jz", JednostkaPoZamianie ?? "",
                 "@rd", NumerRachunkuDocelowego ?? "", "@rz", NumerRachunkuZrodlowego ?? "", "@nj", NumerJednostkiOrganizacyjnej ?? "", "@mt", MiejsceTransakcji ?? "",
                 "@sw", SposobWydaniaDyspozycji, "@nd", NumerDokumentuTransakcji ?? "", "@nip", NIP ?? "", "@uw", Uwagi ?? "", "@bl", Zablokowana ? "Y" : "N",
-                "@tr", Transmisja ?? "", "@sp", StanPliku);
+                "@tr", Transmisja ?? "", "@sp", (int)StanPliku);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace FENLETEC.Classes.BasicData
         /// </summary>
         public Queries AktualizujStanPliku()
         {
-            Sql.NonQuery("UPDATE karta_transakcji SET stan_pliku = @s WHERE id_karty = @id", "@s", StanPliku, "@id", IdKarty);
+            Sql.NonQuery("UPDATE karta_transakcji SET stan_pliku = @s WHERE id_karty = @id", "@s", (int)StanPliku, "@id", IdKarty);
             return new Queries();
         }
     }

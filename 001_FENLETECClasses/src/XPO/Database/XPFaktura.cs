@@ -103,58 +103,58 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fFormaZaplaty; }
             set { SetPropertyValue("FormaZaplaty", ref fFormaZaplaty, value); }
         }
-        decimal fOplata_sadowa;
+        double fOplata_sadowa;
         [Persistent("oplata_sadowa")]
-        public decimal Oplata_sadowa
+        public double Oplata_sadowa
         {
             get { return fOplata_sadowa; }
             set { SetPropertyValue("Oplata_sadowa", ref fOplata_sadowa, value); }
         }
-        decimal fOplata_skarbowa;
+        double fOplata_skarbowa;
         [Persistent("oplata_skarbowa")]
-        public decimal Oplata_skarbowa
+        public double Oplata_skarbowa
         {
             get { return fOplata_skarbowa; }
             set { SetPropertyValue("Oplata_skarbowa", ref fOplata_skarbowa, value); }
         }
-        decimal fOplata_sd;
+        double fOplata_sd;
         [Persistent("oplata_sd")]
-        public decimal Oplata_sd
+        public double Oplata_sd
         {
             get { return fOplata_sd; }
             set { SetPropertyValue("Oplata_sd", ref fOplata_sd, value); }
         }
-        decimal fOplata_pcc;
+        double fOplata_pcc;
         [Persistent("oplata_pcc")]
-        public decimal Oplata_pcc
+        public double Oplata_pcc
         {
             get { return fOplata_pcc; }
             set { SetPropertyValue("Oplata_pcc", ref fOplata_pcc, value); }
         }
-        decimal fOplata_za_ksiege;
+        double fOplata_za_ksiege;
         [Persistent("oplata_za_ksiege")]
-        public decimal Oplata_za_ksiege
+        public double Oplata_za_ksiege
         {
             get { return fOplata_za_ksiege; }
             set { SetPropertyValue("Oplata_za_ksiege", ref fOplata_za_ksiege, value); }
         }
-        decimal fOplata_za_wpis_rs;
+        double fOplata_za_wpis_rs;
         [Persistent("oplata_za_wpis_rs")]
-        public decimal Oplata_za_wpis_rs
+        public double Oplata_za_wpis_rs
         {
             get { return fOplata_za_wpis_rs; }
             set { SetPropertyValue("Oplata_za_wpis_rs", ref fOplata_za_wpis_rs, value); }
         }
-        decimal fOplata_za_wpis_crewan;
+        double fOplata_za_wpis_crewan;
         [Persistent("oplata_za_wpis_crewan")]
-        public decimal Oplata_za_wpis_crewan
+        public double Oplata_za_wpis_crewan
         {
             get { return fOplata_za_wpis_crewan; }
             set { SetPropertyValue("Oplata_za_wpis_crewan", ref fOplata_za_wpis_crewan, value); }
         }
-        decimal fGotowka;
+        double fGotowka;
         [Persistent("gotowka")]
-        public decimal Gotowka
+        public double Gotowka
         {
             get { return fGotowka; }
             set { SetPropertyValue("Gotowka", ref fGotowka, value); }
@@ -222,20 +222,86 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
-        /// Net notary's fees of the rows, their VAT, and the fees collected for others.
+        /// Net notary's fees of the rows (of the rows being edited once ToWierszeEdit was
+        /// called), their VAT, and the fees collected for others.
         /// </summary>
         [NonPersistent]
-        public decimal OplatySumNotNetto => Wiersze.Sum(w => w.Netto);
+        public double OplatySumNotNetto => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.Netto) : (double)Wiersze.Sum(w => w.Netto);
         [NonPersistent]
-        public decimal OplatySumNotVat => Wiersze.Sum(w => w.KwotaVat);
+        public double OplatySumNotVat => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.KwotaVat) : (double)Wiersze.Sum(w => w.KwotaVat);
         [NonPersistent]
-        public decimal OplatySumPobrane => Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan;
+        public double OplatySumPobrane => Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan;
         [NonPersistent]
-        public decimal OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
+        public double OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
         [NonPersistent]
-        public decimal PlatnosciSum => Platnosci.Sum(p => p.Kwota);
+        public double PlatnosciSum => Platnosci.Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal ZaplaconoSum => PlatnosciSum;
+        public double ZaplaconoSum => PlatnosciSum;
+
+        /// <summary>
+        /// The rows as the invoice editor and the print show them (ToWierszeEdit), written back
+        /// by FromWierszeEdit.
+        /// </summary>
+        [NonPersistent]
+        public WierszeFakturyEdit WierszeEdit { get; private set; }
+
+        /// <summary>
+        /// Builds the rows being edited from the stored ones: the stored rows of one group make
+        /// one row with their acts.
+        /// </summary>
+        public void ToWierszeEdit()
+        {
+            WierszeEdit = new WierszeFakturyEdit();
+            foreach (var g in Wiersze.OrderBy(w => w.Grupa).ThenBy(w => w.Lp).GroupBy(w => w.Grupa))
+            {
+                XPFakturaWiersz pierwszy = g.First();
+                var w = new WierszFaktury
+                {
+                    Grupa = g.Key,
+                    Opis = pierwszy.Opis,
+                    Ilosc = (decimal)pierwszy.Ilosc,
+                    NettoJednostkowo = (decimal)pierwszy.Wynagrodzenie_netto,
+                    StawkaPodatku = pierwszy.StawkaPodatku
+                };
+                foreach (XPFakturaWiersz r in g.Where(r => r.Czynnosc != null))
+                    w.Czynnosci.Add(new CzynnoscWierszaFaktury(r.Czynnosc));
+                WierszeEdit.Wiersze.Add(w);
+            }
+        }
+
+        /// <summary>
+        /// Replaces the stored rows with the rows being edited: one stored row per act of a row
+        /// (the first carries the row's text, quantity and unit price), one for a row without
+        /// acts.
+        /// </summary>
+        public void FromWierszeEdit()
+        {
+            if (WierszeEdit == null)
+                return;
+            foreach (XPFakturaWiersz r in Wiersze.ToList())
+                r.Delete();
+            int lp = 1;
+            foreach (WierszFaktury w in WierszeEdit.Wiersze)
+            {
+                var czynnosci = w.Czynnosci.Select(c => c.Czynnosc).Where(c => c != null).ToList();
+                if (czynnosci.Count == 0)
+                    czynnosci.Add(null);
+                bool pierwszy = true;
+                foreach (XPCzynnosc c in czynnosci)
+                {
+                    var r = new XPFakturaWiersz(Session)
+                    {
+                        Czynnosc = c, Grupa = w.Grupa, Lp = lp++,
+                        Opis = pierwszy ? w.Opis : "",
+                        Ilosc = pierwszy ? w.Ilosc : 0,
+                        Wynagrodzenie_netto = pierwszy ? w.NettoJednostkowo : 0,
+                        StawkaPodatku = w.StawkaPodatku
+                    };
+                    Wiersze.Add(r);
+                    pierwszy = false;
+                }
+            }
+        }
         /// <summary>
         /// The rows of the invoice (fees of its acts).
         /// </summary>
@@ -245,11 +311,11 @@ namespace FENLETEC.Classes.XPO.Database
         /// Payments received in cash, by transfer and by card.
         /// </summary>
         [NonPersistent]
-        public decimal GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
+        public double GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
+        public double PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
+        public double KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
 
         /// <summary>
         /// A correction takes the parties, dates, payment form and rows of the corrected invoice.

@@ -133,7 +133,7 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public bool Przychod => Rodzaj == PlatnoscKwKpEnum.KP || Rodzaj == PlatnoscKwKpEnum.PrzyjecieGotowka || Rodzaj == PlatnoscKwKpEnum.Przychodowa || Rodzaj == PlatnoscKwKpEnum.KpPlus;
         [NonPersistent]
-        public decimal Kwota => Wiersze.Sum(w => w.Kwota);
+        public double Kwota => Wiersze.Sum(w => w.Kwota);
 
         /// <summary>
         /// A new slip: today's date and the next KP or KW number of the year ("n/yyyy").

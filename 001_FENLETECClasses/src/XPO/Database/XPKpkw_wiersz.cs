@@ -54,9 +54,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fOpis; }
             set { SetPropertyValue("Opis", ref fOpis, value); }
         }
-        decimal fKwotaRecznie;
+        double fKwotaRecznie;
         [Persistent("kwota")]
-        public decimal KwotaRecznie
+        public double KwotaRecznie
         {
             get { return fKwotaRecznie; }
             set { SetPropertyValue("KwotaRecznie", ref fKwotaRecznie, value); }
@@ -80,6 +80,6 @@ namespace FENLETEC.Classes.XPO.Database
             set { RodzajDB = (int)value; }
         }
         [NonPersistent]
-        public decimal Kwota => Platnosc != null ? Platnosc.Kwota : KwotaRecznie;
+        public double Kwota => Platnosc != null ? Platnosc.Kwota : KwotaRecznie;
     }
 }

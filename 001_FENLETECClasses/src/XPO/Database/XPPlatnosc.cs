@@ -31,9 +31,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        decimal fKwota;
+        double fKwota;
         [Persistent("kwota")]
-        public decimal Kwota
+        public double Kwota
         {
             get { return fKwota; }
             set { SetPropertyValue("Kwota", ref fKwota, value); }

@@ -32,47 +32,47 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer; }
             set { SetPropertyValue("Numer", ref fNumer, value); }
         }
-        XPUslugodawca fUslugodawca;
+        long fId_uslugodawcy;
         [Persistent("id_uslugodawcy")]
-        public XPUslugodawca Uslugodawca
+        public long Id_uslugodawcy
         {
-            get { return fUslugodawca; }
-            set { SetPropertyValue("Uslugodawca", ref fUslugodawca, value); }
+            get { return fId_uslugodawcy; }
+            set { SetPropertyValue("Id_uslugodawcy", ref fId_uslugodawcy, value); }
         }
-        XPKlient_archiwum fKlientArchiwum;
+        long fId_klienta;
         [Persistent("id_klienta")]
-        public XPKlient_archiwum KlientArchiwum
+        public long Id_klienta
         {
-            get { return fKlientArchiwum; }
-            set { SetPropertyValue("KlientArchiwum", ref fKlientArchiwum, value); }
+            get { return fId_klienta; }
+            set { SetPropertyValue("Id_klienta", ref fId_klienta, value); }
         }
-        XPKlient_archiwum fPlatnik;
+        long fId_platnika;
         [Persistent("id_platnika")]
-        public XPKlient_archiwum Platnik
+        public long Id_platnika
         {
-            get { return fPlatnik; }
-            set { SetPropertyValue("Platnik", ref fPlatnik, value); }
+            get { return fId_platnika; }
+            set { SetPropertyValue("Id_platnika", ref fId_platnika, value); }
         }
-        XPUslugodawca fNotariusz;
+        long fId_notariusza;
         [Persistent("id_notariusza")]
-        public XPUslugodawca Notariusz
+        public long Id_notariusza
         {
-            get { return fNotariusz; }
-            set { SetPropertyValue("Notariusz", ref fNotariusz, value); }
+            get { return fId_notariusza; }
+            set { SetPropertyValue("Id_notariusza", ref fId_notariusza, value); }
         }
-        XPFaktura fFKorygujaca;
+        long fId_korygujacej;
         [Persistent("id_korygujacej")]
-        public XPFaktura FKorygujaca
+        public long Id_korygujacej
         {
-            get { return fFKorygujaca; }
-            set { SetPropertyValue("FKorygujaca", ref fFKorygujaca, value); }
+            get { return fId_korygujacej; }
+            set { SetPropertyValue("Id_korygujacej", ref fId_korygujacej, value); }
         }
-        XPFaktura fFKorygowana;
+        long fId_korygowanej;
         [Persistent("id_korygowanej")]
-        public XPFaktura FKorygowana
+        public long Id_korygowanej
         {
-            get { return fFKorygowana; }
-            set { SetPropertyValue("FKorygowana", ref fFKorygowana, value); }
+            get { return fId_korygowanej; }
+            set { SetPropertyValue("Id_korygowanej", ref fId_korygowanej, value); }
         }
         DateTime fDataCzynnosci;
         [Persistent("data_czynnosci")]
@@ -208,6 +208,22 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => IdFaktury;
+
+        // The linked rows are kept as ids (0 when none, as the NHibernate invoice keeps them).
+        T Obiekt<T>(long id) where T : class => id > 0 ? Session.GetObjectByKey<T>(id) : null;
+        [NonPersistent]
+        public XPUslugodawca Uslugodawca { get { return Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = value?.Id_uslugodawcy ?? 0; } }
+        [NonPersistent]
+        public XPUslugodawca Notariusz { get { return Obiekt<XPUslugodawca>(Id_notariusza); } set { Id_notariusza = value?.Id_uslugodawcy ?? 0; } }
+        [NonPersistent]
+        public XPKlient_archiwum KlientArchiwum { get { return Obiekt<XPKlient_archiwum>(Id_klienta); } set { Id_klienta = value?.Id_klienta ?? 0; } }
+        [NonPersistent]
+        public XPKlient_archiwum Platnik { get { return Obiekt<XPKlient_archiwum>(Id_platnika); } set { Id_platnika = value?.Id_klienta ?? 0; } }
+        [NonPersistent]
+        public XPFaktura FKorygujaca { get { return Obiekt<XPFaktura>(Id_korygujacej); } set { Id_korygujacej = value?.IdFaktury ?? 0; } }
+        [NonPersistent]
+        public XPFaktura FKorygowana { get { return Obiekt<XPFaktura>(Id_korygowanej); } set { Id_korygowanej = value?.IdFaktury ?? 0; } }
+
         [NonPersistent]
         public NipPeselEnum NipPesel
         {

@@ -32,12 +32,12 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fFaktura; }
             set { SetPropertyValue("Faktura", ref fFaktura, value); }
         }
-        XPCzynnosc fCzynnosc;
+        long fId_czynnosci;
         [Persistent("id_czynnosci")]
-        public XPCzynnosc Czynnosc
+        public long Id_czynnosci
         {
-            get { return fCzynnosc; }
-            set { SetPropertyValue("Czynnosc", ref fCzynnosc, value); }
+            get { return fId_czynnosci; }
+            set { SetPropertyValue("Id_czynnosci", ref fId_czynnosci, value); }
         }
         string fOpis = "";
         [Size(-1)]
@@ -95,6 +95,15 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
+        /// <summary>
+        /// The act of the row (kept as its id, 0 for a row without an act).
+        /// </summary>
+        [NonPersistent]
+        public XPCzynnosc Czynnosc
+        {
+            get { return Id_czynnosci > 0 ? Session.GetObjectByKey<XPCzynnosc>(Id_czynnosci) : null; }
+            set { Id_czynnosci = value?.Id_czynnosci ?? 0; }
+        }
         [NonPersistent]
         public decimal Netto => Math.Round(Wynagrodzenie_netto * Ilosc, 2);
         [NonPersistent]

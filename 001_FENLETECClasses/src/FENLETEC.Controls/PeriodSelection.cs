@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FENLETEC.Classes;
 
 namespace FENLETEC.Controls
 {
@@ -68,5 +69,22 @@ namespace FENLETEC.Controls
         public bool IsDateFromTo => datyRB.Checked;
 
         public bool IsNumberFromTo => numeryRB.Checked;
+
+        /// <summary>Wpisy repertorium z wybranego zakresu, każda czynność z wypisami.</summary>
+        public RepertoriumGroups Groups
+        {
+            get
+            {
+                if (IsDateFromTo)
+                {
+                    var grupy = new RepertoriumGroups();
+                    for (DateTime d = DayFrom; d <= DayTo; d = d.AddDays(1))
+                        grupy.AddRange(RepertoriumGroups.Create(d));
+                    return grupy;
+                }
+                if (IsDate) return RepertoriumGroups.Create(Day);
+                return IsNumberFromTo ? RepertoriumGroups.Create(FromNumber, ToNumber) : RepertoriumGroups.Create(SingleNumber, SingleNumber);
+            }
+        }
     }
 }

@@ -80,9 +80,11 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
-        /// Writes the row (insert or update by id), values as parameters.
+        /// Writes the row at once (insert, or update of the row with the id), values as
+        /// parameters; the batch returned holds nothing more. nowy only tells that the caller
+        /// gave the id of a new row.
         /// </summary>
-        internal void Save()
+        public Queries Save(bool nowy = false)
         {
             Sql.NonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, id_zast_not, id_ref_czy, numer_repertorium, numerRepC, numerRepRef, rodzina_oplat, data, znacznik_czasu, " +
                 "strony, tresc, potwierdzenie_odbioru, dane_faktury, uwagi, autor, komentarz, status, tytul, numer_aktu, analiza_uwagi, analiza_opis, analiza_data, analiza_id_uslugodawcy) " +
@@ -94,6 +96,7 @@ namespace FENLETEC.Classes.BasicData
                 "@nrc", NumerRepC ?? "", "@nrr", NumerRepRef ?? "", "@rod", RodzinaOplat, "@data", Data.Date, "@zn", ZnacznikCzasu, "@strony", Strony ?? "", "@tresc", Tresc ?? "",
                 "@pot", PotwierdzenieOdbioru ?? "", "@df", DaneFaktury ?? "", "@uwagi", Uwagi ?? "", "@autor", Autor ?? "", "@kom", Komentarz ?? "", "@status", StatusCzynnosci.ToDB(Status),
                 "@tytul", Tytul ?? "", "@akt", NumerAktu, "@au", AnalizaUwagi ?? "", "@ao", AnalizaOpis ?? "", "@ad", AnalizaData, "@aus", AnalizaUslugodawca);
+            return new Queries();
         }
     }
 

@@ -8,12 +8,12 @@ namespace FENLETEC.Classes.BasicData
     /// <summary>
     /// A VAT rate (table podatek_stawki).
     /// </summary>
-    public class PodatekStawkiDane
+    public class PodatekStawkiDane : ICloneable
     {
         public int idStawki;
         public double stawka;
         public string Nazwa { get; set; } = "";
-        public string NazwaSkr { get; set; } = "";
+        public string NazwaSkrocona { get; set; } = "";
         public bool Aktywna { get; set; } = true;
 
         // The views read the rate under both spellings.
@@ -22,7 +22,12 @@ namespace FENLETEC.Classes.BasicData
 
         public override string ToString()
         {
-            return string.IsNullOrEmpty(NazwaSkr) ? Nazwa : NazwaSkr;
+            return string.IsNullOrEmpty(NazwaSkrocona) ? Nazwa : NazwaSkrocona;
+        }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
         }
 
         internal static PodatekStawkiDane Create(DataRow r)
@@ -30,7 +35,7 @@ namespace FENLETEC.Classes.BasicData
             return new PodatekStawkiDane
             {
                 idStawki = (int)Sql.L(r, "id_stawki"), stawka = Convert.ToDouble(r["stawka"]), Nazwa = Sql.S(r, "nazwa"),
-                NazwaSkr = Sql.S(r, "nazwa_skr"), Aktywna = Sql.B(r, "aktywna"),
+                NazwaSkrocona = Sql.S(r, "nazwa_skr"), Aktywna = Sql.B(r, "aktywna"),
             };
         }
     }

@@ -321,6 +321,7 @@ namespace FENLETEC.Repertorium
 			{
 				InitializePrint();
 				this.printInitialized = true;
+				print.PrintController = null; // Mono's print dialog leaves its own controller, which would keep the preview empty
 				preview.ShowDialog();
 			}
 		}

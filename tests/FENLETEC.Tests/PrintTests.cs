@@ -54,6 +54,7 @@ namespace FENLETEC.Tests
             string plik = SkorowidzRtfBalance.ToFile(Szablon("notaris-skorowidz.rtf"), dir, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), dane);
 
             string rtf = File.ReadAllText(plik);
+            Directory.Delete(dir, true);
             Assert.Contains("Kowalski Jan", rtf);
             Assert.Contains("Nowak Anna", rtf);
             Assert.Contains("1/2026", rtf);

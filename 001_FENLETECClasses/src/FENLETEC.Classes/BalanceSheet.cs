@@ -224,6 +224,11 @@ namespace FENLETEC.Classes
             Frame = frame;
         }
 
+        public HeaderColumnData(Size size, Size sizeA3, Size sizeA4, string text, int index)
+            : this(size, sizeA3, sizeA4, text, index, false, true)
+        {
+        }
+
         /// <summary>Kolumna grupująca (MultiHeaderColumn): bez numeru.</summary>
         public HeaderColumnData(Size size, Size sizeA3, Size sizeA4, string text, bool odd, bool frame)
             : this(size, sizeA3, sizeA4, text, 0, odd, frame)
@@ -482,9 +487,13 @@ namespace FENLETEC.Classes
             get { return TwoPage; }
         }
 
+        private bool landscapeW;
+
+        /// <summary>Wydruk poziomy (ustawiony wprost albo w ustawieniach strony arkusza).</summary>
         public bool LandscapeW
         {
-            get { return page != null && page.Landscape; }
+            get { return landscapeW || page != null && page.Landscape; }
+            set { landscapeW = value; }
         }
 
         public Contents Contents

@@ -3,7 +3,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
     using System;
     using Controls;
     using Classes;
-    using Tool;
+    using BasicData = FENLETEC.Classes.BasicData;
     using System.Drawing;
     using System.Data.SqlClient;
     using System.IO;
@@ -96,7 +96,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 				contents.Add( new ZaWpisDoRejestruSpadkowego( sumarzd, date, date ) );
 				contents.Add( new ZaWpisDoCrewan( sumakrwan, date, date ) );
 
-				contents.Add( new ZaPCCSKap( BasicData.ListaOplat.SumaPCCKZaOkres(date, date), date, date ) );
+				contents.Add( new ZaPCCSKap( (double)BasicData.ListaOplat.SumaPCCKZaOkres(date, date), date, date ) );
             }
             catch
 			{

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Printing;
-using FENLETEC.Classes.DataBase.SQLClasses;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.DB;
 using FENLETEC.Classes;

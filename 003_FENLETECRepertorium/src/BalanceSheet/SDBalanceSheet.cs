@@ -9,6 +9,7 @@ using FENLETEC.Classes.XPO.Extensions;
 using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.DataBase;
+using Configuration = FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Repertorium.BalanceSheet
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Printing;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.DataBase.SQLClasses;
 using FENLETEC.Classes.XPO.Database;
 
 namespace FENLETEC.Repertorium.BalanceSheets {

@@ -41,7 +41,7 @@ namespace FENLETEC.Controls.Dex
             Application.DoEvents();
         }
 
-        public new void Update(int value)
+        public void Update(int value)
         {
             bar.Value = value < bar.Minimum ? bar.Minimum : value > bar.Maximum ? bar.Maximum : value;
             Application.DoEvents();

@@ -17,21 +17,6 @@ namespace FENLETEC.Classes
         RepertoriumAGeneralRegistry
     }
 
-    /// <summary>Opłaty czynności jako tekst kolumn zestawień: wartości kolejnych opłat w kolejnych liniach.</summary>
-    public static class ListaOplatTekst
-    {
-        private static string Linie(ListaOplat oplaty, Func<Oplata, double> wartosc)
-        {
-            return string.Join("\n", oplaty.Select(wartosc).Where((v, i) => i == 0 || v != 0).Select(v => Convertions.DoubleToFString(v, RodzajKonwersji.Print)));
-        }
-
-        public static string WartoscPrzedmiotu(this ListaOplat oplaty) { return Linie(oplaty, o => o.WartoscPrzedmiotu); }
-        public static string GrupaPodatkowa(this ListaOplat oplaty) { return string.Join("\n", oplaty.Select(o => o.GrupaPodatkowa).Where((g, i) => i == 0 || g != 0)); }
-        public static string PodatekOdSpadkowIDarowizn(this ListaOplat oplaty) { return Linie(oplaty, o => o.PodatekOdSpadkowIDarowizn); }
-        public static string StawkaPodatku(this ListaOplat oplaty) { return Linie(oplaty, o => o.StawkaPodatku); }
-        public static string PodatekOdCzynnosciCywilnoprawnych(this ListaOplat oplaty) { return Linie(oplaty, o => o.PodatekOdCzynnosciCywilnoprawnych); }
-    }
-
     /// <summary>
     /// Jeden wiersz księgi repertorium A: czynności jednej rodziny opłat. Na lewej stronie arkusza
     /// kolumny 1-5 (numer, data, strony, treść, wartość), na prawej kolumny 6-18 (podatki, opłaty,

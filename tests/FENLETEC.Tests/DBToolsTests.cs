@@ -13,14 +13,13 @@ namespace FENLETEC.Tests
     public class DBToolsTests
     {
 
-        /// <summary>Answers "Yes" to the update's confirmation box.</summary>
+        /// <summary>Answers "Yes" to the update's confirmation box and closes its notices.</summary>
         private static System.Threading.Timer ConfirmUpdate()
         {
             return new System.Threading.Timer(_ =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Text == "UWAGA OPERACJA NIEODWRACALNA!!!")
-                        f.BeginInvoke(new MethodInvoker(() => f.DialogResult = DialogResult.Yes));
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    f.BeginInvoke(new MethodInvoker(() => f.DialogResult = DialogResult.Yes));
             }, null, 200, 200);
         }
 

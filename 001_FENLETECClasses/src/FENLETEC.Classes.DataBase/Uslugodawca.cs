@@ -34,7 +34,7 @@ namespace FENLETEC.Classes.DataBase
         public string Wojewodztwo { get; set; } = "";
         public string Kraj { get; set; } = "PL";
         public string NumerKonta { get; set; } = "";
-        public string UrzadSkarbowy { get; set; } = "";
+        public long UrzadSkarbowy { get; set; }
         public string Mail { get; set; } = "";
         public string MailZwrotny { get; set; } = "";
         public string Tel { get; set; } = "";
@@ -111,6 +111,7 @@ namespace FENLETEC.Classes.DataBase
                 object v = r[Kolumny[i, 0]];
                 if (p.PropertyType == typeof(string)) p.SetValue(u, v.ToString());
                 else if (p.PropertyType == typeof(DateTime)) p.SetValue(u, Convertions.DateMToR(v));
+                else if (p.PropertyType == typeof(long)) { long.TryParse(v.ToString(), out long l); p.SetValue(u, l); }
                 else if (p.PropertyType.IsEnum) p.SetValue(u, Enum.ToObject(p.PropertyType, Convert.ToInt32(v)));
             }
             return u;

@@ -292,6 +292,8 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public string SzablonZestSdXls { get; set; } = "";
         public bool TylkoKsiegaWieczystaWOS { get; set; }
         public bool WylaczJakWyzejWUG { get; set; }
+        /// <summary>Adres bramki e-Deklaracji (usługa sendDocument/requestUPO).</summary>
+        public string AdresBramkiEDeklaracji { get; set; } = "http://127.0.0.1:8095/uslugi/dokumenty/";
 
         /// <summary>Katalog domyślnych szablonów wydruków.</summary>
         public static string FolderSzablonow

@@ -1,5 +1,5 @@
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.JPK.VAT;
 using FENLETEC.Classes.Properties;
 using FENLETEC.Classes.TextTools;
@@ -36,8 +36,10 @@ namespace FENLETEC.Classes.JPK
             get { return sumPodatek; }
         }
 
-        private VAT.JPK jpk = new VAT.JPK();
+        protected internal VAT.JPK jpk = new VAT.JPK();
         
+        protected void AddToSums(decimal netto, decimal podatek) { sumNetto += netto; sumPodatek += podatek; }
+
         public void SetUslugodawca(Uslugodawca u)
         {
             jpk.Podmiot1.NIP = u.NIP.RemNonNumberChars();

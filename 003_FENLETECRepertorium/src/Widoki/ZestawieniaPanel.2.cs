@@ -76,7 +76,7 @@ namespace FENLETEC.Repertorium.Widoki
                 if (uslugodawca.IdUslugodawcy > 0 && urzad != null && urzad.Oid > 0 && uslugodawca.UrzadSkarbowy != urzad.Oid)
                 {
                     uslugodawca.UrzadSkarbowy = urzad.Oid;
-                    DB.BD.SExNonQuery(uslugodawca.Save(), Classes.SEnums.QColors.BlueCollar);
+                    uslugodawca.Save();
                 }
                 // A null result means no schema is known for the chosen month, and the dialog ends
                 // before the cursor is changed.
@@ -198,7 +198,7 @@ namespace FENLETEC.Repertorium.Widoki
                 zes.TypZakresu = NPkDAL.Sistem.SpecjalneTypy.TylkoWskazanyOkres;
                 // The record is marked "K" for a correction and a single space for a first filing;
                 // the viewers below read this same mark.
-                zes.Korekta = sd2.CelZlozenia == Classes.eDeklaracje.CelZlozeniaFormularza.Korekta ? "K" : " ";
+                zes.Korekta = sd2.CelZlozenia == Classes.eDeklaracje.CelZlozeniaFormularza.Korekta_deklaracji ? "K" : " ";
                 zes.Save();
 
                 // Reloading the tab shows the new record in the list.
@@ -399,7 +399,7 @@ namespace FENLETEC.Repertorium.Widoki
                 if (uslugodawca.IdUslugodawcy > 0 && urzad != null && urzad.Oid > 0 && uslugodawca.UrzadSkarbowy != urzad.Oid)
                 {
                     uslugodawca.UrzadSkarbowy = urzad.Oid;
-                    DB.BD.SExNonQuery(uslugodawca.Save(), Classes.SEnums.QColors.BlueCollar);
+                    uslugodawca.Save();
                 }
             }
             else return;
@@ -413,7 +413,7 @@ namespace FENLETEC.Repertorium.Widoki
             // go on.
             if (jpk.Errors.Length > 0)
             {
-                Classes.MaintenanceTools.PreviewHelper.ShowMessage(jpk.Errors, "UWAGA !!! - Błędy w danych JPK VAT");
+                FENLETEC.Controls.Dex.Helpers.PreviewHelper.ShowMessage(jpk.Errors, "UWAGA !!! - Błędy w danych JPK VAT");
             }
 
             // The file is saved without asking when the builder reports no errors; otherwise the
@@ -525,7 +525,7 @@ namespace FENLETEC.Repertorium.Widoki
                 Classes.FluNH.Entities.Plik pl = Classes.FluNH.Entities.Plik.GetById(si.PlikCsv);
                 if (pl != null && pl.IdPliku > 0)
                 {
-                    Classes.MaintenanceTools.PreviewHelper.ShowMessage(pl.GetFileString(), "Zestawienie JPK " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".csv");
+                    FENLETEC.Controls.Dex.Helpers.PreviewHelper.ShowMessage(pl.GetFileString(), "Zestawienie JPK " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".csv");
                 }
             }
         }
@@ -644,7 +644,7 @@ namespace FENLETEC.Repertorium.Widoki
             // question, but only the data errors are shown in the preview.
             if (v7.Err.Length > 0 || v7.ValidationErr.Length > 0)
             {
-                Classes.MaintenanceTools.PreviewHelper.ShowMessage(v7.Err, "UWAGA !!! - Błędy w danych JPK VAT/V7 XML");
+                FENLETEC.Controls.Dex.Helpers.PreviewHelper.ShowMessage(v7.Err, "UWAGA !!! - Błędy w danych JPK VAT/V7 XML");
             }
 
             // A file is built either when there are no errors of either kind, or when the user

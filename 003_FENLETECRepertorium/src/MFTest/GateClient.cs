@@ -1,6 +1,11 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Net;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
+using System.Text;
+using System.Xml;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 
 namespace FENLETEC.Repertorium.MFTest
@@ -100,24 +105,65 @@ namespace FENLETEC.Repertorium.MFTest
         public const string Ns = "https://bramka.e-deklaracje.mf.gov.pl/xsd";
     }
 
-    internal class GateServicePortTypeClient : ClientBase<GateServicePortType>, GateServicePortType
+    /// <summary>Klient bramki: koperty SOAP 1.1 wysyłane metodą POST pod adres z ustawień.</summary>
+    internal class GateServicePortTypeClient : GateServicePortType
     {
-        /// <summary>Klient bramki pod adresem adres (SOAP 1.1 przez http albo https).</summary>
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private readonly string adres;
+
         public GateServicePortTypeClient(string adres)
-            : base(Wiazanie(adres), new EndpointAddress(adres))
         {
+            this.adres = adres;
         }
 
-        private static Binding Wiazanie(string adres)
+        private TOdp Wywolaj<TOdp>(string akcja, object zapytanie, string odpowiedz)
         {
-            BasicHttpBinding b = new BasicHttpBinding(adres.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
-            b.MaxReceivedMessageSize = 16 * 1024 * 1024;
-            return b;
+            StringWriter tresc = new StringWriter();
+            new XmlSerializer(zapytanie.GetType(), new XmlRootAttribute(akcja) { Namespace = Xsd.Ns }).Serialize(tresc, zapytanie);
+            XDocument koperta = new XDocument(new XElement(Soap + "Envelope", new XElement(Soap + "Body", XElement.Parse(tresc.ToString()))));
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(adres);
+            req.Method = "POST";
+            req.ContentType = "text/xml; charset=utf-8";
+            req.Headers.Add("SOAPAction", "\"urn:" + akcja + "\"");
+            byte[] b = new UTF8Encoding(false).GetBytes(koperta.ToString(SaveOptions.DisableFormatting));
+            using (Stream s = req.GetRequestStream()) s.Write(b, 0, b.Length);
+            XDocument wynik;
+            try
+            {
+                using (WebResponse resp = req.GetResponse())
+                using (Stream s = resp.GetResponseStream()) wynik = XDocument.Load(s);
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                using (Stream s = ex.Response.GetResponseStream()) wynik = XDocument.Load(s);
+                throw new FaultException((string)wynik.Descendants("faultstring").FirstOrDefault() ?? ex.Message);
+            }
+            XElement el = wynik.Root.Element(Soap + "Body").Elements().First();
+            if (el.Name.LocalName == "Fault") throw new FaultException((string)el.Element("faultstring"));
+            using (XmlReader r = el.CreateReader())
+                return (TOdp)new XmlSerializer(typeof(TOdp), new XmlRootAttribute(odpowiedz) { Namespace = Xsd.Ns }).Deserialize(r);
         }
 
-        public sendDocumentResponse1 sendDocument(sendDocumentRequest request) { return Channel.sendDocument(request); }
-        public sendUnsignDocumentResponse1 sendUnsignDocument(sendUnsignDocumentRequest request) { return Channel.sendUnsignDocument(request); }
-        public sendDocumentWithAttachmentResponse1 sendDocumentWithAttachment(sendDocumentWithAttachmentRequest request) { return Channel.sendDocumentWithAttachment(request); }
-        public requestUPOResponse1 requestUPO(requestUPORequest request) { return Channel.requestUPO(request); }
+        public sendDocumentResponse1 sendDocument(sendDocumentRequest request)
+        {
+            return new sendDocumentResponse1 { sendDocumentResponse = Wywolaj<sendDocumentResponse>("sendDocument", request.sendDocument, "sendDocumentResponse") };
+        }
+
+        public sendUnsignDocumentResponse1 sendUnsignDocument(sendUnsignDocumentRequest request)
+        {
+            return new sendUnsignDocumentResponse1 { sendUnsignDocumentResponse = Wywolaj<sendDocumentResponse>("sendUnsignDocument", request.sendUnsignDocument, "sendUnsignDocumentResponse") };
+        }
+
+        public sendDocumentWithAttachmentResponse1 sendDocumentWithAttachment(sendDocumentWithAttachmentRequest request)
+        {
+            return new sendDocumentWithAttachmentResponse1 { sendDocumentWithAttachmentResponse = Wywolaj<sendDocumentResponse>("sendDocumentWithAttachment", request.sendDocumentWithAttachment, "sendDocumentWithAttachmentResponse") };
+        }
+
+        public requestUPOResponse1 requestUPO(requestUPORequest request)
+        {
+            return new requestUPOResponse1 { requestUPOResponse = Wywolaj<requestUPOResponse>("requestUPO", request.requestUPO, "requestUPOResponse") };
+        }
+
+        public void Close() { }
     }
 }

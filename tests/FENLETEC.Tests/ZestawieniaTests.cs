@@ -137,10 +137,8 @@ namespace FENLETEC.Tests
             Klik(panel, "statKwartRejnetXMLBT_Click");
             host.Close();
 
-            string nazwa = "Informacja_statystyczna_kwartalna_od_2025-04-01_do_2025-06-30.xml";
-            string plik = Directory.GetFiles(Path.GetDirectoryName(folder)).Concat(Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0])
-                .First(p => p.EndsWith(nazwa) && p.Contains(Path.GetFileName(folder)));
-            XDocument xml = XDocument.Load(plik);
+            XDocument xml = XDocument.Load(Path.Combine(folder, "Informacja_statystyczna_kwartalna_od_2025-04-01_do_2025-06-30.xml"));
+            Directory.Delete(folder, true);
             Func<string, string> p_ = n => xml.Descendants("POLE").Single(e => (string)e.Attribute("strNazwa") == n).Attribute("strWartosc").Value;
             Assert.Equal("202502", p_("p1"));
             Assert.Equal("5260250274", (string)xml.Root.Element("NOTARIUSZ").Attribute("strNip"));

@@ -108,6 +108,7 @@ namespace FENLETEC.Classes
             DateTime r;
             string[] formats = { "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss", "yyyyMMdd", "yyyy-MM-dd H:mm:ss" };
             if (DateTime.TryParseExact(s, formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out r)) return r;
+            if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out r)) return r;
             if (DateTime.TryParse(s, PL, DateTimeStyles.None, out r)) return r;
             if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out r)) return r;
             return DateTime.MinValue;

@@ -405,8 +405,9 @@ namespace FENLETEC.Repertorium.BalanceSheet
             Uslugodawca uslugodawca = new Uslugodawca();
 
             DevExpress.Xpo.Session session = XPDB.NotarisXDB.Sesion("XPEdkodygmin", false);
-            // Unlike ToFile, the office name always comes from XPEdkodygmin, whatever the year.
+            // As in ToFile: before 2016 idEdGminy is a key of XPEdkodygmin, from 2016 on a key of XPTerc.
             XPEdkodygmin edkodygmin = null;
+            XPTerc terc = null;
 
             DataTable dataTable = new DataTable();
 
@@ -442,8 +443,10 @@ namespace FENLETEC.Repertorium.BalanceSheet
             if (idUslugodawcy > 0)
                 uslugodawca = Uslugodawca.Create(idUslugodawcy);
 
-            if (idEdGminy > 0)
+            if (idEdGminy > 0 && monthDate.Year < 2016)
                 edkodygmin = session.GetObjectByKey<XPEdkodygmin>(idEdGminy);
+            else if (idEdGminy > 0)
+                terc = session.GetObjectByKeyLong<XPTerc>(idEdGminy);
 
             if (xlsSchPath.Substring(xlsSchPath.Length - 3, 3) == "xls") {
                 XmlDocument doc = new XmlDocument();
@@ -500,7 +503,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
                                                             Replace("<notariusz.numer_lokalu>", idUslugodawcy > 0 ? uslugodawca.NumerLokalu : "NUMER_LOKALU_NOTARIUSZA").
                                                             Replace("<notariusz.regon>", idUslugodawcy > 0 ? uslugodawca.Regon : "REGON_NOTARIUSZA").
                                                             Replace("<notariusz.ulica>", idUslugodawcy > 0 ? uslugodawca.Ulica : "ULICA_NOTARIUSZA").
-                                                            Replace("<urzad.nazwa>", idEdGminy > 0 ? edkodygmin.NazwaId : "Nazwa_URZĘDU").
+                                                            Replace("<urzad.nazwa>", idEdGminy > 0 ? (monthDate.Year < 2016 ? edkodygmin.NazwaId : terc.NazwaId) : "Nazwa_URZĘDU").
                                                             Replace("<zestawienie.od>", dataOd).Replace("<zestawienie.do>", dataDo);
                                                         if (nodeList[4][m].FirstChild.Value == "<index>") {
                                                             genHeader = nodeList[2][k];
@@ -638,7 +641,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
                     Replace("<notariusz.numer_lokalu>", idUslugodawcy > 0 ? uslugodawca.NumerLokalu : "NUMER_LOKALU_NOTARIUSZA").
                     Replace("<notariusz.regon>", idUslugodawcy > 0 ? uslugodawca.Regon : "REGON_NOTARIUSZA").
                     Replace("<notariusz.ulica>", idUslugodawcy > 0 ? uslugodawca.Ulica : "ULICA_NOTARIUSZA").
-                    Replace("<urzad.nazwa>", idEdGminy > 0 ? edkodygmin.NazwaId : "Nazwa_URZĘDU").
+                    Replace("<urzad.nazwa>", idEdGminy > 0 ? (monthDate.Year < 2016 ? edkodygmin.NazwaId : terc.NazwaId) : "Nazwa_URZĘDU").
                     Replace("<zestawienie.od>", dataOd).Replace("<zestawienie.do>", dataDo).Replace("<suma>", wartoscPodatku);
 
                 file = StringUtils.ReplaceRtfUnicode(file);

@@ -53,6 +53,13 @@ namespace FENLETEC.Repertorium.Widoki
             return b;
         }
 
+        private static ToolStrip Pasek(params ToolStripItem[] items)
+        {
+            ToolStrip ts = new ToolStrip();
+            ts.Items.AddRange(items);
+            return ts;
+        }
+
         private static ToolStripButton TSPrzycisk(string text, EventHandler click)
         {
             ToolStripButton b = new ToolStripButton(text);
@@ -132,13 +139,13 @@ namespace FENLETEC.Repertorium.Widoki
             edytujSd2TSButton.ButtonClick += edytujSd2TSButton_Click;
             edytujSd2TSButton.DropDownItems.AddRange(new ToolStripItem[] { edytujSd2XMLTSButton, edytujSd2XMLSigTSButton, edytujSd2XMLSigPdfTSButton });
             zapiszXMLSd2TSButton = TSPrzycisk("Zapisz XML", zapiszXMLSd2TSButton_Click);
-            wszytajXMLSigSd2TSButton = TSPrzycisk("Podpisz", wszytajXMLSigSd2TSButton_Click);
+            wszytajXMLSigSd2TSButton = TSPrzycisk("Wczytaj podpisany XML", wszytajXMLSigSd2TSButton_Click);
             wyslijXMLSigSd2TSButton = TSPrzycisk("Wyślij", wyslijXMLSigSd2TSButton_Click);
             sprawdzStatusSd2TSButton = TSPrzycisk("Sprawdź status", sprawdzStatusSd2TSButton_Click);
             zapiszUPOSd2TSButton = TSPrzycisk("Zapisz UPO", zapiszUPOSd2TSButton_Click);
             zapiszUPOPdfSd2TSButton = TSPrzycisk("UPO PDF", zapiszUPOPdfSd2TSButton_Click);
             deleteSd2TSButton = TSPrzycisk("Usuń", deleteSd2TSButton_Click);
-            sd2TS = new ToolStrip(nowaSd2TSButton, edytujSd2TSButton, zapiszXMLSd2TSButton, wszytajXMLSigSd2TSButton, wyslijXMLSigSd2TSButton,
+            sd2TS = Pasek(nowaSd2TSButton, edytujSd2TSButton, zapiszXMLSd2TSButton, wszytajXMLSigSd2TSButton, wyslijXMLSigSd2TSButton,
                 sprawdzStatusSd2TSButton, zapiszUPOSd2TSButton, zapiszUPOPdfSd2TSButton, deleteSd2TSButton);
             zestSD2RokDB = new NumericUpDown { Minimum = 2000, Maximum = 2100, Value = DateTime.Now.Year };
             zestSD2RokDB.ValueChanged += eSD2_Enter;
@@ -160,7 +167,7 @@ namespace FENLETEC.Repertorium.Widoki
             edytojJpkTSButton = TSPrzycisk("Podgląd", edytojJpkTSButton_Click);
             pobierzCsvTSButton = TSPrzycisk("Otwórz CSV", pobierzCsvTSButton_Click);
             deleteJpkTSButton = TSPrzycisk("Usuń", deleteJpkTSButton_Click);
-            jpkTS = new ToolStrip(nowaJpkTSButton, edytojJpkTSButton, pobierzCsvTSButton, deleteJpkTSButton);
+            jpkTS = Pasek(nowaJpkTSButton, edytojJpkTSButton, pobierzCsvTSButton, deleteJpkTSButton);
             zestJpkRokDB = new RokBox();
             zestJpkRokDB.TextChanged += zestJpkRokDB_TextChanged;
             zestJpkRokDB.ValueChanged += zestJpkRokDB_TextChanged;
@@ -177,7 +184,7 @@ namespace FENLETEC.Repertorium.Widoki
             edytojJpkVatXmlTSButton = TSPrzycisk("Podgląd", edytojJpkVatXmlTSButton_Click);
             pobierzJpkVatXmlTSButton = TSPrzycisk("Zapisz XML", pobierzJpkVatXmlTSButton_Click);
             deleteJpkVatXmlTSButton = TSPrzycisk("Usuń", deleteJpkVatXmlTSButton_Click);
-            jpkVatXmlTS = new ToolStrip(nowaJpkVatXmlTSButton, edytojJpkVatXmlTSButton, pobierzJpkVatXmlTSButton, deleteJpkVatXmlTSButton);
+            jpkVatXmlTS = Pasek(nowaJpkVatXmlTSButton, edytojJpkVatXmlTSButton, pobierzJpkVatXmlTSButton, deleteJpkVatXmlTSButton);
             zestJpkVatXmlRokDB = new RokBox();
             zestJpkVatXmlRokDB.TextChanged += zestJpkVatXmlRokDB_TextChanged;
             zestJpkVatXmlRokDB.ValueChanged += zestJpkVatXmlRokDB_TextChanged;

@@ -20,7 +20,7 @@ namespace FENLETEC.Repertorium.eDeklaracje
 
         public NowaDeklaracjaDialog(bool zUrzedem)
         {
-            Width = 420; Height = 420;
+            Width = 420; Height = 540;
             StartPosition = FormStartPosition.CenterParent;
             okresDTP.Value = DateTime.Now.AddMonths(-1);
             Dodaj("Miesiąc:", okresDTP);

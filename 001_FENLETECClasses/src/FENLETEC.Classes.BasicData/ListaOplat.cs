@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes;
 using FENLETEC.DB;
 using MySql.Data.MySqlClient;
 
@@ -20,12 +23,70 @@ namespace FENLETEC.Classes.BasicData
     }
 
     /// <summary>
-    /// Sums of the taxes and fees of the acts of a period (repertory book A summary): templates
-    /// and reservations are left out. "Nieprzypisane" lists give the sum per recipient, with the
-    /// fees that have no recipient under "nieprzypisane".
+    /// The fees of an act, with the sums of each amount. Its static members give the sums of the
+    /// acts of a period (repertory book A summary): templates are left out, and "Nieprzypisane"
+    /// lists give the sum per recipient, with the fees that have no recipient under
+    /// "nieprzypisane".
     /// </summary>
-    public static class ListaOplat
+    public class ListaOplat : List<Oplata>
     {
+        public ListaOplat()
+        {
+        }
+
+        public ListaOplat(IEnumerable<Oplata> oplaty)
+            : base(oplaty)
+        {
+        }
+
+        public double SumWynagrodzenieNotariusza() => this.Sum(o => o.WynagrodzenieNotariusza);
+        public double SumPodatekVAT() => this.Sum(o => o.PodatekVAT);
+        public double SumPodatekOdSpadkowIDarowizn() => this.Sum(o => o.PodatekOdSpadkowIDarowizn);
+        public double SumPodatekOdCzynnosciCywilnoprawnych() => this.Sum(o => o.PodatekOdCzynnosciCywilnoprawnych);
+        public double SumOplataSkarbowa() => this.Sum(o => o.OplataSkarbowa);
+        public double SumOplataSadowa() => this.Sum(o => o.OplataSadowa);
+        public double SumOplataZaDrukKsiegiWieczystej() => this.Sum(o => o.OplataZaDrukKsiegiWieczystej);
+        public double SumOplataZaWpisRejestruSpadkowego() => this.Sum(o => o.OplataZaWpisRejestruSpadkowego);
+        public double SumaOplat() => this.Sum(o => o.SumaOplat());
+        public double SumaWartosciPrzedmiotow() => this.Sum(o => o.WartoscPrzedmiotu);
+
+        /// <summary>
+        /// Numbers the fees 1, 2, ... in their order.
+        /// </summary>
+        public void AddLP()
+        {
+            for (int i = 0; i < Count; i++)
+                this[i].Lp = i + 1;
+        }
+
+        // Texts for the repertory book and the reports: one line per fee, or the sum, as Polish
+        // amounts ("1 234,50").
+        static string Kwota(double v) => Convertions.DoubleToFString(v);
+        string Linie(Func<Oplata, string> wartosc) => string.Join(Environment.NewLine, this.Select(wartosc));
+
+        public string WartoscPrzedmiotu() => Linie(o => Kwota(o.WartoscPrzedmiotu));
+        public string GrupaPodatkowa() => Linie(o => o.GrupaPodatkowa > 0 ? o.GrupaPodatkowa.ToString() : "");
+        public string StawkaPodatku() => Linie(o => o.StawkaPodatku > 0 ? o.StawkaPodatku.ToString("0.##", Convertions.PL) + "%" : "");
+        public string PodatekOdSpadkowIDarowizn() => Linie(o => Kwota(o.PodatekOdSpadkowIDarowizn));
+        public string PodatekOdCzynnosciCywilnoprawnych() => Linie(o => Kwota(o.PodatekOdCzynnosciCywilnoprawnych));
+        public string OplataSkarbowa() => Linie(o => Kwota(o.OplataSkarbowa));
+        public string OplataSadowa() => Linie(o => Kwota(o.OplataSadowa));
+        public string OplataZaDrukKsiegiWieczystej() => Linie(o => Kwota(o.OplataZaDrukKsiegiWieczystej));
+
+        public string PodatekOdSpadkowIDarowiznSum() => Kwota(SumPodatekOdSpadkowIDarowizn());
+        public string PodatekOdCzynnosciCywilnoprawnychSum() => Kwota(SumPodatekOdCzynnosciCywilnoprawnych());
+        public string OplataSkarbowaSum() => Kwota(SumOplataSkarbowa());
+        public string OplataSadowaSum() => Kwota(SumOplataSadowa());
+        public string OplataZaDrukKsiegiWieczystejSum() => Kwota(SumOplataZaDrukKsiegiWieczystej());
+        public string OplataZaWpisDoRejestruSpadkowegoSum() => Kwota(SumOplataZaWpisRejestruSpadkowego());
+        public string OplataZaWpisDoCrewanSum() => Kwota(this.Sum(o => o.OplataZaWpisCrewan));
+        public string WynagrodzenieNotariuszaSum() => Kwota(SumWynagrodzenieNotariusza());
+        public string PodatekVatSum() => Kwota(SumPodatekVAT());
+        /// <summary>Notary's fees with VAT.</summary>
+        public string KwotaBrutto() => Kwota(SumWynagrodzenieNotariusza() + SumPodatekVAT());
+        /// <summary>Every amount of the fees.</summary>
+        public string Razem() => Kwota(SumaOplat());
+
         const string Czynnosci = "FROM oplata o INNER JOIN czynnosc c ON c.id_czynnosci = o.id_czynnosci " +
             "WHERE c.data >= @od AND c.data <= @do AND c.status <> 'SZABLON' ";
 

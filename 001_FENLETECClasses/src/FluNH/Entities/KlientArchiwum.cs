@@ -11,13 +11,15 @@ using FluDB;
 using FluentNHibernate.Cfg;
 using FENLETEC.Classes.BasicData.Bazowe;
 
-namespace FENLETEC.Classes.FluNH.Entities
+using FENLETEC.Classes.FluNH.Entities;
+
+namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
     /// Snapshot of a client kept with a document, plus the client's role flags and the lists of
     /// proxies and legal representatives attached to it.
     /// </summary>
-    public class KlientArchiwum : Klient
+    public partial class KlientArchiwum : Klient
     {
         public virtual bool StronaCzynnosci { get; set; }
         public virtual bool Wnioskodawca { get; set; }

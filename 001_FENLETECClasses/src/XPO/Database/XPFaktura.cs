@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -31,47 +32,47 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNumer; }
             set { SetPropertyValue("Numer", ref fNumer, value); }
         }
-        XPUslugodawca fUslugodawca;
+        long fId_uslugodawcy;
         [Persistent("id_uslugodawcy")]
-        public XPUslugodawca Uslugodawca
+        public long Id_uslugodawcy
         {
-            get { return fUslugodawca; }
-            set { SetPropertyValue("Uslugodawca", ref fUslugodawca, value); }
+            get { return fId_uslugodawcy; }
+            set { SetPropertyValue("Id_uslugodawcy", ref fId_uslugodawcy, value); }
         }
-        XPKlient_archiwum fKlientArchiwum;
+        long fId_klienta;
         [Persistent("id_klienta")]
-        public XPKlient_archiwum KlientArchiwum
+        public long Id_klienta
         {
-            get { return fKlientArchiwum; }
-            set { SetPropertyValue("KlientArchiwum", ref fKlientArchiwum, value); }
+            get { return fId_klienta; }
+            set { SetPropertyValue("Id_klienta", ref fId_klienta, value); }
         }
-        XPKlient_archiwum fPlatnik;
+        long fId_platnika;
         [Persistent("id_platnika")]
-        public XPKlient_archiwum Platnik
+        public long Id_platnika
         {
-            get { return fPlatnik; }
-            set { SetPropertyValue("Platnik", ref fPlatnik, value); }
+            get { return fId_platnika; }
+            set { SetPropertyValue("Id_platnika", ref fId_platnika, value); }
         }
-        XPUslugodawca fNotariusz;
+        long fId_notariusza;
         [Persistent("id_notariusza")]
-        public XPUslugodawca Notariusz
+        public long Id_notariusza
         {
-            get { return fNotariusz; }
-            set { SetPropertyValue("Notariusz", ref fNotariusz, value); }
+            get { return fId_notariusza; }
+            set { SetPropertyValue("Id_notariusza", ref fId_notariusza, value); }
         }
-        XPFaktura fFKorygujaca;
+        long fId_korygujacej;
         [Persistent("id_korygujacej")]
-        public XPFaktura FKorygujaca
+        public long Id_korygujacej
         {
-            get { return fFKorygujaca; }
-            set { SetPropertyValue("FKorygujaca", ref fFKorygujaca, value); }
+            get { return fId_korygujacej; }
+            set { SetPropertyValue("Id_korygujacej", ref fId_korygujacej, value); }
         }
-        XPFaktura fFKorygowana;
+        long fId_korygowanej;
         [Persistent("id_korygowanej")]
-        public XPFaktura FKorygowana
+        public long Id_korygowanej
         {
-            get { return fFKorygowana; }
-            set { SetPropertyValue("FKorygowana", ref fFKorygowana, value); }
+            get { return fId_korygowanej; }
+            set { SetPropertyValue("Id_korygowanej", ref fId_korygowanej, value); }
         }
         DateTime fDataCzynnosci;
         [Persistent("data_czynnosci")]
@@ -102,58 +103,58 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fFormaZaplaty; }
             set { SetPropertyValue("FormaZaplaty", ref fFormaZaplaty, value); }
         }
-        decimal fOplata_sadowa;
+        double fOplata_sadowa;
         [Persistent("oplata_sadowa")]
-        public decimal Oplata_sadowa
+        public double Oplata_sadowa
         {
             get { return fOplata_sadowa; }
             set { SetPropertyValue("Oplata_sadowa", ref fOplata_sadowa, value); }
         }
-        decimal fOplata_skarbowa;
+        double fOplata_skarbowa;
         [Persistent("oplata_skarbowa")]
-        public decimal Oplata_skarbowa
+        public double Oplata_skarbowa
         {
             get { return fOplata_skarbowa; }
             set { SetPropertyValue("Oplata_skarbowa", ref fOplata_skarbowa, value); }
         }
-        decimal fOplata_sd;
+        double fOplata_sd;
         [Persistent("oplata_sd")]
-        public decimal Oplata_sd
+        public double Oplata_sd
         {
             get { return fOplata_sd; }
             set { SetPropertyValue("Oplata_sd", ref fOplata_sd, value); }
         }
-        decimal fOplata_pcc;
+        double fOplata_pcc;
         [Persistent("oplata_pcc")]
-        public decimal Oplata_pcc
+        public double Oplata_pcc
         {
             get { return fOplata_pcc; }
             set { SetPropertyValue("Oplata_pcc", ref fOplata_pcc, value); }
         }
-        decimal fOplata_za_ksiege;
+        double fOplata_za_ksiege;
         [Persistent("oplata_za_ksiege")]
-        public decimal Oplata_za_ksiege
+        public double Oplata_za_ksiege
         {
             get { return fOplata_za_ksiege; }
             set { SetPropertyValue("Oplata_za_ksiege", ref fOplata_za_ksiege, value); }
         }
-        decimal fOplata_za_wpis_rs;
+        double fOplata_za_wpis_rs;
         [Persistent("oplata_za_wpis_rs")]
-        public decimal Oplata_za_wpis_rs
+        public double Oplata_za_wpis_rs
         {
             get { return fOplata_za_wpis_rs; }
             set { SetPropertyValue("Oplata_za_wpis_rs", ref fOplata_za_wpis_rs, value); }
         }
-        decimal fOplata_za_wpis_crewan;
+        double fOplata_za_wpis_crewan;
         [Persistent("oplata_za_wpis_crewan")]
-        public decimal Oplata_za_wpis_crewan
+        public double Oplata_za_wpis_crewan
         {
             get { return fOplata_za_wpis_crewan; }
             set { SetPropertyValue("Oplata_za_wpis_crewan", ref fOplata_za_wpis_crewan, value); }
         }
-        decimal fGotowka;
+        double fGotowka;
         [Persistent("gotowka")]
-        public decimal Gotowka
+        public double Gotowka
         {
             get { return fGotowka; }
             set { SetPropertyValue("Gotowka", ref fGotowka, value); }
@@ -207,6 +208,22 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long Oid => IdFaktury;
+
+        // The linked rows are kept as ids (0 when none, as the NHibernate invoice keeps them).
+        T Obiekt<T>(long id) where T : class => id > 0 ? Session.GetObjectByKey<T>(id) : null;
+        [NonPersistent]
+        public XPUslugodawca Uslugodawca { get { return Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = value?.Id_uslugodawcy ?? 0; } }
+        [NonPersistent]
+        public XPUslugodawca Notariusz { get { return Obiekt<XPUslugodawca>(Id_notariusza); } set { Id_notariusza = value?.Id_uslugodawcy ?? 0; } }
+        [NonPersistent]
+        public XPKlient_archiwum KlientArchiwum { get { return Obiekt<XPKlient_archiwum>(Id_klienta); } set { Id_klienta = value?.Id_klienta ?? 0; } }
+        [NonPersistent]
+        public XPKlient_archiwum Platnik { get { return Obiekt<XPKlient_archiwum>(Id_platnika); } set { Id_platnika = value?.Id_klienta ?? 0; } }
+        [NonPersistent]
+        public XPFaktura FKorygujaca { get { return Obiekt<XPFaktura>(Id_korygujacej); } set { Id_korygujacej = value?.IdFaktury ?? 0; } }
+        [NonPersistent]
+        public XPFaktura FKorygowana { get { return Obiekt<XPFaktura>(Id_korygowanej); } set { Id_korygowanej = value?.IdFaktury ?? 0; } }
+
         [NonPersistent]
         public NipPeselEnum NipPesel
         {
@@ -221,20 +238,86 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
-        /// Net notary's fees of the rows, their VAT, and the fees collected for others.
+        /// Net notary's fees of the rows (of the rows being edited once ToWierszeEdit was
+        /// called), their VAT, and the fees collected for others.
         /// </summary>
         [NonPersistent]
-        public decimal OplatySumNotNetto => Wiersze.Sum(w => w.Netto);
+        public double OplatySumNotNetto => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.Netto) : (double)Wiersze.Sum(w => w.Netto);
         [NonPersistent]
-        public decimal OplatySumNotVat => Wiersze.Sum(w => w.KwotaVat);
+        public double OplatySumNotVat => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.KwotaVat) : (double)Wiersze.Sum(w => w.KwotaVat);
         [NonPersistent]
-        public decimal OplatySumPobrane => Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan;
+        public double OplatySumPobrane => Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan;
         [NonPersistent]
-        public decimal OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
+        public double OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
         [NonPersistent]
-        public decimal PlatnosciSum => Platnosci.Sum(p => p.Kwota);
+        public double PlatnosciSum => Platnosci.Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal ZaplaconoSum => PlatnosciSum;
+        public double ZaplaconoSum => PlatnosciSum;
+
+        /// <summary>
+        /// The rows as the invoice editor and the print show them (ToWierszeEdit), written back
+        /// by FromWierszeEdit.
+        /// </summary>
+        [NonPersistent]
+        public WierszeFakturyEdit WierszeEdit { get; private set; }
+
+        /// <summary>
+        /// Builds the rows being edited from the stored ones: the stored rows of one group make
+        /// one row with their acts.
+        /// </summary>
+        public void ToWierszeEdit()
+        {
+            WierszeEdit = new WierszeFakturyEdit();
+            foreach (var g in Wiersze.OrderBy(w => w.Grupa).ThenBy(w => w.Lp).GroupBy(w => w.Grupa))
+            {
+                XPFakturaWiersz pierwszy = g.First();
+                var w = new WierszFaktury
+                {
+                    Grupa = g.Key,
+                    Opis = pierwszy.Opis,
+                    Ilosc = (decimal)pierwszy.Ilosc,
+                    NettoJednostkowo = (decimal)pierwszy.Wynagrodzenie_netto,
+                    StawkaPodatku = pierwszy.StawkaPodatku
+                };
+                foreach (XPFakturaWiersz r in g.Where(r => r.Czynnosc != null))
+                    w.Czynnosci.Add(new CzynnoscWierszaFaktury(r.Czynnosc));
+                WierszeEdit.Wiersze.Add(w);
+            }
+        }
+
+        /// <summary>
+        /// Replaces the stored rows with the rows being edited: one stored row per act of a row
+        /// (the first carries the row's text, quantity and unit price), one for a row without
+        /// acts.
+        /// </summary>
+        public void FromWierszeEdit()
+        {
+            if (WierszeEdit == null)
+                return;
+            foreach (XPFakturaWiersz r in Wiersze.ToList())
+                r.Delete();
+            int lp = 1;
+            foreach (WierszFaktury w in WierszeEdit.Wiersze)
+            {
+                var czynnosci = w.Czynnosci.Select(c => c.Czynnosc).Where(c => c != null).ToList();
+                if (czynnosci.Count == 0)
+                    czynnosci.Add(null);
+                bool pierwszy = true;
+                foreach (XPCzynnosc c in czynnosci)
+                {
+                    var r = new XPFakturaWiersz(Session)
+                    {
+                        Czynnosc = c, Grupa = w.Grupa, Lp = lp++,
+                        Opis = pierwszy ? w.Opis : "",
+                        Ilosc = pierwszy ? w.Ilosc : 0,
+                        Wynagrodzenie_netto = pierwszy ? w.NettoJednostkowo : 0,
+                        StawkaPodatku = w.StawkaPodatku
+                    };
+                    Wiersze.Add(r);
+                    pierwszy = false;
+                }
+            }
+        }
         /// <summary>
         /// The rows of the invoice (fees of its acts).
         /// </summary>
@@ -244,11 +327,11 @@ namespace FENLETEC.Classes.XPO.Database
         /// Payments received in cash, by transfer and by card.
         /// </summary>
         [NonPersistent]
-        public decimal GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
+        public double GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
+        public double PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
         [NonPersistent]
-        public decimal KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
+        public double KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
 
         /// <summary>
         /// A correction takes the parties, dates, payment form and rows of the corrected invoice.

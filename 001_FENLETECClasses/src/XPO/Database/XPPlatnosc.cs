@@ -6,6 +6,7 @@ using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.XPO.Database
 {
@@ -30,9 +31,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        decimal fKwota;
+        double fKwota;
         [Persistent("kwota")]
-        public decimal Kwota
+        public double Kwota
         {
             get { return fKwota; }
             set { SetPropertyValue("Kwota", ref fKwota, value); }

@@ -13,9 +13,7 @@ using FENLETEC.Classes.XPO.Database;
 using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Controls.Dex.Reports;
 using FENLETEC.Controls.Shared;
-using FENLETEC.Controls.Shared.Helper;
 using FENLETEC.DB;
 using FENLETEC.Properties;
 using DevExpress.XtraBars;
@@ -157,7 +155,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                     if (String.IsNullOrEmpty(d.Regon))
                         d.Regon = k.Regon;
                     // Only natural persons get "F"; every other kind of person gets "O".
-                    d.Rodzaj = k.RodzajOsoby == RodzajOsobyEnum.Fizyczna ? "F" : "O";
+                    d.Rodzaj = k.RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna ? "F" : "O";
                     if (!String.IsNullOrEmpty(k.Siedziba_firmy))
                     {
                         d.Siedziba = k.Siedziba_firmy;

@@ -2,23 +2,14 @@ using System.Windows.Forms;
 
 using FENLETEC.Controls.Dex;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Repertorium.Export;
 using FENLETEC.Repertorium.Wydruki;
-using FENLETEC.RepertoriumXPO.Wydruki;
-using FENLETEC.Wydruki;
-using FENLETEC.Wydruki.Krokodylowe;
 using FENLETEC.Controls;
-using FENLETEC.Export.Repertorium;
-using FENLETEC.LibUtils;
-using FENLETEC.LibUtils.Classes.CollectionView;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
 
-using FENLETEC.Repertorium.Excel;
 using FENLETEC.Repertorium.Widoki;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraRichEdit.API.Native;
-using FENLETEC.Export;
 namespace FENLETEC.Repertorium.Widoki
 {
     public partial class ZestawieniaPanel : WindowPanel

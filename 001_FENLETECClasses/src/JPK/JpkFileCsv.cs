@@ -91,10 +91,7 @@ namespace FENLETEC.Classes.JPK
 
             StringBuilder sb = new StringBuilder();
             foreach (JpkCsvRow row in rows)
-            {
-                for (int i = 0; i < row.Count; i++) if (row[i] == null) row[i] = "";
-                sb.Append(row.ToLineString()).Append("\r\n");
-            }
+                sb.Append(row.ToLineString());
             return sb.ToString();
         }
     }

@@ -123,7 +123,8 @@ namespace FENLETEC.Repertorium.Widoki
             zestPCC2_wydrukBT = Przycisk("Wydruk", zestPCC2_wydrukBT_Click);
             zestPCC2_podgladBT = Przycisk("Podgląd", zestPCC2_podgladBT_Click);
             pcc2Collp = Kolumna("Lp", "");
-            zestPCC2DGV = Siatka(pcc2Collp, Kolumna("Gmina", "Gmina"), Kolumna("Kwota", "Kwota"), Kolumna("Numery repertorium", "NumeryRep"));
+            zestPCC2DGV = Siatka(pcc2Collp, Kolumna("Gmina", "gmina"), Kolumna("Kwota podatku", "kwota"), Kolumna("Numer repertorium", "numer_repertorium"));
+            zestPCC2DGV.VirtualMode = true;
             zestPCC2DGV.CellValueNeeded += zestPCC2DGV_CellValueNeeded;
             pcc2Tab.Controls.Add(zestPCC2DGV);
             pcc2Tab.Controls.Add(Wiersz(zestPCC2_doPlikuBT, zestPCC2_doPdfBT, zestPCC2_wydrukBT, zestPCC2_podgladBT, skladkaNotarialnaChBox));
@@ -153,6 +154,7 @@ namespace FENLETEC.Repertorium.Widoki
             sd2ColStanIco = new DataGridViewImageColumn { HeaderText = "", DataPropertyName = "StanIco", Width = 24 };
             zestSD2DGV = Siatka(sd2Collp, sd2ColStanIco, Kolumna("Okres", "Okres"), Kolumna("Płatnik", "Platnik"), Kolumna("Urząd", "NazwaUS"),
                 Kolumna("Podatek", "Podatek"), Kolumna("Korekta", "Korekta"), Kolumna("Stan", "Stan"), Kolumna("Nr referencyjny", "RefId"));
+            zestSD2DGV.VirtualMode = true;
             zestSD2DGV.CellValueNeeded += zestSD2DGV_CellValueNeeded;
             zestSD2DGV.CellToolTipTextNeeded += zestSD2DGV_CellToolTipTextNeeded;
             zestSD2DGV.SelectionChanged += zestSD2DGV_SelectionChanged;

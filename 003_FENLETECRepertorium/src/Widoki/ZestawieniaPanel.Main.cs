@@ -39,10 +39,29 @@ namespace FENLETEC.Repertorium.Widoki
             }
             pccGminaCB.SelectedIndex = 0;
             pccMiesiacDTP.Value = DateTime.Now.AddMonths(-1);
+            pccMiesiacDTP.ValueChanged += (s, e) => PokazPCC();
+            pccNotariuszCB.SelectedIndexChanged += (s, e) => PokazPCC();
+            PokazPCC();
 
             skladkaNotarialnaChBox.Checked = RepertoriumConfiguration2.Repertorium.Zestawienia.SkladkaNotarialnaWBilansieMiesiecznym;
             skladkaNotarialnaChBox.CheckedChanged += skladkaNotarialnaChBox_CheckedChanged;
             UpdateSD2Buttons();
+        }
+
+        /// <summary>Podatek PCC wybranego miesiąca i notariusza według gmin i numerów repertorium.</summary>
+        private void PokazPCC()
+        {
+            UslugodawcaDaneLite u = pccNotariuszCB.SelectedItem as UslugodawcaDaneLite;
+            if (u == null) return;
+            DataTable pcc = GetPCC(pccMiesiacDTP.Value, u.IdUslugodawcy);
+            pcc.Columns[1].ColumnName = "kwota";
+            pcc.Columns.Add("gmina");
+            foreach (DataRow r in pcc.Rows)
+            {
+                XPTerc t = NotarisXDB.Session.GetObjectByKeyLong<XPTerc>(Convert.ToInt64(r["id_edgminy_pcc"]));
+                r["gmina"] = t != null ? t.NazwaId : "";
+            }
+            zestPCC2DGV.DataSource = pcc;
         }
 
         /// <summary>

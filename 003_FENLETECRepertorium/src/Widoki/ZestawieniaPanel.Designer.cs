@@ -198,7 +198,12 @@ namespace FENLETEC.Repertorium.Widoki
             jpkVatXmlTab.Enter += jpkVatXmlTab_Enter;
 
             zestawieniaTC.TabPages.AddRange(new[] { rejNetTab, pcc2Tab, eSD2, jpkTab, jpkVatXmlTab });
-            zestawieniaTC.SelectedIndexChanged += (s, e) => zestawieniaTC.SelectedTab?.Focus();
+            zestawieniaTC.SelectedIndexChanged += (s, e) =>
+            {
+                if (zestawieniaTC.SelectedTab == eSD2) eSD2_Enter(s, e);
+                else if (zestawieniaTC.SelectedTab == jpkTab) jpkTab_Enter(s, e);
+                else if (zestawieniaTC.SelectedTab == jpkVatXmlTab) jpkVatXmlTab_Enter(s, e);
+            };
             this.Controls.Add(zestawieniaTC);
             this.Name = "ZestawieniaPanel";
             this.Size = new System.Drawing.Size(900, 560);

@@ -55,6 +55,7 @@ namespace DevExpress.XtraBars {
       public Image Image { get; set; }
       public Image LargeImage { get; set; }
       public Image DisabledImage { get; set; }
+      public Image DisabledLargeImage { get; set; }
       public int ImageIndex { get; set; } = -1;
       public int LargeImageIndex { get; set; } = -1;
       public DefaultBoolean AllowGlyphSkinning { get; set; }
@@ -340,6 +341,7 @@ namespace DevExpress.XtraBars {
       public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageOptions.ImageIndex = imageIndex; }
       public BarButtonStyle ButtonStyle { get; set; }
       public bool ActAsDropDown { get; set; }
+      public object DropDownControl { get; set; }
       public int GroupIndex { get; set; }
       bool down;
       public bool Down { get => down; set { down = value; foreach (var v in Views) if (v is ToolStripButton b) b.Checked = value; } }
@@ -373,6 +375,7 @@ namespace DevExpress.XtraBars {
       public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
       public int Width { get; set; }
       public StringAlignment TextAlignment { get; set; }
+      public bool ShowImageInToolbar { get; set; } = true;
       internal override ToolStripItem CreateView(BarItemLink link, bool inMenu) {
          var l = new ToolStripLabel();
          if (Width > 0 && AutoSize == BarStaticItemSize.None) { l.AutoSize = false; l.Width = Width; }
@@ -420,6 +423,7 @@ namespace DevExpress.XtraBars {
    public class BarMenuAppearance {
       public AppearanceObject MenuBar { get; } = new AppearanceObject();
       public AppearanceObject Menu { get; } = new AppearanceObject();
+      public AppearanceObject MenuCaption { get; } = new AppearanceObject();
    }
 
    /// <summary>An editor (made from its RepositoryItem) hosted on the bar.</summary>

@@ -61,6 +61,7 @@ namespace DevExpress.XtraEditors {
       public IStyleController StyleController { get; set; }
       public string ErrorText { get; set; }
       public bool IsModified { get; set; }
+      public bool EnterMoveNextControl { get; set; }
       public AppearanceObject Appearance => properties.Appearance;
       public ToolTipAnchor ToolTipAnchor { get; set; }
       public string ToolTip { get; set; }
@@ -620,6 +621,7 @@ namespace DevExpress.XtraEditors {
       public object ImageList { get; set; }
       public ImageAlignToText ImageToTextAlignment { get; set; }
       public ImageLocation Location { get; set; }
+      public Size SvgImageSize { get; set; }
    }
    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
@@ -680,6 +682,9 @@ namespace DevExpress.XtraEditors {
       public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
       public bool Horizontal { get => split.Orientation == Orientation.Vertical; set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
       public int SplitterPosition { get => splitterPosition; set { splitterPosition = value; ApplyPosition(); } }
+      public SplitFixedPanel FixedPanel { get; set; }
+      public bool Collapsed { get; set; }
+      public SplitFixedPanel CollapsePanel { get; set; }
       public SplitPanelVisibility PanelVisibility {
          get => split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
          set { split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
@@ -724,6 +729,7 @@ namespace DevExpress.XtraEditors {
 namespace DevExpress.LookAndFeel {
    using System.Drawing;
    public class UserLookAndFeel {
+      public string SkinName { get; set; } = "";
       public Color SkinMaskColor { get; set; }
       public Color SkinMaskColor2 { get; set; }
       public bool UseDefaultLookAndFeel { get; set; } = true;

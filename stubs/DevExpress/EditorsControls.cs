@@ -173,6 +173,10 @@ namespace DevExpress.XtraEditors.Mask {
       public MaskType MaskType { get; set; }
       public string EditMask { get; set; } = "";
       public bool UseMaskAsDisplayFormat { get; set; }
+      public char PlaceHolder { get; set; } = '_';
+      public bool SaveLiteral { get; set; } = true;
+      public bool ShowPlaceHolders { get; set; } = true;
+      public bool IgnoreMaskBlank { get; set; } = true;
       public System.Globalization.CultureInfo Culture { get; set; }
    }
 

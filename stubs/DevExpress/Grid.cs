@@ -19,6 +19,7 @@ namespace DevExpress.XtraGrid {
    public class GridLevelNode {
       public GridLevelNode() { }
       public string RelationName { get; set; }
+      public BaseView LevelTemplate { get; set; }
       public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
    }
 
@@ -94,6 +95,7 @@ namespace DevExpress.XtraGrid {
       public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
       public GridLevelNode LevelTree { get; } = new GridLevelNode();
       public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+      public bool UseEmbeddedNavigator { get; set; }
       public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
       public object MenuManager { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -113,14 +115,21 @@ namespace DevExpress.XtraGrid.Columns {
       public bool ReadOnly { get; set; }
       public bool AllowFocus { get; set; } = true;
       public DefaultBoolean AllowSort { get; set; }
+      public bool AllowMove { get; set; } = true;
+      public bool AllowSize { get; set; } = true;
+      public bool FixedWidth { get; set; }
       public bool ShowCaption { get; set; } = true;
       public DefaultBoolean AllowGroup { get; set; }
       public bool ShowInCustomizationForm { get; set; } = true;
+      public bool AllowShowHide { get; set; } = true;
+      public DefaultBoolean AllowMerge { get; set; }
       public bool TabStop { get; set; } = true;
    }
 
    public class OptionsColumnFilter {
       public bool AllowFilter { get; set; } = true;
+      public bool AllowAutoFilter { get; set; } = true;
+      public DefaultBoolean ImmediateUpdateAutoFilter { get; set; }
    }
 
    public class GridSummaryItem {
@@ -170,7 +179,10 @@ namespace DevExpress.XtraGrid.Columns {
       public FormatInfo DisplayFormat { get; } = new FormatInfo();
       public FormatInfo GroupFormat { get; } = new FormatInfo();
       public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+      public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
       public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+      public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+      public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
       public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
       public UnboundColumnType UnboundType { get; set; }
       public ColumnSortOrder SortOrder { get => OwnerView != null && OwnerView.SortColumn == this ? OwnerView.SortOrder : ColumnSortOrder.None; set => OwnerView?.SetSort(this, value); }

@@ -28,35 +28,58 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public bool ColumnAutoWidth { get => columnAutoWidth; set { columnAutoWidth = value; OnChange?.Invoke(); } }
       public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
       public bool ShowIndicator { get => showIndicator; set { showIndicator = value; OnChange?.Invoke(); } }
+      public bool ShowAutoFilterRow { get; set; }
       public bool ShowColumnHeaders { get; set; } = true;
+      public bool ShowHorizontalLines { get; set; } = true;
+      public bool ShowVerticalLines { get; set; } = true;
+      public bool EnableAppearanceEvenRow { get; set; }
+      public bool EnableAppearanceOddRow { get; set; }
       public bool RightToLeftMirroringApplied { get; set; }
    }
 
    public class GridOptionsMenu {
       public bool EnableGroupPanelMenu { get; set; } = true;
+      public bool EnableColumnMenu { get; set; } = true;
+      public bool EnableFooterMenu { get; set; } = true;
       public DefaultBoolean ShowAddNewSummaryItem { get; set; }
       public bool ShowGroupSortSummaryItems { get; set; } = true;
+      public bool ShowAutoFilterRowItem { get; set; } = true;
    }
 
    public class GridOptionsCustomization {
       public bool AllowGroup { get; set; } = true;
       public bool AllowColumnMoving { get; set; } = true;
+      public bool AllowColumnResizing { get; set; } = true;
       public bool AllowFilter { get; set; } = true;
       public bool AllowSort { get; set; } = true;
+      public bool AllowQuickHideColumns { get; set; } = true;
       public DefaultBoolean AllowMergedGrouping { get; set; }
    }
 
    public class GridOptionsDetail {
       public bool EnableMasterViewMode { get; set; } = true;
+      public bool ShowDetailTabs { get; set; } = true;
    }
 
    public class GridOptionsPrint {
+      public bool PrintHeader { get; set; } = true;
+      public bool PrintFooter { get; set; } = true;
+      public bool AutoWidth { get; set; } = true;
+      public bool UsePrintStyles { get; set; } = true;
    }
 
    public class GridViewAppearances {
       public AppearanceObject Row { get; } = new AppearanceObject();
+      public AppearanceObject EvenRow { get; } = new AppearanceObject();
+      public AppearanceObject OddRow { get; } = new AppearanceObject();
+      public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+      public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+      public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+      public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
       public AppearanceObject FooterPanel { get; } = new AppearanceObject();
       public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+      public AppearanceObject GroupRow { get; } = new AppearanceObject();
+      public AppearanceObject GroupPanel { get; } = new AppearanceObject();
       public AppearanceObject Empty { get; } = new AppearanceObject();
       public AppearanceObject ViewCaption { get; } = new AppearanceObject();
    }
@@ -78,6 +101,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
       public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
       public int RowHandle { get; }
       public AppearanceObject Appearance { get; }
+      public bool HighPriority { get; set; }
    }
 
    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);

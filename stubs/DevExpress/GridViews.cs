@@ -107,12 +107,23 @@ namespace DevExpress.XtraGrid.Views.Base {
       bool multiSelect;
       public bool MultiSelect { get => multiSelect; set { multiSelect = value; OnChange?.Invoke(); } }
       public bool EnableAppearanceFocusedCell { get; set; } = true;
+      public bool EnableAppearanceFocusedRow { get; set; } = true;
+      public bool EnableAppearanceHideSelection { get; set; } = true;
+      public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
       public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
    }
 
    public class ColumnViewOptionsFind {
+      public bool AlwaysVisible { get; set; }
       public bool ShowCloseButton { get; set; } = true;
+      public bool ShowFindButton { get; set; } = true;
+      public bool ShowClearButton { get; set; } = true;
+      public int FindDelay { get; set; }
+      public string FindNullPrompt { get; set; }
       public DevExpress.XtraEditors.FindMode FindMode { get; set; }
+      public bool HighlightFindResults { get; set; } = true;
+      public bool AllowFindPanel { get; set; } = true;
+      public string FindFilterColumns { get; set; } = "*";
    }
 
    public class ColumnViewOptionsLayout {
@@ -122,6 +133,7 @@ namespace DevExpress.XtraGrid.Views.Base {
    }
    public class OptionsColumnLayout {
       public bool AddNewColumns { get; set; } = true;
+      public bool RemoveOldColumns { get; set; } = true;
       public bool StoreAllOptions { get; set; }
       public bool StoreAppearance { get; set; }
    }
@@ -145,7 +157,9 @@ namespace DevExpress.XtraGrid.Views.Base {
       public GridColumnCollection Columns { get; }
       public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
       public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+      public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
       public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
+      public string ActiveFilterString { get; set; } = "";
       public bool ActiveFilterEnabled { get; set; } = true;
       public string FindFilterText => findText;
       public GridColumn FocusedColumn { get; set; }

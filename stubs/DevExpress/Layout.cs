@@ -43,6 +43,7 @@ namespace DevExpress.XtraLayout {
       public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
       public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
       public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
+      public bool AllowPrint { get; set; } = true;
    }
 
    public class LayoutControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DefaultBoolean AllowGlyphSkinning { get; set; } }
@@ -72,12 +73,14 @@ namespace DevExpress.XtraLayout {
       public TextAlignModeItem TextAlignMode { get; set; }
       public int TextToControlDistance { get; set; } = 5;
       public Utils.Padding Padding { get => padding ?? new Utils.Padding(2); set { padding = value; Changed(); } }
+      public Utils.Padding Spacing { get; set; }
       public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
       public bool Visible => visibility != LayoutVisibility.Never && visibility != LayoutVisibility.OnlyInCustomization && (ParentGroup?.Visible ?? (this as LayoutGroup)?.OwnerTab?.Visible ?? true);
       public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
       public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
       public BaseLayoutItemOptionsPrint OptionsPrint { get; } = new BaseLayoutItemOptionsPrint();
       public object Tag { get; set; }
+      public bool AllowHide { get; set; } = true;
       public bool AllowHotTrack { get; set; }
       public LayoutGroup Parent => ParentGroup;
       public virtual LayoutControl Owner => ParentGroup?.Owner;
@@ -97,6 +100,7 @@ namespace DevExpress.XtraLayout {
       public Control Control { get => control; set { control = value; Changed(); } }
       public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.TopLeft;
       public bool ContentVisible { get; set; } = true;
+      public bool AllowHtmlStringInCaption { get; set; }
       public LayoutControlImageOptions ImageOptions { get; } = new LayoutControlImageOptions();
       public bool ShowInCustomizationForm { get; set; } = true;
       internal override IEnumerable<Control> OwnControls() { if (control != null) yield return control; }
@@ -142,7 +146,9 @@ namespace DevExpress.XtraLayout {
       public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
       public bool Expanded { get => expanded; set { expanded = value; Changed(); } }
+      public bool ExpandButtonVisible { get; set; }
       public GroupElementLocation HeaderButtonsLocation { get; set; }
+      public bool AllowDrawBackground { get; set; } = true;
       public BaseButtonCollection CustomHeaderButtons { get; } = new BaseButtonCollection();
       public LayoutControlImageOptions CaptionImageOptions { get; } = new LayoutControlImageOptions();
       public event BaseButtonEventHandler CustomButtonClick;
@@ -204,6 +210,7 @@ namespace DevExpress.XtraLayout {
       public event LayoutTabPageChangedEventHandler SelectedPageChanged;
       public event LayoutTabPageChangedEventHandler SelectedPageChanging;
       public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
+      public bool ShowTabHeader { get; set; } = true;
       public LayoutGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
       internal override IEnumerable<Control> OwnControls() { foreach (var p in TabPages) foreach (var c in p.OwnControls()) yield return c; }
       internal class TabHost { public List<Rectangle> Headers = new List<Rectangle>(); }
@@ -215,7 +222,14 @@ namespace DevExpress.XtraLayout {
 
    public class OptionsView {
       public AutoSizeModes AutoSizeInLayoutControl { get; set; }
+      public bool UseDefaultDragAndDropRendering { get; set; } = true;
+      public bool ShareLookAndFeelWithChildren { get; set; } = true;
       public bool AllowHotTrack { get; set; }
+      public bool HighlightFocusedItem { get; set; }
+      public bool DrawItemBorders { get; set; }
+      public bool EnableIndentsInGroupsWithoutBorders { get; set; }
+      public bool UseParentAutoScaleFactor { get; set; }
+      public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
       public bool IsReadOnly { get; set; }
       public bool FitControlsToDisplayAreaWidth { get; set; } = true;
       public bool RightToLeftMirroringApplied { get; set; }
@@ -223,6 +237,9 @@ namespace DevExpress.XtraLayout {
 
    public class OptionsCustomizationForm {
       public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+      public bool ShowPropertyGrid { get; set; }
+      public bool ShowLoadButton { get; set; } = true;
+      public bool ShowSaveButton { get; set; } = true;
    }
 
    public class OptionsItemText {
@@ -231,6 +248,10 @@ namespace DevExpress.XtraLayout {
    }
 
    public class OptionsFocus {
+      public bool EnableAutoTabOrder { get; set; } = true;
+      public bool AllowFocusGroups { get; set; } = true;
+      public bool AllowFocusTabbedGroups { get; set; } = true;
+      public bool AllowFocusControlOnActivatedTabPage { get; set; }
    }
 
    /// <summary>Lays out its Root group's items; captions and borders are painted by the control.</summary>
@@ -256,6 +277,7 @@ namespace DevExpress.XtraLayout {
       public OptionsPrintLayout OptionsPrint { get; } = new OptionsPrintLayout();
       public bool AllowCustomization { get; set; }
       public AutoSizeMode AutoSizeMode { get; set; }
+      public bool AllowCustomizationMenu { get; set; } = true;
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);

@@ -82,6 +82,8 @@ namespace DevExpress.XtraBars.Navigation {
       }
       public int SelectedPageIndex { get => selected == null ? -1 : Pages.IndexOf(selected); set { if (value >= 0 && value < Pages.Count) SelectedPage = Pages[value]; } }
       public event SelectedPageChangedEventHandler SelectedPageChanged;
+      public bool AllowTransitionAnimation { get; set; }
+      public DefaultBoolean AllowTransitionAnimationDefault { get; set; }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       internal virtual void OnPageAdded(NavigationPageBase page) {
          if (page.Parent != PageHost) PageHost.Controls.Add(page);
@@ -113,6 +115,7 @@ namespace DevExpress.XtraBars.Navigation {
       public bool ShowCollapseButton { get; set; } = true;
       public bool ShowExpandButton { get; set; } = true;
       public DefaultBoolean ShowMode { get; set; }
+      public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
    }
 
    /// <summary>A page list on the left (one button per page) and the selected page beside it.</summary>
@@ -128,6 +131,7 @@ namespace DevExpress.XtraBars.Navigation {
       internal override Control PageHost => host;
       public NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
       public Size RegularSize { get; set; }
+      public bool ShowToolTips { get; set; }
       protected override void OnControlAdded(ControlEventArgs e) {
          if (init || e.Control == host || e.Control == list) { return; }
          if (e.Control is NavigationPageBase p) { Controls.Remove(p); host.Controls.Add(p); p.Dock = DockStyle.Fill; p.Visible = p == SelectedPage; return; }
@@ -188,6 +192,7 @@ namespace DevExpress.XtraNavBar {
       public NavBarItem() { }
       public NavBarItem(string caption) { Caption = caption; }
       public bool Enabled { get => enabled; set { enabled = value; NavBar?.Rebuild(); } }
+      public bool CanDrag { get; set; } = true;
       public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
       public event NavBarLinkEventHandler LinkClicked;
       public event NavBarLinkEventHandler LinkPressed;
@@ -221,6 +226,8 @@ namespace DevExpress.XtraNavBar {
       public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
       public int SelectedLinkIndex { get; set; } = -1;
       public NavBarItemLink SelectedLink { get => SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; set => SelectedLinkIndex = ItemLinks.IndexOf(value); }
+      public object GroupStyle { get; set; }
+      public bool GroupClientHeightAuto { get; set; }
    }
 
    public class NavBarAppearances {
@@ -229,6 +236,8 @@ namespace DevExpress.XtraNavBar {
       public AppearanceObject GroupBackground { get; } = new AppearanceObject();
       public AppearanceObject GroupHeader { get; } = new AppearanceObject();
       public AppearanceObject Item { get; } = new AppearanceObject();
+      public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
+      public AppearanceObject ItemPressed { get; } = new AppearanceObject();
    }
 
    public class OptionsNavPane { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } = true; public bool ShowExpandButton { get; set; } = true; }
@@ -265,6 +274,8 @@ namespace DevExpress.XtraNavBar {
       public LinkSelectionModeType LinkSelectionMode { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public bool StoreDefaultPaintStyleName { get; set; }
+      public object SmallImages { get; set; }
+      public object LargeImages { get; set; }
       public NavBarGroup ActiveGroup { get => activeGroup; set { activeGroup = value; if (value != null) value.Expanded = true; Rebuild(); } }
       public NavBarItemLink SelectedLink { get => selectedLink; set { selectedLink = value; Rebuild(); } }
       public event NavBarLinkEventHandler LinkClicked;

@@ -23,13 +23,18 @@ namespace DevExpress.XtraEditors.Repository {
       public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
       public bool Enabled { get => enabled; set { enabled = value; OnPropertiesChanged(); } }
       public bool AutoHeight { get; set; } = true;
+      public bool AllowFocused { get; set; } = true;
       public bool UseReadOnlyAppearance { get; set; } = true;
       public string NullText { get; set; } = "";
       public DefaultBoolean AllowNullInput { get; set; }
+      public DefaultBoolean AllowHtmlDraw { get; set; }
       public BorderStyles BorderStyle { get; set; }
       public Padding Padding { get; set; }
       public object Tag { get; set; }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
+      public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+      public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+      public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
       public FormatInfo DisplayFormat { get; } = new FormatInfo();
       public FormatInfo EditFormat { get; } = new FormatInfo();
       public event EventHandler EditValueChanged;
@@ -77,6 +82,8 @@ namespace DevExpress.XtraEditors.Repository {
       public bool UseSystemPasswordChar { get; set; }
       public bool HideSelection { get; set; } = true;
       public HorzAlignment TextAlignment { get; set; }
+      public bool ValidateOnEnterKey { get; set; }
+      public DefaultBoolean ContextImageOptions { get; set; }
       public override BaseEdit CreateEditor() => new TextEdit();
       internal override void CopyTo(RepositoryItem target) {
          base.CopyTo(target);
@@ -107,6 +114,10 @@ namespace DevExpress.XtraEditors.Repository {
 
    public class RepositoryItemPopupBase : RepositoryItemButtonEdit {
       public bool ImmediatePopup { get; set; }
+      public bool ShowPopupShadow { get; set; }
+      public Size PopupFormSize { get; set; }
+      public Size PopupFormMinSize { get; set; }
+      public bool PopupSizeable { get; set; }
       public event EventHandler Popup;
       public event EventHandler QueryPopUp;
       public event EventHandler Closed;
@@ -118,6 +129,7 @@ namespace DevExpress.XtraEditors.Repository {
       public RepositoryItemComboBox() { Items.Changed += (s, e) => OnPropertiesChanged(); }
       public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
       public int DropDownRows { get; set; } = 7;
+      public bool Sorted { get; set; }
       public bool AutoComplete { get; set; } = true;
       public event EventHandler SelectedIndexChanged;
       public event EventHandler SelectedValueChanged;
@@ -136,6 +148,8 @@ namespace DevExpress.XtraEditors.Repository {
       public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
       public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
       public bool ShowFooter { get; set; }
+      public bool ShowHeader { get; set; }
+      public int PopupWidth { get; set; }
 
       internal string FormatDisplay(object row) {
          if (row == null) return "";
@@ -202,10 +216,15 @@ namespace DevExpress.XtraEditors.Repository {
       public RepositoryItemDateEdit() { CalendarTimeProperties = new RepositoryItemTimeEdit(); }
       public RepositoryItemTimeEdit CalendarTimeProperties { get; }
       public DefaultBoolean HighlightTodayCell { get; set; }
+      public DefaultBoolean VistaDisplayMode { get; set; }
+      public DefaultBoolean VistaEditTime { get; set; }
       public VistaCalendarInitialViewStyle VistaCalendarInitialViewStyle { get; set; }
       public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
       public DateTime MinValue { get; set; } = DateTime.MinValue;
       public DateTime MaxValue { get; set; } = DateTime.MinValue;
+      public DateTime NullDate { get; set; } = DateTime.MinValue;
+      public bool ShowClear { get; set; }
+      public bool ShowToday { get; set; } = true;
       public override BaseEdit CreateEditor() => new DateEdit();
    }
 
@@ -222,6 +241,7 @@ namespace DevExpress.XtraEditors.Repository {
    }
 
    public class RepositoryItemCalcEdit : RepositoryItemPopupBase {
+      public int Precision { get; set; } = 6;
       public bool ShowCloseButton { get; set; }
       public override BaseEdit CreateEditor() => new CalcEdit();
    }
@@ -231,6 +251,7 @@ namespace DevExpress.XtraEditors.Repository {
       public bool WordWrap { get; set; } = true;
       public bool AcceptsReturn { get; set; } = true;
       public bool AcceptsTab { get; set; }
+      public int LinesCount { get; set; }
       public override BaseEdit CreateEditor() => new MemoEdit();
    }
 
@@ -259,6 +280,8 @@ namespace DevExpress.XtraEditors.Repository {
    public class RepositoryItemPictureEdit : RepositoryItem {
       public PictureSizeMode SizeMode { get; set; }
       public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+      public bool ShowMenu { get; set; } = true;
+      public HorzAlignment PictureAlignment { get; set; }
       public override BaseEdit CreateEditor() => new PictureEdit();
    }
 

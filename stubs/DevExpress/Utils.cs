@@ -121,6 +121,7 @@ namespace DevExpress.Utils {
       public ImageCollection() { }
       public ImageCollection(IContainer container) { container?.Add(this); }
       public List<Image> Images { get; } = new List<Image>();
+      public Size ImageSize { get; set; } = new Size(16, 16);
       public Color TransparentColor { get; set; }
       public ImageCollectionStreamer ImageStream { get; set; }
       public void AddImage(Image image) { Images.Add(image); }

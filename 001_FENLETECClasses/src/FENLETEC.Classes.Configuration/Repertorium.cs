@@ -80,6 +80,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
             if (Finanse == null) Finanse = new Finanse();
             if (Kalendarz == null) Kalendarz = new Kalendarz();
             if (KartaTransakcji == null) KartaTransakcji = new KartaTransakcji();
+            if (string.IsNullOrEmpty(KartaTransakcji.AdresNBP)) KartaTransakcji.AdresNBP = new KartaTransakcji().AdresNBP;
             if (MarginesyRepA == null) MarginesyRepA = new Marginesy();
             if (MarginesyRepB == null) MarginesyRepB = new Marginesy();
             if (Plugins == null) Plugins = new Plugins.Plugins();
@@ -193,6 +194,8 @@ namespace FENLETEC.Classes.Configuration.Repertorium
 
     public class KartaTransakcji
     {
+        /// <summary>Adres usługi kursów walut NBP (na tym komputerze lokalna usługa).</summary>
+        public string AdresNBP { get; set; } = "http://127.0.0.1:8189/api/";
         public int Dni { get; set; } = 7;
         public bool DodajTresc { get; set; }
         public bool ImportDanych { get; set; }

@@ -7,7 +7,6 @@ using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Controls.Shared;
-using FENLETEC.Repertorium.Classes;
 using FENLETEC.Repertorium.Properties;
 using FENLETEC.DB;
 

@@ -5,14 +5,10 @@ using System.Collections.Generic;
 using System.IO;
 
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.Database2023;
-using FENLETEC.Widoki;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Controls.Dex.Base;
-using FENLETEC.Controls.Dex.DataBase;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Api.Config2023Model;
 
 public sealed partial class KonfiguracjaXPanel : WindowPanel
 {

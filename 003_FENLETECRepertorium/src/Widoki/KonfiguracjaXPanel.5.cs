@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FENLETEC.Kontrolki;
-using Tool;
-using Controls;
 
 namespace FENLETEC.Repertorium.Widoki
 {

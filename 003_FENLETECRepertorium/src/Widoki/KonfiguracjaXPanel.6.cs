@@ -8,25 +8,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Net.NetworkInformation;
 using Message = System.String;
-using FENLETEC.Repertorium.Control.Klienci;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraReports.UI;
-using Narzedzia;
-using Zestawienia;
-using FENLETEC.Repertorium.Control.Rozliczenia;
-using FENLETEC.Repertorium.Control.Repertorium;
 using NHibernate.Criterion;
 using System.Runtime.Serialization.Formatters.Binary;
-using FENLETEC.Repertorium.Control.Administracja;
-using SpecNotLibrary;
-using NotarisEKW;
 using System.Windows;
-using Message2 = FENLETEC.Dane.Message;
-using Modul = Tool.Modul;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using Wymagania.SkladkaNotarialna;
-using NotarisEKW.Rozliczenia;
 
 #endregion
 

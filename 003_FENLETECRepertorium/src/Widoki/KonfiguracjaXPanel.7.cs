@@ -4,9 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraReports.UI;
 using MySql.Data.MySqlClient;
-using Tool;
 
 namespace FENLETEC.Repertorium.Widoki
 {

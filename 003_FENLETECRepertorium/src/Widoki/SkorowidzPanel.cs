@@ -10,13 +10,12 @@ using FENLETEC.Controls;
 using FENLETEC.DataBase;
 using FENLETEC.DB;
 using FENLETEC.Classes.Configuration;
-using Spire.Pdf;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Controls.Delegates;
-using FENLETEC.Classes.Configuration.RepertoriumConfiguration2;
+using static FENLETEC.Classes.Configuration.RepertoriumConfiguration2;
 using FENLETEC.Classes;
 using FENLETEC.Repertorium.BalanceSheet;
-using FENLETEC.Classes.Configuration.RepertoriumConfiguration;
+using static FENLETEC.Classes.Configuration.RepertoriumConfiguration;
 using System.Diagnostics;
 using FENLETEC.Repertorium.Formularze;
 

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FENLETEC.Classes.Attributes;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.DataIntegrity;
 using MySql.Data.MySqlClient;
 using FENLETEC.DB;
 

@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using FENLETEC.Repertorium.Widoki.Czynnosc;
 
-using FENLETEC.Tools.EDataGridView;
-using FENLETEC.NotarisKW;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;

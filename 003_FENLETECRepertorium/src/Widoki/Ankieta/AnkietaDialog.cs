@@ -1,9 +1,7 @@
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.Helpers;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls;
-using FENLETEC.Controls.Base;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using DevExpress.Data.Filtering;

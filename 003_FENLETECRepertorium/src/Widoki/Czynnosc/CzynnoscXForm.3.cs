@@ -5,8 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.DataBase.Formatki.DokumentExport.Txt;
-using FENLETEC.Repertorium.Widoki.Czynnosc.Wydruki;
 using FENLETEC.Controls.Common;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Shared;

@@ -8,18 +8,12 @@ using FENLETEC.Controls;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.OldCommon;
-using FENLETEC.Classes.Tools.Printing;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.Wizards;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.Print;
 
 using DataBaseObject = FENLETEC.Classes.DataBase.DataBaseObject;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Controls.Common;
-using FENLETEC.Classes.Tools.Validation;
-using FENLETEC.Repertorium.Controls;
 
 namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {

@@ -15,7 +15,6 @@ using DevExpress.XtraBars;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Repertorium.Widoki.Ankieta;
-using FENLETEC.Classes.XPO.Search;
 using FENLETEC.Controls.Dex;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Controls.Dex.Base;

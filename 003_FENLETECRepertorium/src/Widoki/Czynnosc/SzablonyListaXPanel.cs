@@ -6,25 +6,11 @@ using FENLETEC.Classes.XPO.Database;
 using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Repertorium.Widoki.Czynnosc;
-using FENLETEC.Repertorium.Widoki.Wniosek;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using FENLETEC.Classes.EDictionaries;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.XPO.WnioskiEKW;
-using FENLETEC.Classes.XPO.Database.Models;
-using FENLETEC.Models.EDictionaryModels;
-using FENLETEC.Repertorium.Widoki.Formularz.Wypis.WypisForm;
-using FENLETEC.Repertorium.Widoki.Formularz.Wypis;
-using FENLETEC.Repertorium.Widoki.Formularz.Inne;
-using FENLETEC.Repertorium.Widoki.Formularz.Scenariusz;
-using FENLETEC.Repertorium.Widoki.Ksiegowosc.FakturaForm;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.FormatWriter;
-using FENLETEC.Dm.Classes;
-using FENLETEC.Classes.Document;
-using FENLETEC.Classes.Toolbox.Messages;
 namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {
     public partial class SzablonyListaXPanel : WindowPanel

@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.Attributes;
+using FENLETEC.Classes.DataIntegrity;
 using MySql.Data.MySqlClient;
 using FENLETEC.DB;
 

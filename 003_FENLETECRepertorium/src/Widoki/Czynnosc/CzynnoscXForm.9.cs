@@ -63,6 +63,8 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             Edycja,
             Archiwum,
             NowaEKW,
+            Dodawanie = Nowa,
+            TworzenieOplaty,
         }
     }
 }

@@ -29,17 +29,6 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
     public partial class CzynnoscXForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Edycja edits an existing act. Nowa and NowaEKW both start a new act, and the Czynnosc
-        /// setter treats them the same when given null.
-        /// </summary>
-        public enum ViewType
-        {
-            Edycja,
-            Nowa,
-            NowaEKW
-        }
-
-        /// <summary>
         /// Every XPCzynnosc this form loads or creates lives in this one unit of work, so nothing
         /// persists until it is committed, and objects from other sessions cannot be mixed in.
         /// </summary>

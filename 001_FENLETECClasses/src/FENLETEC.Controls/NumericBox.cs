@@ -21,7 +21,10 @@ namespace FENLETEC.Controls
             numeric.TextAlign = HorizontalAlignment.Right;
             Controls.Add(numeric);
             Size = new Size(44, 24);
+            numeric.ValueChanged += (s, e) => OnValueChanged?.Invoke(this, e);
         }
+
+        public event EventHandler OnValueChanged;
 
         public int Value
         {

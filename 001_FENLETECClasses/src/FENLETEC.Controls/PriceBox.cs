@@ -18,7 +18,10 @@ namespace FENLETEC.Controls
             price.Dock = DockStyle.Fill;
             Controls.Add(price);
             Height = price.Height;
+            price.TextChanged += (s, e) => ValueChanged?.Invoke(this, e);
         }
+
+        public event EventHandler ValueChanged;
 
         public double Value
         {

@@ -64,7 +64,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             Archiwum,
             NowaEKW,
             Dodawanie = Nowa,
-            TworzenieOplaty,
+            TworzenieOplaty = Nowa,
         }
     }
 }

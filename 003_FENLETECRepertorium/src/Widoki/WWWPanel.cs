@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 namespace FENLETEC.Repertorium.Widoki
 {
-    using Microsoft.Web.WebView2.Core;
 
     public class WWWPanel : WindowPanel
     {

@@ -8,9 +8,7 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.DB;
-using FENLETEC.Classes.GraphicTools;
 using FENLETEC.Classes.Configuration.Repertorium.Plugins;
-using FENLETEC.Classes.OutLookTools;
 using FENLETEC.Classes.MaintenanceTools;
 using System.Threading;
 using FENLETEC.Repertorium.Workers;
@@ -869,6 +867,16 @@ namespace FENLETEC.Repertorium
                         ViewButton = AnkietyTSButton;
                         ViewMenuItem = null;
                         viewTyp = typeof(Widoki.Ankieta.AnkietaPanel);
+                        break;
+                    case RepertoriumView.LORRORIXGiiF:
+                        ViewButton = lorrorixGiifTSButton;
+                        ViewMenuItem = null;
+                        viewTyp = typeof(Plugins.LORRORIX.Widoki.LORRORIXGiifPanel);
+                        break;
+                    case RepertoriumView.LORRORIXKlienci:
+                        ViewButton = LorrorixKlienciTSButton;
+                        ViewMenuItem = null;
+                        viewTyp = typeof(Plugins.LORRORIX.Widoki.LORRORIXKlienciPanel);
                         break;
                 }
                 // Utworzenie nowego okna

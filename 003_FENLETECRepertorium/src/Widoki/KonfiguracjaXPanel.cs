@@ -9,6 +9,7 @@ using FENLETEC.Controls;
 using FENLETEC.Controls.Common;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Shared;
+using FENLETEC.Repertorium.Widoki.Giif.Controls;
 using DevExpress.XtraEditors;
 
 namespace FENLETEC.Repertorium.Widoki;

@@ -871,12 +871,12 @@ namespace FENLETEC.Repertorium
                     case RepertoriumView.LORRORIXGiiF:
                         ViewButton = lorrorixGiifTSButton;
                         ViewMenuItem = null;
-                        viewTyp = typeof(Plugins.LORRORIX.Widoki.LORRORIXGiifPanel);
+                        viewTyp = typeof(FENLETEC.Repertorium.Plugins.LORRORIX.Widoki.LORRORIXGiifPanel);
                         break;
                     case RepertoriumView.LORRORIXKlienci:
                         ViewButton = LorrorixKlienciTSButton;
                         ViewMenuItem = null;
-                        viewTyp = typeof(Plugins.LORRORIX.Widoki.LORRORIXKlienciPanel);
+                        viewTyp = typeof(FENLETEC.Repertorium.Plugins.LORRORIX.Widoki.LORRORIXKlienciPanel);
                         break;
                 }
                 // Utworzenie nowego okna

@@ -115,12 +115,21 @@ namespace DevExpress.Utils {
       public ImageCollectionStreamer() { }
    }
 
+   /// <summary>Images of an ImageCollection with the key names the designer gives them.</summary>
+   public class ImageCollectionImages : List<Image> {
+      readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+      public void SetKeyName(int index, string name) {
+         if (index < 0 || index >= Count) throw new ArgumentOutOfRangeException(nameof(index));
+         keys[index] = name;
+      }
+   }
+
    public class ImageCollection : Component, ISupportInitialize {
       public void BeginInit() { }
       public void EndInit() { }
       public ImageCollection() { }
       public ImageCollection(IContainer container) { container?.Add(this); }
-      public List<Image> Images { get; } = new List<Image>();
+      public ImageCollectionImages Images { get; } = new ImageCollectionImages();
       public Size ImageSize { get; set; } = new Size(16, 16);
       public Color TransparentColor { get; set; }
       public ImageCollectionStreamer ImageStream { get; set; }

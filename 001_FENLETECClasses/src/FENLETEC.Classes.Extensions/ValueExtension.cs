@@ -23,6 +23,12 @@ namespace FENLETEC.Classes.Extensions
             return value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Data w postaci dd.MM.rrrr, z godziną (dd.MM.rrrr GG:mm) gdy withTime.</summary>
+        public static string ToStringPL(this DateTime value, bool withTime)
+        {
+            return withTime ? value.ToString("dd.MM.yyyy HH:mm", CultureInfo.InvariantCulture) : value.ToStringPL();
+        }
+
         /// <summary>Kwota z walutą ("1 234,50 zł").</summary>
         public static string ToStringPLN(this decimal value)
         {

@@ -208,6 +208,13 @@ namespace FENLETEC.Repertorium.Properties {
             }
         }
         
+        internal static global::System.Drawing.Bitmap DravoliaLogin48x48 {
+            get {
+                object obj = ResourceManager.GetObject("DravoliaLogin48x48", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static global::System.Drawing.Bitmap help_big48 {
             get {
                 object obj = ResourceManager.GetObject("help_big48", resourceCulture);

@@ -116,6 +116,17 @@ namespace FENLETEC.Classes
             return result;
         }
 
+        /// <summary>
+        /// The entries of one day.
+        /// </summary>
+        public static RepertoriumOperations Create(DateTime day)
+        {
+            var result = new RepertoriumOperations();
+            foreach (DataRow r in Sql.Table(Entries + "AND data = @d ORDER BY id_czynnosci", "@d", day.Date).Rows)
+                result.Add(RepertoriumOperationData.FromRow(r));
+            return result;
+        }
+
         public Queries Delete()
         {
             return RepertoriumOperationData.Delete(this.Select(o => o.Data.IdCzynnosci));
@@ -166,6 +177,11 @@ namespace FENLETEC.Classes
         public static RepertoriumGroups Create(string from, string to)
         {
             return Group(RepertoriumOperations.Create(from, to));
+        }
+
+        public static RepertoriumGroups Create(DateTime day)
+        {
+            return Group(RepertoriumOperations.Create(day));
         }
 
         public static RepertoriumGroups CreateToday()

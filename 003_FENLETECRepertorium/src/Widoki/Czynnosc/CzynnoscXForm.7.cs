@@ -14,6 +14,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DravoliaEKW;
 using DravoliaEKWLIB;
 using DravoliaEKWLIB.WnioskiStorage;
 using System;

@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit;
+using DravoliaEKW;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;

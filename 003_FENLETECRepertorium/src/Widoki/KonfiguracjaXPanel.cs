@@ -866,7 +866,7 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
 		// A placeholder with id 0 is put at index 0, so the list always offers a choice that names
 		// no real kind. Its validity range from 1990-01-01 to 9999-12-31 covers every register
 		// date.
-		value.Insert(0, new Rodzaj(0L, 0L, "Pusty", StatusRodzaju.Typ.Nieaktywny, false, new DateTime(1990, 1, 1), new DateTime(9999, 12, 31), 0L, null));
+		value.Insert(0, new FENLETEC.Classes.FluNH.Entities.Rodzaj(0L, 0L, "Pusty", StatusRodzaju.Typ.Nieaktywny, false, new DateTime(1990, 1, 1), new DateTime(9999, 12, 31), 0L, null));
 		// Clearing the data source first makes the combo box drop the previous binding before the
 		// new list is attached.
 		statystykaWypisowCB.DataSource = null;

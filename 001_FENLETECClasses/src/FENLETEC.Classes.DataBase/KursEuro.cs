@@ -1,106 +1,101 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using DevExpress.Data.Filtering;
-using DevExpress.Xpo;
-using FENLETEC.Classes.XPO;
-using FENLETEC.Classes.XPO.Database;
 
 namespace FENLETEC.Classes.DataBase
 {
     /// <summary>
-    /// Średnie kursy euro (i dolara) NBP z tabeli kurs_euro: miesiąc do widoku, zmiana kursu
-    /// dnia, uzupełnianie dni bez kursu pustymi (0) i usuwanie wszystkich.
+    /// The NBP exchange rates of the kurs_euro table (one row per day: the euro in wartosc, the
+    /// dollar in usd, the NBP table number).
     /// </summary>
     public static class KursEuro
     {
-        /// <summary>Kursy z miesiąca podanej daty w kolumnach widoku kursów.</summary>
-        public static DataTable LoadKursy(DateTime data)
+        /// <summary>
+        /// The rate of the currency (EUR or USD) on the day or the nearest earlier day that has
+        /// one; 0 when none is known.
+        /// </summary>
+        public static decimal Kurs(DateTime data, string waluta)
         {
-            DateTime od = new DateTime(data.Year, data.Month, 1);
-            DataTable t = new DataTable("kurs_euro");
-            t.Columns.Add("Lp.", typeof(int));
-            t.Columns.Add("Nr. Tabeli NBP", typeof(int));
-            t.Columns.Add("Data", typeof(DateTime));
-            t.Columns.Add("Kurs EURO", typeof(double));
-            t.Columns.Add(" 5000 EU w PLN", typeof(double));
-            t.Columns.Add("10000 EU w PLN", typeof(double));
-            t.Columns.Add("15000 EU w PLN", typeof(double));
-            using (Session s = XPDB.NotarisXDB.SesionNew())
-            {
-                // numer tabeli: kolejny dzień z kursem w roku
-                int nr = s.ExecuteCount<XPKurs_euro>(CriteriaOperator.Parse("Data >= ? AND Data < ? AND Wartosc > 0", new DateTime(data.Year, 1, 1), od));
-                int lp = 0;
-                foreach (XPKurs_euro k in new XPCollection<XPKurs_euro>(s, CriteriaOperator.Parse("Data >= ? AND Data < ?", od, od.AddMonths(1))).OrderBy(k => k.Data))
-                {
-                    double w = (double)k.Wartosc;
-                    if (w > 0) nr++;
-                    t.Rows.Add(++lp, w > 0 ? (object)nr : DBNull.Value, k.Data, w, w * 5000, w * 10000, w * 15000);
-                }
-            }
-            t.AcceptChanges();
-            return t;
-        }
-
-        /// <summary>Zapisuje kursy z tabeli widoku.</summary>
-        public static void SaveKursy(DataTable kursy)
-        {
-            foreach (DataRow r in kursy.Rows)
-                if (r.RowState != DataRowState.Deleted && r["Data"] != DBNull.Value && r["Kurs EURO"] != DBNull.Value)
-                    ZmienKurs((DateTime)r["Data"], Convert.ToDouble(r["Kurs EURO"]));
-        }
-
-        /// <summary>Ustawia kurs euro dnia (dodaje dzień, którego nie ma).</summary>
-        public static void ZmienKurs(DateTime data, double kurs)
-        {
-            Zapisz(data, kurs, null);
-        }
-
-        /// <summary>Zapisuje kursy dnia; usd null zostawia zapisany kurs dolara.</summary>
-        public static void Zapisz(DateTime data, double euro, double? usd)
-        {
-            using (UnitOfWork uow = XPDB.NotarisXDB.UnitOfWorkNew())
-            {
-                XPKurs_euro k = uow.GetObjectByKey<XPKurs_euro>(data.Date) ?? new XPKurs_euro(uow) { Data = data.Date };
-                k.Wartosc = (decimal)euro;
-                if (usd.HasValue) k.Usd = (decimal)usd.Value;
-                k.Save();
-                uow.CommitChanges();
-            }
-        }
-
-        /// <summary>Ostatni dzień z kursem euro, null gdy brak kursów.</summary>
-        public static DateTime? OstatniKurs()
-        {
-            using (Session s = XPDB.NotarisXDB.SesionNew())
-            {
-                XPKurs_euro k = new XPCollection<XPKurs_euro>(s, CriteriaOperator.Parse("Wartosc > 0")).OrderByDescending(x => x.Data).FirstOrDefault();
-                return k?.Data;
-            }
+            string kolumna = string.Equals(waluta, "USD", StringComparison.OrdinalIgnoreCase) ? "usd" : "wartosc";
+            object o = Sql.Scalar("SELECT " + kolumna + " FROM kurs_euro WHERE data <= @d AND " + kolumna + " > 0 ORDER BY data DESC LIMIT 1", "@d", data.Date);
+            return o == null || o is DBNull ? 0 : Convert.ToDecimal(o);
         }
 
         /// <summary>
-        /// Wstawia puste (0) kursy dni bez kursu od pierwszego zapisanego dnia do dziś (święta,
-        /// soboty i niedziele).
+        /// The euro rates of the month of the date, as the rates panel shows them: Lp., table
+        /// number, date, rate and 5000/10000/15000 EUR in PLN.
+        /// </summary>
+        public static DataTable LoadKursy(DateTime miesiac)
+        {
+            var od = new DateTime(miesiac.Year, miesiac.Month, 1);
+            DataTable dane = Sql.Table("SELECT data, wartosc, nr_tabeli FROM kurs_euro WHERE data >= @od AND data < @do ORDER BY data",
+                "@od", od, "@do", od.AddMonths(1));
+            var dt = new DataTable("kursy_euro");
+            dt.Columns.Add("Lp.", typeof(int));
+            dt.Columns.Add("Nr. Tabeli NBP", typeof(string));
+            dt.Columns.Add("Data", typeof(DateTime));
+            dt.Columns.Add("Kurs EURO", typeof(double));
+            dt.Columns.Add(" 5000 EU w PLN", typeof(double));
+            dt.Columns.Add("10000 EU w PLN", typeof(double));
+            dt.Columns.Add("15000 EU w PLN", typeof(double));
+            int lp = 1;
+            foreach (DataRow r in dane.Rows)
+            {
+                double kurs = Convert.ToDouble(r["wartosc"]);
+                dt.Rows.Add(lp++, r["nr_tabeli"].ToString(), (DateTime)r["data"], kurs, kurs * 5000, kurs * 10000, kurs * 15000);
+            }
+            dt.AcceptChanges();
+            return dt;
+        }
+
+        /// <summary>
+        /// Writes the rates of a table in the LoadKursy shape (date and rate, table number).
+        /// </summary>
+        public static void SaveKursy(DataTable kursy)
+        {
+            foreach (DataRow r in kursy.Rows)
+            {
+                if (r.RowState == DataRowState.Deleted || !(r["Data"] is DateTime d))
+                    continue;
+                Sql.NonQuery("INSERT INTO kurs_euro (data, wartosc, nr_tabeli) VALUES (@d, @k, @t) ON DUPLICATE KEY UPDATE wartosc = @k, nr_tabeli = @t",
+                    "@d", d.Date, "@k", Convert.ToDouble(r["Kurs EURO"]), "@t", r["Nr. Tabeli NBP"].ToString());
+            }
+        }
+
+        public static void ZmienKurs(DateTime data, double kurs)
+        {
+            Sql.NonQuery("INSERT INTO kurs_euro (data, wartosc) VALUES (@d, @k) ON DUPLICATE KEY UPDATE wartosc = @k", "@d", data.Date, "@k", kurs);
+        }
+
+        /// <summary>
+        /// Days without a row (from the first known day to today: weekends and holidays) get the
+        /// rate of the last earlier day.
         /// </summary>
         public static void WypelnijPustymi()
         {
-            using (UnitOfWork uow = XPDB.NotarisXDB.UnitOfWorkNew())
+            DataTable dt = Sql.Table("SELECT data, wartosc, usd, nr_tabeli FROM kurs_euro ORDER BY data");
+            if (dt.Rows.Count == 0)
+                return;
+            DataRow poprzedni = dt.Rows[0];
+            DateTime dzien = ((DateTime)poprzedni["data"]).Date;
+            int i = 0;
+            while (dzien <= DateTime.Today)
             {
-                HashSet<DateTime> sa = new HashSet<DateTime>(new XPCollection<XPKurs_euro>(uow).Select(k => k.Data.Date));
-                if (sa.Count == 0) return;
-                for (DateTime d = sa.Min(); d <= DateTime.Today; d = d.AddDays(1))
-                    if (!sa.Contains(d))
-                        new XPKurs_euro(uow) { Data = d }.Save();
-                uow.CommitChanges();
+                if (i < dt.Rows.Count && ((DateTime)dt.Rows[i]["data"]).Date == dzien)
+                {
+                    poprzedni = dt.Rows[i++];
+                }
+                else
+                {
+                    Sql.NonQuery("INSERT IGNORE INTO kurs_euro (data, wartosc, usd, nr_tabeli) VALUES (@d, @w, @u, @t)",
+                        "@d", dzien, "@w", poprzedni["wartosc"], "@u", poprzedni["usd"], "@t", poprzedni["nr_tabeli"].ToString());
+                }
+                dzien = dzien.AddDays(1);
             }
         }
 
         public static void UsunWszystko()
         {
-            using (Session s = XPDB.NotarisXDB.SesionNew())
-                s.ExecuteNonQuery("DELETE FROM kurs_euro");
+            Sql.NonQuery("DELETE FROM kurs_euro");
         }
     }
 }

@@ -1,27 +1,30 @@
 using System;
-using DevExpress.Xpo;
-using FENLETEC.Classes.XPO;
-using FENLETEC.Classes.XPO.Database;
+using System.Data;
 
 namespace FENLETEC.Classes.DataBase
 {
-    /// <summary>Załącznik czynności (tabela zalacznik): zapis na dysk i usuwanie z bazy.</summary>
+    /// <summary>
+    /// A file attached to an act (zalacznik table), read by its id; the same rows as XPZalacznik.
+    /// </summary>
     public class Zalacznik
     {
-        public long IdZalacznika { get; }
-        public string Nazwa { get; } = "";
-        public byte[] Dane { get; } = new byte[0];
+        public long IdZalacznika { get; private set; }
+        public long IdCzynnosci { get; private set; }
+        public string Nazwa { get; private set; } = "";
+        public string Komentarz { get; private set; } = "";
+        public byte[] Dane { get; private set; } = new byte[0];
 
-        public Zalacznik(long id)
+        public Zalacznik(long idZalacznika)
         {
-            using (Session s = XPDB.NotarisXDB.SesionNew())
-            {
-                XPZalacznik z = s.GetObjectByKey<XPZalacznik>(id);
-                if (z == null) return;
-                IdZalacznika = id;
-                Nazwa = z.Nazwa ?? "";
-                Dane = z.Dane_binarne ?? new byte[0];
-            }
+            DataTable dt = Sql.Table("SELECT * FROM zalacznik WHERE id_zalacznika = @id", "@id", idZalacznika);
+            if (dt.Rows.Count == 0)
+                throw new Exception("Brak załącznika o id " + idZalacznika);
+            DataRow r = dt.Rows[0];
+            IdZalacznika = idZalacznika;
+            IdCzynnosci = Sql.L(r, "id_czynnosci");
+            Nazwa = Sql.S(r, "nazwa");
+            Komentarz = Sql.S(r, "komentarz");
+            Dane = r["dane_binarne"] as byte[] ?? new byte[0];
         }
 
         public void ZapiszNaDysku(string plik)
@@ -31,8 +34,7 @@ namespace FENLETEC.Classes.DataBase
 
         public static void UsunZBazy(string idZalacznika)
         {
-            using (Session s = XPDB.NotarisXDB.SesionNew())
-                s.ExecuteNonQuery("DELETE FROM zalacznik WHERE id_zalacznika = @p0", new object[] { Convert.ToInt64(idZalacznika) });
+            Sql.NonQuery("DELETE FROM zalacznik WHERE id_zalacznika = @id", "@id", Convert.ToInt64(idZalacznika));
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.NPB;
+using FENLETEC.DB;
 
 namespace FENLETEC.Repertorium.GIIF
 {
@@ -37,8 +39,8 @@ namespace FENLETEC.Repertorium.GIIF
             KursyWalutNBP nbp = new KursyWalutNBP();
             if (!nbp.IsServiceOnline())
                 return Stan = stanPobKursu.BrakPolaczenia;
-            DateTime? ostatni = KursEuro.OstatniKurs();
-            DateTime od = ostatni.HasValue ? ostatni.Value.AddDays(1) : new DateTime(DateTime.Today.Year - 1, 1, 1);
+            object ostatni = BD.SExQueryScalar("SELECT MAX(data) FROM kurs_euro WHERE wartosc > 0");
+            DateTime od = ostatni is DateTime d ? d.AddDays(1) : new DateTime(DateTime.Today.Year - 1, 1, 1);
             if (od > DateTime.Today)
                 return Stan = stanPobKursu.BazaAktualna;
             List<KursNBP> euro, usd;
@@ -52,12 +54,18 @@ namespace FENLETEC.Repertorium.GIIF
                 return Stan = stanPobKursu.UtrataPolaczenia;
             }
             postepProgressBar.Maximum = Math.Max(1, euro.Count);
+            DataTable kursy = new DataTable();
+            kursy.Columns.Add("Data", typeof(DateTime));
+            kursy.Columns.Add("Kurs EURO", typeof(double));
+            kursy.Columns.Add("Nr. Tabeli NBP", typeof(string));
             foreach (KursNBP k in euro)
+                kursy.Rows.Add(k.Data, k.Kurs, k.Numer);
+            KursEuro.SaveKursy(kursy);
+            foreach (KursNBP u in usd)
             {
-                KursNBP u = usd.Find(x => x.Data == k.Data);
-                KursEuro.Zapisz(k.Data, k.Kurs, u?.Kurs ?? 0);
-                opisLabel.Text = "Tabela " + k.Numer + " z dnia " + k.Data.ToShortDateString();
-                postepProgressBar.Value++;
+                BD.SBD.ExNonQuery("UPDATE kurs_euro SET usd = @u WHERE data = @d", new Dictionary<string, object> { { "@u", u.Kurs }, { "@d", u.Data } });
+                opisLabel.Text = "Tabela " + u.Numer + " z dnia " + u.Data.ToShortDateString();
+                postepProgressBar.Value = Math.Min(postepProgressBar.Maximum, postepProgressBar.Value + 1);
             }
             return Stan = euro.Count > 0 ? stanPobKursu.OK : stanPobKursu.BrakKursu;
         }

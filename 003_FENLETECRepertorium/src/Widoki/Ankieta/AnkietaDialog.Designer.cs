@@ -34,8 +34,8 @@ namespace FENLETEC.Repertorium.Widoki.Ankieta
             pytaniaGrid = new DevExpress.XtraGrid.GridControl();
             pytaniaGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             dataZlozeniaDE = new DevExpress.XtraEditors.DateEdit();
-            oplatyCB = new Controls.Dex.Base.OplataAnkietyComboEdit();
-            uslugodawcaCB = new Controls.Dex.Base.UslugodawcaComboEdit();
+            oplatyCB = new FENLETEC.Controls.Dex.Base.OplataAnkietyComboEdit();
+            uslugodawcaCB = new FENLETEC.Controls.Dex.Base.UslugodawcaComboEdit();
             layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             numerRepertoriumLCI = new DevExpress.XtraLayout.LayoutControlItem();
             uslugodawcaLCI = new DevExpress.XtraLayout.LayoutControlItem();
@@ -293,10 +293,10 @@ namespace FENLETEC.Repertorium.Widoki.Ankieta
         DevExpress.XtraEditors.SearchLookUpEdit czynnoscLookUp;
         DevExpress.XtraGrid.Views.Grid.GridView czynnoscLookUpView;
         System.Windows.Forms.Label ocenaLabel;
-        private Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCB;
+        private FENLETEC.Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCB;
         System.Windows.Forms.Label labelUwagi;
         DevExpress.XtraEditors.MemoEdit uwagiTB;
-        private Controls.Dex.Base.OplataAnkietyComboEdit oplatyCB;
+        private FENLETEC.Controls.Dex.Base.OplataAnkietyComboEdit oplatyCB;
         private DevExpress.XtraGrid.GridControl pytaniaGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView pytaniaGridView;
         private DevExpress.XtraEditors.DateEdit dataZlozeniaDE;

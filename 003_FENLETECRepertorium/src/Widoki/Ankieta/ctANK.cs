@@ -9,7 +9,6 @@ using FENLETEC.DB;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.DataBase;
-using WordWriter;
 
 namespace FENLETEC.Repertorium.Widoki.Ankieta
 {

@@ -331,7 +331,9 @@ namespace DevExpress.XtraTab {
       public XtraTabPage() { }
       public XtraTabPage(string text) : base(text) { }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public bool PageVisible { get; set; } = true;
+      bool pageVisible = true;
+      internal XtraTabControl Owner;
+      public bool PageVisible { get => pageVisible; set { pageVisible = value; Owner?.SyncPages(); } }
       public bool PageEnabled { get => Enabled; set => Enabled = value; }
       public System.Drawing.Image Image { get; set; }
       public string Tooltip { get => ToolTipText; set => ToolTipText = value; }
@@ -345,6 +347,18 @@ namespace DevExpress.XtraTab {
    }
 
 
+   public class XtraTabPageCollection : IEnumerable<XtraTabPage> {
+      readonly XtraTabControl owner; readonly List<XtraTabPage> pages;
+      internal XtraTabPageCollection(XtraTabControl owner, List<XtraTabPage> pages) { this.owner = owner; this.pages = pages; }
+      public int Count => pages.Count;
+      public XtraTabPage this[int index] => pages[index];
+      public int IndexOf(XtraTabPage page) => pages.IndexOf(page);
+      public void Add(XtraTabPage page) { pages.Add(page); page.Owner = owner; owner.SyncPages(); }
+      public void AddRange(XtraTabPage[] range) { foreach (var p in range) Add(p); }
+      public IEnumerator<XtraTabPage> GetEnumerator() => pages.GetEnumerator();
+      System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+   }
+
    /// <summary>Tab pages over a WinForms TabControl.</summary>
    public class XtraTabControl : TabControl, ISupportInitialize {
       public void BeginInit() { }
@@ -352,7 +366,17 @@ namespace DevExpress.XtraTab {
       XtraTabPage last;
       public XtraTabControl() { SelectedIndexChanged += (s, e) => { var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }; }
       public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-      public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+      public int SelectedTabPageIndex { get => pages.IndexOf(SelectedTabPage); set => SelectedTab = value >= 0 && value < pages.Count ? pages[value] : null; }
+      readonly List<XtraTabPage> pages = new List<XtraTabPage>();
+      /// <summary>All pages, hidden ones (PageVisible false) included; only visible ones are tabs.</summary>
+      public new XtraTabPageCollection TabPages => new XtraTabPageCollection(this, pages);
+      internal void SyncPages() {
+         foreach (var p in pages) {
+            bool shown = base.TabPages.Contains(p);
+            if (p.PageVisible && !shown) base.TabPages.Insert(pages.Where(x => x.PageVisible).ToList().IndexOf(p), p);
+            else if (!p.PageVisible && shown) base.TabPages.Remove(p);
+         }
+      }
       public int FirstVisiblePageIndex { get; set; }
       public event TabPageChangedEventHandler SelectedPageChanged;
       public AppearanceObject Appearance { get; } = new AppearanceObject();

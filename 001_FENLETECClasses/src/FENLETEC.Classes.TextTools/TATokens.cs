@@ -226,7 +226,7 @@ namespace FENLETEC.Classes.TextTools
         /// Tekst po pierwszej znalezionej frazie do pierwszego ze znaków końca (bez spacji
         /// i dwukropka na początku); "" gdy frazy nie ma.
         /// </summary>
-        public string TextAfterFraze(IEnumerable<string> frazy, string znakiKonca)
+        public string TextAfterFraze(IEnumerable<string> frazy, string znakiKonca = ",\r\n")
         {
             int len;
             int p = FindFraze(frazy, true, out len);

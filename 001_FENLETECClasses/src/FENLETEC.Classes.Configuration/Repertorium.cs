@@ -195,7 +195,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
     {
         public int Dni { get; set; } = 7;
         public bool DodajTresc { get; set; }
-        public bool ImportDanych { get; set; }
+        public bool ImportDanych { get; set; } = true;
         public double Kurs { get; set; } = 4.3;
         public int MFRestUrlTyp { get; set; }
         public bool NoweKodyDoUwag { get; set; }
@@ -204,7 +204,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public bool PrzypominajOKursie { get; set; }
         public bool Sprawdz { get; set; } = true;
         public int SprawdzDni { get; set; } = 30;
-        public bool TylkoGiif2 { get; set; } = true;
+        public bool TylkoGiif2 { get; set; }
         public string WalutaWydrukow { get; set; } = "EUR";
         public double WartoscPrzedmiotu { get; set; } = 15000;
         public bool WstawKursPoUruchomieniu { get; set; }
@@ -333,7 +333,7 @@ namespace FENLETEC.Classes.Configuration.Repertorium.Plugins
     {
         public CC2DocumentAI CC2DocumentAI { get; set; } = new CC2DocumentAI();
         public Ekw Ekw { get; set; } = new Ekw();
-        public bool GiiFXTB { get; set; } = true;
+        public bool GiiFXTB { get; set; }
         public LORRORIX LORRORIX { get; set; } = new LORRORIX();
 
         public void SprawdzWymagane()

@@ -11,7 +11,7 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 
-using DataBaseObject = FENLETEC.Classes.DataBase.DataBaseObject;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Controls.Common;
 

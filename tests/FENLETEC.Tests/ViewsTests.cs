@@ -76,5 +76,34 @@ namespace FENLETEC.Tests
             }
             NbpServer.NbpServer.Stop();
         }
+
+        [Fact]
+        public void FeesOfAGivenValueAreSummedWithTheVatRateOfTheSettings()
+        {
+            BD.SExNonQuery("INSERT INTO podatek_stawki (nazwa, nazwa_skr, stawka) VALUES ('VAT 23%', '23', 23)");
+            int idStawki = Convert.ToInt32(BD.SExQueryScalar("SELECT MAX(id_stawki) FROM podatek_stawki"));
+            int poprzednia = RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej;
+            RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej = idStawki;
+            try
+            {
+                using (KalkulatorPanel panel = new KalkulatorPanel())
+                {
+                    Field<FENLETEC.Controls.Common.PriceTextBox>(panel, "wartPrzedmiotPTB").Value = 100000;
+                    Func<string, double> suma = n => Field<FENLETEC.Controls.Common.PriceTextBox>(panel, n).Value;
+                    Assert.Equal(1170, suma("notarialnaSumaPTB"), 2);   // 1010 + 0.4% of 40 000 over 60 000
+                    Assert.Equal(1170, suma("nettoSumaPTB"), 2);
+                    Assert.Equal(269.1, suma("vatSumaPTB"), 2);
+                    Assert.Equal(1439.1, suma("bruttoSumaPTB"), 2);
+                    Assert.Equal(2000, suma("pccSumaPTB"), 2);
+                    Assert.Equal(6600, suma("sadowaSumaPTB"), 2);
+                    Assert.Equal(6383.28, suma("sdSumaPTB"), 2);
+                    Assert.Equal(1439.1 + 2000 + 6383.28 + 6600, suma("doZaplatySumaPTB"), 2);
+                }
+            }
+            finally
+            {
+                RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej = poprzednia;
+            }
+        }
     }
 }

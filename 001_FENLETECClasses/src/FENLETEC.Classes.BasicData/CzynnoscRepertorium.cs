@@ -80,9 +80,11 @@ namespace FENLETEC.Classes.BasicData
         }
 
         /// <summary>
-        /// Writes the row (insert or update by id), values as parameters.
+        /// Writes the row at once (insert, or update of the row with the id), values as
+        /// parameters; the batch returned holds nothing more. nowy only tells that the caller
+        /// gave the id of a new row.
         /// </summary>
-        internal void Save()
+        public Queries Save(bool nowy = false)
         {
             Sql.NonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, id_zast_not, id_ref_czy, numer_repertorium, numerRepC, numerRepRef, rodzina_oplat, data, znacznik_czasu, " +
                 "strony, tresc, potwierdzenie_odbioru, dane_faktury, uwagi, autor, komentarz, status, tytul, numer_aktu, analiza_uwagi, analiza_opis, analiza_data, analiza_id_uslugodawcy) " +
@@ -94,6 +96,7 @@ namespace FENLETEC.Classes.BasicData
                 "@nrc", NumerRepC ?? "", "@nrr", NumerRepRef ?? "", "@rod", RodzinaOplat, "@data", Data.Date, "@zn", ZnacznikCzasu, "@strony", Strony ?? "", "@tresc", Tresc ?? "",
                 "@pot", PotwierdzenieOdbioru ?? "", "@df", DaneFaktury ?? "", "@uwagi", Uwagi ?? "", "@autor", Autor ?? "", "@kom", Komentarz ?? "", "@status", StatusCzynnosci.ToDB(Status),
                 "@tytul", Tytul ?? "", "@akt", NumerAktu, "@au", AnalizaUwagi ?? "", "@ao", AnalizaOpis ?? "", "@ad", AnalizaData, "@aus", AnalizaUslugodawca);
+            return new Queries();
         }
     }
 
@@ -113,7 +116,7 @@ namespace FENLETEC.Classes.BasicData
     {
         public DaneCzynnosciRepertorium Dane { get; set; } = new DaneCzynnosciRepertorium();
         public List<KlientArchiwum> Klienci { get; set; } = new List<KlientArchiwum>();
-        public List<Oplata> Oplaty { get; set; } = new List<Oplata>();
+        public ListaOplat Oplaty { get; set; } = new ListaOplat();
         public ListaRodzajowCzynnosci Rodzaje { get; set; } = new ListaRodzajowCzynnosci();
         public Uslugodawca Uslugodawca { get; set; } = new Uslugodawca();
 
@@ -128,7 +131,7 @@ namespace FENLETEC.Classes.BasicData
         {
             Dane = (DaneCzynnosciRepertorium)c.Dane.Clone();
             Klienci = new List<KlientArchiwum>(c.Klienci);
-            Oplaty = new List<Oplata>(c.Oplaty);
+            Oplaty = new ListaOplat(c.Oplaty);
             Rodzaje = new ListaRodzajowCzynnosci();
             Rodzaje.AddRange(c.Rodzaje);
             Uslugodawca = c.Uslugodawca;
@@ -137,7 +140,7 @@ namespace FENLETEC.Classes.BasicData
                 Dane.IdCzynnosci = 0;
                 Dane.RodzinaOplat = 0;
                 Klienci = c.Klienci.Select(k => { var n = Kopia(k); n.IdKlienta = 0; return n; }).ToList();
-                Oplaty = c.Oplaty.Select(o => { var n = Kopia(o); n.IdOplaty = 0; n.IdCzynnosci = 0; return n; }).ToList();
+                Oplaty = new ListaOplat(c.Oplaty.Select(o => { var n = Kopia(o); n.IdOplaty = 0; n.IdCzynnosci = 0; return n; }));
             }
         }
 
@@ -188,7 +191,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 Klienci = CzynnoscKlientA.GetByIdCzynnosci(idCzynnosci, s)
                     .Select(l => KlientArchiwum.GetById(l.IdKlienta, s)).Where(k => k != null && k.IdKlienta > 0).ToList();
-                Oplaty = Oplata.GetByIdCzynnosci(idCzynnosci, s);
+                Oplaty = new ListaOplat(Oplata.GetByIdCzynnosci(idCzynnosci, s));
                 Rodzaje = new ListaRodzajowCzynnosci();
                 Rodzaje.AddRange(Rodzaj.GetByIdCzynnosci(idCzynnosci, s));
             }

@@ -467,10 +467,21 @@ CREATE TABLE `karta_transakcji` (
 `jednostka_transakcji` VARCHAR(10) NOT NULL DEFAULT '',
 `uwagi` TEXT NULL,
 `blok` CHAR(1) NOT NULL DEFAULT 'N',
-`transmisja` CHAR(1) NOT NULL DEFAULT 'N',
+`transmisja` VARCHAR(255) NOT NULL DEFAULT '',
 `wydruk` CHAR(1) NOT NULL DEFAULT 'N',
 `typ_xml` VARCHAR(10) NOT NULL DEFAULT '',
 `nr` VARCHAR(20) NOT NULL DEFAULT '',
+`kod_rodzaju_transakcji` VARCHAR(10) NOT NULL DEFAULT '',
+`kwota_po_zamianie` DOUBLE NOT NULL DEFAULT '0',
+`jednostka_po_zamianie` VARCHAR(10) NOT NULL DEFAULT '',
+`numer_rachunku_docelowego` VARCHAR(50) NOT NULL DEFAULT '',
+`numer_rachunku_zrodlowego` VARCHAR(50) NOT NULL DEFAULT '',
+`numer_jednostki_organizacyjnej` VARCHAR(50) NOT NULL DEFAULT '',
+`miejsce_transakcji` VARCHAR(255) NOT NULL DEFAULT '',
+`sposob_wydania_dyspozycji` INT(11) NOT NULL DEFAULT '0',
+`numer_dokumentu_transakcji` VARCHAR(50) NOT NULL DEFAULT '',
+`nip` VARCHAR(18) NOT NULL DEFAULT '',
+`stan_pliku` INT(11) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_karty`),
 KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
@@ -488,6 +499,7 @@ CREATE TABLE `osoba_giif` (
 `imie` VARCHAR(100) NOT NULL DEFAULT '',
 `nazwisko` VARCHAR(100) NOT NULL DEFAULT '',
 `pesel` VARCHAR(11) NOT NULL DEFAULT '',
+`stanowisko` VARCHAR(255) NOT NULL DEFAULT '',
 PRIMARY KEY (`id_osoby`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
@@ -749,29 +761,6 @@ PRIMARY KEY (`OID`)
 
 
 -- @wersja 3.0.0
-CREATE TABLE `przelew` (
-`id_przelewu` BIGINT(20) NOT NULL AUTO_INCREMENT,
-`nazwa` VARCHAR(255) NOT NULL DEFAULT '',
-`typ` VARCHAR(50) NOT NULL DEFAULT '',
-`k00` TEXT NULL,
-`k01` TEXT NULL,
-`k02` TEXT NULL,
-`k03` TEXT NULL,
-`k04` TEXT NULL,
-`k05` TEXT NULL,
-`k06` TEXT NULL,
-`k07` TEXT NULL,
-`k08` TEXT NULL,
-`k09` TEXT NULL,
-`k10` TEXT NULL,
-`k11` TEXT NULL,
-`k12` TEXT NULL,
-`k13` TEXT NULL,
-`k14` TEXT NULL,
-`k20` VARCHAR(20) NOT NULL DEFAULT '',
-PRIMARY KEY (`id_przelewu`)
-) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
-
 CREATE TABLE `simc` (
 `id_simc` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `woj` VARCHAR(2) NULL DEFAULT NULL,
@@ -801,6 +790,39 @@ CREATE TABLE `ulic` (
 `aktywne_od` DATETIME NULL DEFAULT NULL,
 `aktywne_do` DATETIME NULL DEFAULT NULL,
 PRIMARY KEY (`id_ulic`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `przelew` (
+`id_przelewu` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`nazwa` VARCHAR(255) NOT NULL DEFAULT '',
+`typ` VARCHAR(50) NOT NULL DEFAULT '',
+`k00` TEXT NULL,
+`k01` TEXT NULL,
+`k02` TEXT NULL,
+`k03` TEXT NULL,
+`k04` TEXT NULL,
+`k05` TEXT NULL,
+`k06` TEXT NULL,
+`k07` TEXT NULL,
+`k08` TEXT NULL,
+`k09` TEXT NULL,
+`k10` TEXT NULL,
+`k11` TEXT NULL,
+`k12` TEXT NULL,
+`k13` TEXT NULL,
+`k14` TEXT NULL,
+`k20` VARCHAR(20) NOT NULL DEFAULT '',
+PRIMARY KEY (`id_przelewu`)
+) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
+
+CREATE TABLE `giif_pliki` (
+`id_pliku` BIGINT(20) NOT NULL AUTO_INCREMENT,
+`plik` VARCHAR(1024) NOT NULL DEFAULT '',
+`plik_podpisany` VARCHAR(1024) NOT NULL DEFAULT '',
+`typ` INT(11) NOT NULL DEFAULT '0',
+`data_podpisania` DATETIME NULL DEFAULT NULL,
+`data_wyslania` DATETIME NULL DEFAULT NULL,
+PRIMARY KEY (`id_pliku`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
 
@@ -940,7 +962,7 @@ CREATE TABLE `przeslany_dokument_po_poczta` (
 `nazwisko` VARCHAR(100) NULL DEFAULT NULL,
 `pesel` VARCHAR(11) NULL DEFAULT NULL,
 `data_poswiadczenia` DATETIME NULL DEFAULT NULL,
-`numer` VARCHAR(100) NULL DEFAULT NULL,
+`numer_nadania` VARCHAR(100) NULL DEFAULT NULL,
 `id_skan_nadanie` BIGINT(20) NULL DEFAULT NULL,
 `id_skan_odbior` BIGINT(20) NULL DEFAULT NULL,
 KEY `id_skan_nadanie` (`id_skan_nadanie`),

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Common;

@@ -11,7 +11,6 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 
-using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Controls.Common;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
 
-using FlSigCaptLib;
 
 using DevExpress.XtraScheduler.Native;
 using DevExpress.XtraGrid.Views.Grid;
@@ -14,7 +13,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.BasicData.Repertorium;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.DB;
 using DevExpress.XtraGrid.Localization;
@@ -26,7 +24,7 @@ namespace FENLETEC.Repertorium
 {
     public partial class OperationView : Form
     {
-        public enum ViewType { Dodaj, Edytuj, Usun, Wyswietl };
+
 
         /// <summary>
         /// Fills the form from czynnosc. When czynnosc is null, a new entry is built from the
@@ -358,7 +356,7 @@ namespace FENLETEC.Repertorium
         /// for example while a group is being edited. With groups of 100, 200 and 50 and a new
         /// value of 250 at index 1, OplatyValue is 400.
         /// </summary>
-        public void SumaChanged(object sender, Controls.Delegates.SumaKontrolnaOplatEventArgs e)
+        public void SumaChanged(object sender, FENLETEC.Controls.Delegates.SumaKontrolnaOplatEventArgs e)
         {
             int i = 0;
             double sum = 0;

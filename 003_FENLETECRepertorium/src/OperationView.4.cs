@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace FENLETEC.Repertorium
 {
-    public class OperationView : System.Windows.Forms.Form
+    public partial class OperationView : System.Windows.Forms.Form
     {
         private void InitializeWypisy()
         {

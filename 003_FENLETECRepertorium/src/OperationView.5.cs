@@ -4,15 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FENLETEC.Data;
 using FENLETEC.DataBase;
 
 using FENLETEC.Classes.Configuration;
 using FENLETEC.DB;
-using FENLETEC.DB.Props;
-using FENLETEC.Errors;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Forms.Account;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Repertorium;
@@ -20,7 +16,6 @@ using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.XPO.Database;
 using static FENLETEC.Classes.XPO.XPDB;
-using FENLETEC.Classes.BasicData.Ankiety;
 using FENLETEC.Repertorium.Widoki.Ankieta;
 
 namespace FENLETEC.Repertorium

@@ -42,7 +42,9 @@ namespace FENLETEC.Repertorium
             /// <summary>
             /// Nowa EKW.
             /// </summary>
-            NowaEKW
+            NowaEKW,
+            Niewybrany,
+            Dodaj = Nowa
         };
     }
 

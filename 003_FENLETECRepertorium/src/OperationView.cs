@@ -9,7 +9,6 @@ using FENLETEC.DB;
 using FENLETEC.Repertorium.Controls;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Repertorium.Widoki;
-using FENLETEC.Classes.Collections.Repertorium;
 using FENLETEC.Classes.Delegates;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
@@ -26,7 +25,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using FENLETEC.Classes.Ankieta;
 using DevExpress.Xpo;
 using FENLETEC.Classes.DataBase;
 

@@ -19,7 +19,7 @@ namespace FENLETEC.Repertorium.Widoki
 {
     /// <summary>
     /// The Czynności tab: the acts of the current repertory day with the jobs on them — a new act
-    /// (under the next repertory number), opening one, copying one, removing the last entries,
+    /// (under the next repertory number), opening one, removing the last entries,
     /// closing the day and printing repertory book A.
     /// </summary>
     public class DodawanieCzynnosciPanel : WindowPanel
@@ -49,7 +49,6 @@ namespace FENLETEC.Repertorium.Widoki
 
             narzedziaToolStrip.Items.Add(new ToolStripButton("Nowa", null, (s, e) => Nowa()) { ToolTipText = "Nowa czynność" });
             narzedziaToolStrip.Items.Add(new ToolStripButton("Otwórz", null, (s, e) => Otworz()));
-            narzedziaToolStrip.Items.Add(new ToolStripButton("Powiel", null, (s, e) => Powiel()) { ToolTipText = "Powiel czynność" });
             narzedziaToolStrip.Items.Add(new ToolStripButton("Usuń ostatnie", null, (s, e) => Dialog(new RemoveOperation())));
             narzedziaToolStrip.Items.Add(new ToolStripSeparator());
             narzedziaToolStrip.Items.Add(new ToolStripButton("Zamknij dzień", null, (s, e) => Dialog(new CloseDayForm())));
@@ -112,14 +111,6 @@ namespace FENLETEC.Repertorium.Widoki
             }
             form.WindowState = FormWindowState.Maximized;
             Dialog(form);
-        }
-
-        /// <summary>Copies of the selected act (or of the last one) as new entries.</summary>
-        public void Powiel()
-        {
-            XPCzynnosc x = Wybrana ?? czynnosci?.LastOrDefault();
-            DateTime dzien = OstatnieId.CurrentData().DataRepertorium;
-            Dialog(x == null ? new PowielCzynnoscForm(dzien) : new PowielCzynnoscForm(dzien, x.Numer_repertorium));
         }
     }
 }

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Windows.Forms;
 using FENLETEC.Controls.Repertorium;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.XPO.Database;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;

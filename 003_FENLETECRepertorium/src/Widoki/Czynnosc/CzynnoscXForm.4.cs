@@ -9,6 +9,7 @@ using FENLETEC.Controls;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.BasicData;
 
 using FENLETEC.Controls.Shared;

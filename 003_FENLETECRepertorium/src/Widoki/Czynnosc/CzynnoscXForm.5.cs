@@ -236,7 +236,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             if (czynnosc.Rodzaje.Glowny != null && czynnosc.Rodzaje.Glowny.Numer > 0)
             {
                 for (int i = 0; i < czynnosc.Rodzaje.Count; i++)
-                    if (czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
+                    if ((StatusRodzaju.Typ)czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
                         if (czynnosc.Rodzaje[i].AktywnaDo < czynnosc.Dane.Data || czynnosc.Rodzaje[i].AktywnaOd > czynnosc.Dane.Data)
                         {
                             czynnosc.Rodzaje.RemoveAt(i);
@@ -252,7 +252,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             {
                 akt = false;
                 foreach (Oplata opl in czynnosc.Oplaty)
-                    if (opl.DoZestawieniaPCC || opl.DoZestawieniaSD)
+                    if (opl.DoZestawieniaPCC == "Y" || opl.DoZestawieniaSD == "Y")
                     {
                         akt = true;
                         break;

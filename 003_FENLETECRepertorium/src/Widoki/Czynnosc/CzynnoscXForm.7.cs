@@ -3,6 +3,7 @@ using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.eKW;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using static FENLETEC.Classes.XPO.XPDB;

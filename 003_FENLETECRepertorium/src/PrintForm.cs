@@ -10,6 +10,7 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Controls;
 using FENLETEC.Repertorium;
+using FENLETEC.Repertorium.BalanceSheet;
 
 namespace FENLETEC.Repertorium
 {

@@ -14,6 +14,7 @@ using FENLETEC.Classes.BasicData;
 
 using FENLETEC.Controls.Shared;
 using FENLETEC.Controls.Common;
+using FENLETEC.Repertorium.Controls;
 
 namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {

@@ -1,11 +1,15 @@
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
+using FENLETEC.Classes.CC2;
+using FENLETEC.Classes.CCApi;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.Internet;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls;
+using FENLETEC.Controls.CC2;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Shared;

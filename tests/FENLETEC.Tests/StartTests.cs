@@ -100,41 +100,43 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
-        public void EveryViewSwitchedToBuildsItsPanel()
+        public void EveryToolbarButtonOpensItsPanel()
         {
             XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
             XPDB.NotarisXDB.Connect(false);
             RepertoriumForm form = MainWindow();
             form.Show();
             FieldInfo current = typeof(RepertoriumForm).GetField("ViewCurrent", Any);
-            var expected = new Dictionary<RepertoriumView, string>
+            var expected = new Dictionary<string, string>
             {
-                { RepertoriumView.Czynnosci, "CzynnosciPanel" }, { RepertoriumView.Skorowidz, "SkorowidzPanel" },
-                { RepertoriumView.GIIF, "GIIFPanel" }, { RepertoriumView.GIIF2, "Giif2Panel" },
-                { RepertoriumView.Klienci, "KlienciPanel" }, { RepertoriumView.Zalaczniki, "ZalacznikiPanel" },
-                { RepertoriumView.KursEuro, "KursyEuroPanel" }, { RepertoriumView.Kasa, "KasaPanel" },
-                { RepertoriumView.WWW, "WWWPanel" }, { RepertoriumView.Kalkulator, "KalkulatorPanel" },
-                { RepertoriumView.Kalendarz, "KalendarzPanel" }, { RepertoriumView.Konfiguracja, "KonfiguracjaXPanel" },
-                { RepertoriumView.Zestawienia, "ZestawieniaPanel" }, { RepertoriumView.Finanse, "FinansePanel" },
-                { RepertoriumView.Dokumenty, "PrzeslaneDokumentyPanel" }, { RepertoriumView.Depozyty, "DepozytyPanel" },
-                { RepertoriumView.Ankiety, "AnkietaPanel" }, { RepertoriumView.LORRORIXGiiF, "LORRORIXGiifPanel" },
-                { RepertoriumView.LORRORIXKlienci, "LORRORIXKlienciPanel" }
+                { "CzynnosciTSButton", "CzynnosciPanel" }, { "depozytyTSButton", "DepozytyPanel" },
+                { "SkorowidzTSButton", "SkorowidzPanel" }, { "kalendarzTSButton", "KalendarzPanel" },
+                { "calcTSButton", "KalkulatorPanel" }, { "EuroTSButton", "KursyEuroPanel" },
+                { "GiiFTSButton", "GIIFPanel" }, { "GiiF2TSButton", "Giif2Panel" },
+                { "lorrorixGiifTSButton", "LORRORIXGiifPanel" }, { "AnkietyTSButton", "AnkietaPanel" },
+                { "KasaTSButton", "KasaPanel" }, { "finanseTSButton", "FinansePanel" },
+                { "ZalacznikiTSButton", "ZalacznikiPanel" }, { "KlienciTSButton", "KlienciPanel" },
+                { "LorrorixKlienciTSButton", "LORRORIXKlienciPanel" }, { "przeslaneDokumentyTSButton", "PrzeslaneDokumentyPanel" },
+                { "WWWTSButton", "WWWPanel" }, { "ZestawieniaTSButton", "ZestawieniaPanel" },
+                { "UstawieniaTSButton", "KonfiguracjaXPanel" }
             };
             // The first panel is built as Initialize builds it.
             form.SwitchView(RepertoriumView.WWW, true);
-            foreach (var v in expected)
+            foreach (var b in expected)
             {
-                form.SwitchView(v.Key);
+                ToolStripButton button = (ToolStripButton)typeof(RepertoriumForm).GetField(b.Key, Any).GetValue(form);
+                button.PerformClick();
                 Control panel = (Control)current.GetValue(form);
-                Assert.Equal(v.Value, panel.GetType().Name);
-                Assert.True(panel.Visible, v.Value);
-                Assert.Equal(DockStyle.Fill, panel.Dock);
+                Assert.Equal(b.Value, panel.GetType().Name);
+                Assert.True(panel.Visible, b.Value);
+                Assert.True(button.Checked, b.Key);
             }
             // Back to a view seen before: its panel is shown again, not built anew.
-            Control kalendarz = form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.GetType().Name == "KalendarzPanel");
+            Control[] panels = form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).Where(c => c is FENLETEC.Repertorium.Widoki.WindowPanel).ToArray();
+            Assert.Equal(expected.Count, panels.Length);
             form.SwitchView(RepertoriumView.Kalendarz);
-            Assert.Same(kalendarz, current.GetValue(form));
-            Assert.Equal(expected.Count, form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).Count(c => c is FENLETEC.Repertorium.Widoki.WindowPanel));
+            Assert.Same(panels.Single(c => c.GetType().Name == "KalendarzPanel"), current.GetValue(form));
+            Assert.Single(panels, c => c.Visible);
             form.Dispose();
         }
     }

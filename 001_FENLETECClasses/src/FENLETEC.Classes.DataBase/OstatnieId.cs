@@ -19,7 +19,7 @@ namespace FENLETEC.Classes.DataBase
         public long IdKlientaArchiwum { get; set; } = 1;
         public long IdKarty { get; set; } = 1;
         public int NumerRepertorium { get; set; } = 1;
-        public int NumerAktu { get; set; } = 1;
+        public long NumerAktu { get; set; } = 1;
         public int NumerFaktury { get; set; } = 1;
         public DateTime DataRepertorium { get; set; } = DateTime.Today;
 
@@ -77,7 +77,7 @@ namespace FENLETEC.Classes.DataBase
             IdKlientaArchiwum = L(r, "id_klienta_archiwum");
             IdKarty = L(r, "id_karty");
             NumerRepertorium = (int)L(r, "numer_repertorium");
-            NumerAktu = (int)L(r, "numer_aktu");
+            NumerAktu = L(r, "numer_aktu");
             NumerFaktury = (int)L(r, "numer_faktury");
             if (r.Table.Columns.Contains("data_repertorium"))
             {

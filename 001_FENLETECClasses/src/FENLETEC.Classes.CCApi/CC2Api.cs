@@ -118,6 +118,17 @@ namespace FENLETEC.Classes.CCApi
             return Address + "helpdesk?token=" + Uri.EscapeDataString(Token);
         }
 
+        /// <summary>Dane aktu odczytane przez usługę AI z dokumentu czynności o podanym id.</summary>
+        public FENLETEC.Classes.Internet.RestResponse<FENLETEC.Classes.CC2.AktModelData> ActivityGetMetadata(string id)
+        {
+            JObject r = Post("activity/metadata", new JObject { ["id"] = id ?? "" }, Token);
+            return new FENLETEC.Classes.Internet.RestResponse<FENLETEC.Classes.CC2.AktModelData>
+            {
+                Ok = r != null,
+                Value = r?.ToObject<FENLETEC.Classes.CC2.AktModelData>()
+            };
+        }
+
         /// <summary>
         /// Wysyła zapytanie JSON do usługi; zwraca odpowiedź albo null, gdy usługa odmówiła
         /// lub nie odpowiada.

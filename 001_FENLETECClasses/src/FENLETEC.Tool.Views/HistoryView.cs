@@ -21,7 +21,7 @@ namespace FENLETEC.Tool.Views
             historiaGrid.Dock = DockStyle.Fill;
             historiaGrid.ReadOnly = true;
             historiaGrid.AllowUserToAddRows = false;
-            historiaGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            historiaGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             logTextBox.Multiline = true;
             logTextBox.ReadOnly = true;
             logTextBox.ScrollBars = ScrollBars.Both;

@@ -10,12 +10,12 @@ using FENLETEC.Classes.XPO.Database;
 namespace FENLETEC.Repertorium.Widoki
 {
     /// <summary>
-    /// Kalendarz kancelarii: terminy (XPAppointment) dnia wybranego w kalendarzu miesięcznym;
+    /// Kalendarz kancelarii: terminy (XPAppointment) dnia wybranego nad tabelą;
     /// dodawanie, edycja w tabeli, usuwanie i zapis.
     /// </summary>
     public class KalendarzPanel : WindowPanel
     {
-        private readonly MonthCalendar kalendarz = new MonthCalendar { Dock = DockStyle.Left, MaxSelectionCount = 1 };
+        private readonly DateTimePicker kalendarz = new DateTimePicker { Dock = DockStyle.Top, Format = DateTimePickerFormat.Long };
         private readonly DataGridView terminyGrid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false };
         private readonly ToolStrip pasek = new ToolStrip();
         private UnitOfWork uow;
@@ -33,7 +33,7 @@ namespace FENLETEC.Repertorium.Widoki
             Kolumna("Location", "Miejsce", null);
             Kolumna("Description", "Opis", null);
             terminyGrid.Columns[terminyGrid.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            kalendarz.DateSelected += (s, e) => LoadData();
+            kalendarz.ValueChanged += (s, e) => LoadData();
             Controls.Add(terminyGrid);
             Controls.Add(kalendarz);
             Controls.Add(pasek);
@@ -48,7 +48,7 @@ namespace FENLETEC.Repertorium.Widoki
 
         public DateTime Dzien
         {
-            get { return kalendarz.SelectionStart.Date; }
+            get { return kalendarz.Value.Date; }
         }
 
         public override bool HasLoadData

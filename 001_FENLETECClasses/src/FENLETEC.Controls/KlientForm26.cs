@@ -7,7 +7,7 @@ using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Shared;
 
-namespace FENLETEC.Controls
+namespace FENLETEC.Controls.Shared
 {
     /// <summary>
     /// Wybór klienta z bazy (szukanie po nazwisku, nazwie, PESEL, NIP) albo wpisanie jego danych; OK zwraca Klient.

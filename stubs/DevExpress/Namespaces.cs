@@ -31,7 +31,15 @@ namespace DevExpress.Utils.Layout {
 
 namespace DevExpress.Office.Utils { internal class NamespaceDeclaration { } }
 namespace DevExpress.Utils.Text { internal class NamespaceDeclaration { } }
-namespace DevExpress.Utils.Extensions { internal class NamespaceDeclaration { } }
+namespace DevExpress.Utils.Extensions {
+   using System.Linq;
+   public static class CollectionExtensions {
+      /// <summary>Removes every item the predicate matches.</summary>
+      public static void Remove<T>(this System.Collections.Generic.ICollection<T> collection, System.Func<T, bool> match) {
+         foreach (var item in collection.Where(match).ToList()) collection.Remove(item);
+      }
+   }
+}
 namespace DevExpress.Data.ExpressionEditor { internal class NamespaceDeclaration { } }
 namespace DevExpress.XtraEditors.Geometry { internal class NamespaceDeclaration { } }
 namespace DevExpress.XtraGrid.Export { internal class NamespaceDeclaration { } }

@@ -1002,7 +1002,7 @@ CREATE TABLE `ankieta_pytanie` (
 `oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `pytanie` LONGTEXT NULL,
 `na_podstawie` LONGTEXT NULL,
-`waga` INT(11) NOT NULL DEFAULT '0',
+`waga` DOUBLE NOT NULL DEFAULT '0',
 `wartosc` INT(11) NOT NULL DEFAULT '0',
 `grupa` INT(11) NOT NULL DEFAULT '0',
 `grupa_or` INT(11) NOT NULL DEFAULT '0',

@@ -108,11 +108,11 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
-        /// The risk score: the sum of the weights of the questions answered yes.
+        /// The risk score: the sum of the weights (fractions) of the questions answered yes, in percent.
         /// </summary>
         public int PoliczOcene()
         {
-            Ocena = Odpowiedzi.Where(o => o.Odpowiedz && o.Pytanie != null).Sum(o => o.Pytanie.Waga);
+            Ocena = (int)Math.Round(Odpowiedzi.Where(o => o.Odpowiedz && o.Pytanie != null).Sum(o => o.Pytanie.Waga) * 100);
             return Ocena;
         }
 

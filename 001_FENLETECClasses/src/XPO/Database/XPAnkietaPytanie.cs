@@ -40,9 +40,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fNaPodstawie; }
             set { SetPropertyValue("NaPodstawie", ref fNaPodstawie, value); }
         }
-        int fWaga;
+        double fWaga;
         [Persistent("waga")]
-        public int Waga
+        public double Waga
         {
             get { return fWaga; }
             set { SetPropertyValue("Waga", ref fWaga, value); }
@@ -141,9 +141,9 @@ namespace FENLETEC.Classes.XPO.Database
         /// <summary>
         /// A new question in the same group as this one, valid from today.
         /// </summary>
-        public XPAnkietaPytanie CreateNewInGroup()
+        public XPAnkietaPytanie CreateNewInGroup(Session session)
         {
-            var p = new XPAnkietaPytanie(Session);
+            var p = new XPAnkietaPytanie(session);
             p.Grupa = Grupa;
             p.GrupaOR = GrupaOR;
             p.Typ = Typ;

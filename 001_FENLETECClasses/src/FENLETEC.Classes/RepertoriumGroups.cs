@@ -1,197 +1,158 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.DataBase;
+using FENLETEC.DB;
+using FENLETEC.Classes.Extensions;
+using MySql.Data.MySqlClient;
 
 namespace FENLETEC.Classes
 {
-    /// <summary>
-    /// A repertory number "[prefix ]number[/sub-number]/year" read from its text: Number is the
-    /// number within the year (0 when the text has none).
-    /// </summary>
-    public class RepertoriumNumber
+    /// <summary>Rodzaj zestawienia, dla którego szuka się numerów repertorium.</summary>
+    public enum BalanceSheetType
     {
-        public int Number { get; }
-        public int Year { get; }
+        RepertoriumAGeneralRegistry
+    }
 
-        public RepertoriumNumber(string text)
+    /// <summary>Opłaty czynności jako tekst kolumn zestawień: wartości kolejnych opłat w kolejnych liniach.</summary>
+    public static class ListaOplatTekst
+    {
+        private static string Linie(ListaOplat oplaty, Func<Oplata, double> wartosc)
         {
-            string[] parts = (text ?? "").Split('/');
-            int n;
-            if (parts.Length > 1 && int.TryParse(parts[parts.Length - 1].Trim(), out n)) Year = n;
-            string first = new string(parts[0].Where(char.IsDigit).ToArray());
-            if (int.TryParse(first, out n)) Number = n;
+            return string.Join("\n", oplaty.Select(wartosc).Where((v, i) => i == 0 || v != 0).Select(v => Convertions.DoubleToFString(v, RodzajKonwersji.Print)));
         }
+
+        public static string WartoscPrzedmiotu(this ListaOplat oplaty) { return Linie(oplaty, o => o.WartoscPrzedmiotu); }
+        public static string GrupaPodatkowa(this ListaOplat oplaty) { return string.Join("\n", oplaty.Select(o => o.GrupaPodatkowa).Where((g, i) => i == 0 || g != 0)); }
+        public static string PodatekOdSpadkowIDarowizn(this ListaOplat oplaty) { return Linie(oplaty, o => o.PodatekOdSpadkowIDarowizn); }
+        public static string StawkaPodatku(this ListaOplat oplaty) { return Linie(oplaty, o => o.StawkaPodatku); }
+        public static string PodatekOdCzynnosciCywilnoprawnych(this ListaOplat oplaty) { return Linie(oplaty, o => o.PodatekOdCzynnosciCywilnoprawnych); }
     }
 
     /// <summary>
-    /// The data of one repertory entry as listed in the repertory book and the removal dialog.
+    /// Jeden wiersz księgi repertorium A: czynności jednej rodziny opłat. Na lewej stronie arkusza
+    /// kolumny 1-5 (numer, data, strony, treść, wartość), na prawej kolumny 6-18 (podatki, opłaty,
+    /// wynagrodzenie, faktura, wpłaty, potwierdzenie, uwagi).
     /// </summary>
-    public class OperationData
-    {
-        public long IdCzynnosci { get; set; }
-        public long IdUslugodawcy { get; set; }
-        public string NumerRepertorium { get; set; } = "";
-        public int NumerAktu { get; set; }
-        public DateTime DataCzynnosci { get; set; }
-        public string Strony { get; set; } = "";
-        public string Tresc { get; set; } = "";
-        public string Tytul { get; set; } = "";
-        public string Uwagi { get; set; } = "";
-        public string Status { get; set; } = "";
-    }
-
-    /// <summary>
-    /// One repertory entry.
-    /// </summary>
-    public class RepertoriumOperationData
-    {
-        public OperationData Data { get; } = new OperationData();
-
-        internal static RepertoriumOperationData FromRow(DataRow r)
-        {
-            var o = new RepertoriumOperationData();
-            o.Data.IdCzynnosci = Convert.ToInt64(r["id_czynnosci"]);
-            o.Data.IdUslugodawcy = Convert.ToInt64(r["id_uslugodawcy"]);
-            o.Data.NumerRepertorium = Convert.ToString(r["numer_repertorium"]);
-            o.Data.NumerAktu = Convert.ToInt32(r["numer_aktu"]);
-            o.Data.DataCzynnosci = Convert.ToDateTime(r["data"]);
-            o.Data.Strony = Convert.ToString(r["strony"]);
-            o.Data.Tresc = Convert.ToString(r["tresc"]);
-            o.Data.Tytul = Convert.ToString(r["tytul"]);
-            o.Data.Uwagi = Convert.ToString(r["uwagi"]);
-            o.Data.Status = Convert.ToString(r["status"]);
-            return o;
-        }
-
-        /// <summary>
-        /// The queries that remove the entries with these ids, with their fees and links.
-        /// </summary>
-        internal static Queries Delete(IEnumerable<long> ids)
-        {
-            var q = new Queries();
-            string list = string.Join(",", ids.Select(i => i.ToString()));
-            if (list.Length == 0) return q;
-            q.Add("DELETE FROM klient_archiwum WHERE id_klienta IN (SELECT id_klienta FROM powiazanie_czynnosc_klient WHERE id_czynnosci IN (" + list + "))");
-            foreach (string t in new[] { "powiazanie_czynnosc_klient", "powiazanie_czynnosc_rodzaj", "powiazanie_czynnosc_wypis", "powiazanie_czynnosc_dokument", "oplata", "czynnosc" })
-                q.Add("DELETE FROM " + t + " WHERE id_czynnosci IN (" + list + ")");
-            q.Add("DELETE FROM powiazanie_czynnosc_wypis WHERE id_wypisu IN (" + list + ")");
-            return q;
-        }
-    }
-
-    /// <summary>
-    /// Repertory entries in repertory order.
-    /// </summary>
-    public class RepertoriumOperations : List<RepertoriumOperationData>
-    {
-        const string Entries = "SELECT * FROM czynnosc WHERE status NOT IN ('SZABLON','GIIF') ";
-
-        /// <summary>
-        /// The entries from the one numbered from to the one numbered to (both included, in the
-        /// order they were entered).
-        /// </summary>
-        public static RepertoriumOperations Create(string from, string to)
-        {
-            var result = new RepertoriumOperations();
-            DataTable ids = Sql.Table("SELECT id_czynnosci FROM czynnosc WHERE numer_repertorium IN (@od, @do) AND status NOT IN ('SZABLON','GIIF')", "@od", from, "@do", to);
-            if (ids.Rows.Count == 0) return result;
-            long min = ids.Rows.Cast<DataRow>().Min(r => Convert.ToInt64(r[0]));
-            long max = ids.Rows.Cast<DataRow>().Max(r => Convert.ToInt64(r[0]));
-            foreach (DataRow r in Sql.Table(Entries + "AND id_czynnosci BETWEEN @min AND @max ORDER BY id_czynnosci", "@min", min, "@max", max).Rows)
-                result.Add(RepertoriumOperationData.FromRow(r));
-            return result;
-        }
-
-        /// <summary>
-        /// Today's entries (those not yet closed with the day).
-        /// </summary>
-        public static RepertoriumOperations CreateToday()
-        {
-            var result = new RepertoriumOperations();
-            foreach (DataRow r in Sql.Table(Entries + "AND status = 'DZISIEJSZY' ORDER BY id_czynnosci").Rows)
-                result.Add(RepertoriumOperationData.FromRow(r));
-            return result;
-        }
-
-        /// <summary>
-        /// The entries of one day.
-        /// </summary>
-        public static RepertoriumOperations Create(DateTime day)
-        {
-            var result = new RepertoriumOperations();
-            foreach (DataRow r in Sql.Table(Entries + "AND data = @d ORDER BY id_czynnosci", "@d", day.Date).Rows)
-                result.Add(RepertoriumOperationData.FromRow(r));
-            return result;
-        }
-
-        public Queries Delete()
-        {
-            return RepertoriumOperationData.Delete(this.Select(o => o.Data.IdCzynnosci));
-        }
-    }
-
-    /// <summary>
-    /// An act with the entries that are its copies (wypisy).
-    /// </summary>
-    public class OperationGroupData
+    public partial class OperationGroupData : StringContent, IEnumerable<RepertoriumOperationData>
     {
         public List<RepertoriumOperationData> Operations { get; } = new List<RepertoriumOperationData>();
-        public int Count => Operations.Count;
-        public RepertoriumOperationData this[int index] => Operations[index];
+
+        public RepertoriumOperationData this[int index]
+        {
+            get { return Operations[index]; }
+        }
+
+        public int Count
+        {
+            get { return Operations.Count; }
+        }
+
+        public void Add(RepertoriumOperationData operation)
+        {
+            Operations.Add(operation);
+        }
+
+        public IEnumerator<RepertoriumOperationData> GetEnumerator()
+        {
+            return Operations.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
+        private static string Kwota(double v)
+        {
+            return v == 0 && !Configuration.RepertoriumConfiguration2.Repertorium.DrukZeroWRep ? "" : v.ToStringPL();
+        }
+
+        /// <summary>Teksty komórek z bieżących danych czynności (numer i treść mogą być zmienione po wczytaniu).</summary>
+        private void Fill()
+        {
+            Func<Func<RepertoriumOperationData, string>, string> all = f => string.Join("\n", Operations.Select(f));
+            double sd = Operations.Sum(o => o.Prices.SumPodatekOdSpadkowIDarowizn());
+            double pcc = Operations.Sum(o => o.Prices.SumPodatekOdCzynnosciCywilnoprawnych());
+            double sad = Operations.Sum(o => o.Prices.SumOplataSadowa());
+            double wyn = Operations.Sum(o => o.Prices.SumWynagrodzenieNotariusza());
+            double vat = Operations.Sum(o => o.Prices.SumPodatekVAT());
+            strings[0] = new StringContentData(all(o => o.Data.NumerRepertorium), GraphicObjects.TopCenter);
+            strings[1] = new StringContentData(Operations.Count > 0 ? Operations[0].Data.DataCzynnosci.ToString("dd-MM-yyyy") : "", GraphicObjects.TopCenter);
+            strings[2] = new StringContentData(all(o => o.Data.Strony), GraphicObjects.TopLeft);
+            strings[3] = new StringContentData(all(o => o.Data.Tresc), GraphicObjects.TopLeft);
+            strings[4] = new StringContentData(all(o => o.Prices.WartoscPrzedmiotu()), GraphicObjects.TopRight);
+            strings[5] = new StringContentData(all(o => o.Prices.GrupaPodatkowa()), GraphicObjects.TopCenter);
+            strings[6] = new StringContentData(Kwota(sd), GraphicObjects.TopRight);
+            strings[7] = new StringContentData(all(o => o.Prices.StawkaPodatku()), GraphicObjects.TopCenter);
+            strings[8] = new StringContentData(Kwota(pcc), GraphicObjects.TopRight);
+            strings[9] = new StringContentData(Kwota(sad), GraphicObjects.TopRight);
+            strings[10] = new StringContentData(Kwota(wyn), GraphicObjects.TopRight);
+            strings[11] = new StringContentData(Kwota(vat), GraphicObjects.TopRight);
+            strings[12] = new StringContentData(Kwota(wyn + vat), GraphicObjects.TopRight);
+            strings[13] = new StringContentData(Kwota(sd + pcc + sad + wyn + vat), GraphicObjects.TopRight);
+            strings[14] = new StringContentData("", GraphicObjects.TopLeft);
+            strings[15] = new StringContentData(Kwota(Operations.Sum(o => o.Prices.Sum(x => x.WplatyNaRachunkiDysponentow))), GraphicObjects.TopRight);
+            strings[16] = new StringContentData("", GraphicObjects.TopLeft);
+            strings[17] = new StringContentData(all(o => o.Data.Uwagi), GraphicObjects.TopLeft);
+        }
+
+        public override SizeF GetPrintSize(Graphics g, int height)
+        {
+            Fill();
+            return base.GetPrintSize(g, height);
+        }
+
+        public override PrintData Print(Graphics g, int x, int y, int width, int height, bool draw, bool odd)
+        {
+            Fill();
+            return base.Print(g, x, y, width, height, draw, odd);
+        }
     }
 
-    /// <summary>
-    /// Repertory entries grouped: each act with the entries of its copies.
-    /// </summary>
-    public class RepertoriumGroups : List<OperationGroupData>
+    /// <summary>Numery repertorium z danego dnia, w porządku księgi.</summary>
+    public class RepertoriumNumbers : List<string>
     {
-        static RepertoriumGroups Group(RepertoriumOperations operations)
+        /// <summary>Klucz porządku numerów: rok, potem numer dopełniony zerami (jak w wydruku repertorium).</summary>
+        private const string Klucz = "CONCAT(if(locate('-', c.numer_repertorium) > 0, substring(c.numer_repertorium, locate('-',c.numer_repertorium) + 1), substring(c.numer_repertorium, locate('/',c.numer_repertorium) + 1)), LPAD(if(locate('-', c.numer_repertorium) > 0, substring(c.numer_repertorium, 1, locate('-',c.numer_repertorium) - 1), substring(c.numer_repertorium, 1, locate('/',c.numer_repertorium) - 1)),15,'0'))";
+
+        /// <summary>Numery czynności z dnia data; identyfikatory większe od zera zawężają do notariusza, zastępcy, czynności powiązanej.</summary>
+        public static RepertoriumNumbers MinMaxNumbers(DateTime data, BalanceSheetType typ, long idUslugodawcy, long idZastepcy, long idRefCzy)
         {
-            var result = new RepertoriumGroups();
-            if (operations.Count == 0) return result;
-            var parent = new Dictionary<long, long>();
-            foreach (DataRow r in Sql.Table("SELECT id_czynnosci, id_wypisu FROM powiazanie_czynnosc_wypis WHERE id_wypisu BETWEEN @min AND @max",
-                "@min", operations.Min(o => o.Data.IdCzynnosci), "@max", operations.Max(o => o.Data.IdCzynnosci)).Rows)
-                parent[Convert.ToInt64(r[1])] = Convert.ToInt64(r[0]);
-            var byAct = new Dictionary<long, OperationGroupData>();
-            foreach (RepertoriumOperationData o in operations)
+            string sql = "SELECT DISTINCT c.numer_repertorium, " + Klucz + " AS klucz FROM czynnosc AS c WHERE c.data=@data AND (c.status='DZISIEJSZY' OR c.status='ARCHIWUM')";
+            Dictionary<string, object> p = new Dictionary<string, object> { { "@data", data.Date } };
+            if (idUslugodawcy > 0) { sql += " AND c.id_uslugodawcy=@u"; p["@u"] = idUslugodawcy; }
+            if (idZastepcy > 0) { sql += " AND c.id_zast_not=@z"; p["@z"] = idZastepcy; }
+            if (idRefCzy > 0) { sql += " AND c.id_ref_czy=@r"; p["@r"] = idRefCzy; }
+            RepertoriumNumbers numbers = new RepertoriumNumbers();
+            foreach (DataRow r in Query(sql + " ORDER BY klucz", p).Rows) numbers.Add(r[0].ToString());
+            return numbers;
+        }
+
+        /// <summary>Zapytanie z parametrami na połączeniu programu (BD.SBD).</summary>
+        private static DataTable Query(string sql, Dictionary<string, object> parametry)
+        {
+            BD b = BD.SBD;
+            MySqlConnectionStringBuilder sb = new MySqlConnectionStringBuilder
             {
-                long act;
-                OperationGroupData g;
-                if (parent.TryGetValue(o.Data.IdCzynnosci, out act) && byAct.TryGetValue(act, out g))
-                {
-                    g.Operations.Add(o);
-                    continue;
-                }
-                g = new OperationGroupData();
-                g.Operations.Add(o);
-                byAct[o.Data.IdCzynnosci] = g;
-                result.Add(g);
+                Server = b.Serwer,
+                Port = (uint)b.Port,
+                Database = b.BazaDanych,
+                UserID = b.Uzytkownik,
+                Password = b.Haslo,
+                CharacterSet = "utf8"
+            };
+            DataTable dt = new DataTable();
+            using (MySqlConnection c = new MySqlConnection(sb.ConnectionString))
+            using (MySqlCommand cmd = new MySqlCommand(sql, c))
+            {
+                foreach (KeyValuePair<string, object> p in parametry) cmd.Parameters.AddWithValue(p.Key, p.Value);
+                using (MySqlDataAdapter da = new MySqlDataAdapter(cmd)) da.Fill(dt);
             }
-            return result;
-        }
-
-        public static RepertoriumGroups Create(string from, string to)
-        {
-            return Group(RepertoriumOperations.Create(from, to));
-        }
-
-        public static RepertoriumGroups Create(DateTime day)
-        {
-            return Group(RepertoriumOperations.Create(day));
-        }
-
-        public static RepertoriumGroups CreateToday()
-        {
-            return Group(RepertoriumOperations.CreateToday());
-        }
-
-        public Queries Delete()
-        {
-            return RepertoriumOperationData.Delete(this.SelectMany(g => g.Operations).Select(o => o.Data.IdCzynnosci));
+            return dt;
         }
     }
 }

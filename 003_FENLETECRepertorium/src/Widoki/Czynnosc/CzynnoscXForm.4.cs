@@ -9,11 +9,12 @@ using FENLETEC.Controls;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.BasicData;
 
-using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Controls.Common;
+using FENLETEC.Repertorium.Controls;
 
 namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {

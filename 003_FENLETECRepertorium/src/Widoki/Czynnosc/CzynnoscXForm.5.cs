@@ -1,11 +1,15 @@
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
+using FENLETEC.Classes.CC2;
+using FENLETEC.Classes.CCApi;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.Internet;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls;
+using FENLETEC.Controls.CC2;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Shared;
@@ -236,7 +240,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             if (czynnosc.Rodzaje.Glowny != null && czynnosc.Rodzaje.Glowny.Numer > 0)
             {
                 for (int i = 0; i < czynnosc.Rodzaje.Count; i++)
-                    if (czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
+                    if ((StatusRodzaju.Typ)czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
                         if (czynnosc.Rodzaje[i].AktywnaDo < czynnosc.Dane.Data || czynnosc.Rodzaje[i].AktywnaOd > czynnosc.Dane.Data)
                         {
                             czynnosc.Rodzaje.RemoveAt(i);
@@ -252,7 +256,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             {
                 akt = false;
                 foreach (Oplata opl in czynnosc.Oplaty)
-                    if (opl.DoZestawieniaPCC || opl.DoZestawieniaSD)
+                    if (opl.DoZestawieniaPCC == "Y" || opl.DoZestawieniaSD == "Y")
                     {
                         akt = true;
                         break;

@@ -132,6 +132,7 @@ namespace FENLETEC.Classes.CCApi
                 req.Timeout = 10000;
                 if (!string.IsNullOrEmpty(token)) req.Headers["Authorization"] = "Bearer " + token;
                 byte[] b = Encoding.UTF8.GetBytes(body.ToString());
+                req.ContentLength = b.Length;
                 using (Stream s = req.GetRequestStream()) s.Write(b, 0, b.Length);
                 using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
                 using (StreamReader sr = new StreamReader(res.GetResponseStream(), Encoding.UTF8))

@@ -88,7 +88,7 @@ namespace FENLETEC.Repertorium.Widoki
 			szukajParTSComboBox.Items.Add("Wszystkie grupy");
 			szukajParTSComboBox.SelectedIndex = 0;
 
-			foreach (RodzajKlienta grupa in BasicData.ListaRodzajowKlientow.Create())
+			foreach (RodzajKlienta grupa in FENLETEC.Classes.BasicData.ListaRodzajowKlientow.Create())
 			{
 				szukajParTSComboBox.Items.Add(grupa);
 			}

@@ -86,6 +86,7 @@ namespace MySql.Data.MySqlClient
                         ImportProgressChanged?.Invoke(this, new ImportProgressArgs(percent));
                     }
                 }
+                if (lastPercent != 100 && !stop) ImportProgressChanged?.Invoke(this, new ImportProgressArgs(100));
                 if (stop) done.CompletedType = ImportCompleteArgs.CompleteType.Cancelled;
                 else if (done.LastError != null) done.CompletedType = ImportCompleteArgs.CompleteType.Error;
             }

@@ -131,7 +131,8 @@ namespace FENLETEC.Tool.Views
                 Password = bd.Haslo,
                 CharacterSet = "utf8",
                 SslMode = MySqlSslMode.None,
-                AllowPublicKeyRetrieval = true
+                AllowPublicKeyRetrieval = true,
+                AllowUserVariables = true
             };
             logForm = new ProgresLogForm();
             logForm.LogLine("Import pliku " + ofd.FileName + " do bazy " + (p.Database.Length > 0 ? p.Database : "fenletec"));

@@ -24,6 +24,7 @@ namespace FENLETEC.Repertorium.Forms
         public UslugodawcaDxForm()
         {
             Text = "Usługodawca";
+            StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new System.Drawing.Size(460, 260);
             TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
             t.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120));

@@ -7,7 +7,6 @@ using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Controls.Shared;
-using FENLETEC.Repertorium.Classes;
 using FENLETEC.Repertorium.Properties;
 using FENLETEC.DB;
 
@@ -89,7 +88,7 @@ namespace FENLETEC.Repertorium.Widoki
 			szukajParTSComboBox.Items.Add("Wszystkie grupy");
 			szukajParTSComboBox.SelectedIndex = 0;
 
-			foreach (RodzajKlienta grupa in BasicData.ListaRodzajowKlientow.Create())
+			foreach (RodzajKlienta grupa in FENLETEC.Classes.BasicData.ListaRodzajowKlientow.Create())
 			{
 				szukajParTSComboBox.Items.Add(grupa);
 			}

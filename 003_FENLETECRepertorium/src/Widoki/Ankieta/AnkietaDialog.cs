@@ -1,5 +1,4 @@
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.Helpers;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls;

@@ -6,9 +6,6 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Internet;
-using FENLETEC.Classes.KW2;
-using FENLETEC.Classes.KW2.CzynnoscImport;
-using FENLETEC.Classes.XPO.Repozytorium;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls;
@@ -17,9 +14,6 @@ using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Repertorium;
-using FENLETEC.Repertorium.Widoki.eKW;
-using FENLETEC.Repertorium.Widoki.KW2.Import;
-using FENLETEC.Repertorium.Widoki.KW2.Import.Czynnosc;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using System;
@@ -246,7 +240,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             if (czynnosc.Rodzaje.Glowny != null && czynnosc.Rodzaje.Glowny.Numer > 0)
             {
                 for (int i = 0; i < czynnosc.Rodzaje.Count; i++)
-                    if (czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
+                    if ((StatusRodzaju.Typ)czynnosc.Rodzaje[i].Status == StatusRodzaju.Typ.Aktywny)
                         if (czynnosc.Rodzaje[i].AktywnaDo < czynnosc.Dane.Data || czynnosc.Rodzaje[i].AktywnaOd > czynnosc.Dane.Data)
                         {
                             czynnosc.Rodzaje.RemoveAt(i);
@@ -262,7 +256,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             {
                 akt = false;
                 foreach (Oplata opl in czynnosc.Oplaty)
-                    if (opl.DoZestawieniaPCC || opl.DoZestawieniaSD)
+                    if (opl.DoZestawieniaPCC == "Y" || opl.DoZestawieniaSD == "Y")
                     {
                         akt = true;
                         break;

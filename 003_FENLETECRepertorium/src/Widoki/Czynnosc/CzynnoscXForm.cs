@@ -2,7 +2,6 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.XPO;
-using FENLETEC.Classes.XPO.Base;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls.Common;
@@ -21,7 +20,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit;
 using Microsoft.Web.WebView2.WinForms;
-using NotarisEKW;
+using DravoliaEKW;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
@@ -32,17 +31,6 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {
     public partial class CzynnoscXForm : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Edycja edits an existing act. Nowa and NowaEKW both start a new act, and the Czynnosc
-        /// setter treats them the same when given null.
-        /// </summary>
-        public enum ViewType
-        {
-            Edycja,
-            Nowa,
-            NowaEKW
-        }
-
         /// <summary>
         /// Every XPCzynnosc this form loads or creates lives in this one unit of work, so nothing
         /// persists until it is committed, and objects from other sessions cannot be mixed in.

@@ -10,9 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Repertorium.Faktury;
 using DevExpress.XtraReports.UI;
-using FENLETEC.Classes.XPO.Search;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Helpers;
@@ -55,9 +53,9 @@ namespace FENLETEC.Repertorium
         
         bool secondSectionDrown = false;
         bool firstSectionEnd = false;
-        NipPesel nip;
+        Classes.FluNH.Entities.NipPeselEnum nip;
 
-        public NipPesel NIP { get => nip; set => nip = value; }
+        public Classes.FluNH.Entities.NipPeselEnum NIP { get => nip; set => nip = value; }
 
         Int32 idKlienta;
 

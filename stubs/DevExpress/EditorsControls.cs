@@ -194,6 +194,7 @@ namespace DevExpress.XtraEditors.ButtonPanel {
    public interface IButtonProperties {
       string Caption { get; }
       DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; }
+      bool Enabled { get; set; }
    }
 
    public interface IBaseButton {

@@ -55,6 +55,13 @@ namespace FENLETEC.Classes.XPO
             {
                 return string.Format("[{0}] >= #{1:yyyy-MM-dd}# AND [{0}] < #{2:yyyy-MM-dd}#", property, from.Date, to.Date.AddDays(1));
             }
+            /// <summary>
+            /// Criteria text selecting a text property at least min characters long.
+            /// </summary>
+            public static string LenMin(string property, int min)
+            {
+                return string.Format("Len([{0}]) >= {1}", property, min);
+            }
         }
     }
 }

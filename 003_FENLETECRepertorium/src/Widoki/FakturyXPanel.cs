@@ -1,13 +1,10 @@
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.Raporty;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Database.Views;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.QRKodGenerator;
-using FENLETEC.Template;
 using DevExpress.Utils;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;

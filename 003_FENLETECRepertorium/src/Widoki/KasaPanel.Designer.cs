@@ -6,15 +6,10 @@ using System.Windows.Forms;
 using FENLETEC.Repertorium.Widoki.Czynnosc;
 using DevExpress.Xpo;
 
-using FENLETEC.NotarisKW;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using FENLETEC.Repertorium.Control;
 using DevExpress.XtraGrid;
-using FENLETEC.UI.Model;
-using FENLETEC.UI.Widok;
-using FENLETEC.NotarisKW.Czynnosc;
 
 #endregion
 

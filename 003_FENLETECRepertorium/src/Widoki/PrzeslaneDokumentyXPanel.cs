@@ -2,7 +2,7 @@ using FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using System;
 using System.Windows.Forms;
-using static FENLETEC.Classes.XPO.Database;
+using FENLETEC.Classes.XPO.Database;
 
 namespace FENLETEC.Repertorium.Widoki {
     public partial class PrzeslaneDokumentyXPanel : DevExpress.XtraEditors.XtraUserControl {

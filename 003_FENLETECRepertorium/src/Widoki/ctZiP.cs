@@ -13,7 +13,6 @@ using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Repertorium.KL.BR;
 using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Repertorium.Widoki

@@ -116,7 +116,11 @@ namespace FENLETEC.Classes.XPO.Database
             set { PlatnikTypDB = (int)value; }
         }
         [NonPersistent]
-        public long WystawcaId => Wystawca?.Id_uslugodawcy ?? 0;
+        public long WystawcaId
+        {
+            get { return Wystawca?.Id_uslugodawcy ?? 0; }
+            set { Wystawca = value > 0 ? Session.GetObjectByKey<XPUslugodawca>(value) : null; }
+        }
         /// <summary>
         /// The client who pays or receives, when the payer is a client.
         /// </summary>

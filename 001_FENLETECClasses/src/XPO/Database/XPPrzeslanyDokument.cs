@@ -127,7 +127,12 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public string StatusName => Status.ToString();
         [NonPersistent]
-        public string NumerRepertorium => Czynnosc?.Numer_repertorium;
+        public string NumerRepertorium
+        {
+            // the number follows the linked act; setting it keeps the act's number
+            get { return Czynnosc?.Numer_repertorium; }
+            set { }
+        }
 
         /// <summary>
         /// The confirmation of receipt, whichever kind it is; setting it replaces the other kind.

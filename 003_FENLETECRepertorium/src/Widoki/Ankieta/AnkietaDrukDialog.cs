@@ -9,11 +9,9 @@ using DevExpress.Xpo;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.XPO.XpoUtils;
+using static FENLETEC.Classes.XPO.XpoUtils;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.GiiF.Ankieta;
-using FENLETEC.Widoki.Komparycja;
-using FENLETEC.Classes.OrzeczenieLekarskie;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout.Customization.Controls;
@@ -25,7 +23,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils.Text;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Data;
-using FENLETEC.Helpers;
 
 namespace FENLETEC.Repertorium.Widoki.Ankieta
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Repertorium.Controls.Czynnosci;
 using DevExpress.Xpo;
 
 namespace FENLETEC.Repertorium.Widoki.Faktura

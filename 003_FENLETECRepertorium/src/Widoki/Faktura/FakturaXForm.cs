@@ -14,7 +14,6 @@ using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Exceptions;
 using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Repertorium.Widoki.Faktura

@@ -1,11 +1,7 @@
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.Hardware;
-using FENLETEC.Classes.Texts;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.Database.DataModel;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.Select;
 using FENLETEC.Controls.Dex.Helpers;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;

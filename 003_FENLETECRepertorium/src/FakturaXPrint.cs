@@ -23,6 +23,7 @@ using DevExpress.Xpo.Metadata;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Expressions;
 using DevExpress.Utils.Extensions;
+using NipPesel = FENLETEC.Classes.FluNH.Entities.NipPeselEnum;
 
 namespace FENLETEC.Repertorium
 {
@@ -53,9 +54,9 @@ namespace FENLETEC.Repertorium
         
         bool secondSectionDrown = false;
         bool firstSectionEnd = false;
-        Classes.FluNH.Entities.NipPeselEnum nip;
+        NipPesel nip;
 
-        public Classes.FluNH.Entities.NipPeselEnum NIP { get => nip; set => nip = value; }
+        public NipPesel NIP { get => nip; set => nip = value; }
 
         Int32 idKlienta;
 

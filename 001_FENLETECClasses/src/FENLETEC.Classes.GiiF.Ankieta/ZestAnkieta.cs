@@ -152,19 +152,22 @@ namespace FENLETEC.Classes.GiiF.Ankieta
 
     public static class ZestAnkieteFactory
     {
+        /// <summary>The day the scored question set (with values and factors) came into force.</summary>
+        public static readonly DateTime DataV1 = new DateTime(2025, 10, 1);
+
         /// <summary>
-        /// The report for the period: with the risk assessment when scored questions (with a
-        /// value) were in force at its start, else the plain list; null for a reversed range.
+        /// The report for the period: with the risk assessment for the scored question set, the
+        /// plain list for the older one; null for a reversed range or one spanning both sets.
         /// </summary>
         public static ZestAnkietaBase Create(DateTime od, DateTime @do)
         {
             if (od > @do)
                 return null;
-            using (var s = FENLETEC.Classes.XPO.XPDB.NotarisXDB.SesionNew(false, false))
-            {
-                bool ocena = XPAnkietaPytanie.Pytania(od, PytaniaFiltr.AllText, s).Any(p => p.Wartosc != 0);
-                return ocena ? (ZestAnkietaBase)new ZestAnkieta1() : new ZestAnkieta();
-            }
+            if (od >= DataV1)
+                return new ZestAnkieta1();
+            if (@do < DataV1)
+                return new ZestAnkieta();
+            return null;
         }
     }
 }

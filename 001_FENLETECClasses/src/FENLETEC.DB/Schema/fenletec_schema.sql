@@ -855,13 +855,13 @@ PRIMARY KEY (`oid`)
 
 CREATE TABLE `kpkw_wiersz` (
 `oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
-`id_kpkw` BIGINT(20) NULL DEFAULT NULL,
-`id_platnosci` BIGINT(20) NULL DEFAULT NULL,
+`KwKpID` BIGINT(20) NULL DEFAULT NULL,
+`PlatnoscID` BIGINT(20) NULL DEFAULT NULL,
 `rodzaj` INT(11) NOT NULL DEFAULT '0',
 `opis` LONGTEXT NULL,
 `kwota` DECIMAL(15,2) NOT NULL DEFAULT '0',
-KEY `id_kpkw` (`id_kpkw`),
-KEY `id_platnosci` (`id_platnosci`),
+KEY `KwKpID` (`KwKpID`),
+KEY `PlatnoscID` (`PlatnoscID`),
 PRIMARY KEY (`oid`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
@@ -1065,4 +1065,4 @@ CREATE OR REPLACE VIEW vfinansefaktura AS SELECT f.id_faktury AS oid, f.numer_fa
 
 CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.metoda_platnosci, f.numer_faktury, p.id_faktury FROM platnosc p LEFT JOIN faktura f ON f.id_faktury = p.id_faktury;
 
-CREATE OR REPLACE VIEW vfinansekasa AS SELECT k.oid, k.numer, k.data, k.rodzaj, k.platnik_typ, k.platnik, k.uwagi, IFNULL((SELECT SUM(IF(w.id_platnosci IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.id_platnosci WHERE w.id_kpkw = k.oid),0) AS kwota FROM kpkw k;
+CREATE OR REPLACE VIEW vfinansekasa AS SELECT k.oid, k.numer, k.data, k.rodzaj, k.platnik_typ, k.platnik, k.uwagi, IFNULL((SELECT SUM(IF(w.PlatnoscID IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.PlatnoscID WHERE w.KwKpID = k.oid),0) AS kwota FROM kpkw k;

@@ -26,14 +26,14 @@ namespace FENLETEC.Classes.XPO.Database
         }
         XPKpkw fKpKw;
         [Association("Kpkw-Wiersze")]
-        [Persistent("id_kpkw")]
+        [Persistent("KwKpID")]
         public XPKpkw KpKw
         {
             get { return fKpKw; }
             set { SetPropertyValue("KpKw", ref fKpKw, value); }
         }
         XPPlatnosc fPlatnosc;
-        [Persistent("id_platnosci")]
+        [Persistent("PlatnoscID")]
         public XPPlatnosc Platnosc
         {
             get { return fPlatnosc; }

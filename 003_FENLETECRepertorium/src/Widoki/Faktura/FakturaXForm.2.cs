@@ -5,6 +5,7 @@ using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 using DevExpress.Xpo;
+using NipPesel = FENLETEC.Classes.FluNH.Entities.NipPeselEnum;
 
 namespace FENLETEC.Repertorium.Widoki.Faktura
 {

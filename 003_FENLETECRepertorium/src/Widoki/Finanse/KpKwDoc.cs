@@ -17,7 +17,7 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
     /// </summary>
     public abstract class KpKwPrintBase
     {
-        protected readonly PrintDocument pDoc = new PrintDocument();
+        protected readonly KpKwPrintDocument pDoc;
         protected readonly Font font = new Font("Arial", 10);
         protected readonly Font fontBold = new Font("Arial", 10, FontStyle.Bold);
         protected readonly Font fontTitle = new Font("Arial", 14, FontStyle.Bold);
@@ -28,6 +28,7 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
 
         protected KpKwPrintBase()
         {
+            pDoc = new KpKwPrintDocument { Dokument = this };
             pDoc.BeginPrint += (s, e) => line = 0;
             pDoc.PrintPage += PrintPage;
         }
@@ -67,6 +68,12 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
         }
 
         protected static string Kwota(double k) => k.ToString("N2");
+    }
+
+    /// <summary>The page source of a cash document, knowing the document it prints.</summary>
+    public class KpKwPrintDocument : PrintDocument
+    {
+        public KpKwPrintBase Dokument;
     }
 
     /// <summary>A KP (cash received) or KW (cash paid) voucher.</summary>

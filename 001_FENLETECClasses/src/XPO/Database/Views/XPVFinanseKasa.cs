@@ -99,7 +99,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
         {
             return new[] {
                 "CREATE OR REPLACE VIEW vfinansekasa AS SELECT k.oid, k.numer, k.data, k.rodzaj, k.platnik_typ, k.platnik, k.uwagi, " +
-                "IFNULL((SELECT SUM(IF(w.id_platnosci IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.id_platnosci WHERE w.id_kpkw = k.oid),0) AS kwota " +
+                "IFNULL((SELECT SUM(IF(w.PlatnoscID IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.PlatnoscID WHERE w.KwKpID = k.oid),0) AS kwota " +
                 "FROM kpkw k" };
         }
         public static string[] SQL_Create_4_1_2()

@@ -1,0 +1,98 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Controls;
+using FENLETEC.Controls.Dex.Base;
+
+namespace FENLETEC.Repertorium.Widoki.Faktura
+{
+  // The controls InitializeComponent creates and the editor's state.
+  public partial class FakturaXForm
+  {
+    private System.ComponentModel.IContainer components = null;
+    private RodzajGrupowaniaComboEdit grupowanieCB;
+    private LayoutControl mainLC;
+    private ButtonEdit gotowkaBTE;
+    private MemoEdit uwagiME;
+    private GridControl wierszeGrid;
+    private GridView wierszeGridV;
+    private DaneKlientaFVatPanel daneOdbiorcy;
+    private DaneKlientaFVatPanel danePlatnika;
+    private SimpleButton dodajPustyBT;
+    private NipPeselComboEdit nipPeselCB;
+    private UslugodawcaComboEdit notariusz;
+    private FakturaFormaZaplatyComboEdit formaPlatnosci;
+    private DateEdit dataFaktury;
+    private DateEdit dataPlatnosci;
+    private DateEdit dataCzynnosci;
+    private SimpleButton dodajZRepBT;
+    private SimpleButton usunWierszBT;
+    private TextEdit oplataSkarbowaTE;
+    private TextEdit oplataSdTE;
+    private TextEdit oplataRsTE;
+    private TextEdit oplataKwTE;
+    private TextEdit oplataPccTE;
+    private TextEdit oplataSadowaTE;
+    private TextEdit zaplaconoTE;
+    private TextEdit lacznieTE;
+    private TextEdit saldoTE;
+    private TextEdit resztaTE;
+    private ButtonEdit importCzynnosciTB;
+    private ButtonEdit kartaBTE;
+    private ButtonEdit przelewBTE;
+    private TextEdit oplataCrewanTE;
+    private TextEdit numerTE;
+    private LayoutControlGroup mainLCG;
+    private LayoutControlItem notariuszLCI;
+    private LayoutControlItem dataFakturyLCI;
+    private LayoutControlItem dataPlatnosciLCI;
+    private LayoutControlItem dodajPustyLCI;
+    private LayoutControlItem dodajZRepLCI;
+    private LayoutControlItem usunWierszLCI;
+    private LayoutControlItem grupowanieLCI;
+    private LayoutControlItem layoutControlItem1;
+    private LayoutControlItem nipPeselLCI;
+    private LayoutControlItem dataCzynnosciLCI;
+    private SimpleLabelItem simpleLabelItem1;
+    private TabbedControlGroup detailsTabGroup;
+    private LayoutControlGroup nabywcaLCG;
+    private LayoutControlItem danePlatnikaLCI;
+    private LayoutControlGroup uwagiLCG;
+    private LayoutControlItem uwagiLCI;
+    private LayoutControlGroup odbiorcaLCG;
+    private LayoutControlItem daneOdbiorcyLCI;
+    private LayoutControlGroup ponadtoPobraloLCG;
+    private LayoutControlItem oplataSkarbowaLCI;
+    private LayoutControlItem oplataSDLCI;
+    private LayoutControlItem oplataRsLCI;
+    private LayoutControlItem oplataKwLCI;
+    private LayoutControlItem oplataPccLCI;
+    private LayoutControlItem oplataSadowaLCI;
+    private LayoutControlItem oplataCrewanLCI;
+    private LayoutControlItem importCzynnosciLCI;
+    private LayoutControlGroup podsumowanieLCG;
+    private LayoutControlItem saldoLCI;
+    private LayoutControlItem lacznieLCI;
+    private LayoutControlGroup pobranoLCG;
+    private LayoutControlItem gotowkaBLCI;
+    private LayoutControlItem kartaBLCI;
+    private LayoutControlItem przelewBLCI;
+    private LayoutControlItem zaplaconoLCI;
+    private LayoutControlItem resztaLCI;
+    private SimpleLabelItem emptyLabel;
+    private LayoutControlItem numerLCI;
+    private LayoutControlItem formaPlatnosciLCI;
+    private DateEdit dateEdit1;
+    private LayoutControlItem dataFakturyLCI1;
+    private SimpleButton addPlatnikFromCzyBT;
+    private SimpleButton addPlatnikFromDbBT;
+    private CheckEdit odbiorcaJestCHB;
+    private EmptySpaceItem emptySpaceItem1;
+    private SimpleButton saveBT;
+    private SimpleButton cencelBT;
+    private SimpleButton drukFvatBT;
+    private SimpleButton podglFvatBT;
+  }
+}

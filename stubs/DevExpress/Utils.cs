@@ -109,10 +109,19 @@ namespace DevExpress.Utils {
       }
    }
 
-   /// <summary>Serialized image list of a designer resource; holds no images of its own here.</summary>
+   /// <summary>Serialized image list of a designer resource; here only the number of its images,
+   /// written in a .resx as that number (the images themselves come in blank).</summary>
    [Serializable]
+   [TypeConverter(typeof(ImageCollectionStreamerConverter))]
    public class ImageCollectionStreamer {
       public ImageCollectionStreamer() { }
+      public int Count;
+   }
+
+   public class ImageCollectionStreamerConverter : TypeConverter {
+      public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+      public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) =>
+         value is string s ? new ImageCollectionStreamer { Count = int.Parse(s.Trim()) } : base.ConvertFrom(context, culture, value);
    }
 
    /// <summary>Images of an ImageCollection with the key names the designer gives them.</summary>
@@ -132,7 +141,11 @@ namespace DevExpress.Utils {
       public ImageCollectionImages Images { get; } = new ImageCollectionImages();
       public Size ImageSize { get; set; } = new Size(16, 16);
       public Color TransparentColor { get; set; }
-      public ImageCollectionStreamer ImageStream { get; set; }
+      ImageCollectionStreamer imageStream;
+      public ImageCollectionStreamer ImageStream {
+         get { return imageStream; }
+         set { imageStream = value; Images.Clear(); for (int i = 0; i < (value?.Count ?? 0); i++) Images.Add(new Bitmap(ImageSize.Width, ImageSize.Height)); }
+      }
       public void AddImage(Image image) { Images.Add(image); }
       public void AddImage(Image image, string name) { Images.Add(image); }
       public void InsertImage(Image image, string name, Type resourceType, int index) { InsertAt(index, image); }

@@ -1,0 +1,266 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
+using FENLETEC.DB;
+using FENLETEC.Repertorium.Widoki;
+using FENLETEC.Repertorium.Widoki.Ankieta;
+using FENLETEC.Repertorium.Widoki.Finanse;
+using FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    [Collection("core-db")]
+    public class FinanseTests
+    {
+        public FinanseTests(CoreDatabase db)
+        {
+            db.Use();
+            XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
+            XPDB.DravoliaXDB = XPDB.NotarisXDB;
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>
+        /// Answers the dialogs a job opens: the action of the first matching type runs once per
+        /// form; message boxes are answered No and their texts kept.
+        /// </summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 150 };
+            readonly List<KeyValuePair<Type, Action<Form>>> actions = new List<KeyValuePair<Type, Action<Form>>>();
+            readonly HashSet<Form> done = new HashSet<Form>();
+            public readonly List<string> Messages = new List<string>();
+
+            public Dialogs On<T>(Action<T> act) where T : Form
+            {
+                actions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+                return this;
+            }
+
+            public Dialogs()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in new ArrayList(Application.OpenForms))
+                    {
+                        if (!f.Visible || done.Contains(f))
+                            continue;
+                        var a = actions.FirstOrDefault(x => x.Key.IsInstanceOfType(f));
+                        if (a.Value != null)
+                        {
+                            done.Add(f);
+                            try { a.Value(f); }
+                            catch (Exception ex) { Messages.Add(ex.ToString()); f.Close(); }
+                        }
+                        else if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            done.Add(f);
+                            Messages.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
+                            f.DialogResult = DialogResult.No;
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        static long Akt(string numer, DateTime data)
+        {
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var c = new XPCzynnosc(uow) { Numer_repertorium = numer, Data = data, Tytul = "Umowa sprzedaży " + numer, Numer_aktu = 1, Status = "DZISIEJSZY", Strony = "Jan Kowalski" };
+                c.Save();
+                uow.CommitChanges();
+                return c.Id_czynnosci;
+            }
+        }
+
+        static void Select(DevExpress.XtraGrid.Views.Grid.GridView view, int row)
+        {
+            view.ClearSelection();
+            view.FocusedRowHandle = row;
+            view.SelectRow(row);
+        }
+
+        [Fact]
+        public void SettlingAnInvoiceInCashSavesThePaymentAndAKp()
+        {
+            long idFaktury;
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var k = new XPKlient_archiwum(uow) { Imie = "Jan", Nazwisko = "Kowalski" };
+                k.Save();
+                uow.CommitChanges();
+                var f = new XPFaktura(uow);
+                f.InitDefault();
+                f.Numer = "5/2026";
+                f.DataCzynnosci = DateTime.Today;
+                f.KlientArchiwum = k;
+                f.Oplata_sadowa = 200;
+                f.Wiersze.Add(new XPFakturaWiersz(uow) { Opis = "Umowa", Ilosc = 1, Wynagrodzenie_netto = 1000, Procent_podatku = 23, Grupa = 1, Lp = 1 });
+                f.Save();
+                uow.CommitChanges();
+                idFaktury = f.IdFaktury;
+            }
+
+            using (var panel = new FakturyXPanel())
+            using (new Dialogs().On<PlatnoscDialog>(d => d.okBT_Click(null, EventArgs.Empty)))
+            {
+                panel.UpdateSearch(PlatnoscEnum.Wszystkie);
+                Select(Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "fakturyGridView"), 0);
+                Call(panel, "rozliczBarBt_ItemClick", null, null);
+            }
+
+            Assert.Equal(1430.0, Convert.ToDouble(BD.SExQueryScalar("SELECT SUM(kwota) FROM platnosc WHERE id_faktury = " + idFaktury)), 2);
+            Assert.Equal(1L, Convert.ToInt64(BD.SExQueryScalar("SELECT COUNT(*) FROM kpkw k JOIN kpkw_wiersz w ON w.KwKpID = k.oid JOIN platnosc p ON p.oid = w.PlatnoscID WHERE p.id_faktury = " + idFaktury + " AND k.numer LIKE 'KP %'")));
+        }
+
+        [Fact]
+        public void DailyCashReportCarriesTheBalanceOfTheDaysBefore()
+        {
+            DateTime dzien = new DateTime(2026, 2, 10);
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                foreach (var (data, kwota) in new[] { (dzien.AddDays(-3), 300.0), (dzien.AddDays(-1), -50.0), (dzien.AddHours(10), 120.0), (dzien.AddDays(1), 999.0) })
+                {
+                    var kp = new XPKpkw(uow) { Data = data, Rodzaj = kwota > 0 ? PlatnoscKwKpEnum.KP : PlatnoscKwKpEnum.KW, Platnik = "0|Jan|Kowalski" };
+                    kp.InitDefault();
+                    kp.Wiersze.Add(new XPKpkw_wiersz(uow) { Platnosc = new XPPlatnosc(uow) { Data = data, Kwota = kwota, MetodaPlatnosci = PlatnoscRodzajEnum.Gotowka } });
+                    kp.SaveFull();
+                }
+                uow.CommitChanges();
+            }
+
+            KpKwRaportDoc raport = null;
+            using (var panel = new KasaXPanel())
+            using (new Dialogs()
+                .On<KpKwRaportDateDialog>(d => { d.DateValue = dzien; d.okBT_Click(null, EventArgs.Empty); })
+                .On<PrintPreviewDialog>(p => { raport = (KpKwRaportDoc)((KpKwPrintDocument)p.Document).Dokument; p.Close(); }))
+            {
+                Call(panel, "printRaportBarBT_ItemClick", null, null);
+            }
+
+            Assert.NotNull(raport);
+            Assert.Equal(250m, raport.StanPoprzedni);
+            Assert.Equal(120m, raport.Przychody);
+            Assert.Equal(370m, raport.StanKoncowy);
+        }
+
+        [Fact]
+        public void DepositIsSavedWithItsActAndPrintedToRtf()
+        {
+            long idAktu = Akt("31/2026", DateTime.Today);
+            string dir = Path.Combine(Path.GetTempPath(), "depozyty-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            RepertoriumConfiguration2.Repertorium.Zestawienia.FolderPlikowXls = dir;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.SzablonDepozytyRtf = PrintTests.Szablon("notaris-depozyty.rtf");
+
+            string plik;
+            using (var panel = new DepozytyXPanel())
+            using (var dlg = new Dialogs()
+                .On<DepozytDialog>(d =>
+                {
+                    foreach (var (pole, tekst) in new[] { ("imieSkladajacej", "Jan Kowalski"), ("oznaczenie", "Koperta z kluczami"), ("imieWydany", "Anna Nowak"), ("pokwitowanie", "P/1") })
+                    {
+                        var edit = Field<DevExpress.XtraEditors.TextEdit>(d, pole);
+                        edit.EditValue = tekst;
+                        edit.DataBindings[0].WriteValue();
+                    }
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(d, "czynnoscLookUp").EditValue = idAktu;
+                    d.okBT_Click(null, EventArgs.Empty);
+                })
+                .On<DepozytyDrukDialog>(d => d.okBT_Click(null, EventArgs.Empty)))
+            {
+                Call(panel, "nowyBarBT_ItemClick", null, null);
+                Field<DevExpress.XtraBars.BarEditItem>(panel, "dataDoBarEdit").EditValue = DateTime.Today.AddDays(1);
+                Call(panel, "refreshBarBT_ItemClick", null, null);
+                Select(Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "depozytyGridView"), 0);
+                Call(panel, "drukujBarBT_ItemClick", null, null);
+                plik = Assert.Single(dlg.Messages);
+            }
+
+            Assert.Equal("31/2026", BD.SExQueryScalar("SELECT repertorium FROM depozyty WHERE oznaczenie = 'Koperta z kluczami'"));
+            string rtf = File.ReadAllText(plik);
+            File.Delete(plik);
+            Directory.Delete(dir, true);
+            Assert.Contains("Koperta z kluczami", rtf);
+            Assert.Contains("31/2026", rtf);
+        }
+
+        [Fact]
+        public void DocumentLinkedToAnActIsLoggedWithTheActsAttachment()
+        {
+            long idAktu = Akt("32/2026", DateTime.Today);
+            BD.SBD.ExNonQuery("INSERT INTO zalacznik (id_czynnosci, nazwa, rozmiar, komentarz, dane_binarne) VALUES (@c, 'wypis.pdf', 4, '', @d)",
+                new Dictionary<string, object> { { "@c", idAktu }, { "@d", new byte[] { 1, 2, 3, 4 } } });
+
+            using (var panel = new DokumentyXPanel())
+            using (new Dialogs().On<DokumentDxForm>(d =>
+            {
+                Field<DevExpress.XtraEditors.SearchLookUpEdit>(d, "czynnoscLookUp").EditValue = idAktu;
+                d.okBT_Click(null, EventArgs.Empty);
+            }))
+            {
+                panel.UpdateSearch(PrzeslanyDokumentStatus.None, DziennikRodzaj.Dokumenty);
+                Call(panel, "nowyDokumentBarBT_ItemClick", null, null);
+            }
+
+            long idDok = Convert.ToInt64(BD.SExQueryScalar("SELECT oid FROM przeslany_dokument WHERE id_czynnosci = " + idAktu));
+            Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT dziennik_rodzaj FROM przeslany_dokument WHERE oid = " + idDok)));
+            Assert.Equal("wypis.pdf", BD.SExQueryScalar("SELECT p.nazwa FROM przeslany_dokument_zalacznik z JOIN plik p ON p.id_pliku = z.id_pliku WHERE z.id_dokumentu = " + idDok));
+        }
+
+        [Fact]
+        public void NewSurveyIsSavedWithTheRiskOfItsYesAnswers()
+        {
+            long idAktu = Akt("33/2026", DateTime.Today);
+            BD.SExNonQuery("DELETE FROM ankieta_pytanie");
+            foreach (var (pytanie, wartosc) in new[] { ("Klient z kraju wysokiego ryzyka", 40), ("Transakcja gotówkowa", 25), ("Klient znany kancelarii", -10) })
+                BD.SBD.ExNonQuery("INSERT INTO ankieta_pytanie (pytanie, waga, wartosc, grupa, typ, selectable, aktywnosc_od, aktywnosc_do) VALUES (@p, 0.1, @w, 1, 0, 1, '2020-01-01', '9999-12-31')",
+                    new Dictionary<string, object> { { "@p", pytanie }, { "@w", wartosc } });
+
+            string ocena = null;
+            using (var panel = new AnkietaXPanel())
+            using (new Dialogs().On<AnkietaDialog>(d =>
+            {
+                Field<DevExpress.XtraEditors.SearchLookUpEdit>(d, "czynnoscLookUp").EditValue = idAktu;
+                foreach (PytanieEdit r in d.PytaniaRows.Where(r => r.XPPytanie != null && r.XPPytanie.Pytanie != "Transakcja gotówkowa"))
+                    r.Odpowiedz = true;
+                Call(d, "setOcenaRyzyka");
+                ocena = Field<Control>(d, "ocenaLabel").Text;
+                d.okBT_Click(null, EventArgs.Empty);
+            }))
+            {
+                Call(panel, "newDefaultAnkietaBT_ItemClick", null, null);
+            }
+
+            Assert.Equal("Ocena ryzyka: 30", ocena);
+            Assert.Equal(30, Convert.ToInt32(BD.SExQueryScalar("SELECT ocena FROM ankieta WHERE id_czynnosci = " + idAktu)));
+        }
+    }
+}

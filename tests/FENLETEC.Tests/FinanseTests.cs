@@ -240,6 +240,7 @@ namespace FENLETEC.Tests
         {
             long idAktu = Akt("33/2026", DateTime.Today);
             BD.SExNonQuery("DELETE FROM ankieta_pytanie");
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko, nazwa, nip, urzad_skarbowy) VALUES (1, 'Anna', 'Nowak', 'Kancelaria Notarialna', '1234567890', '1471')");
             foreach (var (pytanie, wartosc) in new[] { ("Klient z kraju wysokiego ryzyka", 40), ("Transakcja gotówkowa", 25), ("Klient znany kancelarii", -10) })
                 BD.SBD.ExNonQuery("INSERT INTO ankieta_pytanie (pytanie, waga, wartosc, grupa, typ, selectable, aktywnosc_od, aktywnosc_do) VALUES (@p, 0.1, @w, 1, 0, 1, '2020-01-01', '9999-12-31')",
                     new Dictionary<string, object> { { "@p", pytanie }, { "@w", wartosc } });

@@ -316,7 +316,9 @@ namespace DevExpress.XtraGrid.Views.Base {
             else foreach (DataGridViewColumn dc in g.Columns) dc.ReadOnly = !CanEdit((GridColumn)dc.Tag);
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             ApplyViewOptions(g);
-            if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+            // a DataGridView takes no rows before it has a column (rows come with the first column)
+            int n = g.Columns.Count > 0 ? rows.Count : 0;
+            if (g.RowCount != n) { g.RowCount = 0; g.RowCount = n; }
             g.Invalidate();
          }
          finally { syncing = false; }

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Repertorium.KL.BR;
 
 namespace FENLETEC.Repertorium.GIIF
 {

@@ -4,7 +4,6 @@ using System;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.Security;
 
 using DevExpress.XtraEditors.Geometry;
 using DevExpress.XtraScheduler.UI;

@@ -6,7 +6,6 @@ using FENLETEC.Classes.DataBase;
 using FENLETEC.DataBase;
 using FENLETEC.DB;
 using FENLETEC.Repertorium.GIIF;
-using FENLETEC.Repertorium.Report;
 using DevExpress.XtraReports.UI;
 using MySql.Data.MySqlClient;
 

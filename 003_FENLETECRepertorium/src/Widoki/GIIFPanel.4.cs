@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
-using FENLETEC.Classes.GraphicObject;
 using FENLETEC.DataBase;
 using FENLETEC.DB;
 

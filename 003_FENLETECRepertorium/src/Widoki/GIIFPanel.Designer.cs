@@ -1,12 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.Common;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.General.Crypto;
 using FENLETEC.Repertorium.GIIF;
 using MySql.Data.MySqlClient;
-using Spire.Pdf;
 using Uslugodawca = FENLETEC.Classes.DataBase.Uslugodawca;
 
 namespace FENLETEC.Repertorium.Widoki {

@@ -6,11 +6,9 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using FENLETEC.DB;
-using FENLETEC.General.Crypto;
 using FENLETEC.Repertorium.GIIF;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.Common;
 using System.IO;
 using Uslugodawca = FENLETEC.Classes.DataBase.Uslugodawca;
 

@@ -2,9 +2,16 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using FENLETEC.Classes.BasicData;
+using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Controls.Common;
 using FENLETEC.DB;
 using FENLETEC.Repertorium;
+using FENLETEC.Repertorium.Widoki;
+using FENLETEC.Repertorium.Widoki.Czynnosc;
 using Xunit;
 
 namespace FENLETEC.Tests
@@ -25,6 +32,41 @@ namespace FENLETEC.Tests
 
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static long Count(string sql) => Convert.ToInt64(BD.SExQueryS(sql));
+
+        /// <summary>A notary, counters at repertory number 5 and act number 3 of today.</summary>
+        static void Kancelaria()
+        {
+            BD.SExNonQuery("DELETE FROM uslugodawca");
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (1, 'Anna', 'Notariusz')");
+            RepertoriumConfiguration2.Repertorium.IdDomyslnegoUslugodawcy = 1;
+            new OstatnieId { IdCzynnosci = 20, IdOplaty = 30, IdKlientaArchiwum = 40, RodzinaOplat = 20, NumerRepertorium = 5, NumerAktu = 3, DataRepertorium = DateTime.Today }.Save();
+            XPOConnection();
+        }
+
+        /// <summary>
+        /// Fills the fee dialog the act form opens (notary's fee and civil-law tax, listed for the
+        /// PCC statement) and confirms it.
+        /// </summary>
+        static void Oplata(double wynagrodzenie, double pcc)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<PricesForm>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                Field<PriceTextBox>(form, "wynagrodzenie").Value = wynagrodzenie;
+                Field<PriceTextBox>(form, "pcc").Value = pcc;
+                Field<CheckBox>(form, "doPCC").Checked = true;
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            timer.Start();
+        }
 
         static void Act(long id, string numer, DateTime data, string status, int akt = 0) =>
             BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, numer_aktu, id_uslugodawcy) VALUES (" +
@@ -93,6 +135,38 @@ namespace FENLETEC.Tests
             OstatnieId counters = OstatnieId.CurrentData();
             Assert.Equal(3, counters.NumerRepertorium);
             Assert.Equal(2, counters.NumerAktu);
+        }
+
+        [Fact]
+        public void NewActWithPartiesAndFeesIsSavedUnderTheNextNumberAndListed()
+        {
+            Kancelaria();
+            using (var form = new CzynnoscXForm(CzynnoscXForm.ViewType.Dodawanie))
+            {
+                form.Czynnosc = null;
+                form.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = "Umowa sprzedaży";
+                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Opis = "PESEL 44051401359" });
+                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak", Opis = "PESEL 85010112345" });
+                Oplata(1000, 200);
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
+                Oplata(500, 0);
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
+                form.Czynnosc.Oplaty.RemoveAt(0);
+                Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
+                tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            int year = DateTime.Today.Year;
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE numer_repertorium = '5/" + year + "' AND status = 'DZISIEJSZY' AND tytul = 'Umowa sprzedaży'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM powiazanie_czynnosc_klient p JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '5/" + year + "'"));
+            Assert.Equal(1500, Convert.ToDouble(BD.SExQueryS("SELECT SUM(wynagrodzenie_notariusza) FROM oplata o JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '5/" + year + "'")));
+            Assert.Equal(6, OstatnieId.CurrentData().NumerRepertorium);
+            var panel = new DodawanieCzynnosciPanel();
+            Assert.Contains(panel.Czynnosci, c => c.Numer_repertorium == "5/" + year);
         }
 
         internal static void XPOConnection()

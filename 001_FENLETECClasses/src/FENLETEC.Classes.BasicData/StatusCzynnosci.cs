@@ -43,6 +43,10 @@ namespace FENLETEC.Classes.BasicData
             {
                 case Typ.REPERTORIUM:
                 case Typ.Dzisiejszy:
+                case Typ.Nowy:
+                case Typ.Umowa:
+                case Typ.Zakonczona:
+                case Typ.Wypisana:
                     return Typ.DZISIEJSZY.ToString();
                 case Typ.Zarezerwowany:
                     return Typ.OCZEKUJACY.ToString();

@@ -24,6 +24,7 @@ namespace DevExpress.Xpo
             if (t == typeof(bool) && value is string bs) return bs == "1" || bs.Equals("true", StringComparison.OrdinalIgnoreCase);
             if (t == typeof(char)) return Convert.ToString(value, CultureInfo.InvariantCulture) is string c && c.Length > 0 ? c[0] : '\0';
             if (t == typeof(DateTime) && value is string ds) return DateTime.Parse(ds, CultureInfo.InvariantCulture);
+            if (t.IsPrimitive && value is string blank && blank.Trim().Length == 0) return Activator.CreateInstance(t);
             return Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
         }
     }

@@ -98,6 +98,9 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             szablonAddLCI = Item(Root, new LayoutControlItem(), szablonAddBT, "", 740, 52, 140);
             szablonDelLCI = Item(Root, new LayoutControlItem(), szablonSelectBT, "", 880, 52, 120);
             szablonAddLCI.TextVisible = szablonDelLCI.TextVisible = false;
+            notariuszCE.LoadValues(uow);
+            zastepcaCE.LoadValues(uow);
+            referentCE.LoadValues(uow);
             numerRepC_TE.TextChanged += numerRepCTB_TextChanged;
             numerRepRefCE.Validating += numerRepRefCB_Validating;
             notariuszCE.SelectedIndexChanged += notariuszCE_SelectedIndexChanged;

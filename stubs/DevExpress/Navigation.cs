@@ -82,6 +82,8 @@ namespace DevExpress.XtraBars.Navigation {
       }
       public int SelectedPageIndex { get => selected == null ? -1 : Pages.IndexOf(selected); set { if (value >= 0 && value < Pages.Count) SelectedPage = Pages[value]; } }
       public event SelectedPageChangedEventHandler SelectedPageChanged;
+      public bool AllowTransitionAnimation { get; set; }
+      public DefaultBoolean AllowTransitionAnimationDefault { get; set; }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
       internal virtual void OnPageAdded(NavigationPageBase page) {
          if (page.Parent != PageHost) PageHost.Controls.Add(page);
@@ -113,6 +115,7 @@ namespace DevExpress.XtraBars.Navigation {
       public bool ShowCollapseButton { get; set; } = true;
       public bool ShowExpandButton { get; set; } = true;
       public DefaultBoolean ShowMode { get; set; }
+      public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
    }
 
    /// <summary>A page list on the left (one button per page) and the selected page beside it.</summary>
@@ -128,6 +131,7 @@ namespace DevExpress.XtraBars.Navigation {
       internal override Control PageHost => host;
       public NavigationPanePageProperties PageProperties { get; } = new NavigationPanePageProperties();
       public Size RegularSize { get; set; }
+      public bool ShowToolTips { get; set; }
       protected override void OnControlAdded(ControlEventArgs e) {
          if (init || e.Control == host || e.Control == list) { return; }
          if (e.Control is NavigationPageBase p) { Controls.Remove(p); host.Controls.Add(p); p.Dock = DockStyle.Fill; p.Visible = p == SelectedPage; return; }
@@ -188,6 +192,7 @@ namespace DevExpress.XtraNavBar {
       public NavBarItem() { }
       public NavBarItem(string caption) { Caption = caption; }
       public bool Enabled { get => enabled; set { enabled = value; NavBar?.Rebuild(); } }
+      public bool CanDrag { get; set; } = true;
       public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
       public event NavBarLinkEventHandler LinkClicked;
       public event NavBarLinkEventHandler LinkPressed;
@@ -221,6 +226,8 @@ namespace DevExpress.XtraNavBar {
       public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
       public int SelectedLinkIndex { get; set; } = -1;
       public NavBarItemLink SelectedLink { get => SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; set => SelectedLinkIndex = ItemLinks.IndexOf(value); }
+      public object GroupStyle { get; set; }
+      public bool GroupClientHeightAuto { get; set; }
    }
 
    public class NavBarAppearances {
@@ -229,6 +236,8 @@ namespace DevExpress.XtraNavBar {
       public AppearanceObject GroupBackground { get; } = new AppearanceObject();
       public AppearanceObject GroupHeader { get; } = new AppearanceObject();
       public AppearanceObject Item { get; } = new AppearanceObject();
+      public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
+      public AppearanceObject ItemPressed { get; } = new AppearanceObject();
    }
 
    public class OptionsNavPane { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } = true; public bool ShowExpandButton { get; set; } = true; }
@@ -265,6 +274,8 @@ namespace DevExpress.XtraNavBar {
       public LinkSelectionModeType LinkSelectionMode { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
       public bool StoreDefaultPaintStyleName { get; set; }
+      public object SmallImages { get; set; }
+      public object LargeImages { get; set; }
       public NavBarGroup ActiveGroup { get => activeGroup; set { activeGroup = value; if (value != null) value.Expanded = true; Rebuild(); } }
       public NavBarItemLink SelectedLink { get => selectedLink; set { selectedLink = value; Rebuild(); } }
       public event NavBarLinkEventHandler LinkClicked;
@@ -320,7 +331,9 @@ namespace DevExpress.XtraTab {
       public XtraTabPage() { }
       public XtraTabPage(string text) : base(text) { }
       public AppearanceObject Appearance { get; } = new AppearanceObject();
-      public bool PageVisible { get; set; } = true;
+      bool pageVisible = true;
+      internal XtraTabControl Owner;
+      public bool PageVisible { get => pageVisible; set { pageVisible = value; Owner?.SyncPages(); } }
       public bool PageEnabled { get => Enabled; set => Enabled = value; }
       public System.Drawing.Image Image { get; set; }
       public string Tooltip { get => ToolTipText; set => ToolTipText = value; }
@@ -334,6 +347,18 @@ namespace DevExpress.XtraTab {
    }
 
 
+   public class XtraTabPageCollection : IEnumerable<XtraTabPage> {
+      readonly XtraTabControl owner; readonly List<XtraTabPage> pages;
+      internal XtraTabPageCollection(XtraTabControl owner, List<XtraTabPage> pages) { this.owner = owner; this.pages = pages; }
+      public int Count => pages.Count;
+      public XtraTabPage this[int index] => pages[index];
+      public int IndexOf(XtraTabPage page) => pages.IndexOf(page);
+      public void Add(XtraTabPage page) { pages.Add(page); page.Owner = owner; owner.SyncPages(); }
+      public void AddRange(XtraTabPage[] range) { foreach (var p in range) Add(p); }
+      public IEnumerator<XtraTabPage> GetEnumerator() => pages.GetEnumerator();
+      System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+   }
+
    /// <summary>Tab pages over a WinForms TabControl.</summary>
    public class XtraTabControl : TabControl, ISupportInitialize {
       public void BeginInit() { }
@@ -341,7 +366,17 @@ namespace DevExpress.XtraTab {
       XtraTabPage last;
       public XtraTabControl() { SelectedIndexChanged += (s, e) => { var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }; }
       public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-      public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+      public int SelectedTabPageIndex { get => pages.IndexOf(SelectedTabPage); set => SelectedTab = value >= 0 && value < pages.Count ? pages[value] : null; }
+      readonly List<XtraTabPage> pages = new List<XtraTabPage>();
+      /// <summary>All pages, hidden ones (PageVisible false) included; only visible ones are tabs.</summary>
+      public new XtraTabPageCollection TabPages => new XtraTabPageCollection(this, pages);
+      internal void SyncPages() {
+         foreach (var p in pages) {
+            bool shown = base.TabPages.Contains(p);
+            if (p.PageVisible && !shown) base.TabPages.Insert(pages.Where(x => x.PageVisible).ToList().IndexOf(p), p);
+            else if (!p.PageVisible && shown) base.TabPages.Remove(p);
+         }
+      }
       public int FirstVisiblePageIndex { get; set; }
       public event TabPageChangedEventHandler SelectedPageChanged;
       public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -20,6 +20,9 @@ namespace FENLETEC.Controls.Shared
         private DateTime dataStatystyk = DateTime.Today;
         private bool odswiezanie;
 
+        /// <summary>Zaznaczenie rodzaju zmieniło się.</summary>
+        public event EventHandler StatChanged;
+
         public OperationTypes()
         {
             Controls.Add(lista);
@@ -65,6 +68,7 @@ namespace FENLETEC.Controls.Shared
             var r = (Rodzaj)lista.Items[e.Index];
             rodzaje.RemoveAll(x => x.Numer == r.Numer);
             if (e.NewValue == CheckState.Checked) rodzaje.Add(r);
+            StatChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

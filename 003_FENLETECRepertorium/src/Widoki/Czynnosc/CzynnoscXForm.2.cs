@@ -8,37 +8,25 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Delegates;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.Kody.Modul.Repertorium.Drukarnia;
-using FENLETEC.Classes.Plugin.PrzegladarkaWyszukiwarka.PluginTypes;
-using FENLETEC.Classes.Utilities;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls;
 using FENLETEC.Controls.Repertorium;
-using FENLETEC.Repertorium.Widoki.Klient;
-using FENLETEC.Repertorium.Widoki.Wypis;
 using DevExpress.Data;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
-using Notaris.Forms;
 using System.IO;
-using Notaris.Raport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
-using Spire.Pdf;
 using System.Xml.XPath;
 using DevExpress.Xpo.DB;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Editors;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Repertorium;
-using FENLETEC.Repertorium.Widoki.Sprawa;
 using DevExpress.XtraGrid.Columns;
-using FENLETEC.Classes.Helpers;
 using FENLETEC.Controls.Dex;
-using FENLETEC.Classes.Kody.Modul.Repertorium.Drukarnia.Sets;
-using FENLETEC.Widoki.Util;
 
 namespace FENLETEC.Repertorium.Widoki.Czynnosc
 {

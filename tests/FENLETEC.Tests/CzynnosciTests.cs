@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using FENLETEC.Classes.BasicData;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataBase;
+using FENLETEC.Classes.FluNH.Entities;
+using FENLETEC.Controls.Common;
+using FENLETEC.DB;
+using FENLETEC.Repertorium;
+using FENLETEC.Repertorium.Widoki;
+using FENLETEC.Repertorium.Widoki.Czynnosc;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    /// <summary>
+    /// The jobs of the Czynności view: new act, edit, templates, closing the day, removing the
+    /// last entries.
+    /// </summary>
+    [Collection("core-db")]
+    public class CzynnosciTests
+    {
+        public CzynnosciTests(CoreDatabase db)
+        {
+            db.Use();
+            BD.SExNonQuery("DELETE FROM czynnosc");
+            BD.SExNonQuery("DELETE FROM ostatnie_id");
+        }
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static long Count(string sql) => Convert.ToInt64(BD.SExQueryS(sql));
+
+        /// <summary>A notary, counters at repertory number 5 and act number 3 of today.</summary>
+        static void Kancelaria()
+        {
+            BD.SExNonQuery("DELETE FROM uslugodawca");
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (1, 'Anna', 'Notariusz')");
+            RepertoriumConfiguration2.Repertorium.IdDomyslnegoUslugodawcy = 1;
+            new OstatnieId { IdCzynnosci = 20, IdOplaty = 30, IdKlientaArchiwum = 40, RodzinaOplat = 20, NumerRepertorium = 5, NumerAktu = 3, DataRepertorium = DateTime.Today }.Save();
+            XPOConnection();
+        }
+
+        /// <summary>
+        /// Fills the fee dialog the act form opens (notary's fee and civil-law tax, listed for the
+        /// PCC statement) and confirms it.
+        /// </summary>
+        static void Oplata(double wynagrodzenie, double pcc)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<PricesForm>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                Field<PriceTextBox>(form, "wynagrodzenie").Value = wynagrodzenie;
+                Field<PriceTextBox>(form, "pcc").Value = pcc;
+                Field<CheckBox>(form, "doPCC").Checked = true;
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            timer.Start();
+        }
+
+        static void Act(long id, string numer, DateTime data, string status, int akt = 0) =>
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, numer_aktu, id_uslugodawcy) VALUES (" +
+                id + ", '" + numer + "', '" + data.ToString("yyyy-MM-dd") + "', '" + status + "', 'Umowa', " + akt + ", 1)");
+
+        static string Status(long id) => BD.SExQueryS("SELECT status FROM czynnosc WHERE id_czynnosci = " + id);
+
+        /// <summary>
+        /// Answers the next message box the code under test shows.
+        /// </summary>
+        static void Answer(DialogResult result)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                timer.Stop();
+                box.DialogResult = result;
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ClosingTheDayArchivesTodaysActsAndOpensTheNewDate()
+        {
+            DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
+            new OstatnieId { NumerRepertorium = 3, NumerAktu = 2, DataRepertorium = yesterday }.Save();
+            Act(1, "1/" + yesterday.Year, yesterday, "DZISIEJSZY");
+            Act(2, "2/" + yesterday.Year, yesterday, "DZISIEJSZY");
+            Act(3, "3/" + today.Year, today, "ARCHIWUM");
+
+            using (var form = new CloseDayForm())
+            {
+                form.Show();
+                Field<DateTimePicker>(form, "date").Value = today;
+                Field<CheckBox>(form, "integrity").Checked = false;
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+            }
+
+            Assert.Equal(new[] { "ARCHIWUM", "ARCHIWUM", "DZISIEJSZY" }, new[] { Status(1), Status(2), Status(3) });
+            Assert.Equal(today, OstatnieId.CurrentData().DataRepertorium);
+            Assert.Equal(3, OstatnieId.CurrentData().NumerRepertorium);
+        }
+
+        [Fact]
+        public void RemovingTheLastEntryRollsTheCountersBack()
+        {
+            int year = DateTime.Today.Year;
+            new OstatnieId { IdCzynnosci = 4, NumerRepertorium = 4, NumerAktu = 3, DataRepertorium = DateTime.Today }.Save();
+            Act(1, "1/" + year, DateTime.Today, "DZISIEJSZY", 1);
+            Act(2, "2/" + year, DateTime.Today, "DZISIEJSZY");
+            Act(3, "3/" + year, DateTime.Today, "DZISIEJSZY", 2);
+            XPOConnection();
+
+            using (var form = new RemoveOperation())
+            {
+                form.Show();
+                Assert.Equal(new object[] { "3/" + year }, Field<ListBox>(form, "GroupOperationsListBox").Items.Cast<object>().ToArray());
+                Answer(DialogResult.Yes);
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+            }
+
+            Assert.Equal("", Status(3));
+            Assert.Equal("DZISIEJSZY", Status(2));
+            OstatnieId counters = OstatnieId.CurrentData();
+            Assert.Equal(3, counters.NumerRepertorium);
+            Assert.Equal(2, counters.NumerAktu);
+        }
+
+        [Fact]
+        public void NewActWithPartiesAndFeesIsSavedUnderTheNextNumberAndListed()
+        {
+            Kancelaria();
+            using (var form = new CzynnoscXForm(CzynnoscXForm.ViewType.Dodawanie))
+            {
+                form.Czynnosc = null;
+                form.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = "Umowa sprzedaży";
+                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Opis = "PESEL 44051401359" });
+                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak", Opis = "PESEL 85010112345" });
+                Oplata(1000, 200);
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
+                Oplata(500, 0);
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
+                form.Czynnosc.Oplaty.RemoveAt(0);
+                Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
+                tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            int year = DateTime.Today.Year;
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE numer_repertorium = '5/" + year + "' AND status = 'DZISIEJSZY' AND tytul = 'Umowa sprzedaży'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM powiazanie_czynnosc_klient p JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '5/" + year + "'"));
+            Assert.Equal(1500, Convert.ToDouble(BD.SExQueryS("SELECT SUM(wynagrodzenie_notariusza) FROM oplata o JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '5/" + year + "'")));
+            Assert.Equal(6, OstatnieId.CurrentData().NumerRepertorium);
+            var panel = new DodawanieCzynnosciPanel();
+            Assert.Contains(panel.Czynnosci, c => c.Numer_repertorium == "5/" + year);
+        }
+
+        internal static void XPOConnection()
+        {
+            BD bd = BD.SBD;
+            FENLETEC.Classes.XPO.XPDB.NotarisXDB = new FENLETEC.Classes.XPO.XPODBo(bd.Serwer, bd.BazaDanych, bd.Port, bd.Uzytkownik, bd.Haslo);
+            FENLETEC.Classes.XPO.XPDB.NotarisXDB.Connect(false);
+        }
+    }
+}

@@ -12,6 +12,8 @@ namespace FENLETEC.Classes.BasicData
     {
         Wygenerowany = 0,
         Zaladowany = 1,
+        /// <summary>A file the card export just wrote: ready to be signed.</summary>
+        Podstawowa = Zaladowany,
         Podpisany = 2,
         Wyslany = 3,
         Zweryfikowany = 4
@@ -25,7 +27,13 @@ namespace FENLETEC.Classes.BasicData
     {
         public long IdPliku { get; set; }
         public string Plik { get; set; } = "";
-        public string PlikPodpisany { get; set; } = "";
+        /// <summary>The signed and encrypted file: beside the file, ".enc" added, unless set.</summary>
+        public string PlikPodpisany
+        {
+            get { return string.IsNullOrEmpty(plikPodpisany) && !string.IsNullOrEmpty(Plik) ? Plik + ".enc" : plikPodpisany; }
+            set { plikPodpisany = value; }
+        }
+        string plikPodpisany = "";
         public TypPlikuGiiF Typ { get; set; }
         public DateTime DataPodpisania { get; set; } = new DateTime(1900, 1, 1);
         public DateTime DataWyslania { get; set; } = new DateTime(1900, 1, 1);

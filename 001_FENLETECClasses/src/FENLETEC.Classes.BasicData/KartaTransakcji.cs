@@ -66,7 +66,7 @@ namespace FENLETEC.Classes.BasicData
                 NumerRachunkuZrodlowego = Sql.S(r, "numer_rachunku_zrodlowego"), NumerJednostkiOrganizacyjnej = Sql.S(r, "numer_jednostki_organizacyjnej"),
                 MiejsceTransakcji = Sql.S(r, "miejsce_transakcji"), SposobWydaniaDyspozycji = (int)Sql.L(r, "sposob_wydania_dyspozycji"),
                 NumerDokumentuTransakcji = Sql.S(r, "numer_dokumentu_transakcji"), NIP = Sql.S(r, "nip"), Uwagi = Sql.S(r, "uwagi"),
-                Zablokowana = Sql.S(r, "blok") == "Y", Transmisja = Sql.S(r, "transmisja"), StanPliku = (TypPlikuGiiF)Sql.L(r, "stan_pliku"),
+                Zablokowana = Sql.S(r, "blok") == "B", Transmisja = Sql.S(r, "transmisja"), StanPliku = (TypPlikuGiiF)Sql.L(r, "stan_pliku"),
             };
         }
 
@@ -82,7 +82,7 @@ namespace FENLETEC.Classes.BasicData
                 "@dz", DataRealizacjiTransakcji.Date, "@st", Status.ToString(), "@kp", KodPowiazaniaTransakcji.ToString(), "@kt", KodTransakcjiPodejrzanej ?? "",
                 "@kr", KodRodzajuTransakcji ?? "", "@kw", KwotaTransakcji, "@jt", JednostkaTransakcji ?? "", "@kz", KwotaPoZamianie, "@jz", JednostkaPoZamianie ?? "",
                 "@rd", NumerRachunkuDocelowego ?? "", "@rz", NumerRachunkuZrodlowego ?? "", "@nj", NumerJednostkiOrganizacyjnej ?? "", "@mt", MiejsceTransakcji ?? "",
-                "@sw", SposobWydaniaDyspozycji, "@nd", NumerDokumentuTransakcji ?? "", "@nip", NIP ?? "", "@uw", Uwagi ?? "", "@bl", Zablokowana ? "Y" : "N",
+                "@sw", SposobWydaniaDyspozycji, "@nd", NumerDokumentuTransakcji ?? "", "@nip", NIP ?? "", "@uw", Uwagi ?? "", "@bl", Zablokowana ? "B" : "N",
                 "@tr", Transmisja ?? "", "@sp", (int)StanPliku);
         }
 

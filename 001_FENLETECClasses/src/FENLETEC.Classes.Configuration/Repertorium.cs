@@ -201,6 +201,9 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public bool ImportDanych { get; set; } = true;
         public double Kurs { get; set; } = 4.3;
         public int MFRestUrlTyp { get; set; }
+        /// <summary>Serwer poczty wysyłającej pliki GIIF.</summary>
+        public string SerwerSmtp { get; set; } = "127.0.0.1";
+        public int PortSmtp { get; set; } = 2525;
         public bool NoweKodyDoUwag { get; set; }
         public bool PobierajKursZInternetu { get; set; }
         public bool PrzeliczajWartoscPrzedmiotu { get; set; } = true;

@@ -57,6 +57,14 @@ namespace FENLETEC.Classes.DataBase
         public string WojewodztwoZamieszkania { get; set; } = "";
         public DateTime dataUrodzeniaNotariusza { get; set; } = new DateTime(1900, 1, 1);
 
+        /// <summary>Numer seryjny certyfikatu z kluczem prywatnym (podpis plików GIIF).</summary>
+        public string PrivateKeySerial { get; set; } = "";
+        /// <summary>Katalog zapisu plików GIIF (podkatalogi dat).</summary>
+        public string SciezkaZapisu { get; set; } = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "GIIF");
+        /// <summary>Przedrostek numeru dokumentu karty transakcji.</summary>
+        public string PrzedrostekNumeruDokumentu { get; set; } = "";
+        public string GiifPulicKeyDir { get { return GiifPublicKeyDir; } set { GiifPublicKeyDir = value; } }
+
         public string Email { get { return Mail; } set { Mail = value; } }
         public string Telefon { get { return Tel; } set { Tel = value; } }
 
@@ -98,7 +106,7 @@ namespace FENLETEC.Classes.DataBase
             { "nr_domu_zamieszkania", "NrDomuZamieszkania" }, { "nr_lokalu_zamieszkania", "NrLokaluZamieszkania" },
             { "poczta_zamieszkania", "PocztaZamieszkania" }, { "powiat_zamieszkania", "PowiatZamieszkania" },
             { "ulica_zamieszkania", "UlicaZamieszkania" }, { "wojewodztwo_zamieszkania", "WojewodztwoZamieszkania" },
-            { "data_urodzenia_notariusza", "dataUrodzeniaNotariusza" } };
+            { "data_urodzenia_notariusza", "dataUrodzeniaNotariusza" }, { "private_key_serial", "PrivateKeySerial" } };
 
         private static Uslugodawca FromRow(DataRow r)
         {

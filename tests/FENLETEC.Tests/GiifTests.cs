@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.Pkcs;
+using System.Security.Cryptography.X509Certificates;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DigitalSign;
+using FENLETEC.Classes.Internet;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    public class GiifTests
+    {
+        // a self-signed certificate with its key, made by openssl (PKCS#12, empty password)
+        static X509Certificate2 Certyfikat(string dir, string cn)
+        {
+            string pem = Path.Combine(dir, cn + ".pem"), pfx = Path.Combine(dir, cn + ".pfx");
+            Openssl("req -x509 -newkey rsa:2048 -nodes -days 30 -subj /CN=" + cn + " -keyout " + pem + " -out " + pem);
+            Openssl("pkcs12 -export -in " + pem + " -inkey " + pem + " -out " + pfx + " -passout pass: -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            return new X509Certificate2(pfx, "", X509KeyStorageFlags.Exportable);
+        }
+
+        static void Openssl(string args)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", args) { UseShellExecute = false, RedirectStandardError = true });
+            p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        [Fact]
+        public void GiifFileIsSignedEncryptedAndMailed()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "giif_" + Guid.NewGuid().ToString("N"));
+            string karta = Path.Combine(dir, "karta"), plik = Path.Combine(dir, "K0001.xml");
+            Directory.CreateDirectory(karta);
+            X509Certificate2 giif = Certyfikat(dir, "GIIF"), notariusz = Certyfikat(dir, "Notariusz");
+            File.WriteAllBytes(Path.Combine(dir, "giif.crt"), giif.Export(X509ContentType.Cert));
+            File.Copy(Path.Combine(dir, "Notariusz.pfx"), Path.Combine(karta, "notariusz.pfx"));
+            File.WriteAllText(plik, "<Karta>1</Karta>");
+            Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", karta);
+            try
+            {
+                var podpis = new PodpisElektroniczny();
+                Assert.True(podpis.UstawKluczPubliczny(Path.Combine(dir, "giif.crt")));
+                Assert.True(podpis.PospisPublicznyAktualny());
+                Assert.True(podpis.UstawKluczPrywatny(notariusz.SerialNumber));
+                Assert.True(podpis.PodpisPrywatnyWCzytniku());
+                Assert.True(podpis.PospisPrywatnyAktualny());
+                Assert.True(podpis.PodpiszIszyfrojGiiF(plik, plik + ".enc"));
+
+                // the authority opens the envelope with its key and checks the notary's signature
+                var koperta = new EnvelopedCms();
+                koperta.Decode(File.ReadAllBytes(plik + ".enc"));
+                koperta.Decrypt(new X509Certificate2Collection(giif));
+                var podpisany = new SignedCms();
+                podpisany.Decode(koperta.ContentInfo.Content);
+                podpisany.CheckSignature(true);
+                Assert.Equal(notariusz.Thumbprint, podpisany.SignerInfos[0].Certificate.Thumbprint);
+                Assert.Equal("<Karta>1</Karta>", System.Text.Encoding.UTF8.GetString(podpisany.ContentInfo.Content));
+
+                using (var smtp = new SmtpServer.Serwer())
+                {
+                    RepertoriumConfiguration2.Repertorium.KartaTransakcji.SerwerSmtp = "127.0.0.1";
+                    RepertoriumConfiguration2.Repertorium.KartaTransakcji.PortSmtp = smtp.Port;
+                    Assert.True(Mail.SendS("giif@nadawca.example", new[] { "giif@giif.mofnet.gov.pl" }, "pliki GIIF", "Plik w załączniku", plik + ".enc", Mail.MailsInternal.giif));
+                    var m = smtp.Wiadomosci.Single();
+                    Assert.Equal("giif@nadawca.example", m.Do.Single());
+                    Assert.Contains("K0001.xml.enc", m.Tresc);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", null);
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}

@@ -48,7 +48,8 @@ namespace FENLETEC.Classes.DataBase
             this.idUslugodawcy = idUslugodawcy;
             rok = data.Year;
             dane = Read(idUslugodawcy);
-            NumerKarty = (int)Get(dane, rok, "karta");
+            // the next free card number: cards of a year are numbered from 1
+            NumerKarty = Math.Max(1, (int)Get(dane, rok, "karta"));
             NumerPliku = (int)Get(dane, rok, "plik");
             NumerRejestracji = Get(dane, rok, "rejestracja");
         }

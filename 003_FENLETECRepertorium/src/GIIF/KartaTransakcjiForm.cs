@@ -122,8 +122,12 @@ namespace FENLETEC.Repertorium.GIIF
             d.NumerRachunkuZrodlowego = rachunekZrodlowy.Text;
             d.NumerRachunkuDocelowego = rachunekDocelowy.Text;
             d.Uwagi = uwagi.Text;
+            // status 1: a new card (N), 0: a correction (K)
+            if (d.IdKarty <= 0)
+                d.Status = 1;
             if (tryb == 'K')
             {
+                d.Status = 0;
                 d.IdKarty = 0;
                 d.NumerKarty = "";
                 d.Zablokowana = false;

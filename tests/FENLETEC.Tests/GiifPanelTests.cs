@@ -1,0 +1,50 @@
+using System.Reflection;
+using System.Windows.Forms;
+using FENLETEC.Classes.BasicData;
+using FENLETEC.DB;
+using FENLETEC.Repertorium.GIIF;
+using FENLETEC.Repertorium.Widoki;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    [Collection("core-db")]
+    public class GiifPanelTests
+    {
+        public GiifPanelTests(CoreDatabase db) { db.Use(); }
+
+        static object Wywolaj(object o, string metoda) => o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, null);
+        static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        [Fact]
+        public void CardIsSavedThenLockedWithItsNumber()
+        {
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (71, 'Anna', 'Notariusz')");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7101, 71, 'A 1/2026', CURDATE())");
+
+            var okno = new KartaTransakcjiForm('P');
+            var karta = new KartaTransakcji();
+            karta.Dane.IdCzynnosci = 7101;
+            karta.Dane.KodRodzajuTransakcji = "601";
+            karta.Dane.KwotaTransakcji = 250000;
+            okno.Karta = karta;
+            okno.Zapisz();
+            long id = karta.Dane.IdKarty;
+            Assert.True(id > 0);
+
+            var panel = new GIIFPanel();
+            panel.CreateControl();
+            Wywolaj(panel, "Initialize");
+            ListView lista = Pole<ListView>(panel, "KartyListView");
+            Assert.Single(lista.Items);
+            Assert.Equal(" N", lista.Items[0].SubItems[4].Text);
+            lista.Items[0].Selected = true;
+            Wywolaj(panel, "ZablokujKarty");
+
+            KartaTransakcji zapisana = KartaTransakcji.Create(id);
+            Assert.True(zapisana.Dane.Zablokowana);
+            Assert.Equal("1", zapisana.Dane.NumerKarty);
+            Assert.Equal(250000, zapisana.Dane.KwotaTransakcji);
+        }
+    }
+}

@@ -5,6 +5,7 @@ using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DigitalSign;
+using FENLETEC.Classes.GiiF.Rest;
 using FENLETEC.Classes.Internet;
 using Xunit;
 
@@ -68,6 +69,39 @@ namespace FENLETEC.Tests
                     var m = smtp.Wiadomosci.Single();
                     Assert.Equal("giif@nadawca.example", m.Do.Single());
                     Assert.Contains("K0001.xml.enc", m.Tresc);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", null);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void CommunicationKeyIsRegisteredWithGiif()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "giif_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            X509Certificate2 notariusz = Certyfikat(dir, "Notariusz");
+            Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", dir);
+            try
+            {
+                using (var giif = new GiifServer.Serwer())
+                {
+                    RepertoriumConfiguration2.Repertorium.KartaTransakcji.GiifRestUrlLokalny = giif.Url;
+                    GIIFRest.UseUrlType = 2;
+                    GIIFRest.StartWork(true);
+                    // the communication certificate is issued later: the request's SHA comes back
+                    Assert.False(GIIFRest.RegisterCertForIO(notariusz.SerialNumber, "1234563218", "Kancelaria"));
+                    Assert.Equal(40, GIIFRest.WorkingCerts.CertCommSHA.Length);
+                    Assert.NotEmpty(GIIFRest.WorkingCerts.CertPrivRsaB64H);
+                    GIIFRest.EndWork(true);
+
+                    CertInGiif cert = GIIFRest.PobranieListyCertyfikatow("1234563218").Single();
+                    Assert.Equal(notariusz.SerialNumber, cert.Serial);
+                    Assert.True(cert.Zatwierdzony);
+                    Assert.False(cert.Zablokowany);
                 }
             }
             finally

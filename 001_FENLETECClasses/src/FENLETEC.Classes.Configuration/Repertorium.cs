@@ -200,7 +200,9 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public bool DodajTresc { get; set; }
         public bool ImportDanych { get; set; } = true;
         public double Kurs { get; set; } = 4.3;
+        /// <summary>0: GIIF test, 1: GIIF production, 2: local address (GiifRestUrlLokalny).</summary>
         public int MFRestUrlTyp { get; set; }
+        public string GiifRestUrlLokalny { get; set; } = "http://127.0.0.1:8190";
         /// <summary>Serwer poczty wysyłającej pliki GIIF.</summary>
         public string SerwerSmtp { get; set; } = "127.0.0.1";
         public int PortSmtp { get; set; } = 2525;

@@ -82,10 +82,7 @@ namespace FENLETEC.Classes.DigitalSign
 
         X509Certificate2 Znajdz()
         {
-            foreach (X509Certificate2 c in CardReader.Czytnik.Certyfikaty())
-                if (c.HasPrivateKey && string.Equals(c.SerialNumber, serial, StringComparison.OrdinalIgnoreCase))
-                    return c;
-            return null;
+            return Crypto.SelectPricateKey(serial, "");
         }
 
         static bool Aktualny(X509Certificate2 c, string nazwa)

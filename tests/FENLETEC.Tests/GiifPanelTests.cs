@@ -43,7 +43,7 @@ namespace FENLETEC.Tests
 
             KartaTransakcji zapisana = KartaTransakcji.Create(id);
             Assert.True(zapisana.Dane.Zablokowana);
-            Assert.Equal("1", zapisana.Dane.NumerKarty);
+            Assert.Equal(1, zapisana.Dane.NumerKarty);
             Assert.Equal(250000, zapisana.Dane.KwotaTransakcji);
         }
     }

@@ -20,7 +20,7 @@ namespace FENLETEC.Classes.BasicData
         public long IdPodmiotuWydajacego { get; set; }
         public long IdPodmiotuWImieniu { get; set; }
         public long IdBeneficjenta { get; set; }
-        public string NumerKarty { get; set; } = "";
+        public long NumerKarty { get; set; }
         public string NumerEwidencyjnyTransakcji { get; set; } = "";
         public string NumerRejestracjiTransakcji { get; set; } = "";
         public DateTime DataRejestracjiTransakcji { get; set; } = DateTime.Today;
@@ -56,7 +56,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 IdKarty = Sql.L(r, "id_karty"), IdCzynnosci = Sql.L(r, "id_czynnosci"), IdOsoby = Sql.L(r, "id_osoby"),
                 IdPodmiotuWydajacego = Sql.L(r, "id_podmiotu_wydajacego"), IdPodmiotuWImieniu = Sql.L(r, "id_podmiotu_w_imieniu"),
-                IdBeneficjenta = Sql.L(r, "id_beneficjenta"), NumerKarty = Sql.S(r, "numer_karty"),
+                IdBeneficjenta = Sql.L(r, "id_beneficjenta"), NumerKarty = Sql.L(r, "numer_karty"),
                 NumerEwidencyjnyTransakcji = Sql.S(r, "numer_ewidencyjny_transakcji"), NumerRejestracjiTransakcji = Sql.S(r, "numer_rejestracji_transakcji"),
                 DataRejestracjiTransakcji = Sql.D(r, "data_rejestracji_transakcji", DateTime.Today), DataRealizacjiTransakcji = Sql.D(r, "data_realizacji_transakcji", DateTime.Today),
                 Status = status, KodPowiazaniaTransakcji = kod, KodTransakcjiPodejrzanej = Sql.S(r, "kod_transakcji_podejrzanej"),
@@ -78,7 +78,7 @@ namespace FENLETEC.Classes.BasicData
                 "numer_rachunku_zrodlowego, numer_jednostki_organizacyjnej, miejsce_transakcji, sposob_wydania_dyspozycji, numer_dokumentu_transakcji, nip, uwagi, blok, transmisja, stan_pliku) " +
                 "VALUES (@id, @cz, @os, @pw, @pi, @be, @nk, @ne, @nr, @dr, @dz, @st, @kp, @kt, @kr, @kw, @jt, @kz, @jz, @rd, @rz, @nj, @mt, @sw, @nd, @nip, @uw, @bl, @tr, @sp)",
                 "@id", IdKarty, "@cz", IdCzynnosci, "@os", IdOsoby, "@pw", IdPodmiotuWydajacego, "@pi", IdPodmiotuWImieniu, "@be", IdBeneficjenta,
-                "@nk", NumerKarty ?? "", "@ne", NumerEwidencyjnyTransakcji ?? "", "@nr", NumerRejestracjiTransakcji ?? "", "@dr", DataRejestracjiTransakcji.Date,
+                "@nk", NumerKarty.ToString(), "@ne", NumerEwidencyjnyTransakcji ?? "", "@nr", NumerRejestracjiTransakcji ?? "", "@dr", DataRejestracjiTransakcji.Date,
                 "@dz", DataRealizacjiTransakcji.Date, "@st", Status.ToString(), "@kp", KodPowiazaniaTransakcji.ToString(), "@kt", KodTransakcjiPodejrzanej ?? "",
                 "@kr", KodRodzajuTransakcji ?? "", "@kw", KwotaTransakcji, "@jt", JednostkaTransakcji ?? "", "@kz", KwotaPoZamianie, "@jz", JednostkaPoZamianie ?? "",
                 "@rd", NumerRachunkuDocelowego ?? "", "@rz", NumerRachunkuZrodlowego ?? "", "@nj", NumerJednostkiOrganizacyjnej ?? "", "@mt", MiejsceTransakcji ?? "",

@@ -61,6 +61,8 @@ namespace FENLETEC.Classes.DataBase
         public string PrivateKeySerial { get; set; } = "";
         /// <summary>Katalog zapisu plików GIIF (podkatalogi dat).</summary>
         public string SciezkaZapisu { get; set; } = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "GIIF");
+        /// <summary>Program podpisujący i szyfrujący pliki GIIF.</summary>
+        public string SciezkaAplikacji { get; set; } = "";
         /// <summary>Przedrostek numeru dokumentu karty transakcji.</summary>
         public string PrzedrostekNumeruDokumentu { get; set; } = "";
         public string GiifPulicKeyDir { get { return GiifPublicKeyDir; } set { GiifPublicKeyDir = value; } }

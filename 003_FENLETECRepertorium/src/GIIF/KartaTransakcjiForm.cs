@@ -71,6 +71,13 @@ namespace FENLETEC.Repertorium.GIIF
             };
         }
 
+        /// <summary>Whether the registry number of the transaction may be edited.</summary>
+        public bool NrEwidencyjnyEnabled
+        {
+            get { return numerEwidencyjny.Enabled; }
+            set { numerEwidencyjny.Enabled = value; }
+        }
+
         public KartaTransakcji Karta
         {
             get { return karta; }
@@ -129,7 +136,7 @@ namespace FENLETEC.Repertorium.GIIF
             {
                 d.Status = 0;
                 d.IdKarty = 0;
-                d.NumerKarty = "";
+                d.NumerKarty = 0;
                 d.Zablokowana = false;
                 foreach (var p in karta.Podmioty) p.IdKlienta = 0;
                 foreach (var p in karta.PodmiotyWImieniu) p.IdKlienta = 0;

@@ -802,7 +802,7 @@ namespace FENLETEC.Repertorium.Widoki
                     karta = KartaTransakcji.Create(Convert.ToInt64(KartyListView.Items[i].SubItems[0].Text));
                     // Starting number for the first sheet. print_PrintPage increments it for each
                     // further sheet.
-                    long.TryParse(karta.Dane.NumerKarty, out numerKartyDoWydruku);
+                    numerKartyDoWydruku = karta.Dane.NumerKarty;
 
                     int liczba_benef = karta.Beneficjenci.Count;
                     int liczba_podmiotow = karta.Podmioty.Count;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using FENLETEC.Classes;
-using FENLETEC.Repertorium.KL.BR;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -71,13 +70,7 @@ namespace FENLETEC.Plugins.GiiFXML
         , p53Uwagi
     }
 
-    public enum TransakcjaState { Wczytana, Przetworzona, Powiazana, Zaznaczona, Usunieta }
-    [Flags]
-    public enum TypTransakcji { Giif = 0x0001, Raport = 0x0002  }
     public enum command { Cons, Scan, Skip, none, end }
-
-    public delegate void UpdateInfoDelegate(string ilePrze, string ileDod);
-    public delegate void UpdateCencelButton(string text);
 
     /// <summary>
     /// Spreadsheet cell span: one row and a range of columns.

@@ -1,0 +1,45 @@
+using System;
+using System.Data;
+using System.Reflection;
+
+namespace FENLETEC.Classes.DataBase
+{
+    /// <summary>
+    /// A client of the LORRORIX broker (table p_lorrorix_klient, linked to the broker's login by
+    /// id_lorrorix): the client's data as in Klient, and the authorised person acting for it.
+    /// </summary>
+    public class LORRORIXKlient : Klient
+    {
+        public virtual long IdLorrorix { get; set; }
+        /// <summary>The person authorised to act for the client (auth_person).</summary>
+        public virtual string Pelnomocnik { get; set; } = "";
+
+        /// <summary>The client with the id; null when there is none.</summary>
+        public static LORRORIXKlient Create(long idKlienta)
+        {
+            DataTable dt = Sql.Table("SELECT * FROM p_lorrorix_klient WHERE id_klienta = @id", "@id", idKlienta);
+            if (dt.Rows.Count == 0)
+                return null;
+            DataRow r = dt.Rows[0];
+            var k = new LORRORIXKlient();
+            foreach (DataColumn c in dt.Columns)
+            {
+                if (r[c] is DBNull)
+                    continue;
+                string nazwa = c.ColumnName == "auth_person" ? "Pelnomocnik" : c.ColumnName.Replace("_", "");
+                PropertyInfo p = typeof(LORRORIXKlient).GetProperty(nazwa, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (p == null || !p.CanWrite)
+                    continue;
+                try { p.SetValue(k, Convert.ChangeType(r[c], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType)); }
+                catch (InvalidCastException) { }
+                catch (FormatException) { }
+            }
+            return k;
+        }
+
+        public static new void Delete(long idKlienta)
+        {
+            Sql.NonQuery("DELETE FROM p_lorrorix_klient WHERE id_klienta = @id", "@id", idKlienta);
+        }
+    }
+}

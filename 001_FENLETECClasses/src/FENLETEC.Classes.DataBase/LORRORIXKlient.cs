@@ -37,6 +37,27 @@ namespace FENLETEC.Classes.DataBase
             return k;
         }
 
+        /// <summary>
+        /// Writes the client (a new one takes its id from the counters in last, which the caller
+        /// saves); the change is made at once, the batch returned holds nothing more.
+        /// </summary>
+        public virtual FENLETEC.DataBase.Queries Save(OstatnieId last)
+        {
+            if (IdKlienta <= 0)
+            {
+                IdKlienta = last.IdKlienta;
+                last.UpdateIdKlienta();
+            }
+            Sql.NonQuery("REPLACE INTO p_lorrorix_klient (id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, " +
+                "obywatelstwo, mail, rodzaj, tel, nip, pesel, regon, numer_konta, opis, id_lorrorix, auth_person) VALUES (@id, @typ, @im, @na, @nz, @ul, @nd, @nl, @kp, " +
+                "@mi, @kr, @ob, @ma, @ro, @te, @nip, @pe, @re, @nk, @op, @lo, @au)",
+                "@id", IdKlienta, "@typ", Typ ?? "", "@im", Imie ?? "", "@na", Nazwisko ?? "", "@nz", Nazwa ?? "", "@ul", Ulica ?? "", "@nd", NumerDomu ?? "",
+                "@nl", NumerLokalu ?? "", "@kp", KodPocztowy ?? "", "@mi", Miejscowosc ?? "", "@kr", Kraj ?? "", "@ob", Obywatelstwo ?? "", "@ma", Mail ?? "",
+                "@ro", Rodzaj, "@te", Tel ?? "", "@nip", NIP ?? "", "@pe", Pesel ?? "", "@re", Regon ?? "", "@nk", NumerKonta ?? "", "@op", Opis ?? "",
+                "@lo", IdLorrorix, "@au", Pelnomocnik ?? "");
+            return new FENLETEC.DataBase.Queries();
+        }
+
         public static new void Delete(long idKlienta)
         {
             Sql.NonQuery("DELETE FROM p_lorrorix_klient WHERE id_klienta = @id", "@id", idKlienta);

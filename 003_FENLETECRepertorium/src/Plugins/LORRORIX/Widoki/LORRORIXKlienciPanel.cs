@@ -4,8 +4,6 @@ using System.Drawing;     //typy graficzne
 using System.Windows.Forms;
 using System.ComponentModel;
 using FENLETEC.Controls;
-using FENLETEC.Repertorium.Controller;
-using FENLETEC.Classes.CDN;
 using FENLETEC.Classes;
 using FENLETEC.Classes.DataBase;
 
@@ -13,7 +11,6 @@ using FENLETEC.Repertorium.Wydruki;
 using FENLETEC.Repertorium.Widoki;
 using FENLETEC.Controls.Shared;
 using FENLETEC.Classes.BasicData;
-using FENLETEC.Classes.DataBase.Podatki;
 
 namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 {

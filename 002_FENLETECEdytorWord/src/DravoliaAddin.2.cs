@@ -1,6 +1,4 @@
 using FENLETEC.Classes.Configuration;
-using FENLETEC.EdytorWord.Configuration;
-using FENLETEC.EdytorWord.Computer;
 using FENLETEC.EdytorWord.Doc;
 using Microsoft.Win32;
 using System;

@@ -6,7 +6,6 @@ namespace FENLETEC.EdytorWord.Doc
 {
     using Classes.Configuration;
     using Classes.TextTools;
-    using Operacje;
 
     /// <summary>
     /// A list with one wrapper per open Word document. Assigning Active also redirects the single

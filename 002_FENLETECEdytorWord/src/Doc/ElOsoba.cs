@@ -81,7 +81,7 @@ namespace FENLETEC.EdytorWord.Doc
 
             // The client object is bound to the database session only while saving; in other
             // states it lives in a temporary session so nothing is stored.
-            if (DravoliaAddin.CurrentInstance.State == DravoliaAddInStateEnum.Zapis)
+            if (DravoliaAddin.CurrentInstance.State == DravoliaAddin.EdytorState.Zapis)
             {
                 this.Klient = new XPKlient(XPDB.DravoliaXDB.Session);
             }

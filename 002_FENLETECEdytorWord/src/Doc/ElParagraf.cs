@@ -5,10 +5,7 @@ using FENLETEC.Classes.XPO.Database;
 using Word = Microsoft.Office.Interop.Word;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.EdytorWord.Doc;
-using DravoliaAddin;
 using System.Windows.Forms;
-using EdytorWordPlus;
-using FENLETEC.DocumentChecker;
 
 namespace FENLETEC.EdytorWord.Doc
 {

@@ -11,7 +11,6 @@ using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using FENLETEC.EdytorWord.UserControls;
 
 namespace FENLETEC.EdytorWord.Tools
 {

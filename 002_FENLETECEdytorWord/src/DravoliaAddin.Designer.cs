@@ -1,5 +1,6 @@
 using AddinExpress.MSO;
 using System;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace FENLETEC.EdytorWord
 {
@@ -212,42 +213,42 @@ namespace FENLETEC.EdytorWord
     {
       AKT3docs.Active.ReadAllElements(false);
       Word.Selection sel = WordApp.Application.Selection;
-      foreach (FENLETEC.EdytorWord.Doc.ElOplata op in FENLETEC.EdytorWord.AKT3docs.Active.Oplaty)
+      foreach (FENLETEC.EdytorWord.Doc.ElOplata op in AKT3docs.Active.Oplaty)
       {
         if (op.PartInRange(sel.Range))
         {
-          FENLETEC.EdytorWord.Oplaty.OplataEdycjaForm oplataedycjaform = new FENLETEC.EdytorWord.Oplaty.OplataEdycjaForm(op, FENLETEC.EdytorWord.AKT3docs.Active.Oplaty);
+          FENLETEC.EdytorWord.Oplaty.OplataEdycjaForm oplataedycjaform = new FENLETEC.EdytorWord.Oplaty.OplataEdycjaForm(op, AKT3docs.Active.Oplaty);
           if (oplataedycjaform.ShowDialog() == System.Windows.Forms.DialogResult.OK)
           {
           }
           break;
         }
       }
-      if (FENLETEC.EdytorWord.AKT3docs.Active.Data.Range != null &&
-          sel.InRange(FENLETEC.EdytorWord.AKT3docs.Active.Data.Range))
+      if (AKT3docs.Active.Data.Range != null &&
+          sel.InRange(AKT3docs.Active.Data.Range))
       {
-        FENLETEC.EdytorWord.AKT3docs.Active.ChangeDate();
+        AKT3docs.Active.ChangeDate();
       }
-      foreach (FENLETEC.EdytorWord.Doc.ElOsoba einf in FENLETEC.EdytorWord.AKT3docs.Active.Osoby)
+      foreach (FENLETEC.EdytorWord.Doc.ElOsoba einf in AKT3docs.Active.Osoby)
       {
         if (einf.PartInRange(sel.Range))
         {
-          FENLETEC.EdytorWord.AKT3docs.Active.SelectPerson(einf);
+          AKT3docs.Active.SelectPerson(einf);
           break;
         }
       }
-      foreach (FENLETEC.EdytorWord.Doc.ElLokal em in FENLETEC.EdytorWord.AKT3docs.Active.Lokale)
+      foreach (FENLETEC.EdytorWord.Doc.ElLokal em in AKT3docs.Active.Lokale)
       {
         if (em.PartInRange(sel.Range))
         {
-          FENLETEC.EdytorWord.AKT3docs.Active.DeleteLokal();
+          AKT3docs.Active.DeleteLokal();
           break;
         }
       }
-      if (FENLETEC.EdytorWord.AKT3docs.Active.Tytul.Range != null &&
-          sel.InRange(FENLETEC.EdytorWord.AKT3docs.Active.Tytul.Range))
+      if (AKT3docs.Active.Tytul.Range != null &&
+          sel.InRange(AKT3docs.Active.Tytul.Range))
       {
-        FENLETEC.EdytorWord.AKT3docs.Active.SetStatystyka();
+        AKT3docs.Active.SetStatystyka();
         adxUpdateCommandBarButtons();
       }
 
@@ -280,7 +281,7 @@ namespace FENLETEC.EdytorWord
 
       if (sel.Text.Length == 1)//jeżeli jeden znak
       {
-        foreach (FENLETEC.EdytorWord.Doc.ElOplata op in FENLETEC.EdytorWord.AKT3docs.Active.Oplaty)
+        foreach (FENLETEC.EdytorWord.Doc.ElOplata op in AKT3docs.Active.Oplaty)
         {
           if (op.Rodzaj == FENLETEC.EdytorWord.Doc.RodzajOplaty.oplata_notarialna ||
               op.Rodzaj == FENLETEC.EdytorWord.Doc.RodzajOplaty.oplata_vat)
@@ -291,7 +292,7 @@ namespace FENLETEC.EdytorWord
               break;
             }
         }
-        foreach (FENLETEC.EdytorWord.Doc.ElOsoba einf in FENLETEC.EdytorWord.AKT3docs.Active.Osoby)
+        foreach (FENLETEC.EdytorWord.Doc.ElOsoba einf in AKT3docs.Active.Osoby)
         {
           if (einf.PartInRange(sel.Range))
           {
@@ -300,13 +301,13 @@ namespace FENLETEC.EdytorWord
             break;
           }
         }
-        if (FENLETEC.EdytorWord.AKT3docs.Active.Tytul.Range != null &&
-            FENLETEC.EdytorWord.AKT3docs.Active.Tytul.PartInRange(sel.Range))
+        if (AKT3docs.Active.Tytul.Range != null &&
+            AKT3docs.Active.Tytul.PartInRange(sel.Range))
         {
           adxUsunTytolRibB.Visible = true;
           toHideRBTList.Add(adxUsunTytolRibB);
         }
-        foreach (FENLETEC.EdytorWord.Doc.ElParagraf pv in FENLETEC.EdytorWord.AKT3docs.Active.Paragrafy)
+        foreach (FENLETEC.EdytorWord.Doc.ElParagraf pv in AKT3docs.Active.Paragrafy)
         {
           if (pv.PartInRange(sel.Range))
           {
@@ -504,7 +505,7 @@ namespace FENLETEC.EdytorWord
 
     private void adxEKWRB_OnClick(object sender, IRibbonControl control, bool pressed)
     {
-      if (FENLETEC.EdytorWord.AKT3docs.Active.IsWord2007DocX(false) == false)
+      if (AKT3docs.Active.IsWord2007DocX(false) == false)
       {
         System.Windows.Forms.MessageBox.Show("Dravolia Edytor Plus wymaga zapisywania dokumentów w formacie docx. Aby dalej pracować musisz zapisać ten plik w formacie Dokument Programu Word (docx), który dostępny jest od wersji MS Word 2007.\r\n\r\nCzy zapisać w formacie docx ?", "Uwaga !!!");
       }
@@ -527,7 +528,7 @@ namespace FENLETEC.EdytorWord
 
     private void adxEKWViewXmlRB_OnClick(object sender, IRibbonControl control, bool pressed)
     {
-      if (FENLETEC.EdytorWord.AKT3docs.Active.IsWord2007DocX(false) == false)
+      if (AKT3docs.Active.IsWord2007DocX(false) == false)
       {
         System.Windows.Forms.MessageBox.Show("Dravolia Edytor Plus wymaga zapisywania dokumentów w formacie docx. Aby dalej pracować musisz zapisać ten plik w formacie Dokument Programu Word (docx), który dostępny jest od wersji MS Word 2007.\r\n\r\nCzy zapisać w formacie docx ?", "Uwaga !!!");
       }
@@ -570,7 +571,7 @@ namespace FENLETEC.EdytorWord
         adxNotariuszRL.Caption = "";
       }
 
-      if (FENLETEC.EdytorWord.AKT3docs.Active.IsWord2010orUp() == true)
+      if (AKT3docs.Active.IsWord2010orUp() == true)
       {
         adxPodpiszCertRB.Visible = true;
       }
@@ -580,10 +581,10 @@ namespace FENLETEC.EdytorWord
       }
 
 
-      if (FENLETEC.EdytorWord.AKT3docs.Active.Statystyki.Glowna > -1 && State == EdytorState.OnOnline && FENLETEC.Classes.FluNH.FluDB.DravoliaFDB != null)
+      if (AKT3docs.Active.Statystyki.Glowna > -1 && State == EdytorState.OnOnline && FENLETEC.Classes.FluNH.FluDB.DravoliaFDB != null)
       {
         String dane = "";
-        FENLETEC.Classes.FluNH.Entities.Rodzaj rodzaj = FENLETEC.Classes.FluNH.Entities.Rodzaj.GetById(FENLETEC.EdytorWord.AKT3docs.Active.Statystyki.Glowna);
+        FENLETEC.Classes.FluNH.Entities.Rodzaj rodzaj = FENLETEC.Classes.FluNH.Entities.Rodzaj.GetById(AKT3docs.Active.Statystyki.Glowna);
         if (rodzaj != null)
         {
           if (rodzaj.IdRodzaju > -1)
@@ -599,16 +600,16 @@ namespace FENLETEC.EdytorWord
     }
     private void CheckEKWButtons(Boolean off = false)
     {
-      if (FENLETEC.EdytorWord.AKT3docs.Active != null)
+      if (AKT3docs.Active != null)
       {
         if (AKT3docs.Active.dokument != null)
         {
           if (off == false)
           {
-            if (FENLETEC.EdytorWord.AKT3docs.Active.IsWord2007DocX(false) == true)
+            if (AKT3docs.Active.IsWord2007DocX(false) == true)
             {
               adxEKWRB.Enabled = true;
-              if (FENLETEC.EdytorWord.AKT3docs.Active.HasEnyEKwElements() == true)
+              if (AKT3docs.Active.HasEnyEKwElements() == true)
               {
                 adxEKWNewRB.Enabled = true;
                 adxEKWViewXmlRB.Enabled = true;
@@ -790,7 +791,7 @@ namespace FENLETEC.EdytorWord
 
     private void adxOProgramieRB_OnClick(object sender, IRibbonControl control, bool pressed)
     {
-      FENLETEC.EdytorWord.AKT3docs.Active.ShowAbout();
+      AKT3docs.Active.ShowAbout();
     }
 
     private void adxPomocZdalnaRB_OnClick(object sender, IRibbonControl control, bool pressed)
@@ -806,14 +807,14 @@ namespace FENLETEC.EdytorWord
 
     private void ccStateUpdate()
     {
-      if (FENLETEC.EdytorWord.AKT3docs.Active.CCDravoliaLogged() == true)
+      if (AKT3docs.Active.CCDravoliaLogged() == true)
       {
         adxCcZalogujRB.Caption = "Wyloguj";
         adxCcZalogujRB.SuperTip = "Uruchamia proces wylogowania użytkownika z usługi Dravolia AI";
-        adxCcLoginRL.Caption = FENLETEC.EdytorWord.AKT3docs.Active.CCDravoliaUser();
+        adxCcLoginRL.Caption = AKT3docs.Active.CCDravoliaUser();
         if (adxCcLoginRL.Caption == "")
         {
-          adxCcLoginRL.Caption = FENLETEC.EdytorWord.AKT3docs.Active.LastLogin;
+          adxCcLoginRL.Caption = AKT3docs.Active.LastLogin;
         }
       }
       else
@@ -828,11 +829,11 @@ namespace FENLETEC.EdytorWord
     {
       if (adxCcZalogujRB.Caption == "Wyloguj")
       {
-        FENLETEC.EdytorWord.AKT3docs.Active.CCDravoliaLogout();
+        AKT3docs.Active.CCDravoliaLogout();
       }
       else
       {
-        FENLETEC.EdytorWord.AKT3docs.Active.CCDravoliaLogin();
+        AKT3docs.Active.CCDravoliaLogin();
       }
       ccStateUpdate();
     }

@@ -695,9 +695,9 @@ namespace FENLETEC.EdytorWord.Doc
                   
                     
                     
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject( _dok);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
 
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -851,8 +851,8 @@ namespace FENLETEC.EdytorWord.Doc
                     // The property is written after the part exists, so it always names the part
                     // just added.
                     this.SaveCustomPropertyValue(partName, _custXmlPart.Id);
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -920,8 +920,8 @@ namespace FENLETEC.EdytorWord.Doc
 
 
                     
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -957,7 +957,7 @@ namespace FENLETEC.EdytorWord.Doc
                         _result = "";
                     }
                     
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
                 }
                 catch (Exception exc)
                 {
@@ -993,8 +993,8 @@ namespace FENLETEC.EdytorWord.Doc
             finally
             {
                 
-                if (myProperty != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (myProperty != null && System.Runtime.InteropServices.Marshal.IsComObject(myProperty)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
             return _out;
         }
@@ -1028,8 +1028,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (myProperty != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (myProperty != null && System.Runtime.InteropServices.Marshal.IsComObject(myProperty)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
             return _out;
         }
@@ -1084,8 +1084,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (p != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (p != null && System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
 
 
@@ -1132,8 +1132,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (p != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (p != null && System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
 
 
@@ -3326,7 +3326,7 @@ namespace FENLETEC.EdytorWord.Doc
                 {
                     Microsoft.Office.Interop.Word.Application wApp = (Microsoft.Office.Interop.Word.Application)DravoliaAddin.CurrentInstance.WordApp;
                     wApp.CommandBars.ExecuteMso(id.ToString());
-                    if (wApp != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
+                    if (wApp != null && System.Runtime.InteropServices.Marshal.IsComObject(wApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
                 }
                 catch (Exception exc) { 
                 }

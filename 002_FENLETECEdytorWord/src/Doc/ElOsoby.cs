@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FENLETEC.Classes;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.XPO.Database;
 using Word = Microsoft.Office.Interop.Word;
 

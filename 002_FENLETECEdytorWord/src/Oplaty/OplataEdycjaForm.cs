@@ -742,7 +742,7 @@ namespace FENLETEC.EdytorWord.Oplaty
 					{
 						// The VAT base is prefilled from the first notarial fee with the same Gr
 						// and Nr in the active document. If there is none, it is zero.
-						List<ElOplata> ls = NotarisAddin.CurrentInstance.AKT3docs.Active.Oplaty.Find(this.Oplata.Gr,this.Oplata.Nr,RodzajOplaty.oplata_notarialna);
+						List<ElOplata> ls = DravoliaAddin.CurrentInstance.AKT3docs.Active.Oplaty.Find(this.Oplata.Gr,this.Oplata.Nr,RodzajOplaty.oplata_notarialna);
 						ElOplata eo = null;
 						if (ls.Count > 0)
 						eo = ls[0];

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.EdytorWord.Doc;
 using FENLETEC.Classes;
+using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using DevExpress.Xpo;

@@ -3,10 +3,13 @@
 # CC2Api client talks to. Listens on 127.0.0.1 (port from argv[1], default 5078).
 # Sign-in: any non-empty user and password get a token; /auth/check accepts only tokens it gave.
 # Licences: every request is refused (403, granted false) - nothing passes the licence gate.
+# AI activities (signed-in users): /ai/activity/create gives an id, /attach keeps the sent document,
+# /analyse reports ready once a document is attached, /delete drops the activity.
 import json, secrets, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 TOKENS = {}
+ACTIVITIES = {}
 
 
 class Handler(BaseHTTPRequestHandler):
@@ -40,6 +43,24 @@ class Handler(BaseHTTPRequestHandler):
             if self._token() in TOKENS:
                 return self._send(200, json.dumps({"user": TOKENS[self._token()]}))
             return self._send(401, json.dumps({"error": "invalid token"}))
+        if path.startswith("/ai/activity/"):
+            if self._token() not in TOKENS:
+                return self._send(401, json.dumps({"error": "invalid token"}))
+            op, act = path[len("/ai/activity/"):], ACTIVITIES.get(body.get("id"))
+            if op == "create":
+                aid = secrets.token_hex(8)
+                ACTIVITIES[aid] = {"user": TOKENS[self._token()], "docs": []}
+                return self._send(200, json.dumps({"id": aid}))
+            if act is None:
+                return self._send(404, json.dumps({"error": "no such activity"}))
+            if op == "attach":
+                act["docs"].append({"name": body.get("name", ""), "size": len(body.get("content", "")) * 3 // 4})
+                return self._send(200, json.dumps({"id": body["id"], "docs": len(act["docs"])}))
+            if op == "analyse":
+                return self._send(200, json.dumps({"id": body["id"], "ready": len(act["docs"]) > 0}))
+            if op == "delete":
+                del ACTIVITIES[body["id"]]
+                return self._send(200, json.dumps({"id": body["id"]}))
         if path.startswith("/licence/"):
             return self._send(403, json.dumps({"granted": False, "reason": "no licence for this workplace"}))
         self._send(404, json.dumps({"error": "not found"}))

@@ -179,7 +179,7 @@ namespace FENLETEC.EdytorWord.Doc
                     osoba.Klient.Imie = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Imie);
                     osoba.Klient.Nazwisko = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Nazwisko);
                     osoba.Klient.Nazwa = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Nazwa);
-                    osoba.Klient.ParseOpisEKW(false);
+                    osoba.Klient.ParseOpisEKW();
                     // Names are split on spaces and hyphens. "Anna Maria" gives Imie1 "Anna" and
                     // Imie2 "Maria". A third part, as in "Anna Maria Ewa", is dropped. A single
                     // name goes whole into Imie1.
@@ -397,7 +397,7 @@ namespace FENLETEC.EdytorWord.Doc
                             _xml = DravoliaEKWLIB.Helpers.RemoveBadCharFromXML(_xml, ref sBad);
                             if (sBad.Length > 0)
                             {
-                                Classes.MaintenanceTools.PreviewHelper.ShowMessage(sBad, "Błędy w wartościach pliku XML");
+                                FENLETEC.Controls.Dex.Helpers.PreviewHelper.ShowMessage(sBad, "Błędy w wartościach pliku XML");
                             }
                         }
                         // Deserialization replaces the empty application built above. Callers rely

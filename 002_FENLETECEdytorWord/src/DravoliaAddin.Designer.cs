@@ -14,7 +14,7 @@ namespace FENLETEC.EdytorWord
       {
         FENLETEC.Classes.Configuration.RepertoriumConfiguration2.ReadConfiguration();
 
-        String plik = FENLETEC.Classes.Configuration.EdytorConfiguration.SavePath + "\\edytor.ini";
+        String plik = FENLETEC.Classes.Configuration.EdytorConfiguration.FileName;
         if (System.IO.File.Exists(plik) == false)
         {
           plik = plik.Replace("DravoliaEdytor", "edytor");

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AddinExpress.MSO;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.DB;
+using FENLETEC.EdytorWord;
+using FENLETEC.EdytorWord.Doc;
+using FENLETEC.EdytorWord.Oplaty;
+using FENLETEC.EdytorWord.Tools;
+using Xunit;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace FENLETEC.Tests
+{
+    /// <summary>
+    /// The add-in in the Word stand-in, as the WordHost example runs it: connected, started
+    /// against the test database, with a new document; ribbon clicks and the dialogs they open are
+    /// answered from the test.
+    /// </summary>
+    public sealed class EdytorWord : IDisposable
+    {
+        private readonly string oldConfigDir = Environment.GetEnvironmentVariable("FENLETEC_CONFIG_DIR");
+        public readonly Word.Application Word = new Word.Application();
+        public readonly DravoliaAddin Addin = new DravoliaAddin();
+        public readonly Word.Document Doc;
+
+        public EdytorWord(CoreDatabase db)
+        {
+            Environment.SetEnvironmentVariable("FENLETEC_CONFIG_DIR", Path.Combine(Path.GetTempPath(), "fenletec_edytor_" + db.Name));
+            EdytorConfiguration.Edytor = new Classes.Configuration.Edytor.Edytor { Ip = "127.0.0.1", Port = CoreDatabase.Port, Baza = db.Name, User = "root", Haslo = "" };
+            EdytorConfiguration.WriteConfiguration();
+            Addin.Connect(Word);
+            Events.RaiseStartup();
+            for (int i = 0; i < 300 && Addin.State == DravoliaAddin.EdytorState.Off; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Assert.Equal(DravoliaAddin.EdytorState.OnOnline, Addin.State);
+            object m = Type.Missing;
+            Doc = Word.Documents.Add(ref m, ref m, ref m, ref m);
+            Events.RaiseNewDocument(Doc);
+            Events.RaiseDocumentChange();
+        }
+
+        private ADXWordAppEvents Events
+        {
+            get { return Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First(); }
+        }
+
+        /// <summary>Clicks the ribbon button held in the add-in's field of this name.</summary>
+        public void Click(string button)
+        {
+            ((ADXRibbonButton)typeof(DravoliaAddin).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Addin)).PerformClick();
+        }
+
+        /// <summary>Answers the next dialog of type T that opens (on a timer of this thread, as the
+        /// user would while the dialog runs).</summary>
+        public void Answer<T>(Action<T> answer) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Dispose();
+                answer(f);
+            };
+            t.Start();
+        }
+
+        /// <summary>Puts the cursor at the end of the document and types the text there.</summary>
+        public void TypeAtEnd(string text)
+        {
+            int end = Doc.Content.End - 1;
+            Word.Selection.SetRange(end, end);
+            if (text.Length > 0) Word.Selection.TypeText(text);
+        }
+
+        public static T Control<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).First();
+        }
+
+        public AKT3Document ReadBack()
+        {
+            var akt = new AKT3Document(Doc);
+            akt.ReadAllElements();
+            return akt;
+        }
+
+        public void Dispose()
+        {
+            Addin.Disconnect();
+            Environment.SetEnvironmentVariable("FENLETEC_CONFIG_DIR", oldConfigDir);
+        }
+    }
+
+    [Collection("core-db")]
+    public class EdytorWordTests
+    {
+        private readonly CoreDatabase db;
+
+        public EdytorWordTests(CoreDatabase db)
+        {
+            this.db = db;
+            db.Use();
+        }
+
+        /// <summary>A date, a sample natural person, a notarial fee computed by the fee editor's
+        /// calculator from the value of the subject and the VAT on it, marked from the ribbon.</summary>
+        private static void MarkDeed(EdytorWord w)
+        {
+            w.Answer<WstawDateForm>(f => { f.Data = new DateTime(2024, 5, 10); f.DialogResult = DialogResult.OK; });
+            w.Click("adxDataWstawRB");
+            w.TypeAtEnd("\r");
+            w.Click("adxWstawOsobeRB");
+            w.TypeAtEnd("\rTaksa notarialna ");
+            w.Click("adxWstawOplateNotarialnaRB");
+            // Double click on the fee opens the fee editor: 50 000 zł at the full rate gives 910 zł.
+            w.Answer<OplataEdycjaForm>(f =>
+            {
+                EdytorWord.Control<FENLETEC.Controls.Common.PriceTextBox>(f, "wartTaksaT").Value = 50000;
+                EdytorWord.Control<RadioButton>(f, "normTaksaR").Checked = true;
+                EdytorWord.Control<Button>(f, "calculateB").PerformClick();
+                EdytorWord.Control<Button>(f, "PotwierdzButton").PerformClick();
+            });
+            ElOplata taksa = w.ReadBack().Oplaty.Single();
+            w.Word.Selection.SetRange(taksa.KwotaRange.Start, taksa.KwotaRange.Start);
+            w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeDoubleClick();
+            w.TypeAtEnd("\rPodatek VAT ");
+            w.Click("adxWstawOplateVatRB");
+        }
+
+        [Fact]
+        public void DateAPersonAndTwoFeesMarkedInTheDocumentAreReadBackAsElements()
+        {
+            using (var w = new EdytorWord(db))
+            {
+                MarkDeed(w);
+
+                AKT3Document akt = w.ReadBack();
+                Assert.Equal(new DateTime(2024, 5, 10), akt.Data.Value);
+                ElOsoba osoba = akt.Osoby.Single();
+                Assert.Equal(FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna, osoba.Klient.RodzajOsoby);
+                Assert.Contains(osoba.Nazwisko, w.Doc.Content.Text);
+                Assert.Equal(new[] { RodzajOplaty.oplata_notarialna, RodzajOplaty.oplata_vat }, akt.Oplaty.Select(o => o.Rodzaj));
+                Assert.Equal(910m, akt.Oplaty[0].Kwota);
+                Assert.Equal(209.30m, akt.Oplaty[1].Kwota);
+            }
+        }
+    }
+}

@@ -25,6 +25,16 @@ namespace DravoliaEKWLIB
             if (text == null) return "";
             return new string(text.Where(c => c == '\t' || c == '\n' || c == '\r' || (c >= 0x20 && c <= 0xD7FF) || (c >= 0xE000 && c <= 0xFFFD)).ToArray());
         }
+
+        /// <summary>As above; bad gets one line (position and code) for each character removed.</summary>
+        public static string RemoveBadCharFromXML(string text, ref string bad)
+        {
+            string ok = RemoveBadCharFromXML(text);
+            if (ok.Length != (text ?? "").Length)
+                for (int i = 0; i < text.Length; i++)
+                    if (RemoveBadCharFromXML(text[i].ToString()).Length == 0) bad += "Pozycja " + i + ": znak 0x" + ((int)text[i]).ToString("X4") + "\r\n";
+            return ok;
+        }
     }
 
     /// <summary>

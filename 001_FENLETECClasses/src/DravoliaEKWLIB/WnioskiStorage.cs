@@ -41,24 +41,34 @@ namespace DravoliaEKWLIB.WnioskiStorage
     /// <summary>A count of rooms of one kind in a premises.</summary>
     public class ElementIlosc
     {
-        public string Nazwa { get; set; } = "";
+        public string Opis { get; set; } = "";
         public int Ilosc { get; set; }
     }
 
-    /// <summary>A premises of an eKW application.</summary>
+    /// <summary>A premises of an eKW application, as the deed's marked premises fields give it
+    /// (rooms and appurtenant rooms grow one entry at a time).</summary>
     public class DaneLokalu
     {
-        public string Miasto { get; set; } = "";
+        public string Id { get; set; } = "";
         public string Ulica { get; set; } = "";
-        public string NrDomu { get; set; } = "";
+        public string NrBudynku { get; set; } = "";
         public string NrLokalu { get; set; } = "";
-        public string Powierzchnia { get; set; } = "";
-        public List<ElementIlosc> RodzajIzby { get; set; } = new List<ElementIlosc>();
-        public List<ElementIlosc> PomieszczeniePrzynalezne { get; set; } = new List<ElementIlosc>();
+        public decimal Kondygnacja { get; set; }
+        public bool JestKondygnacja { get; set; }
+        public string Przeznaczenie { get; set; } = "";
+        public ElementIlosc[] RodzajIzby { get; set; }
+        public ElementIlosc[] PomieszczeniePrzynalezne { get; set; }
+        public decimal Powierzchnia { get; set; }
+        public bool JestPowierzchnia { get; set; }
+        public string PolozenieWojewodztwo { get; set; } = "";
+        public string PolozeniePowiat { get; set; } = "";
+        public string PolozenieGmina { get; set; } = "";
+        public string PolozenieMiejscowosc { get; set; } = "";
+        public string PolozenieDzielnica { get; set; } = "";
 
         public override string ToString()
         {
-            return (Miasto + " " + Ulica + " " + NrDomu + (NrLokalu.Length > 0 ? "/" + NrLokalu : "")).Trim();
+            return (PolozenieMiejscowosc + " " + Ulica + " " + NrBudynku + (NrLokalu.Length > 0 ? "/" + NrLokalu : "")).Trim();
         }
     }
 

@@ -55,12 +55,12 @@ namespace FENLETEC.Tests
 
         /// <summary>Answers the next dialog of type T that opens (on a timer of this thread, as the
         /// user would while the dialog runs).</summary>
-        public void Answer<T>(Action<T> answer) where T : Form
+        public void Answer<T>(Action<T> answer, string typeName = null) where T : Form
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
                 if (f == null) return;
                 t.Dispose();
                 answer(f);
@@ -143,9 +143,32 @@ namespace FENLETEC.Tests
                 ElOsoba osoba = akt.Osoby.Single();
                 Assert.Equal(FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaFizyczna, osoba.Klient.RodzajOsoby);
                 Assert.Contains(osoba.Nazwisko, w.Doc.Content.Text);
-                Assert.Equal(new[] { RodzajOplaty.oplata_notarialna, RodzajOplaty.oplata_vat }, akt.Oplaty.Select(o => o.Rodzaj));
+                Assert.Equal(new[] { RodzajOplaty.oplata_notarialna, RodzajOplaty.oplata_vat }, akt.Oplaty.Select(o => o.Rodzaj).ToArray());
                 Assert.Equal(910m, akt.Oplaty[0].Kwota);
                 Assert.Equal(209.30m, akt.Oplaty[1].Kwota);
+            }
+        }
+
+        [Fact]
+        public void DeedSentToTheRegisterStandsInTheDatabaseAsAnActWithItsPartyFeesAndFiles()
+        {
+            using (var w = new EdytorWord(db))
+            {
+                MarkDeed(w);
+                string caption = null;
+                w.Answer<ZapiszDoRepertoriumForm>(f => EdytorWord.Control<Button>(f, "okButton").PerformClick());
+                w.Answer<Form>(f => { caption = f.Text; f.Close(); }, "MessageBoxForm");
+                w.Click("adxDoRepRB");
+
+                Assert.Equal("Zakończono dodawanie dokumentu", caption);
+                var czynnosc = BD.SBD.ExQueryDT("SELECT id_czynnosci, numer_repertorium FROM czynnosc").Rows.Cast<System.Data.DataRow>().Single();
+                Assert.StartsWith(w.Doc.Name, czynnosc["numer_repertorium"].ToString());
+                object id = czynnosc["id_czynnosci"];
+                Assert.Equal("NAZWISKO1 NAZWISKO2", BD.SBD.ExQueryDT("SELECT k.nazwisko FROM klient_archiwum k JOIN powiazanie_czynnosc_klient p USING (id_klienta) WHERE p.id_czynnosci = " + id).Rows[0][0]);
+                var oplata = BD.SBD.ExQueryDT("SELECT wynagrodzenie_notariusza, podatek_vat FROM oplata WHERE id_czynnosci = " + id).Rows[0];
+                Assert.Equal(910.0, Convert.ToDouble(oplata[0]));
+                Assert.Equal(209.3, Convert.ToDouble(oplata[1]), 2);
+                Assert.Equal(new[] { w.Doc.Name, w.Doc.Name + ".pdf" }, BD.SBD.ExQueryDT("SELECT nazwa FROM zalacznik WHERE id_czynnosci = " + id + " ORDER BY id_zalacznika").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
             }
         }
     }

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.IO;
+using System.Text;
+using FENLETEC.DB;
+using FENLETEC.Repertorium.BalanceSheet;
+using FENLETEC.Repertorium.Wydruki;
+using Xunit;
+
+namespace FENLETEC.Tests
+{
+    [Collection("core-db")]
+    public class PrintTests
+    {
+        private readonly CoreDatabase db;
+
+        public PrintTests(CoreDatabase db)
+        {
+            this.db = db;
+            db.Use();
+        }
+
+        internal static string Szablon(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(PrintTests).Assembly.Location), "szablony_wydruku", name);
+        }
+
+        /// <summary>One act with one fee row; SQL with values as parameters.</summary>
+        internal static void Akt(long id, string numer, DateTime data, string strony, string tytul, long numerAktu, double pcc, double sd, double wynagrodzenie, double vat, long gminaPcc)
+        {
+            var p = new System.Collections.Generic.Dictionary<string, object>
+            {
+                { "@id", id }, { "@nr", numer }, { "@data", data }, { "@strony", strony }, { "@tytul", tytul }, { "@akt", numerAktu },
+                { "@pcc", pcc }, { "@sd", sd }, { "@wyn", wynagrodzenie }, { "@vat", vat }, { "@dopcc", pcc > 0 ? "Y" : "N" }, { "@gmina", gminaPcc }
+            };
+            Assert.Equal(1, BD.SBD.ExNonQuery("INSERT INTO czynnosc (id_czynnosci, rodzina_oplat, id_uslugodawcy, numer_repertorium, data, strony, tresc, tytul, numer_aktu, status, uwagi, potwierdzenie_odbioru, dane_faktury) VALUES (@id, @id, 1, @nr, @data, @strony, @tytul, @tytul, @akt, 'DZISIEJSZY', '', '', '')", p));
+            Assert.Equal(1, BD.SBD.ExNonQuery("INSERT INTO oplata (id_oplaty, id_czynnosci, podatek_od_czynnosci_cywilnoprawnych, podatek_od_spadkow_i_darowizn, wynagrodzenie_notariusza, podatek_vat, do_zestawienia_pcc, id_edgminy_pcc) VALUES (@id, @id, @pcc, @sd, @wyn, @vat, @dopcc, @gmina)", p));
+        }
+
+        [Fact]
+        public void SkorowidzRtfListsEveryPartyWithItsAct()
+        {
+            DataTable dane = new DataTable();
+            foreach (string c in new[] { "naz", "numer_repertorium", "data", "tytul", "numer_aktu" }) dane.Columns.Add(c);
+            dane.Rows.Add("Kowalski Jan", "1/2026", "2026-03-02", "Umowa sprzedaży", "1");
+            dane.Rows.Add("Nowak Anna", "2/2026", "2026-03-03", "Pełnomocnictwo", "0");
+            string dir = Path.Combine(Path.GetTempPath(), "skorowidz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+
+            string plik = SkorowidzRtfBalance.ToFile(Szablon("notaris-skorowidz.rtf"), dir, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), dane);
+
+            string rtf = File.ReadAllText(plik);
+            Assert.Contains("Kowalski Jan", rtf);
+            Assert.Contains("Nowak Anna", rtf);
+            Assert.Contains("1/2026", rtf);
+            Assert.Contains("Umowa sprzeda\\u380?y", rtf);
+            Assert.DoesNotContain("<N.czynnosc", rtf);
+            Assert.Contains("2026-03-01", rtf);
+        }
+
+        [Fact]
+        public void GroupedPccStatementSumsTheTaxOfEachCommune()
+        {
+            BD.SBD.ExNonQuery("INSERT INTO terc (id_terc, kod, nazwa, nazwaidx) VALUES (901, '1465011', 'Warszawa', 'Warszawa (1465011)'), (902, '1261011', 'Kraków', 'Kraków (1261011)')");
+            Akt(9101, "101/2026", new DateTime(2026, 4, 2), "A", "Sprzedaż", 0, 100.5, 0, 0, 0, 901);
+            Akt(9102, "102/2026", new DateTime(2026, 4, 3), "B", "Sprzedaż", 0, 40, 0, 0, 0, 902);
+            Akt(9103, "103/2026", new DateTime(2026, 4, 9), "C", "Pożyczka", 0, 9.5, 0, 0, 0, 901);
+            Akt(9104, "104/2026", new DateTime(2026, 5, 9), "D", "Sprzedaż", 0, 77, 0, 0, 0, 901);
+
+            string rtf = Encoding.ASCII.GetString(PCCXlsBalance.GroupToFileBytes(Szablon("notaris-zest-grupowe-PCC.rtf"), new DateTime(2026, 4, 15), 0));
+
+            Assert.Contains("Warszawa (1465011)\\cell", rtf);
+            Assert.Contains("110\\cell", rtf);
+            Assert.Contains("101/2026, 103/2026, ", rtf);
+            Assert.Contains("Krak\\u243?w (1261011)\\cell", rtf);
+            Assert.Contains("40\\cell", rtf);
+            Assert.Contains("Razem: 150", rtf);
+            Assert.DoesNotContain("104/2026", rtf);
+        }
+    
+        /// <summary>Lays the document out page by page onto a bitmap (no printer needed); returns the page count.</summary>
+        internal static int Pages(IPL.PrintLib.PrintDoc doc)
+        {
+            PrintDocument d = doc.Document;
+            MethodInfo begin = typeof(PrintDocument).GetMethod("OnBeginPrint", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo page = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+            begin.Invoke(d, new object[] { new PrintEventArgs() });
+            int pages = 0;
+            using (Bitmap bmp = new Bitmap(1169, 827))
+            {
+                PrintPageEventArgs e;
+                do
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        e = new PrintPageEventArgs(g, new Rectangle(50, 50, 1069, 727), new Rectangle(0, 0, 1169, 827), new PageSettings());
+                        page.Invoke(d, new object[] { e });
+                    }
+                    pages++;
+                } while (e.HasMorePages && pages < 100);
+            }
+            return pages;
+        }
+
+        internal static void Texts(IPL.PrintLib.PrintSquare ps, List<string> texts)
+        {
+            if (!string.IsNullOrEmpty(ps.Text)) texts.Add(ps.Text);
+            foreach (IPL.PrintLib.PrintSquare c in ps.Childrens) Texts(c, texts);
+        }
+
+        [Fact]
+        public void RepertoryBookAListsTwoDaysOfActsWithTheirFees()
+        {
+            Akt(9201, "201/2026", new DateTime(2026, 6, 1), "Jan Kowalski", "Umowa sprzedaży", 11, 0, 0, 1000, 230, 0);
+            Akt(9202, "202/2026", new DateTime(2026, 6, 1), "Anna Nowak", "Darowizna", 12, 0, 0, 500, 115, 0);
+            Akt(9203, "203/2026", new DateTime(2026, 6, 2), "Piotr Wiśniewski", "Pełnomocnictwo", 13, 0, 0, 100, 23, 0);
+
+            // The office's machines run under the Polish culture (dates as dd.MM.yyyy).
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            RepertoriumAPDoc doc = new RepertoriumAPDoc { PoDacie = true, DataOd = new DateTime(2026, 6, 1), DataDo = new DateTime(2026, 6, 2), StrABPolaczone = false };
+            int pages;
+            try
+            {
+                doc.Init();
+                pages = Pages(doc);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            List<string> texts = new List<string>();
+            Texts(doc.Szablon, texts);
+            if (doc.Szablon is IPL.PrintLib.ABPagePS ab) { Texts(ab.PageA, texts); Texts(ab.PageB, texts); }
+
+            Assert.Equal(2, pages); // one sheet: page A and page B
+            Assert.Contains("201/2026", texts);
+            Assert.Contains("202/2026", texts);
+            Assert.Contains("203/2026", texts);
+            Assert.Contains("Jan Kowalski", texts);
+            Assert.Contains("1230,00", texts); // act 201: fee 1000 + VAT 230
+            Assert.Contains("615,00", texts);
+            Assert.Contains("Bilans za dzień - 01-06-2026", texts);
+            Assert.Contains("1845.00", texts); // day 1
+            Assert.Contains("123.00", texts); // day 2
+            Assert.Contains("1968.00", texts); // 1 to 2 June
+        }
+    }
+}

@@ -13,7 +13,16 @@ namespace FENLETEC.Classes.Configuration
     /// </summary>
     public static class EdytorConfiguration
     {
-        public static Edytor.Edytor Edytor { get; set; } = new Edytor.Edytor();
+        public static Edytor.Edytor Edytor { get; set; } = SzescPrzyciskow(new Edytor.Edytor());
+
+        /// <summary>Dodatek ma sześć przycisków "wstaw z pliku" (WP1-WP6); ustawienia bez nich
+        /// dostają brakujące z domyślnymi nazwami.</summary>
+        private static Edytor.Edytor SzescPrzyciskow(Edytor.Edytor e)
+        {
+            while (e.WstawTextZPliku.Buttons.Count < 6)
+                e.WstawTextZPliku.Buttons.Add(new Edytor.WstawTextButton { Text = "WP" + (e.WstawTextZPliku.Buttons.Count + 1) });
+            return e;
+        }
 
         public static string SavePath
         {
@@ -29,7 +38,7 @@ namespace FENLETEC.Classes.Configuration
         {
             Edytor.Edytor e = XmlConfigFile.Read<Edytor.Edytor>(FileName);
             if (e == null) return false;
-            Edytor = e;
+            Edytor = SzescPrzyciskow(e);
             return true;
         }
 
@@ -42,7 +51,7 @@ namespace FENLETEC.Classes.Configuration
             {
                 Edytor.Edytor e = XmlConfigFile.Read<Edytor.Edytor>(plik);
                 if (e == null) return false;
-                Edytor = e;
+                Edytor = SzescPrzyciskow(e);
                 return true;
             }
             foreach (string line in text.Replace("\r", "").Split('\n'))

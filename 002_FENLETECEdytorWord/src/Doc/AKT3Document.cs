@@ -724,9 +724,7 @@ namespace FENLETEC.EdytorWord.Doc
                 SaveCustomXmlPart(wniosekEKWPName, sXml);
             }
 
-            // UpdateRequest needs a subscriber. Raising an event that has none throws
-            // NullReferenceException.
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
         }
 
         void wniosekFRM_zapiszWniosekiZamknijEV(DravoliaEKWLIB.WniosekStorage wniosek)
@@ -737,14 +735,14 @@ namespace FENLETEC.EdytorWord.Doc
             // The form reference is cleared after closing, so the next eKW call builds a new form.
             wniosekFRM.Close();
             wniosekFRM = null;
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
 
         }
 
         private void wniosekFRM_zapiszWniosekEV(DravoliaEKWLIB.WniosekStorage wniosek)
         {
             this.zapiszeKWWdokumencie(wniosek);
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
         }
 
         private void wniosekFRM_anulujWniosekEV()

@@ -34,8 +34,8 @@ namespace FENLETEC.EdytorWord.Tools
                 p.Item2.SetBounds(90, y, 262, 22);
                 p.Item2.DropDownStyle = ComboBoxStyle.DropDownList;
                 p.Item2.DisplayMember = "Value";
-                p.Item2.ValueMember = "Key";
-                p.Item2.DataSource = uslugodawcy.ToList();
+                foreach (var u in uslugodawcy) p.Item2.Items.Add(u);
+                p.Item2.SelectedIndex = 0;
                 Controls.Add(p.Item2);
                 y += 28;
             }
@@ -49,11 +49,10 @@ namespace FENLETEC.EdytorWord.Tools
         public long IdZastepcy { get { return Id(zastepcaCB); } set { Ustaw(zastepcaCB, value); } }
         public long IdReferenta { get { return Id(referentCB); } set { Ustaw(referentCB, value); } }
 
-        private static long Id(ComboBox cb) { return cb.SelectedValue is long id ? id : -1; }
+        private static long Id(ComboBox cb) { return ((KeyValuePair<long, string>)cb.SelectedItem).Key; }
 
         private void Ustaw(ComboBox cb, long id)
         {
-            if (!IsHandleCreated) CreateControl();
             cb.SelectedIndex = Math.Max(0, uslugodawcy.FindIndex(u => u.Key == id));
         }
     }

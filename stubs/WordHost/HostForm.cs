@@ -165,13 +165,15 @@ namespace WordHost
         }
 
         /// <summary>Runs a command of the add-in; an error it throws is shown, as Word shows an
-        /// add-in's error, and the view then shows the document as the command left it.</summary>
+        /// add-in's error, and the view then shows the document as the command left it and takes
+        /// the keyboard back, as Word's document window does after a dialog.</summary>
         private void Command(Action action)
         {
             try { action(); }
             catch (Exception ex) { MessageBox.Show(ex.ToString(), "Błąd dodatku"); }
             RefreshView();
             SyncRibbon();
+            view.Focus();
         }
 
         private void RightClick(Point at)

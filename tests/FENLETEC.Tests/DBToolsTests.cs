@@ -33,8 +33,9 @@ namespace FENLETEC.Tests
         private static void UpdateToCurrent(CoreDatabase db)
         {
             BD bd = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);
-            // the database as it was at 3.0.0: without the columns and tables of later steps
+            // the database as it was at 3.0.0: without the columns, tables and act kinds (ids from 148) of later steps
             bd.ExNonQuery(new FENLETEC.DataBase.Queries(new[] {
+                "DELETE FROM rodzaj WHERE id_rodzaju >= 148",
                 "ALTER TABLE czynnosc DROP COLUMN numerRepC, DROP COLUMN numerRepRef",
                 "ALTER TABLE oplata DROP COLUMN GiifRyzyko, DROP COLUMN GiifTytul, DROP COLUMN GiifDyspozycja",
                 "DROP TABLE numerwydzialukw",

@@ -345,7 +345,8 @@ namespace FENLETEC.Classes.XPO.Database
         {
             return new[] {
                 "ALTER TABLE oplata ADD COLUMN IF NOT EXISTS do_zestawienia_odkw CHAR(1) NOT NULL DEFAULT 'N'",
-                "ALTER TABLE oplata ADD COLUMN IF NOT EXISTS id_klienta_do_odkw BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE oplata ADD COLUMN IF NOT EXISTS id_klienta_do_odkw BIGINT NOT NULL DEFAULT 0" }
+                .Concat(FENLETEC.Classes.DataBase.Oplata.Query_UpdateTo_3_5_7()).ToArray();
         }
         public static string[] SQL_UpdateTo_4_1_7()
         {

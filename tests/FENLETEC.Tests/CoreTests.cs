@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.DBQueries;
@@ -26,6 +27,8 @@ namespace FENLETEC.Tests
 
         public string Name { get; } = "fenletec_test_" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
+        private string ConfigDir => Path.Combine(Path.GetTempPath(), Name);
+
         public CoreDatabase()
         {
             BD root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", Port);
@@ -42,11 +45,15 @@ namespace FENLETEC.Tests
             RepertoriumConfiguration.Baza = Name;
             RepertoriumConfiguration.User = "root";
             RepertoriumConfiguration.Haslo = "";
+            // settings of this database only: its own folder, starting from the defaults
+            Environment.SetEnvironmentVariable("FENLETEC_CONFIG_DIR", ConfigDir);
+            RepertoriumConfiguration2.Repertorium = new FENLETEC.Classes.Configuration.Repertorium.Repertorium();
         }
 
         public void Dispose()
         {
             new BD(DBType.MySQL, "127.0.0.1", "", "root", "", Port).ExNonQuery("DROP DATABASE IF EXISTS `" + Name + "`");
+            if (Directory.Exists(ConfigDir)) Directory.Delete(ConfigDir, true);
         }
     }
 

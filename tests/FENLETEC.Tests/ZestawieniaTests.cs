@@ -29,12 +29,12 @@ namespace FENLETEC.Tests
                 "'Warszawa', 'Krótka', 'mazowieckie', '1970-05-01')");
             BD.SExNonQuery("INSERT INTO kodus (kodus_id, kod, nazwa, stan_na, aktywne_od, aktywne_do) VALUES (1, '1471', 'Urząd Skarbowy Warszawa-Śródmieście', '2020-01-01', '2000-01-01', '2099-12-31')");
             BD.SExNonQuery("INSERT INTO terc (id_terc, kod, nazwa, nazwa_dod, stan_na, aktywne_od, aktywne_do, nazwaidx) VALUES (10, '1465011', 'Warszawa', 'gmina miejska', '2020-01-01', '2000-01-01', '2099-12-31', 'warszawa')");
-            RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy = 5;
         }
 
         public void Use()
         {
             db.Use();
+            RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy = 5;
             XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
         }
 

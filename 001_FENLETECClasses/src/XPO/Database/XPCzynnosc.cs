@@ -368,13 +368,11 @@ namespace FENLETEC.Classes.XPO.Database
 
         public static string[] SQL_UpdateTo_3_1_0()
         {
-            return new[] {
-                "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS numerRepC VARCHAR(255)",
-                "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS numerRepRef VARCHAR(255)",
+            return Czynnosc.Query_UpdateTo_3_1_0().Concat(new[] {
                 "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS analiza_uwagi TEXT",
                 "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS analiza_opis TEXT",
                 "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS analiza_data DATE NOT NULL DEFAULT '1900-01-01'",
-                "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS analiza_id_uslugodawcy BIGINT NOT NULL DEFAULT 0" };
+                "ALTER TABLE czynnosc ADD COLUMN IF NOT EXISTS analiza_id_uslugodawcy BIGINT NOT NULL DEFAULT 0" }).ToArray();
         }
     }
 }

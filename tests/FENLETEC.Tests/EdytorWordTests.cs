@@ -95,16 +95,11 @@ namespace FENLETEC.Tests
         }
     }
 
+    /// <summary>Each test on a database of its own (the deed's counters start afresh); in the
+    /// core-db collection, as the settings and connection it points are shared.</summary>
     [Collection("core-db")]
     public class EdytorWordTests
     {
-        private readonly CoreDatabase db;
-
-        public EdytorWordTests(CoreDatabase db)
-        {
-            this.db = db;
-            db.Use();
-        }
 
         /// <summary>A date, a sample natural person, a notarial fee computed by the fee editor's
         /// calculator from the value of the subject and the VAT on it, marked from the ribbon.</summary>
@@ -134,6 +129,7 @@ namespace FENLETEC.Tests
         [Fact]
         public void DateAPersonAndTwoFeesMarkedInTheDocumentAreReadBackAsElements()
         {
+            using (var db = new CoreDatabase())
             using (var w = new EdytorWord(db))
             {
                 MarkDeed(w);
@@ -152,6 +148,7 @@ namespace FENLETEC.Tests
         [Fact]
         public void DeedSentToTheRegisterStandsInTheDatabaseAsAnActWithItsPartyFeesAndFiles()
         {
+            using (var db = new CoreDatabase())
             using (var w = new EdytorWord(db))
             {
                 MarkDeed(w);

@@ -2137,7 +2137,7 @@ namespace FENLETEC.EdytorWord.Doc
                     {
                         // A negative result from the insert, run with a timeout of 15, counts as a
                         // failure. The last-id counter is saved only after the insert succeeds.
-                        if (FENLETEC.DB.BD.SExNonQuery(cr.Save(oi, cr.Dane.NumerRepertorium.ToString(true)), 15) < 0)
+                        if (FENLETEC.DB.BD.SExNonQuery(cr.Save(oi, cr.Dane.NumerRepertorium.ToString()), 15) < 0)
                         {
                             throw new Exception("Błąd bazy: " + FENLETEC.DB.BD.SBD.LastError);
                         }
@@ -2154,7 +2154,7 @@ namespace FENLETEC.EdytorWord.Doc
                         Session Session_DocFile = FENLETEC.Classes.XPO.XPDB.DravoliaXDB.SesionNew(false,false);
                         // The repertory row is looked up again in a new session by its number, so
                         // the attachments link to the stored row.
-                        var XPCzynnosc_DocFile = XPCzynnosc.FromNumerRepertorium(cr.Dane.NumerRepertorium.ToString(true), Session_DocFile);
+                        var XPCzynnosc_DocFile = XPCzynnosc.FromNumerRepertorium(cr.Dane.NumerRepertorium.ToString(), Session_DocFile);
                         if (XPCzynnosc_DocFile == null)
                         {
                             throw new Exception("Nie udało się znaleźć czynności w bazie danych");
@@ -2211,12 +2211,12 @@ namespace FENLETEC.EdytorWord.Doc
                         try
                         {
                             XPZalacznik doc = new XPZalacznik(Session_DocFile) { Nazwa = _docFileName };
-                            doc.LoadFile(tfDoc, _docFileName);
+                            doc.LoadFile(tfDoc); doc.Nazwa = _docFileName;
                             doc.Czynnosc = XPCzynnosc_DocFile;
                             doc.Save();
 
                             XPZalacznik pdf = new XPZalacznik(Session_DocFile) { Nazwa = _PdfFileName };
-                            pdf.LoadFile(tfPDF, _PdfFileName);
+                            pdf.LoadFile(tfPDF); pdf.Nazwa = _PdfFileName;
                             pdf.Czynnosc = XPCzynnosc_DocFile;
                             pdf.Save();
 

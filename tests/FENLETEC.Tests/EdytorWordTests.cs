@@ -100,7 +100,6 @@ namespace FENLETEC.Tests
     [Collection("core-db")]
     public class EdytorWordTests
     {
-
         /// <summary>A date, a sample natural person, a notarial fee computed by the fee editor's
         /// calculator from the value of the subject and the VAT on it, marked from the ribbon.</summary>
         private static void MarkDeed(EdytorWord w)

@@ -5,7 +5,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.DB;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
 using FENLETEC.EdytorWord;
 using FENLETEC.EdytorWord.Doc;
 using FENLETEC.EdytorWord.Oplaty;
@@ -157,14 +158,13 @@ namespace FENLETEC.Tests
                 w.Click("adxDoRepRB");
 
                 Assert.Equal("Zakończono dodawanie dokumentu", caption);
-                var czynnosc = BD.SBD.ExQueryDT("SELECT id_czynnosci, numer_repertorium FROM czynnosc").Rows.Cast<System.Data.DataRow>().Single();
-                Assert.StartsWith(w.Doc.Name, czynnosc["numer_repertorium"].ToString());
-                object id = czynnosc["id_czynnosci"];
-                Assert.Equal("NAZWISKO1 NAZWISKO2", BD.SBD.ExQueryDT("SELECT k.nazwisko FROM klient_archiwum k JOIN powiazanie_czynnosc_klient p USING (id_klienta) WHERE p.id_czynnosci = " + id).Rows[0][0]);
-                var oplata = BD.SBD.ExQueryDT("SELECT wynagrodzenie_notariusza, podatek_vat FROM oplata WHERE id_czynnosci = " + id).Rows[0];
-                Assert.Equal(910.0, Convert.ToDouble(oplata[0]));
-                Assert.Equal(209.3, Convert.ToDouble(oplata[1]), 2);
-                Assert.Equal(new[] { w.Doc.Name, w.Doc.Name + ".pdf" }, BD.SBD.ExQueryDT("SELECT nazwa FROM zalacznik WHERE id_czynnosci = " + id + " ORDER BY id_zalacznika").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
+                // read back as the main program reads acts
+                var akt = new DevExpress.Xpo.XPCollection<XPCzynnosc>(XPDB.NotarisXDB.SesionNew()).Single();
+                Assert.StartsWith(w.Doc.Name, akt.Numer_repertorium);
+                Assert.Equal("NAZWISKO1 NAZWISKO2", akt.Klienci.Single().Klient.Nazwisko);
+                Assert.Equal(910m, akt.Oplaty.Single().Wynagrodzenie_notariusza);
+                Assert.Equal(209.30m, akt.Oplaty.Single().Podatek_vat);
+                Assert.Equal(new[] { w.Doc.Name, w.Doc.Name + ".pdf" }, akt.Zalaczniki.Select(z => z.Nazwa).OrderBy(n => n.Length).ToArray());
             }
         }
     }

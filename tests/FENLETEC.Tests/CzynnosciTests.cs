@@ -26,8 +26,8 @@ namespace FENLETEC.Tests
         public CzynnosciTests(CoreDatabase db)
         {
             db.Use();
-            BD.SExNonQuery("DELETE FROM czynnosc");
-            BD.SExNonQuery("DELETE FROM ostatnie_id");
+            foreach (string tabela in new[] { "czynnosc", "oplata", "klient_archiwum", "powiazanie_czynnosc_klient", "powiazanie_czynnosc_rodzaj", "ostatnie_id" })
+                BD.SExNonQuery("DELETE FROM " + tabela);
         }
 
         static T Field<T>(object o, string name) =>
@@ -137,27 +137,45 @@ namespace FENLETEC.Tests
             Assert.Equal(2, counters.NumerAktu);
         }
 
+        /// <summary>The act form's data: title, two parties, two fee groups entered through the fee dialog, a statistic.</summary>
+        static void Wypelnij(CzynnoscXForm form, string tytul)
+        {
+            Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = tytul;
+            form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Opis = "PESEL 44051401359" });
+            form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak", Opis = "PESEL 85010112345" });
+            Oplata(1000, 200);
+            Call(form, "oplaty_NewBT_ItemClick", null, null);
+            Oplata(500, 0);
+            Call(form, "oplaty_NewBT_ItemClick", null, null);
+            form.Czynnosc.Oplaty.RemoveAt(0);
+            Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
+        }
+
+        /// <summary>Confirms the act form on its last tab (save and close).</summary>
+        static void Zapisz(CzynnoscXForm form)
+        {
+            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
+            tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
+            Field<Button>(form, "PotwierdzButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        static CzynnoscXForm Nowa()
+        {
+            var form = new CzynnoscXForm(CzynnoscXForm.ViewType.Dodawanie);
+            form.Czynnosc = null;
+            form.Show();
+            return form;
+        }
+
         [Fact]
         public void NewActWithPartiesAndFeesIsSavedUnderTheNextNumberAndListed()
         {
             Kancelaria();
-            using (var form = new CzynnoscXForm(CzynnoscXForm.ViewType.Dodawanie))
+            using (var form = Nowa())
             {
-                form.Czynnosc = null;
-                form.Show();
-                Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = "Umowa sprzedaży";
-                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Opis = "PESEL 44051401359" });
-                form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak", Opis = "PESEL 85010112345" });
-                Oplata(1000, 200);
-                Call(form, "oplaty_NewBT_ItemClick", null, null);
-                Oplata(500, 0);
-                Call(form, "oplaty_NewBT_ItemClick", null, null);
-                form.Czynnosc.Oplaty.RemoveAt(0);
-                Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
-                tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
-                Field<Button>(form, "PotwierdzButton").PerformClick();
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Wypelnij(form, "Umowa sprzedaży");
+                Zapisz(form);
             }
 
             int year = DateTime.Today.Year;
@@ -167,6 +185,64 @@ namespace FENLETEC.Tests
             Assert.Equal(6, OstatnieId.CurrentData().NumerRepertorium);
             var panel = new DodawanieCzynnosciPanel();
             Assert.Contains(panel.Czynnosci, c => c.Numer_repertorium == "5/" + year);
+        }
+
+        [Fact]
+        public void EditedActKeepsItsNumberAndStoresTheChanges()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa darowizny");
+                Zapisz(form);
+            }
+            long id = Count("SELECT id_czynnosci FROM czynnosc WHERE tytul = 'Umowa darowizny'");
+            using (var form = new CzynnoscXForm(CzynnoscXForm.ViewType.Edycja))
+            {
+                form.Czynnosc = CzynnoscRepertoriumZWypisami.Create(id);
+                form.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = "Umowa darowizny lokalu";
+                form.Czynnosc.Klienci.RemoveAt(1);
+                Zapisz(form);
+            }
+            Assert.Equal("Umowa darowizny lokalu", BD.SExQueryS("SELECT tytul FROM czynnosc WHERE id_czynnosci = " + id));
+            Assert.Equal("5/" + DateTime.Today.Year, BD.SExQueryS("SELECT numer_repertorium FROM czynnosc WHERE id_czynnosci = " + id));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM powiazanie_czynnosc_klient WHERE id_czynnosci = " + id));
+            Assert.Equal(6, OstatnieId.CurrentData().NumerRepertorium);
+        }
+
+        [Fact]
+        public void TemplateIsSavedAndStartsANewAct()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Pełnomocnictwo ogólne");
+                Answer(DialogResult.OK);
+                Call(form, "ZapiszSzablonButton_Click", null, null);
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE status = 'SZABLON' AND tytul = 'Pełnomocnictwo ogólne'"));
+
+            using (var form = Nowa())
+            {
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    var wybor = Application.OpenForms.OfType<FENLETEC.Controls.Dex.SzablonSelectDxForm>().FirstOrDefault();
+                    if (wybor == null) return;
+                    timer.Stop();
+                    Field<DevExpress.XtraGrid.Views.Grid.GridView>(wybor, "szablonyGridView").SelectRow(0);
+                    wybor.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                Call(form, "SelectSzablonButton_Click", null, null);
+                Assert.Equal("Pełnomocnictwo ogólne", form.Czynnosc.Dane.Tytul);
+                Assert.Equal(2, form.Czynnosc.Klienci.Count);
+                Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
+                Zapisz(form);
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE status = 'DZISIEJSZY' AND tytul = 'Pełnomocnictwo ogólne' AND numer_repertorium = '5/" + DateTime.Today.Year + "'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE status = 'SZABLON'"));
         }
 
         internal static void XPOConnection()

@@ -112,7 +112,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 
             // Dolne przyciski
             ButtonsPanel = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            przewijanieCzynnosciPanel = Put(ButtonsPanel, new Panel(), 0, 0, 170, 44);
+            przewijanieCzynnosciPanel = Put(ButtonsPanel, new Panel { Visible = false }, 0, 0, 170, 44);
             poprzedniaCzynnoscBT = Put(przewijanieCzynnosciPanel, new Button { Text = "< Poprzednia" }, 5, 8, 80, 28);
             nastepnaCzynnoscBT = Put(przewijanieCzynnosciPanel, new Button { Text = "Następna >" }, 85, 8, 80, 28);
             sumKontrol = Put(ButtonsPanel, new FENLETEC.Controls.SumaKontrolnaCzynnosciView(), 175, 2, 420, 40);

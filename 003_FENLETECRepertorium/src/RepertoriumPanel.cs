@@ -71,6 +71,8 @@ namespace FENLETEC.Repertorium
             wpisyGrid.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             wpisyGrid.CellValueChanged += (s, e) => DataPart.edytowane = true;
             dzienPicker.ValueChanged += (s, e) => LoadData();
+            VisibleChanged += (s, e) => { if (Visible && XPDB.NotarisXDB != null) LoadData(); };
+            wpisyGrid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Otworz(e.RowIndex); };
             Controls.Add(wpisyGrid);
             Controls.Add(dzienPicker);
         }
@@ -90,6 +92,19 @@ namespace FENLETEC.Repertorium
         public override void LoadData()
         {
             wpisyGrid.DataSource = Repertorium.Otworz(dzienPicker.Value).Wpisy;
+        }
+
+        /// <summary>Wpis strony w oknie czynności (tryb archiwum); poprzednia/następna przechodzą po stronie.</summary>
+        private void Otworz(int wiersz)
+        {
+            var wpisy = Repertorium.Page.Wpisy;
+            using (var form = new Widoki.Czynnosc.CzynnoscXForm(Widoki.Czynnosc.CzynnoscXForm.ViewType.Archiwum))
+            {
+                form.ListaCzyCurrentItem = wiersz;
+                form.ListaCzynnosciID = wpisy.Select(c => c.Id_czynnosci).ToList();
+                form.Czynnosc = FENLETEC.Classes.BasicData.CzynnoscRepertoriumZWypisami.Create(wpisy[wiersz].Id_czynnosci);
+                if (form.ShowDialog() == DialogResult.OK) LoadData();
+            }
         }
     }
 }

@@ -105,5 +105,55 @@ namespace FENLETEC.Tests
                 RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej = poprzednia;
             }
         }
+
+        static System.Collections.Generic.IEnumerable<Control> Wszystkie(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
+        }
+
+        /// <summary>Answers the modal dialogs that come up in turn by clicking the named buttons; returns their titles.</summary>
+        static System.Collections.Generic.List<string> Odpowiadaj(params string[] przyciski)
+        {
+            var tytuly = new System.Collections.Generic.List<string>();
+            new System.Threading.Thread(() =>
+            {
+                foreach (string p in przyciski)
+                    for (Form f = null; f == null; System.Threading.Thread.Sleep(200))
+                    {
+                        f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !tytuly.Contains(x.Text));
+                        Button b = f == null ? null : Wszystkie(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == p);
+                        if (b == null) { f = null; continue; }
+                        tytuly.Add(f.Text);
+                        f.BeginInvoke(new Action(b.PerformClick));
+                    }
+            }) { IsBackground = true }.Start();
+            return tytuly;
+        }
+
+        [Fact]
+        public void AClientAFeeNamesIsNotDeletedAndAnUnreferencedOneIs()
+        {
+            BD.SExNonQuery("INSERT INTO klient (id_klienta, nazwa, miejscowosc) VALUES (701, 'Testowo Urząd Skarbowy', 'Testowo'), (702, 'Testowo Firma', 'Testowo')");
+            BD.SExNonQuery("INSERT INTO oplata (id_oplaty, id_czynnosci, id_klienta_do_pcc) VALUES (701, 701, 701)");
+            using (KlienciPanel panel = new KlienciPanel())
+            using (Form okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ToolStripTextBox szukaj = Field<ToolStripTextBox>(panel, "szukajTSTextBox");
+                ListView lista = Field<ListView>(panel, "klienciListView");
+                szukaj.Text = "Testowo";
+                Call(panel, "SzukajTextBox_KeyDown", szukaj, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(2, lista.Items.Count);
+                foreach (ListViewItem i in lista.Items) i.Selected = true;
+
+                var dialogi = Odpowiadaj("Yes", "OK");
+                Call(panel, "usunButton_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Potwierdzenie", "Uwaga !!!" }, dialogi);
+                Assert.Equal("701", BD.SExQueryS("SELECT GROUP_CONCAT(id_klienta) FROM klient WHERE id_klienta IN (701, 702)"));
+                Assert.Single(lista.Items);
+            }
+        }
     }
 }

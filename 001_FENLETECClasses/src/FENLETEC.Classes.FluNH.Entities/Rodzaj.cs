@@ -48,7 +48,7 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// <summary>Rodzaje przypisane czynności.</summary>
         public static List<Rodzaj> GetByIdCzynnosci(long idCzynnosci, ISession sesja)
         {
-            IList<object[]> rows = sesja.CreateSQLQuery("SELECT id_rodzaju, nadrzedny FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = :id ORDER BY id_powiazania")
+            IList<object[]> rows = sesja.CreateSQLQuery("SELECT id_rodzaju, czy_nadrzedny FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = :id ORDER BY id_powiazania")
                 .SetParameter("id", idCzynnosci).List<object[]>();
             List<Rodzaj> result = new List<Rodzaj>();
             foreach (object[] o in rows)
@@ -66,7 +66,7 @@ namespace FENLETEC.Classes.FluNH.Entities
         public virtual void Save(long idCzynnosci)
         {
             Dictionary<string, object> p = new Dictionary<string, object> { { "@c", idCzynnosci }, { "@r", IdRodzaju }, { "@n", CzyNadrzedny ? 1 : 0 } };
-            BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju, nadrzedny) SELECT @c, @r, @n FROM DUAL " +
+            BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju, czy_nadrzedny) SELECT @c, @r, @n FROM DUAL " +
                 "WHERE NOT EXISTS (SELECT 1 FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = @c AND id_rodzaju = @r)", p);
         }
     }

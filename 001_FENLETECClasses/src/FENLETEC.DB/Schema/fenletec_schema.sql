@@ -220,7 +220,7 @@ CREATE TABLE `powiazanie_czynnosc_rodzaj` (
 `id_powiazania` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',
 `id_rodzaju` BIGINT(20) NOT NULL DEFAULT '0',
-`nadrzedny` TINYINT(1) NOT NULL DEFAULT '0',
+`czy_nadrzedny` TINYINT(1) NOT NULL DEFAULT '0',
 PRIMARY KEY (`id_powiazania`),
 KEY `id_czynnosci` (`id_czynnosci`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;

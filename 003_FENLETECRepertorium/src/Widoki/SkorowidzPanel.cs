@@ -941,7 +941,7 @@ namespace FENLETEC.Repertorium.Widoki
 			// Keeps the year's acts that have a non-main statistic but no main one (czy_nadrzedny
 			// = 1). This is a left anti-join of t1 against t2.
 			qs.Add("CREATE TEMPORARY TABLE t3 SELECT t1.id_czynnosci AS id_czynnosci, t2.id_czynnosci AS id_czynnosci2 FROM t1 LEFT JOIN t2 ON t1.id_czynnosci = t2.id_czynnosci WHERE t2.id_czynnosci IS NULL");
-			qs.Add("SELECT c.id_czynnosci,numer_repertorium,numer_aktu,data,tytul, czy_nadrzedny,numer,r.nazwa FROM t3 LEFT JOIN czynnosc c ON t3.id_czynnosci = c.id_czynnosci LEFT JOIN powiazanie_czynnosc_rodzaj pr USING(id_czynnosci) LEFT JOIN rodzaj r ON pr.id_rodzaju = r.id_rodzaju ORDER BY id_czynnosci");
+			qs.Add("SELECT c.id_czynnosci,numer_repertorium,numer_aktu,data,tytul, czy_nadrzedny,numer,r.nazwa FROM t3 LEFT JOIN czynnosc c ON t3.id_czynnosci = c.id_czynnosci LEFT JOIN powiazanie_czynnosc_rodzaj pr ON pr.id_czynnosci = c.id_czynnosci LEFT JOIN rodzaj r ON pr.id_rodzaju = r.id_rodzaju ORDER BY id_czynnosci");
 
 			BD.SBD.polacz(false);
 			BD.SBD.ExNonQuery(qs[0], 15);

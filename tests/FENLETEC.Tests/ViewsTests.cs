@@ -112,7 +112,7 @@ namespace FENLETEC.Tests
         }
 
         /// <summary>Answers the modal dialogs that come up in turn by clicking the named buttons; returns their titles.</summary>
-        static System.Collections.Generic.List<string> Odpowiadaj(params string[] przyciski)
+        internal static System.Collections.Generic.List<string> Odpowiadaj(params string[] przyciski)
         {
             var tytuly = new System.Collections.Generic.List<string>();
             new System.Threading.Thread(() =>

@@ -18,6 +18,15 @@ namespace FENLETEC.Classes.DataBase
             return l;
         }
 
+        /// <summary>Klienci z wierszy zapytania o tabelę klient, w kolejności wierszy.</summary>
+        public static ListaKlientow Create(System.Data.DataTable wiersze)
+        {
+            ListaKlientow l = new ListaKlientow();
+            foreach (System.Data.DataRow r in wiersze.Rows)
+                l.Add(Klient.GetById(System.Convert.ToInt64(r["id_klienta"])));
+            return l;
+        }
+
         private static string T(string v)
         {
             return "'" + Convertions.StringToMysqlString(v ?? "") + "'";

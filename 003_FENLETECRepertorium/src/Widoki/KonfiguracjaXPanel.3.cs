@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;

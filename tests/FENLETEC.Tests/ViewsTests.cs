@@ -52,6 +52,30 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void IndexSearchFindsAPartyOfAnActAndFindsNothingForAnUnknownName()
+        {
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (902, '902/" + DateTime.Today.Year + "', 902, CURDATE(), 'Umowa zamiany', 'DOKONANA')");
+            BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (90201, 'Jerzy', 'Zamienny')");
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (902, 90201)");
+            using (SkorowidzPanel panel = new SkorowidzPanel())
+            using (Form okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ToolStripTextBox szukaj = Field<ToolStripTextBox>(panel, "szukajTSTextBox");
+                ListView wpisy = Field<ListView>(panel, "entries");
+
+                szukaj.Text = "Zamienny";
+                Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+                Assert.Contains(wpisy.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "Zamienny"));
+
+                szukaj.Text = "Nieistniejacy";
+                Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+                Assert.Empty(wpisy.Items);
+            }
+        }
+
+        [Fact]
         public void RatesOfAMissingMonthAreDownloadedAndItsDaysWithoutRateFilled()
         {
             int port = new Random().Next(20000, 30000);

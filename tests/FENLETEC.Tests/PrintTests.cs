@@ -151,5 +151,51 @@ namespace FENLETEC.Tests
             Assert.Contains("123.00", texts); // day 2
             Assert.Contains("1968.00", texts); // 1 to 2 June
         }
+
+        [Fact]
+        public void SkorowidzPrintOfASearchWithTwoActsLaysOutOnePageWithThePartiesNames()
+        {
+            FENLETEC.Classes.XPO.XPDB.NotarisXDB = new FENLETEC.Classes.XPO.XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (9301, '9301/" + DateTime.Today.Year + "', 9301, CURDATE(), 'Umowa najmu', 'DOKONANA'), (9302, '9302/" + DateTime.Today.Year + "', 9302, CURDATE(), 'Darowizna', 'DOKONANA')");
+            BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (930101, 'Adam', 'Drukowski'), (930201, 'Ewa', 'Drukowska')");
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (9301, 930101), (9302, 930201)");
+            using (var panel = new FENLETEC.Repertorium.Widoki.SkorowidzPanel())
+            using (var okno = new System.Windows.Forms.Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                var szukaj = (System.Windows.Forms.ToolStripTextBox)typeof(FENLETEC.Repertorium.Widoki.SkorowidzPanel).GetField("szukajTSTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                szukaj.Text = "Drukowsk";
+                typeof(FENLETEC.Repertorium.Widoki.SkorowidzPanel).GetMethod("tekst_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { szukaj, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return) });
+                var contents = (FENLETEC.Classes.Contents)typeof(FENLETEC.Repertorium.Widoki.SkorowidzPanel).GetMethod("InitializePrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, null);
+                var sheet = new SkorowidzBalanceSheet(contents, false, false);
+                var ps = new FENLETEC.Repertorium.PrintSupport();
+                ViewsTests.Odpowiadaj("Cancel"); // the print dialog; the pages are then laid out as the preview lays them out
+                ps.Preview(sheet, 1, false, true);
+                var controller = new PreviewPrintController();
+                ps.Document.PrintController = controller;
+                ps.Document.Print();
+
+                PreviewPageInfo[] pages = controller.GetPreviewPageInfo();
+                Assert.Single(pages);
+                var texts = new List<string>();
+                foreach (FENLETEC.Classes.Content c in sheet.Contents)
+                    foreach (var cell in ((SortedDictionary<int, FENLETEC.Classes.StringContentData>)typeof(FENLETEC.Classes.StringContent).GetField("strings", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c)).Values) texts.Add(cell.Text);
+                Assert.Contains("Drukowski", texts);
+                Assert.Contains("Drukowska", texts);
+                // ink in the name cells of both rows: the rows lie between the last three lines crossing the name column
+                Bitmap page = (Bitmap)pages[0].Image;
+                int x0 = ps.Document.DefaultPageSettings.Margins.Left, w = sheet.Header.GetContentsData(PaperKind.A4)[0].Size.Width;
+                Func<int, int, bool> ink = (x, y) => page.GetPixel(x, y).GetBrightness() < 0.5;
+                var lines = new List<int>();
+                for (int y = 1; y < page.Height; y++) if (ink(x0 + w - 3, y) && !ink(x0 + w - 3, y - 1)) lines.Add(y);
+                for (int r = lines.Count - 3; r < lines.Count - 1; r++)
+                {
+                    bool text = false;
+                    for (int y = lines[r] + 2; y < lines[r + 1] - 1; y++) for (int x = x0 + 2; x < x0 + w / 2; x++) text |= ink(x, y);
+                    Assert.True(text, "a row of the page shows no name");
+                }
+            }
+        }
     }
 }

@@ -245,6 +245,36 @@ namespace FENLETEC.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE status = 'SZABLON'"));
         }
 
+        [Fact]
+        public void ActDuplicatedTwiceWithPartiesAndFeesGetsTheNextNumbers()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa najmu");
+                Zapisz(form);
+            }
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<PowielCzynnoscForm>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                form.IleRazy = 2;
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+            };
+            timer.Start();
+            new DodawanieCzynnosciPanel().Powiel();
+
+            int year = DateTime.Today.Year;
+            foreach (string numer in new[] { "6/" + year, "7/" + year })
+            {
+                Assert.Equal(2, Count("SELECT COUNT(*) FROM powiazanie_czynnosc_klient p JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '" + numer + "' AND c.tytul = 'Umowa najmu'"));
+                Assert.Equal(1500, Convert.ToDouble(BD.SExQueryS("SELECT SUM(wynagrodzenie_notariusza) FROM oplata o JOIN czynnosc c USING (id_czynnosci) WHERE c.numer_repertorium = '" + numer + "'")));
+            }
+            Assert.Equal(8, OstatnieId.CurrentData().NumerRepertorium);
+        }
+
         internal static void XPOConnection()
         {
             BD bd = BD.SBD;

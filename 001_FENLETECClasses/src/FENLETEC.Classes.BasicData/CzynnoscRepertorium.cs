@@ -215,7 +215,12 @@ namespace FENLETEC.Classes.BasicData
                 Dane.RodzinaOplat = last.RodzinaOplat;
                 last.UpdateRodzinaOplat();
                 if (Dane.Status != StatusCzynnosci.Typ.SZABLON && Dane.Status != StatusCzynnosci.Typ.DZISIEJSZY)
+                {
+                    // A new act never shares a repertory number (a copy comes with its source's): it takes the counter's.
+                    if (Sql.Table("SELECT 1 FROM czynnosc WHERE numer_repertorium = @n", "@n", Dane.NumerRepertorium.CalyNumer ?? "").Rows.Count > 0)
+                        Dane.NumerRepertorium = new NumerRepertorium(last.NumerRepertorium, Dane.Data.Year);
                     last.UpdateNumerRepertorium();
+                }
             }
             Dane.ZnacznikCzasu = DateTime.Now;
             Dane.Save();

@@ -49,6 +49,7 @@ namespace FENLETEC.Repertorium.Widoki
 
             narzedziaToolStrip.Items.Add(new ToolStripButton("Nowa", null, (s, e) => Nowa()) { ToolTipText = "Nowa czynność" });
             narzedziaToolStrip.Items.Add(new ToolStripButton("Otwórz", null, (s, e) => Otworz()));
+            narzedziaToolStrip.Items.Add(new ToolStripButton("Powiel", null, (s, e) => Powiel()) { ToolTipText = "Powiel czynność" });
             narzedziaToolStrip.Items.Add(new ToolStripButton("Usuń ostatnie", null, (s, e) => Dialog(new RemoveOperation())));
             narzedziaToolStrip.Items.Add(new ToolStripSeparator());
             narzedziaToolStrip.Items.Add(new ToolStripButton("Zamknij dzień", null, (s, e) => Dialog(new CloseDayForm())));
@@ -90,6 +91,14 @@ namespace FENLETEC.Repertorium.Widoki
             form.Czynnosc = null;
             form.WindowState = FormWindowState.Maximized;
             Dialog(form);
+        }
+
+        /// <summary>Copies of the selected act under the next numbers, as the duplicate dialog asks.</summary>
+        public void Powiel()
+        {
+            XPCzynnosc x = Wybrana;
+            if (x != null)
+                Dialog(new PowielCzynnoscForm(x.Data, x.Numer_repertorium));
         }
 
         /// <summary>The selected act in the act form; previous/next walk the list.</summary>

@@ -19,7 +19,7 @@ namespace FENLETEC.Repertorium.Widoki
 {
     /// <summary>
     /// The Czynności tab: the acts of the current repertory day with the jobs on them — a new act
-    /// (under the next repertory number), opening one, removing the last entries,
+    /// (under the next repertory number), opening one, duplicating one, removing the last entries,
     /// closing the day and printing repertory book A.
     /// </summary>
     public class DodawanieCzynnosciPanel : WindowPanel

@@ -17,7 +17,12 @@ namespace FENLETEC.Classes
             string plik = Path.Combine(Configuration.RepertoriumConfiguration.SavePath, "licencja.key");
             if (!File.Exists(plik)) return false;
             string klucz = File.ReadAllText(plik).Trim();
-            if (klucz.Length == 0) return false;
+            return klucz.Length > 0 && Potwierdz(klucz);
+        }
+
+        /// <summary>true tylko gdy usługa licencji przyjęła klucz.</summary>
+        public static bool Potwierdz(string klucz)
+        {
             JObject r = CC2Api.Post("licence/key", new JObject
             {
                 ["key"] = klucz,

@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Net.Http;
 using System.Windows.Forms;
 
 namespace FENLETEC.Controls.LicencjaForm
 {
     /// <summary>
-    /// Rejestracja programu kluczem licencyjnym. Klucz przyjmuje tylko potwierdzenie serwera licencji
-    /// (adres z ustawienia FENLETEC_LICENCJA_URL, domyślnie na tym komputerze); bez niego żaden klucz
-    /// nie przechodzi.
+    /// Rejestracja programu kluczem licencyjnym. Klucz przyjmuje tylko potwierdzenie usługi licencji
+    /// (CC2); bez niego żaden klucz nie przechodzi.
     /// </summary>
     public class KeyTest : Form
     {
@@ -40,13 +38,13 @@ namespace FENLETEC.Controls.LicencjaForm
         public static bool IsKeyOk()
         {
             string klucz = Zapisany();
-            return klucz.Length > 0 && Potwierdz(klucz);
+            return klucz.Length > 0 && FENLETEC.Classes.Licencja.Potwierdz(klucz);
         }
 
         private void Zatwierdz()
         {
             string klucz = kluczTB.Text.Trim();
-            if (klucz.Length == 0 || !Potwierdz(klucz))
+            if (klucz.Length == 0 || !FENLETEC.Classes.Licencja.Potwierdz(klucz))
             {
                 MessageBox.Show(this, "Serwer licencji nie potwierdził klucza.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -59,30 +57,6 @@ namespace FENLETEC.Controls.LicencjaForm
         private static string Zapisany()
         {
             return File.Exists(plikKlucza) ? File.ReadAllText(plikKlucza).Trim() : "";
-        }
-
-        /// <summary>Pyta serwer licencji o klucz; przyjmuje tylko odpowiedź "POTWIERDZONY" na to zapytanie.</summary>
-        private static bool Potwierdz(string klucz)
-        {
-            string url = Environment.GetEnvironmentVariable("FENLETEC_LICENCJA_URL");
-            if (string.IsNullOrEmpty(url)) url = "http://127.0.0.1:8095/licencja";
-            try
-            {
-                using (var http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) })
-                {
-                    var dane = new FormUrlEncodedContent(new Dictionary<string, string>
-                    {
-                        { "klucz", klucz },
-                        { "komputer", Environment.MachineName }
-                    });
-                    HttpResponseMessage odp = http.PostAsync(url, dane).Result;
-                    return odp.IsSuccessStatusCode && odp.Content.ReadAsStringAsync().Result.Trim() == "POTWIERDZONY";
-                }
-            }
-            catch (Exception)
-            {
-                return false;
-            }
         }
     }
 }

@@ -11,7 +11,8 @@ using FENLETEC.DB;
 using FENLETEC.EdytorWord.Tools;
 using DevExpress.Xpo;
 using FENLETEC.Classes.Configuration.eKW;
-using FENLETEC.Classes.eKW;
+using DravoliaEKW;
+using DravoliaEKWLIB;
 using Office = Microsoft.Office.Interop.Word;
 using Microsoft.Office.Core;
 using System.Security.Cryptography.X509Certificates;
@@ -27,7 +28,6 @@ using Microsoft.Office;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices.ComTypes;
 using FENLETEC.Classes.CCApi;
-using FENLETEC.Classes.DigitalSign;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using static FENLETEC.Classes.XPO.XPDB;
@@ -179,7 +179,7 @@ namespace FENLETEC.EdytorWord.Doc
                     osoba.Klient.Imie = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Imie);
                     osoba.Klient.Nazwisko = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Nazwisko);
                     osoba.Klient.Nazwa = DravoliaEKWLIB.Helpers.RemoveBadChars(osoba.Nazwa);
-                    osoba.Klient.ParseOpisEKW(false);
+                    osoba.Klient.ParseOpisEKW();
                     // Names are split on spaces and hyphens. "Anna Maria" gives Imie1 "Anna" and
                     // Imie2 "Maria". A third part, as in "Anna Maria Ewa", is dropped. A single
                     // name goes whole into Imie1.
@@ -397,7 +397,7 @@ namespace FENLETEC.EdytorWord.Doc
                             _xml = DravoliaEKWLIB.Helpers.RemoveBadCharFromXML(_xml, ref sBad);
                             if (sBad.Length > 0)
                             {
-                                Classes.MaintenanceTools.PreviewHelper.ShowMessage(sBad, "Błędy w wartościach pliku XML");
+                                FENLETEC.Controls.Dex.Helpers.PreviewHelper.ShowMessage(sBad, "Błędy w wartościach pliku XML");
                             }
                         }
                         // Deserialization replaces the empty application built above. Callers rely
@@ -695,9 +695,9 @@ namespace FENLETEC.EdytorWord.Doc
                   
                     
                     
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject( _dok);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
 
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -724,9 +724,7 @@ namespace FENLETEC.EdytorWord.Doc
                 SaveCustomXmlPart(wniosekEKWPName, sXml);
             }
 
-            // UpdateRequest needs a subscriber. Raising an event that has none throws
-            // NullReferenceException.
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
         }
 
         void wniosekFRM_zapiszWniosekiZamknijEV(DravoliaEKWLIB.WniosekStorage wniosek)
@@ -737,14 +735,14 @@ namespace FENLETEC.EdytorWord.Doc
             // The form reference is cleared after closing, so the next eKW call builds a new form.
             wniosekFRM.Close();
             wniosekFRM = null;
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
 
         }
 
         private void wniosekFRM_zapiszWniosekEV(DravoliaEKWLIB.WniosekStorage wniosek)
         {
             this.zapiszeKWWdokumencie(wniosek);
-            this.UpdateRequest();
+            this.UpdateRequest?.Invoke();
         }
 
         private void wniosekFRM_anulujWniosekEV()
@@ -851,8 +849,8 @@ namespace FENLETEC.EdytorWord.Doc
                     // The property is written after the part exists, so it always names the part
                     // just added.
                     this.SaveCustomPropertyValue(partName, _custXmlPart.Id);
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -920,8 +918,8 @@ namespace FENLETEC.EdytorWord.Doc
 
 
                     
-                    if (_dok != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
-                    if (_custXmlPart != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
+                    if (_dok != null && System.Runtime.InteropServices.Marshal.IsComObject(_dok)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_dok);
+                    if (_custXmlPart != null && System.Runtime.InteropServices.Marshal.IsComObject(_custXmlPart)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_custXmlPart);
                     
                 }
                 catch (Exception exc)
@@ -957,7 +955,7 @@ namespace FENLETEC.EdytorWord.Doc
                         _result = "";
                     }
                     
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
                 }
                 catch (Exception exc)
                 {
@@ -993,8 +991,8 @@ namespace FENLETEC.EdytorWord.Doc
             finally
             {
                 
-                if (myProperty != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (myProperty != null && System.Runtime.InteropServices.Marshal.IsComObject(myProperty)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
             return _out;
         }
@@ -1028,8 +1026,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (myProperty != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (myProperty != null && System.Runtime.InteropServices.Marshal.IsComObject(myProperty)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProperty);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
             return _out;
         }
@@ -1084,8 +1082,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (p != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (p != null && System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
 
 
@@ -1132,8 +1130,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             finally
             {
-                if (p != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
-                if (customDocProps != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
+                if (p != null && System.Runtime.InteropServices.Marshal.IsComObject(p)) System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                if (customDocProps != null && System.Runtime.InteropServices.Marshal.IsComObject(customDocProps)) System.Runtime.InteropServices.Marshal.ReleaseComObject(customDocProps);
             }
 
 
@@ -2139,7 +2137,7 @@ namespace FENLETEC.EdytorWord.Doc
                     {
                         // A negative result from the insert, run with a timeout of 15, counts as a
                         // failure. The last-id counter is saved only after the insert succeeds.
-                        if (FENLETEC.DB.BD.SExNonQuery(cr.Save(oi, cr.Dane.NumerRepertorium.ToString(true)), 15) < 0)
+                        if (FENLETEC.DB.BD.SExNonQuery(cr.Save(oi, cr.Dane.NumerRepertorium.ToString()), 15) < 0)
                         {
                             throw new Exception("Błąd bazy: " + FENLETEC.DB.BD.SBD.LastError);
                         }
@@ -2156,7 +2154,7 @@ namespace FENLETEC.EdytorWord.Doc
                         Session Session_DocFile = FENLETEC.Classes.XPO.XPDB.DravoliaXDB.SesionNew(false,false);
                         // The repertory row is looked up again in a new session by its number, so
                         // the attachments link to the stored row.
-                        var XPCzynnosc_DocFile = XPCzynnosc.FromNumerRepertorium(cr.Dane.NumerRepertorium.ToString(true), Session_DocFile);
+                        var XPCzynnosc_DocFile = XPCzynnosc.FromNumerRepertorium(cr.Dane.NumerRepertorium.ToString(), Session_DocFile);
                         if (XPCzynnosc_DocFile == null)
                         {
                             throw new Exception("Nie udało się znaleźć czynności w bazie danych");
@@ -2213,12 +2211,12 @@ namespace FENLETEC.EdytorWord.Doc
                         try
                         {
                             XPZalacznik doc = new XPZalacznik(Session_DocFile) { Nazwa = _docFileName };
-                            doc.LoadFile(tfDoc, _docFileName);
+                            doc.LoadFile(tfDoc); doc.Nazwa = _docFileName;
                             doc.Czynnosc = XPCzynnosc_DocFile;
                             doc.Save();
 
                             XPZalacznik pdf = new XPZalacznik(Session_DocFile) { Nazwa = _PdfFileName };
-                            pdf.LoadFile(tfPDF, _PdfFileName);
+                            pdf.LoadFile(tfPDF); pdf.Nazwa = _PdfFileName;
                             pdf.Czynnosc = XPCzynnosc_DocFile;
                             pdf.Save();
 
@@ -3326,7 +3324,7 @@ namespace FENLETEC.EdytorWord.Doc
                 {
                     Microsoft.Office.Interop.Word.Application wApp = (Microsoft.Office.Interop.Word.Application)DravoliaAddin.CurrentInstance.WordApp;
                     wApp.CommandBars.ExecuteMso(id.ToString());
-                    if (wApp != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
+                    if (wApp != null && System.Runtime.InteropServices.Marshal.IsComObject(wApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
                 }
                 catch (Exception exc) { 
                 }

@@ -20,7 +20,7 @@ namespace FENLETEC.Classes.BasicData
         public long IdPodmiotuWydajacego { get; set; }
         public long IdPodmiotuWImieniu { get; set; }
         public long IdBeneficjenta { get; set; }
-        public string NumerKarty { get; set; } = "";
+        public long NumerKarty { get; set; }
         public string NumerEwidencyjnyTransakcji { get; set; } = "";
         public string NumerRejestracjiTransakcji { get; set; } = "";
         public DateTime DataRejestracjiTransakcji { get; set; } = DateTime.Today;
@@ -56,7 +56,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 IdKarty = Sql.L(r, "id_karty"), IdCzynnosci = Sql.L(r, "id_czynnosci"), IdOsoby = Sql.L(r, "id_osoby"),
                 IdPodmiotuWydajacego = Sql.L(r, "id_podmiotu_wydajacego"), IdPodmiotuWImieniu = Sql.L(r, "id_podmiotu_w_imieniu"),
-                IdBeneficjenta = Sql.L(r, "id_beneficjenta"), NumerKarty = Sql.S(r, "numer_karty"),
+                IdBeneficjenta = Sql.L(r, "id_beneficjenta"), NumerKarty = Sql.L(r, "numer_karty"),
                 NumerEwidencyjnyTransakcji = Sql.S(r, "numer_ewidencyjny_transakcji"), NumerRejestracjiTransakcji = Sql.S(r, "numer_rejestracji_transakcji"),
                 DataRejestracjiTransakcji = Sql.D(r, "data_rejestracji_transakcji", DateTime.Today), DataRealizacjiTransakcji = Sql.D(r, "data_realizacji_transakcji", DateTime.Today),
                 Status = status, KodPowiazaniaTransakcji = kod, KodTransakcjiPodejrzanej = Sql.S(r, "kod_transakcji_podejrzanej"),
@@ -66,7 +66,7 @@ namespace FENLETEC.Classes.BasicData
                 NumerRachunkuZrodlowego = Sql.S(r, "numer_rachunku_zrodlowego"), NumerJednostkiOrganizacyjnej = Sql.S(r, "numer_jednostki_organizacyjnej"),
                 MiejsceTransakcji = Sql.S(r, "miejsce_transakcji"), SposobWydaniaDyspozycji = (int)Sql.L(r, "sposob_wydania_dyspozycji"),
                 NumerDokumentuTransakcji = Sql.S(r, "numer_dokumentu_transakcji"), NIP = Sql.S(r, "nip"), Uwagi = Sql.S(r, "uwagi"),
-                Zablokowana = Sql.S(r, "blok") == "Y", Transmisja = Sql.S(r, "transmisja"), StanPliku = (TypPlikuGiiF)Sql.L(r, "stan_pliku"),
+                Zablokowana = Sql.S(r, "blok") == "B", Transmisja = Sql.S(r, "transmisja"), StanPliku = (TypPlikuGiiF)Sql.L(r, "stan_pliku"),
             };
         }
 
@@ -78,11 +78,11 @@ namespace FENLETEC.Classes.BasicData
                 "numer_rachunku_zrodlowego, numer_jednostki_organizacyjnej, miejsce_transakcji, sposob_wydania_dyspozycji, numer_dokumentu_transakcji, nip, uwagi, blok, transmisja, stan_pliku) " +
                 "VALUES (@id, @cz, @os, @pw, @pi, @be, @nk, @ne, @nr, @dr, @dz, @st, @kp, @kt, @kr, @kw, @jt, @kz, @jz, @rd, @rz, @nj, @mt, @sw, @nd, @nip, @uw, @bl, @tr, @sp)",
                 "@id", IdKarty, "@cz", IdCzynnosci, "@os", IdOsoby, "@pw", IdPodmiotuWydajacego, "@pi", IdPodmiotuWImieniu, "@be", IdBeneficjenta,
-                "@nk", NumerKarty ?? "", "@ne", NumerEwidencyjnyTransakcji ?? "", "@nr", NumerRejestracjiTransakcji ?? "", "@dr", DataRejestracjiTransakcji.Date,
+                "@nk", NumerKarty.ToString(), "@ne", NumerEwidencyjnyTransakcji ?? "", "@nr", NumerRejestracjiTransakcji ?? "", "@dr", DataRejestracjiTransakcji.Date,
                 "@dz", DataRealizacjiTransakcji.Date, "@st", Status.ToString(), "@kp", KodPowiazaniaTransakcji.ToString(), "@kt", KodTransakcjiPodejrzanej ?? "",
                 "@kr", KodRodzajuTransakcji ?? "", "@kw", KwotaTransakcji, "@jt", JednostkaTransakcji ?? "", "@kz", KwotaPoZamianie, "@jz", JednostkaPoZamianie ?? "",
                 "@rd", NumerRachunkuDocelowego ?? "", "@rz", NumerRachunkuZrodlowego ?? "", "@nj", NumerJednostkiOrganizacyjnej ?? "", "@mt", MiejsceTransakcji ?? "",
-                "@sw", SposobWydaniaDyspozycji, "@nd", NumerDokumentuTransakcji ?? "", "@nip", NIP ?? "", "@uw", Uwagi ?? "", "@bl", Zablokowana ? "Y" : "N",
+                "@sw", SposobWydaniaDyspozycji, "@nd", NumerDokumentuTransakcji ?? "", "@nip", NIP ?? "", "@uw", Uwagi ?? "", "@bl", Zablokowana ? "B" : "N",
                 "@tr", Transmisja ?? "", "@sp", (int)StanPliku);
         }
 

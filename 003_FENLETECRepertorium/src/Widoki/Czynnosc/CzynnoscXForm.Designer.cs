@@ -98,6 +98,9 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             szablonAddLCI = Item(Root, new LayoutControlItem(), szablonAddBT, "", 740, 52, 140);
             szablonDelLCI = Item(Root, new LayoutControlItem(), szablonSelectBT, "", 880, 52, 120);
             szablonAddLCI.TextVisible = szablonDelLCI.TextVisible = false;
+            notariuszCE.LoadValues(uow);
+            zastepcaCE.LoadValues(uow);
+            referentCE.LoadValues(uow);
             numerRepC_TE.TextChanged += numerRepCTB_TextChanged;
             numerRepRefCE.Validating += numerRepRefCB_Validating;
             notariuszCE.SelectedIndexChanged += notariuszCE_SelectedIndexChanged;
@@ -109,7 +112,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 
             // Dolne przyciski
             ButtonsPanel = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            przewijanieCzynnosciPanel = Put(ButtonsPanel, new Panel(), 0, 0, 170, 44);
+            przewijanieCzynnosciPanel = Put(ButtonsPanel, new Panel { Visible = false }, 0, 0, 170, 44);
             poprzedniaCzynnoscBT = Put(przewijanieCzynnosciPanel, new Button { Text = "< Poprzednia" }, 5, 8, 80, 28);
             nastepnaCzynnoscBT = Put(przewijanieCzynnosciPanel, new Button { Text = "Następna >" }, 85, 8, 80, 28);
             sumKontrol = Put(ButtonsPanel, new FENLETEC.Controls.SumaKontrolnaCzynnosciView(), 175, 2, 420, 40);

@@ -622,6 +622,7 @@ namespace DevExpress.XtraEditors {
       public ImageAlignToText ImageToTextAlignment { get; set; }
       public ImageLocation Location { get; set; }
       public Size SvgImageSize { get; set; }
+      public DefaultBoolean AllowGlyphSkinning { get; set; }
    }
    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
@@ -637,6 +638,13 @@ namespace DevExpress.XtraEditors {
       public IStyleController StyleController { get; set; }
       public SuperToolTip SuperTip { get; set; }
       public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+      System.Windows.Forms.ToolTip toolTip;
+      string toolTipText;
+      /// <summary>Hint shown over the button.</summary>
+      public string ToolTip {
+         get => toolTipText;
+         set { toolTipText = value; if (toolTip == null) toolTip = new System.Windows.Forms.ToolTip(); toolTip.SetToolTip(this, value); }
+      }
    }
 
    public enum ButtonPaintStyle { Default, Standard }

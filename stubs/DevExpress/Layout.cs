@@ -58,6 +58,7 @@ namespace DevExpress.XtraLayout {
       public string Name { get; set; } = "";
       public virtual string Text { get => text; set { text = value ?? ""; Changed(); } }
       public string CustomizationFormText { get; set; }
+      public int BestFitWeight { get; set; } = 100;
       public Point Location { get; set; }
       public Size Size { get; set; }
       public int X { get => Location.X; set => Location = new Point(value, Location.Y); }
@@ -103,6 +104,8 @@ namespace DevExpress.XtraLayout {
       public bool AllowHtmlStringInCaption { get; set; }
       public LayoutControlImageOptions ImageOptions { get; } = new LayoutControlImageOptions();
       public bool ShowInCustomizationForm { get; set; } = true;
+      public bool FillControlToClientArea { get; set; } = true;
+      public bool TrimClientAreaToControl { get; set; } = true;
       internal override IEnumerable<Control> OwnControls() { if (control != null) yield return control; }
    }
 

@@ -150,7 +150,7 @@ namespace FENLETEC.Tests
                 {
                     var kp = new XPKpkw(uow) { Data = data, Rodzaj = kwota > 0 ? PlatnoscKwKpEnum.KP : PlatnoscKwKpEnum.KW, Platnik = "0|Jan|Kowalski" };
                     kp.InitDefault();
-                    kp.Wiersze.Add(new XPKpkw_wiersz(uow) { Platnosc = new XPPlatnosc(uow) { Data = data, Kwota = kwota, MetodaPlatnosci = PlatnoscRodzajEnum.Gotowka } });
+                    kp.Wiersze.Add(new XPKpkw_wiersz(uow) { Platnosc = new XPPlatnosc(uow) { Data = data, Kwota = (decimal)kwota, MetodaPlatnosci = PlatnoscRodzajEnum.Gotowka } });
                     kp.SaveFull();
                 }
                 uow.CommitChanges();

@@ -10,6 +10,12 @@ namespace FENLETEC.Classes.Extensions
             return EnumExtension.FromDBValue<T>(dbValue);
         }
 
+        /// <summary>A value already read into the enum type stands for itself.</summary>
+        public static T FromDBVal<T>(this T value, T read) where T : struct, Enum
+        {
+            return read;
+        }
+
         /// <summary>The description of the Disp attribute, else its name.</summary>
         public static string ToStringDesc(this Enum value)
         {

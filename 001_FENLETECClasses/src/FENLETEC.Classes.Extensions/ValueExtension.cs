@@ -3,6 +3,40 @@ using System.Globalization;
 
 namespace FENLETEC.Classes.Extensions
 {
+    /// <summary>Kwota z walutą ("1 234,50 zł").</summary>
+    public static class DecimalExtension
+    {
+        public static string ToStringPLN(this decimal value)
+        {
+            return value.ToStringPL() + " zł";
+        }
+    }
+
+    public static class DoubleExtension
+    {
+        public static string ToStringPLN(this double value)
+        {
+            return value.ToStringPL() + " zł";
+        }
+    }
+
+    /// <summary>Tekst pól wydruku.</summary>
+    public static class StringExtension
+    {
+        /// <summary>Tekst bez pustych znaków na końcach i bez podwójnych spacji (pusty dla null).</summary>
+        public static string ClearField(this string value)
+        {
+            return System.Text.RegularExpressions.Regex.Replace((value ?? "").Trim(), @"\s{2,}", " ");
+        }
+
+        /// <summary>Tekst po pierwszym wystąpieniu separatora (pusty, gdy go brak).</summary>
+        public static string After(this string value, string separator)
+        {
+            int i = (value ?? "").IndexOf(separator, StringComparison.Ordinal);
+            return i < 0 ? "" : value.Substring(i + separator.Length);
+        }
+    }
+
     /// <summary>Tekst liczb i dat w polskiej postaci oraz odczyt wartości z tekstu bazy.</summary>
     public static class ValueExtension
     {
@@ -27,17 +61,6 @@ namespace FENLETEC.Classes.Extensions
         public static string ToStringPL(this DateTime value, bool withTime)
         {
             return withTime ? value.ToString("dd.MM.yyyy HH:mm", CultureInfo.InvariantCulture) : value.ToStringPL();
-        }
-
-        /// <summary>Kwota z walutą ("1 234,50 zł").</summary>
-        public static string ToStringPLN(this decimal value)
-        {
-            return value.ToStringPL() + " zł";
-        }
-
-        public static string ToStringPLN(this double value)
-        {
-            return value.ToStringPL() + " zł";
         }
 
         /// <summary>Data z tekstu bazy (DateTime.MinValue gdy pusta lub błędna).</summary>
@@ -69,6 +92,11 @@ namespace FENLETEC
         public static string ToStringPL(this double value, int miejsca)
         {
             return FENLETEC.Classes.Convertions.ToStringPL(value, miejsca);
+        }
+
+        public static string ToStringPL(this decimal value, int miejsca)
+        {
+            return FENLETEC.Classes.Convertions.ToStringPL((double)value, miejsca);
         }
     }
 }

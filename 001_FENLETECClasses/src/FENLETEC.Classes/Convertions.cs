@@ -57,7 +57,7 @@ namespace FENLETEC.Classes
             YearLastDay
         }
 
-        public static string DateRToM(DateTime date)
+        public static string DateRToM(this DateTime date)
         {
             return DateRToM(date, DateMode.Date);
         }

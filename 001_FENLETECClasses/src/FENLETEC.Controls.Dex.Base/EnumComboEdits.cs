@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Classes.FluNH.Entities;
 
 namespace FENLETEC.Controls.Dex.Base
 {
@@ -18,6 +19,12 @@ namespace FENLETEC.Controls.Dex.Base
     public class PrzeslanyDokumentStatusEnuComboEdit : EnuComboEdit<PrzeslanyDokumentStatus> { }
 
     public class SposobDoreczeniaEnuComboEdit : EnuComboEdit<SposobDoreczenia> { }
+
+    public class RodzajGrupowaniaComboEdit : EnuComboEdit<RodzajGrupowania> { }
+
+    public class NipPeselComboEdit : EnuComboEdit<NipPeselEnum> { }
+
+    public class FakturaFormaZaplatyComboEdit : EnuComboEdit<FakturaFormaZaplaty> { }
 
     /// <summary>Wybór adresu usługi GIIF REST (0 - produkcyjny, 1 - testowy).</summary>
     public class GiifRestUrlTypeEnuComboEdit : ValueComboEdit<int>

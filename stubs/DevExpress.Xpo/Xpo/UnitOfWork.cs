@@ -63,6 +63,18 @@ namespace DevExpress.Xpo
 
         public ICollection GetObjectsToSave() => toSave.ToList();
 
+        /// <summary>Reads the changed stored objects again and forgets the pending changes.</summary>
+        public void ReloadChangedObjects()
+        {
+            foreach (XPBaseObject o in toSave.Concat(toDelete).ToList())
+            {
+                o.deletePending = false;
+                Reload(o);
+            }
+            toSave.Clear();
+            toDelete.Clear();
+        }
+
         public ICollection GetObjectsToDelete() => toDelete.ToList();
 
         /// <summary>Writes every made, changed and deleted object in one transaction.</summary>

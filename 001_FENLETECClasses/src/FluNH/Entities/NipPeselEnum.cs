@@ -22,6 +22,8 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// Brak marks a party with no identifier at all.
         /// </summary>
         [Disp(Name = "Brak", Description = ""), DB(Value = "B")]
-        Brak = 3
+        Brak = 3,
+        [Disp(Name = "Indywidualny nr", Description = ""), DB(Value = "I")]
+        IndywidualnyNr = 4
     }
 }

@@ -95,13 +95,19 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fDataPlatnosci; }
             set { SetPropertyValue("DataPlatnosci", ref fDataPlatnosci, value); }
         }
-        string fFormaZaplaty = "";
+        string fFormaZaplatyDB = "";
         [Size(20)]
         [Persistent("forma_zaplaty")]
-        public string FormaZaplaty
+        public string FormaZaplatyDB
         {
-            get { return fFormaZaplaty; }
-            set { SetPropertyValue("FormaZaplaty", ref fFormaZaplaty, value); }
+            get { return fFormaZaplatyDB; }
+            set { SetPropertyValue("FormaZaplatyDB", ref fFormaZaplatyDB, value); }
+        }
+        [NonPersistent]
+        public FakturaFormaZaplaty FormaZaplaty
+        {
+            get { return EnumExtension.FromDBValue<FakturaFormaZaplaty>(FormaZaplatyDB); }
+            set { FormaZaplatyDB = value.DBValue(); }
         }
         double fOplata_sadowa;
         [Persistent("oplata_sadowa")]
@@ -211,14 +217,45 @@ namespace FENLETEC.Classes.XPO.Database
 
         // The linked rows are kept as ids (0 when none, as the NHibernate invoice keeps them).
         T Obiekt<T>(long id) where T : class => id > 0 ? Session.GetObjectByKey<T>(id) : null;
+        // A client assigned before it is saved has no id yet: it is kept here and its id is
+        // written once it is saved (before this invoice in OnSaving, after it through Saved).
+        XPKlient_archiwum fKlientNowy, fPlatnikNowy;
+        XPKlient_archiwum KlientNowy(ref XPKlient_archiwum nowy, long id)
+        {
+            if (nowy != null && !Session.IsNewObject(nowy) && nowy.Id_klienta != id)
+                nowy = null;
+            return nowy ?? Obiekt<XPKlient_archiwum>(id);
+        }
+        long KlientId(ref XPKlient_archiwum nowy, XPKlient_archiwum value, bool platnik)
+        {
+            nowy = value != null && Session.IsNewObject(value) ? value : null;
+            if (nowy != null)
+            {
+                XPKlient_archiwum k = nowy;
+                k.Saved += (s, e) =>
+                {
+                    if (platnik ? fPlatnikNowy != k : fKlientNowy != k) return;
+                    if (platnik) Id_platnika = k.Id_klienta; else Id_klienta = k.Id_klienta;
+                    if (!Session.IsNewObject(this))
+                        Session.ExecuteNonQuery("UPDATE faktura SET " + (platnik ? "id_platnika" : "id_klienta") + " = @p0 WHERE id_faktury = @p1", new object[] { k.Id_klienta, IdFaktury });
+                };
+            }
+            return value?.Id_klienta ?? 0;
+        }
+        protected override void OnSaving()
+        {
+            base.OnSaving();
+            if (fKlientNowy != null && !Session.IsNewObject(fKlientNowy)) Id_klienta = fKlientNowy.Id_klienta;
+            if (fPlatnikNowy != null && !Session.IsNewObject(fPlatnikNowy)) Id_platnika = fPlatnikNowy.Id_klienta;
+        }
         [NonPersistent]
         public XPUslugodawca Uslugodawca { get { return Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = value?.Id_uslugodawcy ?? 0; } }
         [NonPersistent]
         public XPUslugodawca Notariusz { get { return Obiekt<XPUslugodawca>(Id_notariusza); } set { Id_notariusza = value?.Id_uslugodawcy ?? 0; } }
         [NonPersistent]
-        public XPKlient_archiwum KlientArchiwum { get { return Obiekt<XPKlient_archiwum>(Id_klienta); } set { Id_klienta = value?.Id_klienta ?? 0; } }
+        public XPKlient_archiwum KlientArchiwum { get { return KlientNowy(ref fKlientNowy, Id_klienta); } set { Id_klienta = KlientId(ref fKlientNowy, value, false); } }
         [NonPersistent]
-        public XPKlient_archiwum Platnik { get { return Obiekt<XPKlient_archiwum>(Id_platnika); } set { Id_platnika = value?.Id_klienta ?? 0; } }
+        public XPKlient_archiwum Platnik { get { return KlientNowy(ref fPlatnikNowy, Id_platnika); } set { Id_platnika = KlientId(ref fPlatnikNowy, value, true); } }
         [NonPersistent]
         public XPFaktura FKorygujaca { get { return Obiekt<XPFaktura>(Id_korygujacej); } set { Id_korygujacej = value?.IdFaktury ?? 0; } }
         [NonPersistent]
@@ -242,17 +279,21 @@ namespace FENLETEC.Classes.XPO.Database
         /// called), their VAT, and the fees collected for others.
         /// </summary>
         [NonPersistent]
-        public double OplatySumNotNetto => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.Netto) : (double)Wiersze.Sum(w => w.Netto);
+        public decimal OplatySumNotNetto => WierszeEdit != null ? WierszeEdit.Wiersze.Sum(w => w.Netto) : Wiersze.Sum(w => w.Netto);
         [NonPersistent]
-        public double OplatySumNotVat => WierszeEdit != null ? (double)WierszeEdit.Wiersze.Sum(w => w.KwotaVat) : (double)Wiersze.Sum(w => w.KwotaVat);
+        public decimal OplatySumNotVat => WierszeEdit != null ? WierszeEdit.Wiersze.Sum(w => w.KwotaVat) : Wiersze.Sum(w => w.KwotaVat);
         [NonPersistent]
-        public double OplatySumPobrane => Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan;
+        public decimal OplatySumPobrane => (decimal)(Oplata_sadowa + Oplata_skarbowa + Oplata_sd + Oplata_pcc + Oplata_za_ksiege + Oplata_za_wpis_rs + Oplata_za_wpis_crewan);
         [NonPersistent]
-        public double OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
+        public decimal OplatySum => OplatySumNotNetto + OplatySumNotVat + OplatySumPobrane;
+        /// <summary>The total the editor shows (the rows being edited and the fees for others).</summary>
         [NonPersistent]
-        public double PlatnosciSum => Platnosci.Sum(p => p.Kwota);
+        public decimal OplatySumEdit => OplatySum;
         [NonPersistent]
-        public double ZaplaconoSum => PlatnosciSum;
+        public decimal PlatnosciSum => Platnosci.Sum(p => p.Kwota);
+        /// <summary>Paid: the stored payments, or in the editor the cash, card and transfer entered.</summary>
+        [NonPersistent]
+        public decimal ZaplaconoSum => Platnosci.Count > 0 ? PlatnosciSum : DoKasyEdit;
 
         /// <summary>
         /// The rows as the invoice editor and the print show them (ToWierszeEdit), written back
@@ -325,13 +366,27 @@ namespace FENLETEC.Classes.XPO.Database
         public List<XPFakturaWiersz> Oplaty => Wiersze.ToList();
         /// <summary>
         /// Payments received in cash, by transfer and by card.
+        /// The cash is kept in the invoice (gotowka); card and transfer start from the stored
+        /// payments and are edited in the invoice editor.
         /// </summary>
         [NonPersistent]
-        public double GotowkaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Gotowka).Sum(p => p.Kwota);
+        public decimal GotowkaEdit { get { return (decimal)Gotowka; } set { Gotowka = (double)value; } }
+        decimal? fPrzelewEdit, fKartaEdit;
         [NonPersistent]
-        public double PrzelewEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota);
+        public decimal PrzelewEdit
+        {
+            get { return fPrzelewEdit ?? Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.PrzelewBankowy).Sum(p => p.Kwota); }
+            set { fPrzelewEdit = value; OnChanged("PrzelewEdit"); }
+        }
         [NonPersistent]
-        public double KartaEdit => Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota);
+        public decimal KartaEdit
+        {
+            get { return fKartaEdit ?? Platnosci.Where(p => p.MetodaPlatnosci == PlatnoscRodzajEnum.Karta).Sum(p => p.Kwota); }
+            set { fKartaEdit = value; OnChanged("KartaEdit"); }
+        }
+        /// <summary>Cash, card and transfer together.</summary>
+        [NonPersistent]
+        public decimal DoKasyEdit => GotowkaEdit + KartaEdit + PrzelewEdit;
 
         /// <summary>
         /// A correction takes the parties, dates, payment form and rows of the corrected invoice.
@@ -376,7 +431,7 @@ namespace FENLETEC.Classes.XPO.Database
             DataCzynnosci = DateTime.Today;
             DataFaktury = DateTime.Today;
             DataPlatnosci = DateTime.Today.AddDays(7);
-            FormaZaplaty = FakturaFormaZaplaty.Gotówka.DBValue();
+            FormaZaplaty = FakturaFormaZaplaty.Gotówka;
             NipPesel = NipPeselEnum.Nip;
             Uwagi = "";
         }

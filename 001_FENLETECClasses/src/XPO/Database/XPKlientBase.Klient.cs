@@ -18,5 +18,23 @@ namespace FENLETEC.Classes.XPO.Database
             Opis = k.Opis; Dodatkowe_informacje = k.DodatkoweInformacje; Komentarz = k.Komentarz; Walidacja = k.Walidacja;
             RodzajOsoby = k.RodzajOsoby; Siedziba_firmy = k.SiedzibaFirmy; Krs = k.KRS; Poczta = k.Poczta; Kraj_nazwa = k.KrajNazwa;
         }
+
+        /// <summary>
+        /// A client (not stored) with the data columns of this one, for the client dialog.
+        /// </summary>
+        public Klient ToKlient()
+        {
+            return new Klient
+            {
+                Typ = Typ, Imie = Imie, Nazwisko = Nazwisko, Nazwa = Nazwa, Ulica = Ulica,
+                NumerDomu = Numer_domu, NumerLokalu = Numer_lokalu, KodPocztowy = Kod_pocztowy,
+                Miejscowosc = Miejscowosc, Kraj = Kraj, Obywatelstwo = Obywatelstwo, Mail = Mail,
+                Rodzaj = Rodzaj, Tel = Tel, Fax = Fax, NIP = Nip, Pesel = Pesel, Regon = Regon,
+                RodzajDokumentu = Rodzaj_dokumentu_tozsamosci, NumerDokumentu = Numer_dokumentu_tozsamosci,
+                NumerKonta = Numer_konta, NumerRejestruSadowego = Numer_rejestru_sadowego, NumerSwift = Numer_swift,
+                Opis = Opis, DodatkoweInformacje = Dodatkowe_informacje, Komentarz = Komentarz, Walidacja = Walidacja,
+                RodzajOsoby = RodzajOsoby, SiedzibaFirmy = Siedziba_firmy, KRS = Krs, Poczta = Poczta, KrajNazwa = Kraj_nazwa
+            };
+        }
     }
 }

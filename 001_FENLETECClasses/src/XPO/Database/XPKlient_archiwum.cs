@@ -16,6 +16,14 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("klient_archiwum")]
     public partial class XPKlient_archiwum : XPKlientBase
     {
+        /// <summary>Raised once the client is written (an invoice waiting for its id hears it).</summary>
+        public event EventHandler Saved;
+        protected override void OnSaved()
+        {
+            base.OnSaved();
+            Saved?.Invoke(this, EventArgs.Empty);
+        }
+
         bool fStrona_czynnosci;
         [Persistent("strona_czynnosci")]
         public bool Strona_czynnosci

@@ -80,6 +80,6 @@ namespace FENLETEC.Classes.XPO.Database
             set { RodzajDB = (int)value; }
         }
         [NonPersistent]
-        public double Kwota => Platnosc != null ? Platnosc.Kwota : KwotaRecznie;
+        public double Kwota => Platnosc != null ? (double)Platnosc.Kwota : KwotaRecznie;
     }
 }

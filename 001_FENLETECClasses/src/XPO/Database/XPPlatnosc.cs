@@ -31,9 +31,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fData; }
             set { SetPropertyValue("Data", ref fData, value); }
         }
-        double fKwota;
+        decimal fKwota;
         [Persistent("kwota")]
-        public double Kwota
+        public decimal Kwota
         {
             get { return fKwota; }
             set { SetPropertyValue("Kwota", ref fKwota, value); }

@@ -486,14 +486,14 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             faktura.Oplata_sadowa = Convert.ToDouble(faktura.WierszeEdit.SadowaSum);
             faktura.Oplata_skarbowa = Convert.ToDouble(faktura.WierszeEdit.SkarbowaSum);
 
-            double lacznieBrutto = faktura.OplatySumNotNetto;
-            double lacznieVat = faktura.OplatySumNotVat;
-            double lacznie = faktura.OplatySum;
+            decimal lacznieBrutto = faktura.OplatySumNotNetto;
+            decimal lacznieVat = faktura.OplatySumNotVat;
+            decimal lacznie = faktura.OplatySum;
 
             if (faktura.FKorygowana != null && faktura.FKorygowana.IdFaktury > 0)
             {
-                double odjetoBrutto = faktura.FKorygowana.OplatySumNotNetto;
-                double odjetoVat = faktura.FKorygowana.OplatySumNotVat;
+                decimal odjetoBrutto = faktura.FKorygowana.OplatySumNotNetto;
+                decimal odjetoVat = faktura.FKorygowana.OplatySumNotVat;
             }
         }
 

@@ -50,7 +50,7 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
                 return;
             }
             platnosc.Data = dataDE.Value;
-            platnosc.Kwota = (double)kwotaTE.Value;
+            platnosc.Kwota = kwotaTE.Value;
             platnosc.MetodaPlatnosci = ((MetodaItem)metodaCB.SelectedItem).Value;
             platnosc.Tytulem = tytulemTE.Text;
             base.okBT_Click(sender, e);

@@ -1,0 +1,90 @@
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Controls.Dex.Helpers;
+
+namespace FENLETEC.Repertorium.Widoki.Faktura
+{
+    // The editor's state: the invoice, its unit of work, and the bindings of its editors.
+    public partial class FakturaXForm
+    {
+        private UnitOfWork uow;
+        private XPFaktura faktura;
+        // Set while the constructor fills the form (rows are not rebuilt meanwhile).
+        private bool laoding;
+        private bool eventsEnabled = true;
+
+        /// <summary>
+        /// The invoice being edited: setting it builds its rows for editing and binds the editors.
+        /// </summary>
+        public XPFaktura Value
+        {
+            get { return faktura; }
+            set
+            {
+                faktura = value;
+                faktura.ToWierszeEdit();
+                notariusz.LoadValues(faktura.Session);
+                Bind(numerTE, "EditValue", "Numer");
+                Bind(dataFaktury, "EditValue", "DataFaktury");
+                Bind(dataPlatnosci, "EditValue", "DataPlatnosci");
+                Bind(dataCzynnosci, "EditValue", "DataCzynnosci");
+                Bind(uwagiME, "EditValue", "Uwagi");
+                Bind(odbiorcaJestCHB, "EditValue", "OdbiorcaNaFVat");
+                Bind(grupowanieCB, "SelectedValue", "RodzajGrupowania");
+                Bind(nipPeselCB, "SelectedValue", "NipPesel");
+                Bind(formaPlatnosci, "SelectedValue", "FormaZaplaty");
+                Bind(notariusz, "SelectedValue", "Uslugodawca");
+                Bind(gotowkaBTE, "EditValue", "GotowkaEdit");
+                Bind(kartaBTE, "EditValue", "KartaEdit");
+                Bind(przelewBTE, "EditValue", "PrzelewEdit");
+                Bind(oplataSkarbowaTE, "EditValue", "Oplata_skarbowa");
+                Bind(oplataSdTE, "EditValue", "Oplata_sd");
+                Bind(oplataRsTE, "EditValue", "Oplata_za_wpis_rs");
+                Bind(oplataKwTE, "EditValue", "Oplata_za_ksiege");
+                Bind(oplataPccTE, "EditValue", "Oplata_pcc");
+                Bind(oplataSadowaTE, "EditValue", "Oplata_sadowa");
+                Bind(oplataCrewanTE, "EditValue", "Oplata_za_wpis_crewan");
+                Bind(lacznieTE, "EditValue", "OplatySumEdit");
+                Bind(zaplaconoTE, "EditValue", "DoKasyEdit");
+                Bind(saldoTE, "EditValue", "ZaplaconoSum");
+                danePlatnika.Value = faktura.KlientArchiwum ?? (faktura.KlientArchiwum = new XPKlient_archiwum(faktura.Session));
+                daneOdbiorcy.Value = faktura.Platnik ?? (faktura.Platnik = new XPKlient_archiwum(faktura.Session));
+                wierszeGrid.DataSource = faktura.WierszeEdit.Wiersze;
+            }
+        }
+
+        private void Bind(Control control, string property, string member)
+        {
+            control.DataBindings.Clear();
+            control.DataBindings.Add(new Binding(property, faktura, member, true, DataSourceUpdateMode.OnPropertyChanged));
+        }
+
+        /// <summary>Switches the editors' change handlers off while the form is set up.</summary>
+        private void DisableEvents()
+        {
+            eventsEnabled = false;
+            grupowanieCB.SelectedValueChanged -= grupowanieCB_SelectedValueChanged;
+        }
+
+        private void EnableEvents()
+        {
+            if (eventsEnabled) return;
+            eventsEnabled = true;
+            grupowanieCB.SelectedValueChanged += grupowanieCB_SelectedValueChanged;
+        }
+
+        /// <summary>The rows grid: text, quantity and unit price are edited, the rest is computed.</summary>
+        private void InitWierszeGrid()
+        {
+            wierszeGridV.AddColumnLp();
+            wierszeGridV.AddColumn("Opis", "Opis", allowEdit: true);
+            wierszeGridV.AddColumn("Ilosc", "Ilość", typeof(decimal), FieldType.Decimal, fixedWidth: 60, allowEdit: true);
+            wierszeGridV.AddColumn("NettoJednostkowoEdit", "Cena netto", typeof(decimal), FieldType.Money, fixedWidth: 90, allowEdit: true);
+            wierszeGridV.AddColumn("Netto", "Netto", typeof(decimal), FieldType.Money, fixedWidth: 90);
+            wierszeGridV.AddColumn("StawkaVat", "VAT %", typeof(decimal), FieldType.Decimal, fixedWidth: 60);
+            wierszeGridV.AddColumn("KwotaVat", "VAT", typeof(decimal), FieldType.Money, fixedWidth: 90);
+            wierszeGridV.AddColumn("Brutto", "Brutto", typeof(decimal), FieldType.Money, fixedWidth: 90);
+        }
+    }
+}

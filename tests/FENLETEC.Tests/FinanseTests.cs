@@ -263,5 +263,6 @@ namespace FENLETEC.Tests
             Assert.Equal("Ocena ryzyka: 30", ocena);
             Assert.Equal(30, Convert.ToInt32(BD.SExQueryScalar("SELECT ocena FROM ankieta WHERE id_czynnosci = " + idAktu)));
         }
+
     }
 }

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
 
 namespace FENLETEC.Repertorium.Widoki.Faktura
@@ -31,10 +32,10 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
                 Bind(dataCzynnosci, "EditValue", "DataCzynnosci");
                 Bind(uwagiME, "EditValue", "Uwagi");
                 Bind(odbiorcaJestCHB, "EditValue", "OdbiorcaNaFVat");
-                Bind(grupowanieCB, "SelectedValue", "RodzajGrupowania");
-                Bind(nipPeselCB, "SelectedValue", "NipPesel");
-                Bind(formaPlatnosci, "SelectedValue", "FormaZaplaty");
-                Bind(notariusz, "SelectedValue", "Uslugodawca");
+                Bind(grupowanieCB, "RodzajGrupowania");
+                Bind(nipPeselCB, "NipPesel");
+                Bind(formaPlatnosci, "FormaZaplaty");
+                Bind(notariusz, "Uslugodawca");
                 Bind(gotowkaBTE, "EditValue", "GotowkaEdit");
                 Bind(kartaBTE, "EditValue", "KartaEdit");
                 Bind(przelewBTE, "EditValue", "PrzelewEdit");
@@ -60,11 +61,24 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             control.DataBindings.Add(new Binding(property, faktura, member, true, DataSourceUpdateMode.OnPropertyChanged));
         }
 
+        /// <summary>A list binds its item (EditValue) and writes back the item's value.</summary>
+        private void Bind<T>(ValueComboEdit<T> combo, string member)
+        {
+            combo.DataBindings.Clear();
+            var b = new Binding("EditValue", faktura, member, true, DataSourceUpdateMode.OnPropertyChanged);
+            b.Format += (s, e) => { combo.SelectedValue = e.Value is T v ? v : default(T); e.Value = combo.EditValue; };
+            b.Parse += (s, e) => e.Value = combo.SelectedValue;
+            combo.DataBindings.Add(b);
+        }
+
         /// <summary>Switches the editors' change handlers off while the form is set up.</summary>
         private void DisableEvents()
         {
             eventsEnabled = false;
             grupowanieCB.SelectedValueChanged -= grupowanieCB_SelectedValueChanged;
+            gotowkaBTE.EditValueChanged -= update_EditValueChanged;
+            kartaBTE.EditValueChanged -= update_EditValueChanged;
+            przelewBTE.EditValueChanged -= update_EditValueChanged;
         }
 
         private void EnableEvents()
@@ -72,6 +86,9 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             if (eventsEnabled) return;
             eventsEnabled = true;
             grupowanieCB.SelectedValueChanged += grupowanieCB_SelectedValueChanged;
+            gotowkaBTE.EditValueChanged += update_EditValueChanged;
+            kartaBTE.EditValueChanged += update_EditValueChanged;
+            przelewBTE.EditValueChanged += update_EditValueChanged;
         }
 
         /// <summary>The rows grid: text, quantity and unit price are edited, the rest is computed.</summary>

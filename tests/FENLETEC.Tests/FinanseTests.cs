@@ -264,5 +264,42 @@ namespace FENLETEC.Tests
             Assert.Equal(30, Convert.ToInt32(BD.SExQueryScalar("SELECT ocena FROM ankieta WHERE id_czynnosci = " + idAktu)));
         }
 
+        [Fact]
+        public void InvoiceFromTwoActsIsSavedWithTheirTotals()
+        {
+            string rok = "/" + DateTime.Today.Year;
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var vat = new XPPodatekStawki(uow) { Stawka = 23, Nazwa_skr = "23%" };
+                vat.Save();
+                uow.CommitChanges();
+                RepertoriumConfiguration2.Repertorium.Faktura.IdStawkiPodatkuVat = vat.Id_stawki;
+                foreach (var (id, netto, sadowa) in new[] { (Akt("41" + rok, DateTime.Today), 1000m, 200m), (Akt("42" + rok, DateTime.Today), 500m, 0m) })
+                    new XPOplata(uow) { Czynnosc = uow.GetObjectByKey<XPCzynnosc>(id), Wynagrodzenie_notariusza = netto, Podatek_vat = netto * 0.23m, Oplata_sadowa = sadowa }.Save();
+                uow.CommitChanges();
+            }
+
+            long idFaktury;
+            using (new Dialogs().On<FENLETEC.Repertorium.Widoki.Faktura.FakturaZmianaNumeracjiDialog>(d => { d.DialogResult = DialogResult.OK; d.Close(); }))
+            using (var form = new FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm())
+            {
+                form.init2("41" + rok + ", 42" + rok);
+                form.Value.KlientArchiwum.Nazwa = "Firma";
+                form.Value.KlientArchiwum.Nip = "5260250274";
+                Call(form, "zapiszBT_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                idFaktury = form.Value.IdFaktury;
+            }
+
+            using (var s = XPDB.NotarisXDB.SesionNew())
+            {
+                var f = s.GetObjectByKey<XPFaktura>(idFaktury);
+                Assert.Equal(2, f.Wiersze.Count);
+                Assert.Equal(1500m, f.OplatySumNotNetto);
+                Assert.Equal(345m, f.OplatySumNotVat);
+                Assert.Equal(2045m, f.OplatySum);
+                Assert.Equal("Firma", f.KlientArchiwum.Nazwa);
+            }
+        }
     }
 }

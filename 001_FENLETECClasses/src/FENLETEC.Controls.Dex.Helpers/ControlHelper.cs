@@ -116,7 +116,7 @@ namespace FENLETEC.Controls.Dex.Helpers
             ErrorProvider provider = Provider(ref components, false);
             if (provider == null) return false;
             var sb = new StringBuilder();
-            foreach (Control c in All(parent))
+            foreach (Control c in All(parent).ToList())
             {
                 string err = provider.GetError(c);
                 if (!string.IsNullOrEmpty(err)) sb.AppendLine(err);

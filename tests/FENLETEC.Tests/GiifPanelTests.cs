@@ -35,6 +35,12 @@ namespace FENLETEC.Tests
             var panel = new GIIFPanel();
             panel.CreateControl();
             Wywolaj(panel, "Initialize");
+            // the office of the card (other tests of the database add offices before it)
+            ToolStripComboBox notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
+            for (int i = 0; i < notariusz.Items.Count; i++)
+                if (((FENLETEC.Classes.DataBase.Uslugodawca)notariusz.Items[i]).IdUslugodawcy == 71)
+                    notariusz.SelectedIndex = i;
+            Wywolaj(panel, "InicjalizujKartyTransakcji");
             ListView lista = Pole<ListView>(panel, "KartyListView");
             Assert.Single(lista.Items);
             Assert.Equal(" N", lista.Items[0].SubItems[4].Text);

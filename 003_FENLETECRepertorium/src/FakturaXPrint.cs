@@ -10,9 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Repertorium.Faktury;
 using DevExpress.XtraReports.UI;
-using FENLETEC.Classes.XPO.Search;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Helpers;
@@ -25,6 +23,7 @@ using DevExpress.Xpo.Metadata;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Expressions;
 using DevExpress.Utils.Extensions;
+using NipPesel = FENLETEC.Classes.FluNH.Entities.NipPeselEnum;
 
 namespace FENLETEC.Repertorium
 {

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Dex.Base;
 using FENLETEC.Controls.Dex.Helpers;
-using FENLETEC.Repertorium.Controls.Czynnosci;
 using DevExpress.Xpo;
+using NipPesel = FENLETEC.Classes.FluNH.Entities.NipPeselEnum;
 
 namespace FENLETEC.Repertorium.Widoki.Faktura
 {

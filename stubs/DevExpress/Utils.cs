@@ -128,9 +128,7 @@ namespace DevExpress.Utils {
    public class ImageCollectionImages : List<Image> {
       readonly Dictionary<int, string> keys = new Dictionary<int, string>();
       public void SetKeyName(int index, string name) {
-         if (index < 0) throw new ArgumentOutOfRangeException(nameof(index));
-         // the images of a designer's ImageStream were not in the first commit: blank placeholders stand for them
-         while (index >= Count) Add(new Bitmap(16, 16));
+         if (index < 0 || index >= Count) throw new ArgumentOutOfRangeException(nameof(index));
          keys[index] = name;
       }
    }

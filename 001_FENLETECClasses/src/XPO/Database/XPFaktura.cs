@@ -248,6 +248,17 @@ namespace FENLETEC.Classes.XPO.Database
             if (fKlientNowy != null && !Session.IsNewObject(fKlientNowy)) Id_klienta = fKlientNowy.Id_klienta;
             if (fPlatnikNowy != null && !Session.IsNewObject(fPlatnikNowy)) Id_platnika = fPlatnikNowy.Id_klienta;
         }
+        protected override void OnSaved()
+        {
+            base.OnSaved();
+            XPFaktura korygowana = FKorygowana;
+            if (korygowana != null && korygowana.fKorygujacaNowa == this)
+            {
+                korygowana.fKorygujacaNowa = null;
+                korygowana.Id_korygujacej = IdFaktury;
+                Session.ExecuteNonQuery("UPDATE faktura SET id_korygujacej = @p0 WHERE id_faktury = @p1", new object[] { IdFaktury, korygowana.IdFaktury });
+            }
+        }
         [NonPersistent]
         public XPUslugodawca Uslugodawca { get { return Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = value?.Id_uslugodawcy ?? 0; } }
         [NonPersistent]
@@ -257,7 +268,13 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public XPKlient_archiwum Platnik { get { return KlientNowy(ref fPlatnikNowy, Id_platnika); } set { Id_platnika = KlientId(ref fPlatnikNowy, value, true); } }
         [NonPersistent]
-        public XPFaktura FKorygujaca { get { return Obiekt<XPFaktura>(Id_korygujacej); } set { Id_korygujacej = value?.IdFaktury ?? 0; } }
+        public XPFaktura FKorygujaca
+        {
+            get { return fKorygujacaNowa != null && Session.IsNewObject(fKorygujacaNowa) ? fKorygujacaNowa : Obiekt<XPFaktura>(Id_korygujacej); }
+            set { fKorygujacaNowa = value != null && Session.IsNewObject(value) ? value : null; Id_korygujacej = value?.IdFaktury ?? 0; }
+        }
+        // A correction not saved yet; its id is written here once it is saved (OnSaved).
+        XPFaktura fKorygujacaNowa;
         [NonPersistent]
         public XPFaktura FKorygowana { get { return Obiekt<XPFaktura>(Id_korygowanej); } set { Id_korygowanej = value?.IdFaktury ?? 0; } }
 
@@ -404,6 +421,9 @@ namespace FENLETEC.Classes.XPO.Database
             Nip_pesel = korygowana.Nip_pesel;
             RodzajGrupowaniaDB = korygowana.RodzajGrupowaniaDB;
             OdbiorcaNaFVat = korygowana.OdbiorcaNaFVat;
+            Oplata_sadowa = korygowana.Oplata_sadowa; Oplata_skarbowa = korygowana.Oplata_skarbowa; Oplata_sd = korygowana.Oplata_sd;
+            Oplata_pcc = korygowana.Oplata_pcc; Oplata_za_ksiege = korygowana.Oplata_za_ksiege; Oplata_za_wpis_rs = korygowana.Oplata_za_wpis_rs;
+            Oplata_za_wpis_crewan = korygowana.Oplata_za_wpis_crewan;
             foreach (XPFakturaWiersz w in korygowana.Wiersze)
             {
                 var n = new XPFakturaWiersz(Session)

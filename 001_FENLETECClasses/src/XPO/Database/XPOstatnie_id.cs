@@ -176,13 +176,27 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         /// <summary>
+        /// The number of the last invoice of any kind (the one that may be deleted).
+        /// </summary>
+        public static string NumerFakturaLast()
+        {
+            return NumerFakturaLast(null);
+        }
+
+        /// <summary>
         /// The number of the last invoice of the given kind, as stored in faktura.
         /// </summary>
-        public static string NumerFakturaLast(FakturaType typ = FakturaType.Podstawowa)
+        public static string NumerFakturaLast(FakturaType typ)
+        {
+            return NumerFakturaLast((FakturaType?)typ);
+        }
+
+        static string NumerFakturaLast(FakturaType? typ)
         {
             using (Session s = XPDB.NotarisXDB.SesionNew())
             {
-                object o = s.ExecuteScalar("SELECT numer_faktury FROM faktura WHERE numer_faktury " + (typ == FakturaType.Korekta ? "" : "NOT ") + "LIKE '%K%' ORDER BY data_faktury DESC, id_faktury DESC LIMIT 1");
+                string rodzaj = typ == null ? "" : "WHERE numer_faktury " + (typ == FakturaType.Korekta ? "" : "NOT ") + "LIKE '%K%' ";
+                object o = s.ExecuteScalar("SELECT numer_faktury FROM faktura " + rodzaj + "ORDER BY data_faktury DESC, id_faktury DESC LIMIT 1");
                 return o == null || o is DBNull ? "0/" + DateTime.Now.Year : o.ToString();
             }
         }

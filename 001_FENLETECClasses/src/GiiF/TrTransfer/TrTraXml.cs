@@ -7,25 +7,17 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using DevExpress.Xpo;
 using FENLETEC.Classes.DigitalSign;
-using FENLETEC.Classes.Exceptions;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.GiiF.Rest;
 using FENLETEC.Classes.GiiF.Transfer;
-using FENLETEC.Classes.Global;
-using FENLETEC.Classes.Helpers;
 using FENLETEC.Classes.Properties;
-using FENLETEC.Classes.Rest;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Xml;
-using DigitalSignPl.Transfer;
-using DigitalSignPl.Validation;
-using DigitalSignPl.Validation.Transfer;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Xml.Serialization;
 using DevExpress.Xpo.DB;
-using FENLETEC.Classes.Errors;
 
 #endregion Using directives
 

@@ -110,5 +110,25 @@ namespace FENLETEC.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void TransferTransactionWrittenByTrTraXmlReadsBack()
+        {
+            var tr = new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer { Identifikator = "WU-1", Data = new DateTime(2024, 3, 5), Kwota = 1250.50m, RachunekNaJest = true };
+            tr.KodWaluty.Value = "EUR";
+            tr.RachunekNa.Numer = "123456789";
+            tr.RachunekNa.Kraj.Value = "DE";
+            var xml = new FENLETEC.Classes.GiiF.TrTransfer.TrTraXml { NipIO = "123-456-32-18" };
+            xml.Transakcje.Add(tr);
+            var doc = FENLETEC.Classes.Xml.XmlUtils.Deserialize<FENLETEC.Classes.GiiF.Transfer.TDokument>(xml.Serialize());
+            Assert.Equal("1234563218", doc.nipIO);
+            var k = doc.TrescDokumentu.Karta.Single();
+            Assert.Equal("WU-1", k.Identyfikator);
+            Assert.Equal(new DateTime(2024, 3, 5), k.DataTransakcji);
+            Assert.Equal(1250.50m, k.Kwota);
+            Assert.Equal("EUR", k.KodWaluty);
+            Assert.Equal("DE", k.RachunekNa.Kraj);
+            Assert.Null(k.RachunekZ);
+        }
     }
 }

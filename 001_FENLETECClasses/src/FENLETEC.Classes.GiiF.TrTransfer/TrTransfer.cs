@@ -1,24 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FENLETEC.Classes.Extensions;
+using FENLETEC.Classes.GiiF.Transakcja;
 using FENLETEC.Classes.GiiF.Transfer;
 
 namespace FENLETEC.Classes.GiiF.TrTransfer
 {
-    /// <summary>Rachunek transakcji transferu: IBAN albo numer z krajem.</summary>
-    public class TrRachunek
-    {
-        public bool HasIBAN { get; set; }
-        public string IBAN { get; set; } = "";
-        public string Numer { get; set; } = "";
-        public ValueDesc<string> Kraj { get; set; } = new ValueDesc<string> { Value = "" };
-
-        internal TRachunek ToTr()
-        {
-            return HasIBAN ? new TRachunek { IBAN = IBAN } : new TRachunek { Numer = Numer, Kraj = Kraj?.Value };
-        }
-    }
-
     /// <summary>Transakcja transferu raportowana do GIIF.</summary>
     public class TrTransfer
     {
@@ -26,15 +14,22 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         public DateTime Data { get; set; }
         public ValueDesc<string> KodRodzaju { get; set; } = new ValueDesc<string> { Value = "" };
         public decimal Kwota { get; set; }
+        [Disp(Typ = GiiFDict.KodWaluty)]
         public ValueDesc<string> KodWaluty { get; set; } = new ValueDesc<string> { Value = "" };
         public decimal KwotaPoPrzewalutowaniu { get; set; }
+        [Disp(Typ = GiiFDict.KodWaluty)]
         public ValueDesc<string> KodWalutyPoPrzewalutowaniu { get; set; }
         public bool RachunekZJest { get; set; }
-        public TrRachunek RachunekZ { get; set; } = new TrRachunek();
+        public NumerRachunkuBase RachunekZ { get; set; } = new NumerRachunkuBase();
         public bool RachunekNaJest { get; set; }
-        public TrRachunek RachunekNa { get; set; } = new TrRachunek();
+        public NumerRachunkuBase RachunekNa { get; set; } = new NumerRachunkuBase();
         public string Tytul { get; set; } = "";
         public string Uwagi { get; set; } = "";
+
+        private static TRachunek ToTr(NumerRachunkuBase r)
+        {
+            return r.HasIBAN ? new TRachunek { IBAN = r.IBAN } : new TRachunek { Numer = r.Numer, Kraj = r.Kraj?.Value };
+        }
 
         /// <summary>Karta XML tej transakcji; rachunki tylko te, które są (…Jest).</summary>
         public TKarta ToKartaTr()
@@ -49,8 +44,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
                 KodWaluty = KodWaluty?.Value,
                 KwotaPoPrzewalutowaniu = przewalutowana ? KwotaPoPrzewalutowaniu : (decimal?)null,
                 KodWalutyPoPrzewalutowaniu = przewalutowana ? KodWalutyPoPrzewalutowaniu.Value : null,
-                RachunekZ = RachunekZJest ? RachunekZ.ToTr() : null,
-                RachunekNa = RachunekNaJest ? RachunekNa.ToTr() : null,
+                RachunekZ = RachunekZJest ? ToTr(RachunekZ) : null,
+                RachunekNa = RachunekNaJest ? ToTr(RachunekNa) : null,
                 Tytul = string.IsNullOrEmpty(Tytul) ? null : Tytul,
                 Uwagi = string.IsNullOrEmpty(Uwagi) ? null : Uwagi,
             };

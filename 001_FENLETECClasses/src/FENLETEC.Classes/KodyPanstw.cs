@@ -90,6 +90,9 @@ namespace FENLETEC.Classes
             }
         }
 
+        /// <summary>Wszystkie kraje: kod i nazwa.</summary>
+        public IEnumerable<KeyValuePair<string, string>> Wszystkie => Kody;
+
         /// <summary>Wpisy "KOD: nazwa" krajów, których nazwa zaczyna się od podanego tekstu.</summary>
         public string[] GetKody(string nazwa)
         {

@@ -3,7 +3,10 @@ using System.Linq.Expressions;
 using System.Reflection;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using System.Windows.Forms;
 using FENLETEC.Classes.Extensions;
+using FENLETEC.Classes.GiiF;
+using FENLETEC.Controls.Dex.Base;
 
 namespace FENLETEC.Controls.Dex.Helpers
 {
@@ -21,6 +24,30 @@ namespace FENLETEC.Controls.Dex.Helpers
             if (disp == null) return;
             if (!string.IsNullOrEmpty(disp.Name)) item.Text = disp.Name;
             if (!string.IsNullOrEmpty(disp.Description) && item.Control is BaseEdit edit) edit.ToolTip = disp.Description;
+        }
+
+        /// <summary>
+        /// Pole danych GIIF: opis z atrybutu Disp, lista wyboru ze słownika dict (według Typ z Disp),
+        /// kontrolka powiązana z polem.
+        /// </summary>
+        public static void InitField<T>(this LayoutControlItem item, Expression<Func<T>> field, GiiFDict dict)
+        {
+            InitField(item, field);
+            var data = Expression.Lambda<Func<object>>(Expression.Convert(field.Body, typeof(object)));
+            if (item.Control is ValueDescComboEdit combo)
+            {
+                combo.Values = dict.Find(field)?.Values ?? new System.Collections.Generic.List<ValueDesc>();
+                ControlHelper.Bind(() => (object)combo.SelectedValue, data);
+            }
+            else if (item.Control is BaseEdit edit)
+                ControlHelper.Bind(() => edit.EditValue, data);
+            else if (item.Control is RadioButton rb)
+            {
+                var v = Expression.Parameter(typeof(bool));
+                var set = Expression.Lambda<Action<bool>>(Expression.Assign(field.Body, v), v).Compile();
+                rb.Checked = (bool)data.Compile()();
+                rb.CheckedChanged += (s, e) => set(rb.Checked);
+            }
         }
     }
 }

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using FENLETEC.Classes.Extensions;
+
+namespace FENLETEC.Classes.GiiF
+{
+    /// <summary>Słownik GIIF jednego typu danych (Typ z atrybutu Disp pola): jego pozycje.</summary>
+    public class GiiFDictList
+    {
+        public string Typ { get; set; } = "";
+        public List<ValueDesc> Values { get; set; } = new List<ValueDesc>();
+    }
+
+    /// <summary>Słowniki kodów GIIF raportu transakcji (Transfer) i transakcji notarialnej (Notarialny).</summary>
+    public class GiiFDict
+    {
+        public const string KodKraju = "TKodKraju";
+        public const string KodWaluty = "TKodWaluty";
+
+        public List<GiiFDictList> List { get; } = new List<GiiFDictList>();
+
+        public static GiiFDict Transfer { get; } = new GiiFDict();
+        public static GiiFDict Notarialny { get; } = new GiiFDict();
+
+        static GiiFDict()
+        {
+            var kraje = new GiiFDictList { Typ = KodKraju, Values = KodyPanstw.PL.Wszystkie.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Key, Name = k.Key + " - " + k.Value }).ToList() };
+            var waluty = new GiiFDictList { Typ = KodWaluty, Values = "PLN EUR USD GBP CHF CNY".Split(' ').Select(k => (ValueDesc)new ValueDesc<string> { Value = k, Name = k }).ToList() };
+            Transfer.List.AddRange(new[] { kraje, waluty });
+            Notarialny.List.AddRange(new[] { kraje, waluty });
+        }
+
+        /// <summary>Słownik pola (według Typ z jego atrybutu Disp), null gdy pole go nie ma.</summary>
+        public GiiFDictList Find(LambdaExpression field)
+        {
+            Expression body = field.Body;
+            while (body is UnaryExpression u) body = u.Operand;
+            string typ = (body as MemberExpression)?.Member.GetCustomAttribute<DispAttribute>()?.Typ;
+            return string.IsNullOrEmpty(typ) ? null : List.Find(x => x.Typ == typ);
+        }
+
+        /// <summary>Pozycja słownika pola o kodzie value; pusta pozycja gdy jej nie ma.</summary>
+        public ValueDesc<T> FindValueDesc<T>(Expression<Func<ValueDesc<T>>> field, T value)
+        {
+            var v = Find(field)?.Values.OfType<ValueDesc<T>>().FirstOrDefault(x => EqualityComparer<T>.Default.Equals(x.Value, value));
+            return v ?? new ValueDesc<T> { Value = typeof(T) == typeof(string) ? (T)(object)"" : default(T) };
+        }
+    }
+}

@@ -7,6 +7,8 @@ namespace FENLETEC.Classes.GiiF
     {
         public string Name { get; set; }
         public List<ValueDesc> Values { get; set; } = new List<ValueDesc>();
+        /// <summary>Kod pozycji jako object.</summary>
+        public virtual object ValueO => null;
         public override string ToString() => Name;
     }
 
@@ -14,5 +16,6 @@ namespace FENLETEC.Classes.GiiF
     public class ValueDesc<T> : ValueDesc
     {
         public T Value { get; set; }
+        public override object ValueO => Value;
     }
 }

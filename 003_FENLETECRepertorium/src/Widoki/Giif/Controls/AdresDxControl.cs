@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using FENLETEC.Controls.Extensions;
-using FENLETEC.Classes.Others;
-using FENLETEC.Classes.Others.Validations;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Controls.Dex.Base;
-using FENLETEC.Classes.Credit;
 using FENLETEC.Classes.GiiF.Transakcja;
 
 namespace FENLETEC.Repertorium.Widoki.Giif.Controls

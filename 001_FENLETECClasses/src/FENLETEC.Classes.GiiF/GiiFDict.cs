@@ -42,10 +42,14 @@ namespace FENLETEC.Classes.GiiF
             return string.IsNullOrEmpty(typ) ? null : List.Find(x => x.Typ == typ);
         }
 
-        /// <summary>Pozycja słownika pola o kodzie value; pusta pozycja gdy jej nie ma.</summary>
-        public ValueDesc<T> FindValueDesc<T>(Expression<Func<ValueDesc<T>>> field, T value)
+        /// <summary>
+        /// Pozycja słownika pola o kodzie (byName: o nazwie) value, ignoreCase: bez względu na wielkość liter;
+        /// pusta pozycja gdy jej nie ma.
+        /// </summary>
+        public ValueDesc<T> FindValueDesc<T>(Expression<Func<ValueDesc<T>>> field, T value, bool byName = false, bool ignoreCase = false)
         {
-            var v = Find(field)?.Values.OfType<ValueDesc<T>>().FirstOrDefault(x => EqualityComparer<T>.Default.Equals(x.Value, value));
+            var c = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            var v = Find(field)?.Values.OfType<ValueDesc<T>>().FirstOrDefault(x => string.Equals(byName ? x.Name : Convert.ToString(x.Value), Convert.ToString(value), c));
             return v ?? new ValueDesc<T> { Value = typeof(T) == typeof(string) ? (T)(object)"" : default(T) };
         }
     }

@@ -2,7 +2,6 @@ using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.GiiF.Transakcja;
-using FENLETEC.Classes.GiiF.Types;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Dex.Helpers;
 using FENLETEC.Controls.Extensions;

@@ -14,24 +14,10 @@ namespace FENLETEC.Classes.GiiF
         public List<ValueDesc> Values { get; set; } = new List<ValueDesc>();
     }
 
-    /// <summary>Słowniki kodów GIIF raportu transakcji (Transfer) i transakcji notarialnej (Notarialny).</summary>
-    public class GiiFDict
+    /// <summary>Słowniki kodów według typu danych pola.</summary>
+    public class TypDictionary
     {
-        public const string KodKraju = "TKodKraju";
-        public const string KodWaluty = "TKodWaluty";
-
         public List<GiiFDictList> List { get; } = new List<GiiFDictList>();
-
-        public static GiiFDict Transfer { get; } = new GiiFDict();
-        public static GiiFDict Notarialny { get; } = new GiiFDict();
-
-        static GiiFDict()
-        {
-            var kraje = new GiiFDictList { Typ = KodKraju, Values = KodyPanstw.PL.Wszystkie.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Key, Name = k.Key + " - " + k.Value }).ToList() };
-            var waluty = new GiiFDictList { Typ = KodWaluty, Values = "PLN EUR USD GBP CHF CNY".Split(' ').Select(k => (ValueDesc)new ValueDesc<string> { Value = k, Name = k }).ToList() };
-            Transfer.List.AddRange(new[] { kraje, waluty });
-            Notarialny.List.AddRange(new[] { kraje, waluty });
-        }
 
         /// <summary>Słownik pola (według Typ z jego atrybutu Disp), null gdy pole go nie ma.</summary>
         public GiiFDictList Find(LambdaExpression field)
@@ -51,6 +37,26 @@ namespace FENLETEC.Classes.GiiF
             var c = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
             var v = Find(field)?.Values.OfType<ValueDesc<T>>().FirstOrDefault(x => string.Equals(byName ? x.Name : Convert.ToString(x.Value), Convert.ToString(value), c));
             return v ?? new ValueDesc<T> { Value = typeof(T) == typeof(string) ? (T)(object)"" : default(T) };
+        }
+    }
+
+    /// <summary>Słowniki kodów GIIF raportu transakcji (Transfer) i transakcji notarialnej (Notarialny).</summary>
+    public class GiiFDict : TypDictionary
+    {
+        public const string KodKraju = "TKodKraju";
+        public const string KodWaluty = "TKodWaluty";
+        public const string RodzajDokumentu = "TRodzajDokumentu";
+
+        public static GiiFDict Transfer { get; } = new GiiFDict();
+        public static GiiFDict Notarialny { get; } = new GiiFDict();
+
+        static GiiFDict()
+        {
+            var kraje = new GiiFDictList { Typ = KodKraju, Values = KodyPanstw.PL.Wszystkie.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Key, Name = k.Key + " - " + k.Value }).ToList() };
+            var waluty = new GiiFDictList { Typ = KodWaluty, Values = "PLN EUR USD GBP CHF CNY".Split(' ').Select(k => (ValueDesc)new ValueDesc<string> { Value = k, Name = k }).ToList() };
+            var dokumenty = new GiiFDictList { Typ = RodzajDokumentu, Values = new[] { "DO|dowód osobisty", "PA|paszport", "IN|inny dokument" }.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Split('|')[0], Name = k.Split('|')[1] }).ToList() };
+            Transfer.List.AddRange(new[] { kraje, waluty, dokumenty });
+            Notarialny.List.AddRange(new[] { kraje, waluty, dokumenty });
         }
     }
 }

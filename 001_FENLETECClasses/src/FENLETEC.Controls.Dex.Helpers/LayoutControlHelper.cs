@@ -30,7 +30,7 @@ namespace FENLETEC.Controls.Dex.Helpers
         /// Pole danych GIIF: opis z atrybutu Disp, lista wyboru ze słownika dict (według Typ z Disp),
         /// kontrolka powiązana z polem.
         /// </summary>
-        public static void InitField<T>(this LayoutControlItem item, Expression<Func<T>> field, GiiFDict dict)
+        public static void InitField<T>(LayoutControlItem item, Expression<Func<T>> field, TypDictionary dict)
         {
             InitField(item, field);
             var data = Expression.Lambda<Func<object>>(Expression.Convert(field.Body, typeof(object)));
@@ -48,6 +48,15 @@ namespace FENLETEC.Controls.Dex.Helpers
                 rb.Checked = (bool)data.Compile()();
                 rb.CheckedChanged += (s, e) => set(rb.Checked);
             }
+        }
+    }
+
+    /// <summary>LayoutControlHelper.InitField ze słownikiem jako metoda pozycji układu.</summary>
+    public static class LayoutControlItemExtensions
+    {
+        public static void InitField<T>(this LayoutControlItem item, Expression<Func<T>> field, TypDictionary dict)
+        {
+            LayoutControlHelper.InitField(item, field, dict);
         }
     }
 }

@@ -181,8 +181,6 @@ namespace DevExpress.XtraEditors.Repository {
       }
    }
 
-   public enum SearchMode { Default, OnlyInPopup, AutoComplete, AutoFilter, AutoSearch, AutoSuggest }
-
    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
       public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
       public SearchMode SearchMode { get; set; }
@@ -297,5 +295,7 @@ namespace DevExpress.XtraEditors.Repository {
 }
 
 namespace DevExpress.XtraEditors.Controls {
+   public enum SearchMode { Default, OnlyInPopup, AutoComplete, AutoFilter, AutoSearch, AutoSuggest }
+
    public enum BestFitMode { None, BestFit, BestFitResizePopup }
 }

@@ -51,9 +51,14 @@ namespace FENLETEC.Controls.Dex.Helpers
         }
     }
 
-    /// <summary>LayoutControlHelper.InitField ze słownikiem jako metoda pozycji układu.</summary>
+    /// <summary>LayoutControlHelper.InitField jako metoda pozycji układu.</summary>
     public static class LayoutControlItemExtensions
     {
+        public static void InitField<T>(this LayoutControlItem item, Expression<Func<T>> field)
+        {
+            LayoutControlHelper.InitField(item, field);
+        }
+
         public static void InitField<T>(this LayoutControlItem item, Expression<Func<T>> field, TypDictionary dict)
         {
             LayoutControlHelper.InitField(item, field, dict);

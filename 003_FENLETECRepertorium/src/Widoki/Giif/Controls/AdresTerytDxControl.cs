@@ -1,4 +1,3 @@
-using FENLETEC.Classes.DB;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.GiiF.TrNotarialna;
 using FENLETEC.Classes.XPO.Database;

@@ -50,13 +50,25 @@ namespace FENLETEC.Classes.GiiF
         public static GiiFDict Transfer { get; } = new GiiFDict();
         public static GiiFDict Notarialny { get; } = new GiiFDict();
 
+        /// <summary>Typy przedmiotu transakcji notarialnej (drzewo poziomów A-B); 7: inny, z opisem.</summary>
+        private static List<ValueDesc> PrzedmiotTyp()
+        {
+            ValueDesc<int> V(int v, string n, params ValueDesc<int>[] pod) => new ValueDesc<int> { Value = v, Name = n, Values = pod.ToList() };
+            return new List<ValueDesc>
+            {
+                V(1, "nieruchomość gruntowa", V(11, "zabudowana"), V(12, "niezabudowana")),
+                V(2, "lokal", V(21, "mieszkalny"), V(22, "użytkowy")),
+                V(7, "inny"),
+            };
+        }
+
         static GiiFDict()
         {
             var kraje = new GiiFDictList { Typ = KodKraju, Values = KodyPanstw.PL.Wszystkie.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Key, Name = k.Key + " - " + k.Value }).ToList() };
             var waluty = new GiiFDictList { Typ = KodWaluty, Values = "PLN EUR USD GBP CHF CNY".Split(' ').Select(k => (ValueDesc)new ValueDesc<string> { Value = k, Name = k }).ToList() };
             var dokumenty = new GiiFDictList { Typ = RodzajDokumentu, Values = new[] { "DO|dowód osobisty", "PA|paszport", "IN|inny dokument" }.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Split('|')[0], Name = k.Split('|')[1] }).ToList() };
             Transfer.List.AddRange(new[] { kraje, waluty, dokumenty });
-            Notarialny.List.AddRange(new[] { kraje, waluty, dokumenty });
+            Notarialny.List.AddRange(new[] { kraje, waluty, dokumenty, new GiiFDictList { Typ = "TDanePrzedmiotu.IdSlPrzedmiotTypA", Values = PrzedmiotTyp() } });
         }
     }
 }

@@ -33,5 +33,7 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
         public int TerytUlicaTypRadioIndex { get => TerytUlicaTyp; set => TerytUlicaTyp = value; }
         [Disp(Name = "Ulica (opis)")]
         public string Ulica { get; set; } = "";
+
+        public AdresTeryt Clone() => (AdresTeryt)MemberwiseClone();
     }
 }

@@ -23,5 +23,13 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
         [Disp(Name = "Wartość przedmiotu")]
         public decimal WartoscPrzedmiotu { get; set; }
         public AdresTeryt Adres { get; set; } = new AdresTeryt();
+
+        /// <summary>Kopia do edycji (z własną kopią adresu; pozycje słowników wspólne).</summary>
+        public Przedmiot Clone()
+        {
+            var p = (Przedmiot)MemberwiseClone();
+            p.Adres = Adres?.Clone();
+            return p;
+        }
     }
 }

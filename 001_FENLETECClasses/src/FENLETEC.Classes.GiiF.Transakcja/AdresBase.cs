@@ -15,6 +15,9 @@ namespace FENLETEC.Classes.GiiF.Transakcja
         public string KodPL { get; set; } = "";
         [Disp(Name = "Ulica", Description = "Ulica, numer domu i lokalu.")]
         public string Ulica { get; set; } = "";
+
+        /// <summary>Kopia do edycji (pozycje słowników wspólne).</summary>
+        public AdresBase Clone() => (AdresBase)MemberwiseClone();
     }
 
     /// <summary>Adres z etykietami pól dla widoku projektanta.</summary>

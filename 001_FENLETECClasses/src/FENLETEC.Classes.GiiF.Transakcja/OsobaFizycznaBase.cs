@@ -30,6 +30,14 @@ namespace FENLETEC.Classes.GiiF.Transakcja
         public ValueDesc<string> KrajUrodzeniaOsoby { get; set; } = new ValueDesc<string> { Value = "" };
         public AdresBase AdresZamieszkania { get; set; } = new AdresBase();
         public DzialalnoscGospBase DzialalnoscGosp { get; set; } = new DzialalnoscGospBase();
+
+        /// <summary>Kopia do edycji (z własną kopią adresu; pozycje słowników wspólne).</summary>
+        public OsobaFizycznaBase Clone()
+        {
+            var o = (OsobaFizycznaBase)MemberwiseClone();
+            o.AdresZamieszkania = AdresZamieszkania?.Clone();
+            return o;
+        }
     }
 
     /// <summary>Osoba z etykietami pól dla widoku projektanta.</summary>

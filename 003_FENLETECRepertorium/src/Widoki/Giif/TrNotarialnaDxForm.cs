@@ -29,7 +29,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
     public class TrNotarialnaDxForm : DialogOkCencelDxBase
     {
         private object value;
-        private TrNotarialna transakcja;
+        private FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna transakcja;
 
         private readonly List<XPZalacznik> zalaczniki = new List<XPZalacznik>();
 
@@ -43,7 +43,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
         /// This constructor assigns Transakcja straight away, so at that moment GiifTransakcja is
         /// still null.
         /// </summary>
-        public TrNotarialnaDxForm(TrNotarialna tr)
+        public TrNotarialnaDxForm(FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna tr)
         {
             InitializeComponent();
             MyInitialize();
@@ -62,7 +62,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [System.ComponentModel.Browsable(false)]
-        public TrNotarialna Transakcja
+        public FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna Transakcja
         {
             get => transakcja;
             // Every assignment rebinds the whole form, including a reassignment of the same

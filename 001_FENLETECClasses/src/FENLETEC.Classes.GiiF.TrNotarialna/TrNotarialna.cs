@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using FENLETEC.Classes.GiiF.Notarialna;
 using FENLETEC.Classes.Extensions;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna
@@ -40,5 +42,63 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
         public string TrescDokumentuNazwaPliku { get; set; } = "";
         /// <summary>Treść dokumentu (załącznika) w base64.</summary>
         public string TrescDokumentuBase634inary { get; set; } = "";
+   
+        /// <summary>Karta transakcji do raportu XML.</summary>
+        public TKarta ToKartaTr()
+        {
+            return new TKarta
+            {
+                Korekta = Korekta,
+                DataKorekty = DataKorekty ?? DateTime.MinValue,
+                DataKorektySpecified = Korekta && DataKorekty.HasValue,
+                NumerRepertorium = NumerRepertorium,
+                NumerCzynnosci = NumerCzynnosci,
+                NrCrewan = string.IsNullOrEmpty(NrCrewan) ? null : NrCrewan,
+                DataTransakcji = Data,
+                KodRodzaju = KodRodzajuRadioIndex,
+                Kwota = Kwota,
+                KodWaluty = Jednostka?.Value,
+                Tytul = string.IsNullOrEmpty(Tytul) ? null : Tytul,
+                Dyspozycja = string.IsNullOrEmpty(Dyspozycja) ? null : Dyspozycja,
+                Odplatna = CzyOdplatna,
+                DlaGiif = DlaGiifRadioIndex,
+                Przedmiot = Przedmioty.Select(p => new TPrzedmiot
+                {
+                    Typ = p.PrzedmiotTyp?.Value ?? -1,
+                    Opis = string.IsNullOrEmpty(p.Opis) ? null : p.Opis,
+                    UdzialLicznik = p.ZbywanyUdzialLicznik,
+                    UdzialMianownik = p.ZbywanyUdzialMianownik,
+                    Wartosc = p.WartoscPrzedmiotu,
+                }).ToArray(),
+                Uwagi = string.IsNullOrEmpty(Uwagi) ? null : Uwagi,
+            };
+        }
+
+        /// <summary>Wczytuje dane transakcji z karty raportu XML.</summary>
+        public void FromKartaTr(TKarta k)
+        {
+            Korekta = k.Korekta;
+            DataKorekty = k.DataKorektySpecified ? k.DataKorekty : (DateTime?)null;
+            NumerRepertorium = k.NumerRepertorium ?? "";
+            NumerCzynnosci = k.NumerCzynnosci ?? "";
+            NrCrewan = k.NrCrewan ?? "";
+            Data = k.DataTransakcji;
+            KodRodzajuRadioIndex = k.KodRodzaju;
+            Kwota = k.Kwota;
+            Jednostka = new ValueDesc<string> { Value = k.KodWaluty ?? "", Name = k.KodWaluty ?? "" };
+            Tytul = k.Tytul ?? "";
+            Dyspozycja = k.Dyspozycja ?? "";
+            CzyOdplatna = k.Odplatna;
+            DlaGiifRadioIndex = k.DlaGiif;
+            Przedmioty = (k.Przedmiot ?? new TPrzedmiot[0]).Select(p => new Przedmiot
+            {
+                PrzedmiotTyp = new ValueDesc<int> { Value = p.Typ },
+                Opis = p.Opis ?? "",
+                ZbywanyUdzialLicznik = p.UdzialLicznik,
+                ZbywanyUdzialMianownik = p.UdzialMianownik,
+                WartoscPrzedmiotu = p.Wartosc,
+            }).ToList();
+            Uwagi = k.Uwagi ?? "";
+        }
     }
 }

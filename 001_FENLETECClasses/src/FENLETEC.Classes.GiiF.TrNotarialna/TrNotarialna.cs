@@ -7,6 +7,7 @@ using FENLETEC.Classes.Extensions;
 namespace FENLETEC.Classes.GiiF.TrNotarialna
 {
     /// <summary>Transakcja notarialna GIIF: dane czynności, kwota, tytuł, przedmioty i treść dokumentu.</summary>
+    [Disp(Name = "Transakcja notarialna")]
     public class TrNotarialna
     {
         [Disp(Name = "Korekta", Description = "Karta koryguje wcześniej przesłaną transakcję.")]

@@ -6,6 +6,8 @@ namespace FENLETEC.Classes.GiiF
     public class ValueDesc
     {
         public string Name { get; set; }
+        /// <summary>Opis pozycji (podpowiedź).</summary>
+        public string Description { get; set; }
         /// <summary>Kod pozycji jako object.</summary>
         public virtual object ValueO => null;
         public override string ToString() => Name;

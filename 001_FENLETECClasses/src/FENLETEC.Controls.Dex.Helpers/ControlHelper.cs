@@ -15,6 +15,18 @@ namespace FENLETEC.Controls.Dex.Helpers
     /// </summary>
     public static class ControlHelper
     {
+        /// <summary>
+        /// Nagłówek kontrolki (Text) z nazwy atrybutu Disp pola (lub typu jego wartości); pusty gdy go nie ma.
+        /// </summary>
+        public static void UpdateHeader<T>(this Control ctrl, Expression<Func<T>> field, FENLETEC.Classes.GiiF.TypDictionary dict = null)
+        {
+            Expression body = field.Body;
+            while (body is UnaryExpression u) body = u.Operand;
+            var disp = (body as MemberExpression)?.Member.GetCustomAttribute<FENLETEC.Classes.Extensions.DispAttribute>()
+                ?? typeof(T).GetCustomAttribute<FENLETEC.Classes.Extensions.DispAttribute>();
+            ctrl.Text = disp?.Name ?? "";
+        }
+
         private class Member
         {
             public object Target;

@@ -49,6 +49,19 @@ namespace FENLETEC.Controls.Dex.Helpers
                 rb.CheckedChanged += (s, e) => set(rb.Checked);
             }
         }
+
+        /// <summary>
+        /// Dodaje do układu nowe pole dla field: lista wyboru gdy pole ma słownik, data dla DateTime, inaczej tekst.
+        /// </summary>
+        public static LayoutControlItem AddField<T>(LayoutControl layout, Expression<Func<T>> field, TypDictionary dict)
+        {
+            var t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            Control edit = dict?.Find(field) != null ? new ValueDescComboEdit()
+                : t == typeof(DateTime) ? new DateEdit() : (Control)new TextEdit();
+            var item = layout.AddItem("", edit);
+            InitField(item, field, dict);
+            return item;
+        }
     }
 
     /// <summary>LayoutControlHelper.InitField jako metoda pozycji układu.</summary>

@@ -8,8 +8,9 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
 {
     /// <summary>Transakcja notarialna GIIF: dane czynności, kwota, tytuł, przedmioty i treść dokumentu.</summary>
     [Disp(Name = "Transakcja notarialna")]
-    public class TrNotarialna
+    public class TrNotarialna : KartaTransakcjiBase
     {
+        public override RodzajKartyTransakcji Rodzaj => RodzajKartyTransakcji.Notarialna;
         [Disp(Name = "Korekta", Description = "Karta koryguje wcześniej przesłaną transakcję.")]
         public bool Korekta { get; set; }
         [Disp(Name = "Data korekty")]

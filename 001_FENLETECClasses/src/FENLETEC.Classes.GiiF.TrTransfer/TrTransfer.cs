@@ -8,8 +8,9 @@ using FENLETEC.Classes.GiiF.Transfer;
 namespace FENLETEC.Classes.GiiF.TrTransfer
 {
     /// <summary>Transakcja transferu raportowana do GIIF.</summary>
-    public class TrTransfer
+    public class TrTransfer : KartaTransakcjiBase
     {
+        public override RodzajKartyTransakcji Rodzaj => RodzajKartyTransakcji.Transfer;
         public string Identifikator { get; set; } = "";
         public DateTime Data { get; set; }
         public ValueDesc<string> KodRodzaju { get; set; } = new ValueDesc<string> { Value = "" };

@@ -99,6 +99,34 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("TransakcjaXml", ref fTransakcjaXml, value); }
         }
 
+        static readonly Newtonsoft.Json.JsonSerializerSettings transakcjaSettings =
+            new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto };
+        FENLETEC.Classes.GiiF.KartaTransakcjiBase fTransakcja;
+        /// <summary>
+        /// Dane karty transakcji (transfer lub notarialna) zapisane w kolumnie transakcja; null gdy jej nie ma.
+        /// </summary>
+        [NonPersistent]
+        public FENLETEC.Classes.GiiF.KartaTransakcjiBase Transakcja
+        {
+            get
+            {
+                if (fTransakcja == null && !string.IsNullOrEmpty(TransakcjaXml))
+                    fTransakcja = Newtonsoft.Json.JsonConvert.DeserializeObject<FENLETEC.Classes.GiiF.KartaTransakcjiBase>(TransakcjaXml, transakcjaSettings);
+                return fTransakcja;
+            }
+            set
+            {
+                fTransakcja = value;
+                TransakcjaXml = value == null ? "" : Newtonsoft.Json.JsonConvert.SerializeObject(value, typeof(FENLETEC.Classes.GiiF.KartaTransakcjiBase), transakcjaSettings);
+            }
+        }
+        /// <summary>Zapisuje też zmiany wprowadzone w pobranej karcie transakcji.</summary>
+        protected override void OnSaving()
+        {
+            if (fTransakcja != null) Transakcja = fTransakcja;
+            base.OnSaving();
+        }
+
         public XPGiifTransakcja(Session session)
             : base(session)
         {

@@ -67,6 +67,9 @@ namespace FENLETEC.Classes.XPO.Database
         {
         }
 
+        /// <summary>Kod urzędu w raporcie GIIF (nrSekwJs).</summary>
+        [NonPersistent]
+        public string KodGIIF => Kod?.Trim();
         [NonPersistent]
         public string NazwaId => Kod + " " + Nazwa;
 

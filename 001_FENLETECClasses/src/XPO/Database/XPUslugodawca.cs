@@ -175,6 +175,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fUrzadSkarbowy; }
             set { SetPropertyValue("UrzadSkarbowy", ref fUrzadSkarbowy, value); }
         }
+        /// <summary>Urząd skarbowy usługodawcy (kodus według UrzadSkarbowy); null gdy go nie ma.</summary>
+        [NonPersistent]
+        public XPKodus KodUS => UrzadSkarbowy > 0 ? Session.GetObjectByKey<XPKodus>(UrzadSkarbowy) : null;
         int fRodzaj;
         [Persistent("rodzaj")]
         public int Rodzaj

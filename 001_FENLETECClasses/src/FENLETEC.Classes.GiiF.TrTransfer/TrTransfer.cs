@@ -8,11 +8,21 @@ using FENLETEC.Classes.GiiF.Transfer;
 namespace FENLETEC.Classes.GiiF.TrTransfer
 {
     /// <summary>Transakcja transferu raportowana do GIIF.</summary>
+    [Disp(Name = "Transakcja - transfer")]
     public class TrTransfer : KartaTransakcjiBase
     {
+        /// <summary>Kod rodzaju transakcji walutowej: zleca ją klient instytucji obowiązanej.</summary>
+        public const string KodTransakcjiWalutowej = "95";
         public override RodzajKartyTransakcji Rodzaj => RodzajKartyTransakcji.Transfer;
         public string Identifikator { get; set; } = "";
         public DateTime Data { get; set; }
+        [Disp(Name = "Instytucja obowiązana")]
+        public string IO { get; set; } = "";
+        [Disp(Name = "Korekta")]
+        public bool Korekta { get; set; }
+        [Disp(Name = "Data korekty")]
+        public DateTime? DataKorekty { get; set; }
+        [Disp(Name = "Rodzaj transakcji", Typ = GiiFDict.RodzajTransakcji)]
         public ValueDesc<string> KodRodzaju { get; set; } = new ValueDesc<string> { Value = "" };
         public decimal Kwota { get; set; }
         [Disp(Typ = GiiFDict.KodWaluty)]
@@ -26,6 +36,16 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         public NumerRachunkuBase RachunekNa { get; set; } = new NumerRachunkuBase();
         public string Tytul { get; set; } = "";
         public string Uwagi { get; set; } = "";
+        [Disp(Name = "Dyspozycja", Description = "Sposób złożenia dyspozycji transakcji.", Typ = GiiFDict.Dyspozycja)]
+        public ValueDesc<string> Dyspozycja { get; set; } = new ValueDesc<string> { Value = "" };
+        /// <summary>Zleceniodawcy i beneficjenci transakcji.</summary>
+        public List<PodmiotBase> Podmioty { get; set; } = new List<PodmiotBase>();
+
+        /// <summary>Zleceniodawca jest klientem instytucji obowiązanej (transakcja walutowa).</summary>
+        public bool IsKlientIO() => KodRodzaju?.Value == KodTransakcjiWalutowej;
+
+        /// <summary>Transfer przychodzący: klientem instytucji jest beneficjent, nie zleceniodawca.</summary>
+        public bool IsGiifIncomming() => !IsKlientIO();
 
         private static TRachunek ToTr(NumerRachunkuBase r)
         {
@@ -49,6 +69,9 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
                 RachunekNa = RachunekNaJest ? ToTr(RachunekNa) : null,
                 Tytul = string.IsNullOrEmpty(Tytul) ? null : Tytul,
                 Uwagi = string.IsNullOrEmpty(Uwagi) ? null : Uwagi,
+                Dyspozycja = string.IsNullOrEmpty(Dyspozycja?.Value) ? null : Dyspozycja.Value,
+                Zleceniodawca = Podmioty.Where(p => p.JestZleceniodawca).Select(p => p.ToTr()).ToArray(),
+                Beneficjent = Podmioty.Where(p => !p.JestZleceniodawca).Select(p => p.ToTr()).ToArray(),
             };
         }
     }

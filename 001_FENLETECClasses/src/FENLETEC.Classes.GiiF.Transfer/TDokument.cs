@@ -51,7 +51,61 @@ namespace FENLETEC.Classes.GiiF.Transfer
         public TRachunek RachunekNa { get; set; }
         public string Tytul { get; set; }
         public string Uwagi { get; set; }
+        public string Dyspozycja { get; set; }
+        [XmlElement("Zleceniodawca")]
+        public TPodmiot[] Zleceniodawca { get; set; }
+        [XmlElement("Beneficjent")]
+        public TPodmiot[] Beneficjent { get; set; }
         public bool ShouldSerializeKwotaPoPrzewalutowaniu() => KwotaPoPrzewalutowaniu.HasValue;
+    }
+
+    /// <summary>Strona transakcji: osoba fizyczna, osoba prawna albo dane uproszczone, z osobami upoważnionymi i danymi pierwotnymi zlecenia.</summary>
+    public class TPodmiot
+    {
+        public TOsobaFizyczna OsobaFizyczna { get; set; }
+        public TOsobaPrawna OsobaPrawna { get; set; }
+        public TDaneUproszczone DaneUproszczone { get; set; }
+        [XmlElement("OsobaUpowazniona")]
+        public TOsobaFizyczna[] OsobaUpowazniona { get; set; }
+        public TPodmiot DanePierwotne { get; set; }
+    }
+
+    public class TOsobaFizyczna
+    {
+        public string PESEL { get; set; }
+        [XmlElement(DataType = "date")]
+        public DateTime? DataUrodzenia { get; set; }
+        public string KrajUrodzenia { get; set; }
+        public string ImiePierwsze { get; set; }
+        public string ImieDrugie { get; set; }
+        public string Nazwisko { get; set; }
+        public string Obywatelstwo { get; set; }
+        public string RodzajDokumentu { get; set; }
+        public string SeriaINumerDokumentu { get; set; }
+        public TAdres Adres { get; set; }
+        public bool ShouldSerializeDataUrodzenia() => DataUrodzenia.HasValue;
+    }
+
+    public class TOsobaPrawna
+    {
+        public string Nazwa { get; set; }
+        public string FormaOrganizacyjna { get; set; }
+        public string NIP { get; set; }
+        public TAdres Adres { get; set; }
+    }
+
+    public class TDaneUproszczone
+    {
+        public string Nazwa { get; set; }
+        public string DaneAdresowe { get; set; }
+    }
+
+    public class TAdres
+    {
+        public string Kraj { get; set; }
+        public string Miejscowosc { get; set; }
+        public string KodPocztowy { get; set; }
+        public string Ulica { get; set; }
     }
 
     /// <summary>Rachunek: IBAN albo numer z kodem kraju.</summary>

@@ -46,6 +46,9 @@ namespace FENLETEC.Classes.GiiF
         public const string KodKraju = "TKodKraju";
         public const string KodWaluty = "TKodWaluty";
         public const string RodzajDokumentu = "TRodzajDokumentu";
+        public const string RodzajTransakcji = "TRodzajTransakcji";
+        public const string Dyspozycja = "TDyspozycja";
+        public const string FormaOrganizacyjna = "TFormaOrganizacyjna";
 
         public static GiiFDict Transfer { get; } = new GiiFDict();
         public static GiiFDict Notarialny { get; } = new GiiFDict();
@@ -67,7 +70,11 @@ namespace FENLETEC.Classes.GiiF
             var kraje = new GiiFDictList { Typ = KodKraju, Values = KodyPanstw.PL.Wszystkie.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Key, Name = k.Key + " - " + k.Value }).ToList() };
             var waluty = new GiiFDictList { Typ = KodWaluty, Values = "PLN EUR USD GBP CHF CNY".Split(' ').Select(k => (ValueDesc)new ValueDesc<string> { Value = k, Name = k }).ToList() };
             var dokumenty = new GiiFDictList { Typ = RodzajDokumentu, Values = new[] { "DO|dowód osobisty", "PA|paszport", "IN|inny dokument" }.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Split('|')[0], Name = k.Split('|')[1] }).ToList() };
-            Transfer.List.AddRange(new[] { kraje, waluty, dokumenty });
+            GiiFDictList Lista(string typ, params string[] kn) => new GiiFDictList { Typ = typ, Values = kn.Select(k => (ValueDesc)new ValueDesc<string> { Value = k.Split('|')[0], Name = k.Split('|')[1] }).ToList() };
+            Transfer.List.AddRange(new[] { kraje, waluty, dokumenty,
+                Lista(RodzajTransakcji, "63|przekaz pieniężny", "95|transakcja walutowa"),
+                Lista(Dyspozycja, "0|inne", "1|osobiście", "2|telefonicznie", "3|elektronicznie", "5|listownie"),
+                Lista(FormaOrganizacyjna, "02|inna", "04|spółka cywilna", "05|spółka jawna", "06|spółka partnerska", "07|spółka komandytowa", "09|spółka z o.o.", "11|spółka akcyjna") });
             Notarialny.List.AddRange(new[] { kraje, waluty, dokumenty, new GiiFDictList { Typ = "TDanePrzedmiotu.IdSlPrzedmiotTypA", Values = PrzedmiotTyp() } });
         }
     }

@@ -28,6 +28,13 @@ namespace FENLETEC.Classes.GiiF
             return string.IsNullOrEmpty(typ) ? null : List.Find(x => x.Typ == typ);
         }
 
+        /// <summary>Opis pola bez opisu uzupełnia pozycjami jego słownika (według Typ).</summary>
+        public void UpdateDispAttribute(DispAttribute disp)
+        {
+            var l = string.IsNullOrEmpty(disp.Typ) ? null : List.Find(x => x.Typ == disp.Typ);
+            if (l != null && string.IsNullOrEmpty(disp.Description)) disp.Description = string.Join(", ", l.Values.Select(v => v.Name));
+        }
+
         /// <summary>
         /// Pozycja słownika pola o kodzie (byName: o nazwie) value, ignoreCase: bez względu na wielkość liter;
         /// pusta pozycja gdy jej nie ma.

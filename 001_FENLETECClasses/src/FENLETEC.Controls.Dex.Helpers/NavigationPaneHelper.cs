@@ -7,7 +7,7 @@ namespace FENLETEC.Controls.Dex.Helpers
         /// <summary>
         /// Gdy disable: kliknięcie wybranej strony nie chowa panelu - strona pozostaje wybrana.
         /// </summary>
-        public static void PanelHideOnClickDisable(NavigationPane pane, bool disable)
+        public static void PanelHideOnClickDisable(this NavigationPane pane, bool disable)
         {
             if (!disable) return;
             NavigationPageBase last = pane.SelectedPage;

@@ -118,6 +118,18 @@ namespace FENLETEC.Tests
             tr.KodWaluty.Value = "EUR";
             tr.RachunekNa.Numer = "123456789";
             tr.RachunekNa.Kraj.Value = "DE";
+            tr.Dyspozycja.Value = "3";
+            var zlec = new FENLETEC.Classes.GiiF.TrTransfer.ZleceniodawcaOsPrawna();
+            zlec.OsPrawnaKlientIO.NazwaPodmiotu = "Alfa sp. z o.o.";
+            zlec.OsPrawnaKlientIO.NIP = "1234563218";
+            zlec.OsPrawnaKlientIO.AdresPodmiotu.Kraj.Value = "PL";
+            zlec.OsPrawnaKlientIO.AdresPodmiotu.KodPL = "00-950";
+            zlec.OsPrawnaOsobaUpowazniona.Add(new FENLETEC.Classes.GiiF.TrTransfer.OsobaFizycznaUpowazniona { HasPESEL = false, Nazwisko = "Nowak", DataUrodzenia = new DateTime(1980, 1, 2) });
+            var bene = new FENLETEC.Classes.GiiF.TrTransfer.BeneficjentOsPrawnaNie { DaneUproszczone = true };
+            bene.OsPrawnaDaneIO.NazwaPodmiotu = "Beta GmbH";
+            bene.OsPrawnaDaneUproszczone.Nazwa = "BETA";
+            tr.Podmioty.Add(zlec);
+            tr.Podmioty.Add(bene);
             var xml = new FENLETEC.Classes.GiiF.TrTransfer.TrTraXml { NipIO = "123-456-32-18" };
             xml.Transakcje.Add(tr);
             var doc = FENLETEC.Classes.Xml.XmlUtils.Deserialize<FENLETEC.Classes.GiiF.Transfer.TDokument>(xml.Serialize());
@@ -129,6 +141,15 @@ namespace FENLETEC.Tests
             Assert.Equal("EUR", k.KodWaluty);
             Assert.Equal("DE", k.RachunekNa.Kraj);
             Assert.Null(k.RachunekZ);
+            Assert.Equal("3", k.Dyspozycja);
+            var z = k.Zleceniodawca.Single();
+            Assert.Equal("Alfa sp. z o.o.", z.OsobaPrawna.Nazwa);
+            Assert.Equal("00-950", z.OsobaPrawna.Adres.KodPocztowy);
+            Assert.Equal(new DateTime(1980, 1, 2), z.OsobaUpowazniona.Single().DataUrodzenia);
+            var b = k.Beneficjent.Single();
+            Assert.Equal("Beta GmbH", b.OsobaPrawna.Nazwa);
+            Assert.Equal("BETA", b.DanePierwotne.DaneUproszczone.Nazwa);
+            Assert.Null(b.DanePierwotne.OsobaPrawna);
         }
     }
 }

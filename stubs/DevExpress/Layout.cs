@@ -158,7 +158,12 @@ namespace DevExpress.XtraLayout {
       internal void RaiseCustomButtonClick(IBaseButton b) { CustomButtonClick?.Invoke(this, new BaseButtonEventArgs(b)); }
 
       public BaseLayoutItem Add(BaseLayoutItem item) { Items.Add(item); return item; }
-      public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
+      /// <summary>A new item goes below the group's items, across their width.</summary>
+      public LayoutControlItem AddItem() {
+         var i = new LayoutControlItem { Location = new Point(0, Items.Select(x => x.Location.Y + x.Size.Height).DefaultIfEmpty(0).Max()) };
+         i.Size = new Size(Math.Max(300, Items.Select(x => x.Location.X + x.Size.Width).DefaultIfEmpty(0).Max()), 24);
+         Items.Add(i); return i;
+      }
       public LayoutControlItem AddItem(string text) { var i = AddItem(); i.Text = text; return i; }
       public LayoutControlItem AddItem(string text, Control control) { var i = AddItem(text); i.Control = control; Owner?.Controls.Add(control); return i; }
       public BaseLayoutItem AddItem(BaseLayoutItem item) => Add(item);

@@ -63,7 +63,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         {
             if (a == null) return null;
             bool pl = a.Kraj?.Value == "PL";
-            return new TAdres { Kraj = Null(a.Kraj?.Value), Miejscowosc = Null(a.Miejscowosc), KodPocztowy = Null(pl ? a.KodPL : a.Kod), Ulica = Null(a.Ulica) };
+            var t = new TAdres { Kraj = Null(a.Kraj?.Value), Miejscowosc = Null(a.Miejscowosc), KodPocztowy = Null(pl ? a.KodPL : a.Kod), Ulica = Null(a.Ulica) };
+            return t.Kraj == null && t.Miejscowosc == null && t.KodPocztowy == null && t.Ulica == null ? null : t;
         }
 
         protected static TOsobaFizyczna ToTr(OsobaFizycznaBase o)

@@ -14,7 +14,9 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         /// <summary>Kod rodzaju transakcji walutowej: zleca ją klient instytucji obowiązanej.</summary>
         public const string KodTransakcjiWalutowej = "95";
         public override RodzajKartyTransakcji Rodzaj => RodzajKartyTransakcji.Transfer;
+        [Disp(Name = "Identyfikator")]
         public string Identifikator { get; set; } = "";
+        [Disp(Name = "Data transakcji")]
         public DateTime Data { get; set; }
         [Disp(Name = "Instytucja obowiązana")]
         public string IO { get; set; } = "";
@@ -24,17 +26,23 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         public DateTime? DataKorekty { get; set; }
         [Disp(Name = "Rodzaj transakcji", Typ = GiiFDict.RodzajTransakcji)]
         public ValueDesc<string> KodRodzaju { get; set; } = new ValueDesc<string> { Value = "" };
+        [Disp(Name = "Kwota")]
         public decimal Kwota { get; set; }
-        [Disp(Typ = GiiFDict.KodWaluty)]
+        [Disp(Name = "Waluta", Typ = GiiFDict.KodWaluty)]
         public ValueDesc<string> KodWaluty { get; set; } = new ValueDesc<string> { Value = "" };
+        [Disp(Name = "Kwota po przewalutowaniu")]
         public decimal KwotaPoPrzewalutowaniu { get; set; }
-        [Disp(Typ = GiiFDict.KodWaluty)]
+        [Disp(Name = "Waluta po przewalutowaniu", Typ = GiiFDict.KodWaluty)]
         public ValueDesc<string> KodWalutyPoPrzewalutowaniu { get; set; }
+        [Disp(Name = "Rachunek zleceniodawcy")]
         public bool RachunekZJest { get; set; }
         public NumerRachunkuBase RachunekZ { get; set; } = new NumerRachunkuBase();
+        [Disp(Name = "Rachunek beneficjenta")]
         public bool RachunekNaJest { get; set; }
         public NumerRachunkuBase RachunekNa { get; set; } = new NumerRachunkuBase();
+        [Disp(Name = "Tytuł")]
         public string Tytul { get; set; } = "";
+        [Disp(Name = "Uwagi")]
         public string Uwagi { get; set; } = "";
         [Disp(Name = "Dyspozycja", Description = "Sposób złożenia dyspozycji transakcji.", Typ = GiiFDict.Dyspozycja)]
         public ValueDesc<string> Dyspozycja { get; set; } = new ValueDesc<string> { Value = "" };

@@ -151,5 +151,22 @@ namespace FENLETEC.Tests
             Assert.Equal("BETA", b.DanePierwotne.DaneUproszczone.Nazwa);
             Assert.Null(b.DanePierwotne.OsobaPrawna);
         }
+
+        [Fact]
+        public void TransferFormOffersPartiesByTransactionKind()
+        {
+            var tr = new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer();
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrTransferDxForm(tr))
+            {
+                object Pole(string n) => f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var rodzaj = (FENLETEC.Controls.Dex.Base.ValueDescComboEdit)Pole("kodRodzajuCB");
+                var podmioty = (FENLETEC.Repertorium.Widoki.Controls.PodmiotyTraDxControl)Pole("podmiotyDxControl2");
+                rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "63");
+                Assert.Equal("63", tr.KodRodzaju.Value);
+                Assert.False(podmioty.KlientIO);
+                rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "95");
+                Assert.True(podmioty.KlientIO);
+            }
+        }
     }
 }

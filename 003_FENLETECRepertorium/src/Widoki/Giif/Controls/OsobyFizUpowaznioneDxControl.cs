@@ -9,7 +9,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
     /// <summary>Lista osób upoważnionych zleceniodawcy: dodawanie, usuwanie i edycja wybranej osoby.</summary>
     public class OsobyFizUpowaznioneDxControl : XtraUserControl
     {
-        private readonly ListBox osobyLB = new ListBox { Dock = DockStyle.Left, Width = 180, IntegralHeight = false };
+        private readonly ListBox osobyLB = new ListBox { Dock = DockStyle.Left, Width = 180, IntegralHeight = false, FormattingEnabled = true };
         private readonly OsobaFizUpowaznionaDxControl osobaDxControl = new OsobaFizUpowaznionaDxControl { Dock = DockStyle.Fill, Enabled = false };
         private List<OsobaFizycznaUpowazniona> osobyList = new List<OsobaFizycznaUpowazniona>();
 
@@ -22,6 +22,8 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
             przyciski.Controls.Add(usunBT);
             osobyLB.Format += (s, e) => e.Value = (((OsobaFizycznaUpowazniona)e.ListItem).ImiePierwsze + " " + ((OsobaFizycznaUpowazniona)e.ListItem).Nazwisko).Trim();
             osobyLB.SelectedIndexChanged += (s, e) => Pokaz();
+            // Po edycji osoby lista pokazuje jej nowe imię i nazwisko.
+            osobaDxControl.Leave += (s, e) => Odswiez(osobyLB.SelectedIndex);
             dodajBT.Click += (s, e) =>
             {
                 osobyList.Add(new OsobaFizycznaUpowazniona());

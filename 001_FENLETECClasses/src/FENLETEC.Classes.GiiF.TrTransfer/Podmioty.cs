@@ -29,7 +29,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         public string NazwaPodmiotu { get; set; } = "";
         [Disp(Name = "Forma organizacyjna", Typ = GiiFDict.FormaOrganizacyjna)]
         public ValueDesc<string> FormaOrganizacyjna { get; set; } = new ValueDesc<string> { Value = "" };
-        [Disp(Name = "NIP", Description = "Podmiot ma numer NIP.")]
+        [Disp(Name = "Podmiot ma NIP", Description = "Podmiot ma numer NIP.")]
         public bool HasNIP { get; set; } = true;
         [Disp(Name = "NIP", Description = "NIP podmiotu, 10 cyfr.", Typ = "TNIP")]
         public string NIP { get; set; } = "";
@@ -204,7 +204,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
     /// </summary>
     public class BeneficjentOsFizycznaNie : PodmiotBase
     {
-        [Disp(Name = "Dane pierwotne uproszczone", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
+        [Disp(Name = "Dane skonsolidowane", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
         public bool DaneUproszczone { get; set; }
         public OsobaFizyczna OsFizDaneIO { get; set; } = new OsobaFizyczna();
         public DaneSkonsolidowane OsFizycznaDaneUproszczone { get; set; } = new DaneSkonsolidowane();
@@ -247,7 +247,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
     /// </summary>
     public class BeneficjentOsPrawnaNie : PodmiotBase
     {
-        [Disp(Name = "Dane pierwotne uproszczone", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
+        [Disp(Name = "Dane skonsolidowane", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
         public bool DaneUproszczone { get; set; }
         public OsobaPrawna OsPrawnaDaneIO { get; set; } = new OsobaPrawna();
         public DaneSkonsolidowane OsPrawnaDaneUproszczone { get; set; } = new DaneSkonsolidowane();

@@ -23,6 +23,7 @@ namespace FENLETEC.Controls.Dex.Helpers
             DispAttribute disp = member?.GetCustomAttribute<DispAttribute>();
             if (disp == null) return;
             if (!string.IsNullOrEmpty(disp.Name)) item.Text = disp.Name;
+            if (!string.IsNullOrEmpty(disp.Name) && item.Control is CheckEdit check) check.Properties.Caption = disp.Name;
             if (!string.IsNullOrEmpty(disp.Description) && item.Control is BaseEdit edit) edit.ToolTip = disp.Description;
         }
 
@@ -38,6 +39,14 @@ namespace FENLETEC.Controls.Dex.Helpers
             {
                 combo.Values = dict.Find(field)?.Values ?? new System.Collections.Generic.List<ValueDesc>();
                 ControlHelper.Bind(() => (object)combo.SelectedValue, data);
+            }
+            else if (item.Control is BaseEdit slownikEdit && typeof(ValueDesc).IsAssignableFrom(typeof(T)))
+            {
+                // Pole słownikowe w zwykłym polu tekstowym: pokazuje nazwę pozycji, wpisany kod lub nazwa wybiera pozycję.
+                var v = Expression.Parameter(typeof(T));
+                var set = Expression.Lambda<Action<T>>(Expression.Assign(field.Body, v), v).Compile();
+                var pole = new SlownikPole { Get = data.Compile(), Set = o => set((T)o), Values = dict.Find(field)?.Values ?? new System.Collections.Generic.List<ValueDesc>(), Typ = typeof(T) };
+                ControlHelper.Bind(() => slownikEdit.EditValue, () => pole.Value);
             }
             else if (item.Control is BaseEdit edit)
                 ControlHelper.Bind(() => edit.EditValue, data);
@@ -61,6 +70,26 @@ namespace FENLETEC.Controls.Dex.Helpers
             var item = layout.AddItem("", edit);
             InitField(item, field, dict);
             return item;
+        }
+    }
+
+    /// <summary>Wartość pola słownikowego jako tekst: nazwa pozycji; przypisany kod lub nazwa wybiera pozycję słownika.</summary>
+    internal class SlownikPole
+    {
+        public Func<object> Get;
+        public Action<object> Set;
+        public System.Collections.Generic.List<ValueDesc> Values;
+        public Type Typ;
+
+        public object Value
+        {
+            get { var d = Get() as ValueDesc; return d == null ? null : d.Name ?? Convert.ToString(d.ValueO); }
+            set
+            {
+                string t = Convert.ToString(value);
+                var d = Values.Find(x => Typ.IsInstanceOfType(x) && (string.Equals(Convert.ToString(x.ValueO), t, StringComparison.OrdinalIgnoreCase) || string.Equals(x.Name, t, StringComparison.OrdinalIgnoreCase)));
+                if (d != null) Set(d);
+            }
         }
     }
 

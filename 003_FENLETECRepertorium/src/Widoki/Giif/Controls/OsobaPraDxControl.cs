@@ -25,7 +25,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
         {
             nazwaLCI = layoutControl1.AddItem("Nazwa", new TextEdit());
             formaLCI = layoutControl1.AddItem("Forma organizacyjna", new ValueDescComboEdit());
-            hasNipLCI = layoutControl1.AddItem("", new CheckEdit { Properties = { Caption = "Podmiot ma NIP" } });
+            hasNipLCI = layoutControl1.AddItem("", new CheckEdit());
             nipLCI = layoutControl1.AddItem("NIP", new TextEdit());
             Controls.Add(adresDxControl1);
             Controls.Add(layoutControl1);

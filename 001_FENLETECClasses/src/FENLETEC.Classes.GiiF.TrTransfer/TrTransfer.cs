@@ -66,6 +66,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
             bool przewalutowana = KodWalutyPoPrzewalutowaniu != null && !string.IsNullOrEmpty(KodWalutyPoPrzewalutowaniu.Value);
             return new TKarta
             {
+                Korekta = Korekta,
+                DataKorekty = Korekta ? DataKorekty : null,
                 Identyfikator = Identifikator,
                 DataTransakcji = Data,
                 KodRodzaju = KodRodzaju?.Value,

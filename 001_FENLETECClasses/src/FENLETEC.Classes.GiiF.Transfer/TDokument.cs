@@ -39,6 +39,9 @@ namespace FENLETEC.Classes.GiiF.Transfer
     /// <summary>Karta jednej transakcji transferu.</summary>
     public class TKarta
     {
+        public bool Korekta { get; set; }
+        [XmlElement(DataType = "date")]
+        public DateTime? DataKorekty { get; set; }
         public string Identyfikator { get; set; }
         [XmlElement(DataType = "date")]
         public DateTime DataTransakcji { get; set; }
@@ -57,6 +60,7 @@ namespace FENLETEC.Classes.GiiF.Transfer
         [XmlElement("Beneficjent")]
         public TPodmiot[] Beneficjent { get; set; }
         public bool ShouldSerializeKwotaPoPrzewalutowaniu() => KwotaPoPrzewalutowaniu.HasValue;
+        public bool ShouldSerializeDataKorekty() => DataKorekty.HasValue;
     }
 
     /// <summary>Strona transakcji: osoba fizyczna, osoba prawna albo dane uproszczone, z osobami upoważnionymi i danymi pierwotnymi zlecenia.</summary>

@@ -19,5 +19,8 @@ namespace FENLETEC.Classes.GiiF
         public T Value { get; set; }
         public List<ValueDesc<T>> Values { get; set; } = new List<ValueDesc<T>>();
         public override object ValueO => Value;
+        /// <summary>Pozycje o tym samym kodzie są tą samą pozycją słownika (także wczytane z zapisanej karty).</summary>
+        public override bool Equals(object obj) => obj is ValueDesc<T> v && EqualityComparer<T>.Default.Equals(Value, v.Value);
+        public override int GetHashCode() => Value == null ? 0 : Value.GetHashCode();
     }
 }

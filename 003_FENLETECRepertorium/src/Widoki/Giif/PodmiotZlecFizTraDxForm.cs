@@ -19,8 +19,8 @@ namespace FENLETEC.Repertorium.Widoki.Giif
         {
             get
             {
-                // Odczyt osoby przenosi do niej dane działalności gospodarczej.
-                if (zleceniodawca != null) zleceniodawcaFizDxControl.Osoba?.ToString();
+                // Odczyt osoby z widoku przenosi do niej dane działalności gospodarczej.
+                if (zleceniodawca != null) zleceniodawca.OsFizycznaKlientIO = (OsobaFizyczna)zleceniodawcaFizDxControl.Osoba;
                 return zleceniodawca;
             }
             set

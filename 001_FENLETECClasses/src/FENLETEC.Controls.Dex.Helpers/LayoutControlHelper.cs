@@ -38,7 +38,16 @@ namespace FENLETEC.Controls.Dex.Helpers
             if (item.Control is ValueDescComboEdit combo)
             {
                 combo.Values = dict.Find(field)?.Values ?? new System.Collections.Generic.List<ValueDesc>();
-                ControlHelper.Bind(() => (object)combo.SelectedValue, data);
+                if (typeof(ValueDesc).IsAssignableFrom(typeof(T)))
+                    ControlHelper.Bind(() => (object)combo.SelectedValue, data);
+                else
+                {
+                    // Pole z kodem pozycji: lista pokazuje pozycję o tym kodzie, wybór zapisuje jej kod.
+                    var v = Expression.Parameter(typeof(T));
+                    var set = Expression.Lambda<Action<T>>(Expression.Assign(field.Body, v), v).Compile();
+                    var pole = new SlownikPole { Get = data.Compile(), Set = o => set((T)o), Values = combo.Values, Typ = typeof(T), Kod = true };
+                    ControlHelper.Bind(() => (object)combo.SelectedValue, () => pole.Value);
+                }
             }
             else if (item.Control is BaseEdit slownikEdit && typeof(ValueDesc).IsAssignableFrom(typeof(T)))
             {
@@ -80,12 +89,22 @@ namespace FENLETEC.Controls.Dex.Helpers
         public Action<object> Set;
         public System.Collections.Generic.List<ValueDesc> Values;
         public Type Typ;
+        public bool Kod;
 
         public object Value
         {
-            get { var d = Get() as ValueDesc; return d == null ? null : d.Name ?? Convert.ToString(d.ValueO); }
+            get
+            {
+                if (Kod) return Values.Find(x => Convert.ToString(x.ValueO) == Convert.ToString(Get()));
+                var d = Get() as ValueDesc; return d == null ? null : d.Name ?? Convert.ToString(d.ValueO);
+            }
             set
             {
+                if (Kod)
+                {
+                    if (value is ValueDesc k) Set(Convert.ChangeType(k.ValueO, Typ));
+                    return;
+                }
                 string t = Convert.ToString(value);
                 var d = Values.Find(x => Typ.IsInstanceOfType(x) && (string.Equals(Convert.ToString(x.ValueO), t, StringComparison.OrdinalIgnoreCase) || string.Equals(x.Name, t, StringComparison.OrdinalIgnoreCase)));
                 if (d != null) Set(d);

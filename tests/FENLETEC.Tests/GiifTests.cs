@@ -119,6 +119,7 @@ namespace FENLETEC.Tests
             tr.RachunekNa.Numer = "123456789";
             tr.RachunekNa.Kraj.Value = "DE";
             tr.Dyspozycja.Value = "3";
+            tr.KodRodzaju.Value = "95";
             var zlec = new FENLETEC.Classes.GiiF.TrTransfer.ZleceniodawcaOsPrawna();
             zlec.OsPrawnaKlientIO.NazwaPodmiotu = "Alfa sp. z o.o.";
             zlec.OsPrawnaKlientIO.NIP = "1234563218";
@@ -132,6 +133,7 @@ namespace FENLETEC.Tests
             tr.Podmioty.Add(bene);
             var xml = new FENLETEC.Classes.GiiF.TrTransfer.TrTraXml { NipIO = "123-456-32-18" };
             xml.Transakcje.Add(tr);
+            Assert.True(xml.Validate(), xml.ValidationErr);
             var doc = FENLETEC.Classes.Xml.XmlUtils.Deserialize<FENLETEC.Classes.GiiF.Transfer.TDokument>(xml.Serialize());
             Assert.Equal("1234563218", doc.nipIO);
             var k = doc.TrescDokumentu.Karta.Single();

@@ -25,8 +25,8 @@ namespace FENLETEC.Classes.BasicData
         public string NumerRejestracjiTransakcji { get; set; } = "";
         public DateTime DataRejestracjiTransakcji { get; set; } = DateTime.Today;
         public DateTime DataRealizacjiTransakcji { get; set; } = DateTime.Today;
-        /// <summary>0: a new card not yet sent; other values: the number of the correction.</summary>
-        public int Status { get; set; }
+        /// <summary>1: a card (the default of a new one), 0: a correcting card.</summary>
+        public int Status { get; set; } = 1;
         public int KodPowiazaniaTransakcji { get; set; }
         public string KodTransakcjiPodejrzanej { get; set; } = "";
         public string KodRodzajuTransakcji { get; set; } = "";
@@ -172,7 +172,7 @@ namespace FENLETEC.Classes.BasicData
     /// <summary>
     /// A GIIF transaction card: its data, the act it comes from, the person who fills it in and
     /// the parties (issuing, on whose behalf, beneficiaries; archived client copies linked in
-    /// powiazanie_kt_ka as P, W and B).
+    /// powiazanie_kt_ka as 0, 2 and 1, the codes the card lists count).
     /// </summary>
     public class KartaTransakcji
     {
@@ -204,8 +204,8 @@ namespace FENLETEC.Classes.BasicData
                         continue;
                     switch (r[1].ToString())
                     {
-                        case "W": k.PodmiotyWImieniu.Add(ka); break;
-                        case "B": k.Beneficjenci.Add(ka); break;
+                        case "2": k.PodmiotyWImieniu.Add(ka); break;
+                        case "1": k.Beneficjenci.Add(ka); break;
                         default: k.Podmioty.Add(ka); break;
                     }
                 }
@@ -221,10 +221,10 @@ namespace FENLETEC.Classes.BasicData
         public Queries Save(OstatnieId last)
         {
             if (Dane.IdKarty <= 0)
-            {
                 Dane.IdKarty = last.IdKarty;
+            // a new card takes the counter's id (also when the caller gave it that id) and moves it on
+            if (Dane.IdKarty == last.IdKarty)
                 last.UpdateIdKarty();
-            }
             if (Czynnosc != null && Czynnosc.Dane.IdCzynnosci > 0)
                 Dane.IdCzynnosci = Czynnosc.Dane.IdCzynnosci;
             if (Osoba != null && Osoba.IdOsoby > 0)
@@ -233,7 +233,7 @@ namespace FENLETEC.Classes.BasicData
             using (ISession s = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction tx = s.BeginTransaction())
             {
-                foreach (var (lista, rodzaj) in new[] { (Podmioty, "P"), (PodmiotyWImieniu, "W"), (Beneficjenci, "B") })
+                foreach (var (lista, rodzaj) in new[] { (Podmioty, "0"), (PodmiotyWImieniu, "2"), (Beneficjenci, "1") })
                 {
                     foreach (KlientArchiwum ka in lista)
                     {

@@ -145,6 +145,16 @@ namespace FENLETEC.Repertorium.GIIF
             OstatnieId last = new OstatnieId(true);
             try
             {
+                // a card without an act gets an act of its own, of status GIIF, numbered as the card
+                if (d.IdCzynnosci <= 0 && karta.Czynnosc.Dane.IdCzynnosci <= 0)
+                {
+                    karta.Czynnosc.Dane.IdCzynnosci = last.IdCzynnosci;
+                    last.UpdateIdCzynnosci();
+                    karta.Czynnosc.Dane.NumerRepertorium = new NumerRepertorium(d.NumerEwidencyjnyTransakcji);
+                    karta.Czynnosc.Dane.IdUslugodawcy = karta.Czynnosc.Uslugodawca.IdUslugodawcy;
+                    karta.Czynnosc.Dane.Status = StatusCzynnosci.Create("GIIF");
+                    FENLETEC.DB.BD.SExNonQuery(karta.Czynnosc.Dane.Save(true), 15);
+                }
                 karta.Save(last);
                 last.Save();
             }

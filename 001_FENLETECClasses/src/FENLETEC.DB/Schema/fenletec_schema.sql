@@ -512,7 +512,7 @@ PRIMARY KEY (`id_danych`)
 
 CREATE TABLE `p_lorrorix_klient` (
 `id_klienta` BIGINT(20) NOT NULL DEFAULT '0',
-`typ` VARCHAR(100) NULL DEFAULT '',
+`typ` VARCHAR(255) NULL DEFAULT '',
 `imie` VARCHAR(100) NULL DEFAULT NULL,
 `nazwisko` VARCHAR(100) NULL DEFAULT NULL,
 `nazwa` VARCHAR(200) NULL DEFAULT NULL,
@@ -540,7 +540,7 @@ CREATE TABLE `p_lorrorix_klient` (
 `komentarz` TEXT NULL,
 `walidacja` CHAR(1) NULL DEFAULT '',
 `id_lorrorix` BIGINT(20) NOT NULL DEFAULT '0',
-`aml` CHAR(1) NOT NULL DEFAULT 'N',
+`aml` VARCHAR(10) NOT NULL DEFAULT 'N',
 `nie_kasoj` CHAR(1) NOT NULL DEFAULT 'N',
 `auth_person` VARCHAR(255) NOT NULL DEFAULT '',
 `typ_dzialalnosci` VARCHAR(255) NOT NULL DEFAULT '',

@@ -48,9 +48,12 @@ namespace FENLETEC.Classes.DataBase
                 IdKlienta = last.IdKlienta;
                 last.UpdateIdKlienta();
             }
-            Sql.NonQuery("REPLACE INTO p_lorrorix_klient (id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, " +
+            // an existing client keeps the columns not written here (AML, document, flags)
+            Sql.NonQuery("INSERT INTO p_lorrorix_klient (id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, " +
                 "obywatelstwo, mail, rodzaj, tel, nip, pesel, regon, numer_konta, opis, id_lorrorix, auth_person) VALUES (@id, @typ, @im, @na, @nz, @ul, @nd, @nl, @kp, " +
-                "@mi, @kr, @ob, @ma, @ro, @te, @nip, @pe, @re, @nk, @op, @lo, @au)",
+                "@mi, @kr, @ob, @ma, @ro, @te, @nip, @pe, @re, @nk, @op, @lo, @au) ON DUPLICATE KEY UPDATE typ = @typ, imie = @im, nazwisko = @na, nazwa = @nz, " +
+                "ulica = @ul, numer_domu = @nd, numer_lokalu = @nl, kod_pocztowy = @kp, miejscowosc = @mi, kraj = @kr, obywatelstwo = @ob, mail = @ma, rodzaj = @ro, " +
+                "tel = @te, nip = @nip, pesel = @pe, regon = @re, numer_konta = @nk, opis = @op, id_lorrorix = @lo, auth_person = @au",
                 "@id", IdKlienta, "@typ", Typ ?? "", "@im", Imie ?? "", "@na", Nazwisko ?? "", "@nz", Nazwa ?? "", "@ul", Ulica ?? "", "@nd", NumerDomu ?? "",
                 "@nl", NumerLokalu ?? "", "@kp", KodPocztowy ?? "", "@mi", Miejscowosc ?? "", "@kr", Kraj ?? "", "@ob", Obywatelstwo ?? "", "@ma", Mail ?? "",
                 "@ro", Rodzaj, "@te", Tel ?? "", "@nip", NIP ?? "", "@pe", Pesel ?? "", "@re", Regon ?? "", "@nk", NumerKonta ?? "", "@op", Opis ?? "",

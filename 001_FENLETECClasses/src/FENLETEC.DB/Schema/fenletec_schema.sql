@@ -540,10 +540,10 @@ CREATE TABLE `p_lorrorix_klient` (
 `komentarz` TEXT NULL,
 `walidacja` CHAR(1) NULL DEFAULT '',
 `id_lorrorix` BIGINT(20) NOT NULL DEFAULT '0',
-`aml` VARCHAR(10) NOT NULL DEFAULT 'N',
+`recznie` CHAR(1) NOT NULL DEFAULT 'N',
 `nie_kasoj` CHAR(1) NOT NULL DEFAULT 'N',
 `auth_person` VARCHAR(255) NOT NULL DEFAULT '',
-`typ_dzialalnosci` VARCHAR(255) NOT NULL DEFAULT '',
+`aml` VARCHAR(10) NOT NULL DEFAULT 'N',
 UNIQUE KEY `id_klienta` (`id_klienta`),
 KEY `id_lorrorix` (`id_lorrorix`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;

@@ -1,0 +1,228 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FENLETEC.DB;
+using FENLETEC.Plugins.GiiFXML;
+using FENLETEC.Repertorium.GIIF;
+using FENLETEC.Repertorium.Plugins.LORRORIX.Widoki;
+using Xunit;
+using Konf = FENLETEC.Classes.Configuration.RepertoriumConfiguration2;
+
+namespace FENLETEC.Tests
+{
+    /// <summary>
+    /// The LORRORIX views: broker transactions imported from CSV, linked, given cards and
+    /// corrections, reported as RTF; broker clients imported from file and edited.
+    /// </summary>
+    [Collection("core-db")]
+    public class LorrorixTests : IDisposable
+    {
+        const BindingFlags Wszystkie = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+        readonly string katalog = Path.Combine(Path.GetTempPath(), "lorrorix_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+        public LorrorixTests(CoreDatabase db)
+        {
+            db.Use();
+            // the office's machines run under the Polish culture (amounts as 1234,50)
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            Directory.CreateDirectory(katalog);
+            BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko, numer_jednostki) VALUES (73, 'Lena', 'Lorrorix', '730')");
+            BD.SExNonQuery("INSERT IGNORE INTO kurs_euro (data, wartosc, usd) VALUES ('2019-05-06', 4.30, 4.00), ('2019-05-09', 4.25, 4.00)");
+            BD.SExNonQuery("INSERT IGNORE INTO p_lorrorix_klient (id_klienta, imie, nazwisko, pesel, id_lorrorix, rodzaj, typ, aml) VALUES "
+                + "(73001, 'Jan', 'Brokerski', '80010112345', 73501, 1, '01. Osoba fizyczna', 'HR'), (73002, 'Ola', 'Spokojna', '', 73502, 1, '01. Osoba fizyczna', 'LR')");
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = kultura;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(katalog, true);
+        }
+
+        static object Wywolaj(object o, string metoda, params object[] a) => o.GetType().GetMethod(metoda, Wszystkie).Invoke(o, a);
+        static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, Wszystkie).GetValue(o);
+
+        /// <summary>Picks the file in an open-file dialog (its form under Mono) and opens it.</summary>
+        static void WskazPlik(Form f, string plik)
+        {
+            if (f.GetType().GetField("owner", Wszystkie)?.GetValue(f) is FileDialog d)
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Wszystkie).GetValue(d)).Text = plik;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Wszystkie).Invoke(d, new object[] { null, EventArgs.Empty });
+            }
+        }
+
+        string Plik(string nazwa, string tresc, int kodowanie = 1250)
+        {
+            string p = Path.Combine(katalog, nazwa);
+            File.WriteAllText(p, tresc, System.Text.Encoding.GetEncoding(kodowanie));
+            return p;
+        }
+
+        static ImportTransakcjiPanel Import(string plik, string handler = "importTransakcjiBT_Click", ImportTransakcjiPanel panel = null)
+        {
+            panel = panel ?? new ImportTransakcjiPanel();
+            using (new Dialogs().On<Form>(f => WskazPlik(f, plik)))
+                Wywolaj(panel, handler, null, EventArgs.Empty);
+            return panel;
+        }
+
+        static trasakcjaS Transakcja(long deal, long login, int dzien, decimal kwota, string waluta = "EUR") =>
+            new trasakcjaS { Deal = deal, LoginKlienta = login, Data = new DateTime(2019, 5, dzien), Kwota = kwota, Waluta = waluta, KwotaEuro = kwota, OZ = true, Wyplata = true, Przeznaczenie = TypTransakcji.Giif };
+
+        [Fact]
+        public void BrokerCsvImportMakesTransactionsAndLinksWithdrawalsOfOneClientOver15000Eur()
+        {
+            ImportTransakcjiPanel panel = Import(Plik("wyplaty.csv", "Deal;Login;Date;Amount;Currency\r\n"
+                + "7300102;73501;2019-05-09 11:00:00;-9000.00;EUR\r\n"
+                + "7300101;73501;2019-05-06 10:00:00;-8000.00;EUR\r\n"
+                + "7300103;73502;2019-05-09 12:00:00;-42500.00;PLN\r\n"));
+
+            Assert.Equal(new long[] { 7300101, 7300102, 7300103 }, panel.transakcje.Select(t => t.Deal));
+            trasakcjaS pln = panel.transakcje[2];
+            Assert.Equal(42500m, pln.Kwota);
+            Assert.Equal(10000m, pln.KwotaEuro); // 42500 PLN at 4,25
+            Assert.Equal("01. Osoba fizyczna", panel.transakcje[0].Typ);
+
+            Wywolaj(panel, "wyszukajPowiazaneBT_Click", null, EventArgs.Empty);
+            Assert.All(panel.transakcje.Take(2), t =>
+            {
+                Assert.Equal(TransakcjaState.Powiazana, t.Stan);
+                Assert.Equal(17000m, t.SumaEuro);
+                Assert.Equal("Transakcje powiązane nr: 7300101, 7300102 .", t.PowiazaneText);
+            });
+            Assert.Equal(TransakcjaState.Wczytana, pln.Stan);
+        }
+
+        [Fact]
+        public void CardsAssignedToTransactionsAreSavedEachUnderItsOwnIdAndListed()
+        {
+            var import = new ImportTransakcjiPanel();
+            Pole<TextBox>(import, "idUslugodawcyTB").Text = "73";
+            trasakcjaS eur = Transakcja(7300201, 73501, 9, 20000), pln = Transakcja(7300202, 73501, 6, 70000, "PLN"), obcy = Transakcja(7300203, 73999, 6, 90000);
+            Wywolaj(import, "przypiszKarteAuto", eur);
+            Wywolaj(import, "przypiszKarteAuto", obcy); // a login without a client gets no card
+            using (var d = new Dialogs().On<KartaTransakcjiForm>(f => ((Button)f.AcceptButton).PerformClick()))
+                Wywolaj(import, "przypiszKarte", pln);
+
+            Assert.Equal(new[] { TransakcjaState.Przetworzona, TransakcjaState.Przetworzona, TransakcjaState.Wczytana }, new[] { eur.Stan, pln.Stan, obcy.Stan });
+            DataTable karty = BD.SExQueryDT("SELECT k.kwota_transakcji, k.kwota_po_zamianie, k.kod_rodzaju_transakcji, k.status, c.status AS akt FROM karta_transakcji k "
+                + "JOIN czynnosc c USING (id_czynnosci) WHERE k.numer_ewidencyjny_transakcji LIKE '%73002__' ORDER BY k.numer_ewidencyjny_transakcji");
+            Assert.Equal(2, karty.Rows.Count);
+            // the EUR amount in PLN at the day's rate 4,25; a card of status 1 (not a correction) with an act of its own
+            Assert.Equal(new[] { "20000 85000 0719 1 GIIF", "70000 70000 0719 1 GIIF" },
+                karty.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + Convert.ToDouble(r[1]) + " " + r[2] + " " + r[3] + " " + r[4]));
+
+            var lista = new LORRORIXGiifPanel();
+            Wywolaj(lista, "Initialize");
+            lista.GetType().GetField("id_aktualnego_uslugodawcy", Wszystkie).SetValue(lista, 73L);
+            Wywolaj(lista, "InicjalizujKartyTransakcji");
+            ListViewItem karta = Pole<ListView>(lista, "KartyListView").Items.Cast<ListViewItem>().Single(i => i.SubItems[6].Text.EndsWith("7300201"));
+            Assert.Equal(" N", karta.SubItems[4].Text);
+            Assert.Equal("20000 EUR", karta.SubItems[7].Text);
+        }
+
+        [Fact]
+        public void CorrectionsFromABrokerFileAreNewCardsWithTheNewAmountsAndEurRowsAreLeft()
+        {
+            var import = new ImportTransakcjiPanel();
+            Pole<TextBox>(import, "idUslugodawcyTB").Text = "73";
+            Wywolaj(import, "przypiszKarteAuto", Transakcja(7300301, 73501, 6, 60000, "PLN"));
+            Wywolaj(import, "przypiszKarteAuto", Transakcja(7300302, 73501, 6, 20000));
+
+            Import(Plik("korekty.csv", "Deal;Login;Date;Amount;Currency\r\n7300301;73501;2019-05-06 10:00:00;-61000.00;PLN\r\n"
+                + "7300302;73501;2019-05-06 10:00:00;-21000.00;EUR\r\n"), "korektyAutoBT_Click", import);
+
+            DataTable karty = BD.SExQueryDT("SELECT RIGHT(numer_ewidencyjny_transakcji, 7) AS deal, kwota_transakcji, status FROM karta_transakcji "
+                + "WHERE numer_ewidencyjny_transakcji LIKE '%73003__' ORDER BY id_karty");
+            Assert.Equal(new[] { "7300301 60000 1", "7300302 20000 1", "7300301 61000 0" },
+                karty.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + r[2]));
+        }
+
+        [Fact]
+        public void ReportsOfLinkedWithdrawalsAndOfHighRiskClientsAreWrittenAsRtf()
+        {
+            string szablon = Plik("szablon.rtf", "{\\rtf1\\ansi Raport<aml> <zestawienie.od> <zestawienie.do>\\par\r\n"
+                + "\\trowd\\cellx3000 Naglowek\\cell\\row\\pard\r\n"
+                + "\\trowd\\cellx3000 Klient <N.klient.login> suma <N.suma>\\cell\\row\\pard\r\n"
+                + "\\trowd\\cellx3000 Transakcje\\cell\\row\\pard\r\n"
+                + "\\trowd\\cellx3000 T <N.transakcja.id> <N.transakcja.data> <N.transakcja.euro> <N.transakcja.waluta> <N.transakcja.comment>\\cell\\row\\pard\r\n"
+                + "\\trowd\\cellx3000 Ostatnia <N.transakcja.id> <N.transakcja.data> <N.transakcja.euro> <N.transakcja.waluta> <N.transakcja.comment>\\cell\\row\\pard\r\n"
+                + "\\par Koniec}");
+            Konf.Repertorium.Plugins.LORRORIX.SzablonRaportow = szablon;
+            Konf.Repertorium.Plugins.LORRORIX.SzablonRaportowAML = szablon;
+            // the reports go to the folders "fg" and "AML" of the working folder
+            Directory.CreateDirectory(Path.Combine(katalog, "fg"));
+            Directory.CreateDirectory(Path.Combine(katalog, "AML"));
+            Environment.CurrentDirectory = katalog;
+
+            var import = new ImportTransakcjiPanel();
+            Pole<DateTimePicker>(import, "raportOdDTP").Value = new DateTime(2019, 5, 1);
+            Pole<DateTimePicker>(import, "raportDoDTP").Value = new DateTime(2019, 5, 31);
+            foreach (trasakcjaS t in new[] { Transakcja(7300401, 73501, 6, 8000), Transakcja(7300402, 73501, 9, 9000), Transakcja(7300403, 73502, 9, 14000) })
+            {
+                t.Przeznaczenie = TypTransakcji.Giif | TypTransakcji.Raport;
+                t.Comment = "Withdrawal";
+                import.transakcje.Add(t);
+            }
+            Wywolaj(import, "raportpowiazaneBT_Click", null, EventArgs.Empty);
+            Wywolaj(import, "raportPowiazaneAmlBT_Click", null, EventArgs.Empty);
+
+            string powiazane = File.ReadAllText(Directory.GetFiles(katalog, "*Raport0.rtf", SearchOption.AllDirectories).Single());
+            Assert.Contains("2019-05-01 2019-05-31", powiazane);
+            Assert.Contains("Klient 73501 suma 17000,00", powiazane);
+            Assert.Contains("T 7300401 2019-05-06 8000,00 8000,00EUR", powiazane);
+            Assert.Contains("Ostatnia 7300402 2019-05-09 9000,00 9000,00EUR", powiazane);
+            Assert.DoesNotContain("7300403", powiazane);
+
+            string aml = File.ReadAllText(Directory.GetFiles(katalog, "*Raport-AML-HR0.rtf", SearchOption.AllDirectories).Single());
+            Assert.Contains("Raport AML - HR", aml);
+            Assert.Contains("Ostatnia 7300402 2019-05-09 -9000,00 -9000,00EUR Withdrawal", aml);
+            Assert.DoesNotContain("73502", aml);
+        }
+
+        [Fact]
+        public void ClientFileImportAddsClientsTheClientListFindsAndEditsKeepingTheirAml()
+        {
+            string[] kolumny = { "Name", "Last name", "Residence: Street", "Residence: House No", "Residence: Apartment No", "Residence: City", "Residence: Country",
+                "MT Login", "Legal status", "NIP", "PESEL number", "Document (id) no", "Account", "Authorized person", "AML", "Type of business" };
+            string Wiersz(string znacznik, params string[] komorki) => "<tr>" + string.Concat(komorki.Select(k => "<" + znacznik + ">" + k + "</" + znacznik + ">")) + "</tr>\r\n";
+            string plik = Plik("klienci.xls", "<table>\r\n" + Wiersz("th", kolumny)
+                + Wiersz("td", "Adam", "Importowany", "Polna", "5", "2", "Kraków", "Poland", "73601", "KF", "", "80010112345", "ABC123", "PL001", "", "HR", "")
+                + Wiersz("td", "Firma", "", "Długa", "1", "", "Gdańsk", "Poland", "73602", "KP", "1234567890", "", "", "PL002", "Ewa Pełnomocna", "LR", "spółka akcyjna") + "</table>", 65001);
+            using (var okno = new KlientUpdater())
+            using (new Dialogs().On<Form>(f => WskazPlik(f, plik)))
+            {
+                okno.Show();
+                Wywolaj(okno, "UpdateFromFile");
+                Button przycisk = Pole<Button>(okno, "CencelBT");
+                for (int i = 0; i < 400 && przycisk.Text != "OK"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            }
+            DataTable klienci = BD.SExQueryDT("SELECT nazwisko, rodzaj, typ, miejscowosc, obywatelstwo, pesel, aml, auth_person FROM p_lorrorix_klient WHERE id_lorrorix IN (73601, 73602) ORDER BY id_lorrorix");
+            Assert.Equal(new[] { "Importowany;1;01. Osoba fizyczna;Kraków;PL;80010112345;HR;", ";2;11. Spółka akcyjna;Gdańsk;PL;;LR;Ewa Pełnomocna" },
+                klienci.Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray)));
+
+            using (var panel = new LORRORIXKlienciPanel())
+            using (var okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ToolStripTextBox szukaj = Pole<ToolStripTextBox>(panel, "szukajTSTextBox");
+                ListView lista = Pole<ListView>(panel, "klienciListView");
+                szukaj.Text = "Importowany";
+                Wywolaj(panel, "SzukajTextBox_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+                Assert.Equal("73601", lista.Items.Cast<ListViewItem>().Single().SubItems[12].Text);
+                lista.Items[0].Selected = true;
+                using (new Dialogs().On<LORRORIXKlientForm26mini>(f => { f.Controls.OfType<TextBox>().First(t => t.Text == "Kraków").Text = "Wieliczka"; f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); }))
+                    Wywolaj(panel, "edytujButton_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("Wieliczka HR", BD.SExQueryS("SELECT CONCAT(miejscowosc, ' ', aml) FROM p_lorrorix_klient WHERE id_lorrorix = 73601"));
+        }
+    }
+}

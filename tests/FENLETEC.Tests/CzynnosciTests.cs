@@ -52,43 +52,19 @@ namespace FENLETEC.Tests
         /// Fills the fee dialog the act form opens (notary's fee and civil-law tax, listed for the
         /// PCC statement) and confirms it.
         /// </summary>
-        static void Oplata(double wynagrodzenie, double pcc)
+        static Dialogs Oplata(double wynagrodzenie, double pcc) => new Dialogs().On<PricesForm>(form =>
         {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<PricesForm>().FirstOrDefault();
-                if (form == null) return;
-                timer.Stop();
-                Field<PriceTextBox>(form, "wynagrodzenie").Value = wynagrodzenie;
-                Field<PriceTextBox>(form, "pcc").Value = pcc;
-                Field<CheckBox>(form, "doPCC").Checked = true;
-                ((Button)form.AcceptButton).PerformClick();
-            };
-            timer.Start();
-        }
+            Field<PriceTextBox>(form, "wynagrodzenie").Value = wynagrodzenie;
+            Field<PriceTextBox>(form, "pcc").Value = pcc;
+            Field<CheckBox>(form, "doPCC").Checked = true;
+            ((Button)form.AcceptButton).PerformClick();
+        });
 
         static void Act(long id, string numer, DateTime data, string status, int akt = 0) =>
             BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, status, tytul, numer_aktu, id_uslugodawcy) VALUES (" +
                 id + ", '" + numer + "', '" + data.ToString("yyyy-MM-dd") + "', '" + status + "', 'Umowa', " + akt + ", 1)");
 
         static string Status(long id) => BD.SExQueryS("SELECT status FROM czynnosc WHERE id_czynnosci = " + id);
-
-        /// <summary>
-        /// Answers the next message box the code under test shows.
-        /// </summary>
-        static void Answer(DialogResult result)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                timer.Stop();
-                box.DialogResult = result;
-            };
-            timer.Start();
-        }
 
         [Fact]
         public void ClosingTheDayArchivesTodaysActsAndOpensTheNewDate()
@@ -126,8 +102,8 @@ namespace FENLETEC.Tests
             {
                 form.Show();
                 Assert.Equal(new object[] { "3/" + year }, Field<ListBox>(form, "GroupOperationsListBox").Items.Cast<object>().ToArray());
-                Answer(DialogResult.Yes);
-                Field<Button>(form, "PotwierdzButton").PerformClick();
+                using (new Dialogs(DialogResult.Yes))
+                    Field<Button>(form, "PotwierdzButton").PerformClick();
             }
 
             Assert.Equal("", Status(3));
@@ -143,10 +119,10 @@ namespace FENLETEC.Tests
             Field<DevExpress.XtraEditors.TextEdit>(form, "tytulCE").Text = tytul;
             form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Opis = "PESEL 44051401359" });
             form.Czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak", Opis = "PESEL 85010112345" });
-            Oplata(1000, 200);
-            Call(form, "oplaty_NewBT_ItemClick", null, null);
-            Oplata(500, 0);
-            Call(form, "oplaty_NewBT_ItemClick", null, null);
+            using (Oplata(1000, 200))
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
+            using (Oplata(500, 0))
+                Call(form, "oplaty_NewBT_ItemClick", null, null);
             form.Czynnosc.Oplaty.RemoveAt(0);
             Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
         }
@@ -218,24 +194,19 @@ namespace FENLETEC.Tests
             using (var form = Nowa())
             {
                 Wypelnij(form, "Pełnomocnictwo ogólne");
-                Answer(DialogResult.OK);
-                Call(form, "ZapiszSzablonButton_Click", null, null);
+                using (new Dialogs(DialogResult.OK))
+                    Call(form, "ZapiszSzablonButton_Click", null, null);
             }
             Assert.Equal(1, Count("SELECT COUNT(*) FROM czynnosc WHERE status = 'SZABLON' AND tytul = 'Pełnomocnictwo ogólne'"));
 
             using (var form = Nowa())
             {
-                var timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
+                using (new Dialogs().On<FENLETEC.Controls.Dex.SzablonSelectDxForm>(wybor =>
                 {
-                    var wybor = Application.OpenForms.OfType<FENLETEC.Controls.Dex.SzablonSelectDxForm>().FirstOrDefault();
-                    if (wybor == null) return;
-                    timer.Stop();
                     Field<DevExpress.XtraGrid.Views.Grid.GridView>(wybor, "szablonyGridView").SelectRow(0);
                     wybor.DialogResult = DialogResult.OK;
-                };
-                timer.Start();
-                Call(form, "SelectSzablonButton_Click", null, null);
+                }))
+                    Call(form, "SelectSzablonButton_Click", null, null);
                 Assert.Equal("Pełnomocnictwo ogólne", form.Czynnosc.Dane.Tytul);
                 Assert.Equal(2, form.Czynnosc.Klienci.Count);
                 Field<FENLETEC.Controls.Shared.OperationTypes>(form, "statystyka").Rodzaje.Add(ListaDostepnychRodzajow.Create(DateTime.Today).First(r => r.Numer > 0));
@@ -254,17 +225,12 @@ namespace FENLETEC.Tests
                 Wypelnij(form, "Umowa najmu");
                 Zapisz(form);
             }
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            using (new Dialogs().On<PowielCzynnoscForm>(form =>
             {
-                var form = Application.OpenForms.OfType<PowielCzynnoscForm>().FirstOrDefault();
-                if (form == null) return;
-                timer.Stop();
                 form.IleRazy = 2;
                 Field<Button>(form, "PotwierdzButton").PerformClick();
-            };
-            timer.Start();
-            new DodawanieCzynnosciPanel().Powiel();
+            }))
+                new DodawanieCzynnosciPanel().Powiel();
 
             int year = DateTime.Today.Year;
             foreach (string numer in new[] { "6/" + year, "7/" + year })

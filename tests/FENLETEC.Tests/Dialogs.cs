@@ -9,7 +9,7 @@ namespace FENLETEC.Tests
 {
     /// <summary>
     /// Answers the dialogs a job opens: the action of the first matching type runs once per
-    /// form; message boxes are answered No and their texts kept.
+    /// form; message boxes are answered (No unless told otherwise) and their texts kept.
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
@@ -24,7 +24,7 @@ namespace FENLETEC.Tests
             return this;
         }
 
-        public Dialogs()
+        public Dialogs(DialogResult answer = DialogResult.No)
         {
             timer.Tick += (s, e) =>
             {
@@ -37,7 +37,7 @@ namespace FENLETEC.Tests
                     {
                         done.Add(f);
                         Messages.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
-                        f.DialogResult = DialogResult.No;
+                        f.DialogResult = answer;
                         f.Close();
                     }
                     else if (a.Value != null)

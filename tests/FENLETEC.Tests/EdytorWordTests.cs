@@ -54,21 +54,6 @@ namespace FENLETEC.Tests
             ((ADXRibbonButton)typeof(DravoliaAddin).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Addin)).PerformClick();
         }
 
-        /// <summary>Answers the next dialog of type T that opens (on a timer of this thread, as the
-        /// user would while the dialog runs).</summary>
-        public void Answer<T>(Action<T> answer, string typeName = null) where T : Form
-        {
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
-                if (f == null) return;
-                t.Dispose();
-                answer(f);
-            };
-            t.Start();
-        }
-
         /// <summary>Puts the cursor at the end of the document and types the text there.</summary>
         public void TypeAtEnd(string text)
         {
@@ -105,23 +90,23 @@ namespace FENLETEC.Tests
         /// calculator from the value of the subject and the VAT on it, marked from the ribbon.</summary>
         private static void MarkDeed(EdytorWord w)
         {
-            w.Answer<WstawDateForm>(f => { f.Data = new DateTime(2024, 5, 10); f.DialogResult = DialogResult.OK; });
-            w.Click("adxDataWstawRB");
+            using (new Dialogs().On<WstawDateForm>(f => { f.Data = new DateTime(2024, 5, 10); f.DialogResult = DialogResult.OK; }))
+                w.Click("adxDataWstawRB");
             w.TypeAtEnd("\r");
             w.Click("adxWstawOsobeRB");
             w.TypeAtEnd("\rTaksa notarialna ");
             w.Click("adxWstawOplateNotarialnaRB");
             // Double click on the fee opens the fee editor: 50 000 zł at the full rate gives 910 zł.
-            w.Answer<OplataEdycjaForm>(f =>
+            ElOplata taksa = w.ReadBack().Oplaty.Single();
+            w.Word.Selection.SetRange(taksa.KwotaRange.Start, taksa.KwotaRange.Start);
+            using (new Dialogs().On<OplataEdycjaForm>(f =>
             {
                 EdytorWord.Control<FENLETEC.Controls.Common.PriceTextBox>(f, "wartTaksaT").Value = 50000;
                 EdytorWord.Control<RadioButton>(f, "normTaksaR").Checked = true;
                 EdytorWord.Control<Button>(f, "calculateB").PerformClick();
                 EdytorWord.Control<Button>(f, "PotwierdzButton").PerformClick();
-            });
-            ElOplata taksa = w.ReadBack().Oplaty.Single();
-            w.Word.Selection.SetRange(taksa.KwotaRange.Start, taksa.KwotaRange.Start);
-            w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeDoubleClick();
+            }))
+                w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeDoubleClick();
             w.TypeAtEnd("\rPodatek VAT ");
             w.Click("adxWstawOplateVatRB");
         }
@@ -152,12 +137,11 @@ namespace FENLETEC.Tests
             using (var w = new EdytorWord(db))
             {
                 MarkDeed(w);
-                string caption = null;
-                w.Answer<ZapiszDoRepertoriumForm>(f => EdytorWord.Control<Button>(f, "okButton").PerformClick());
-                w.Answer<Form>(f => { caption = f.Text; f.Close(); }, "MessageBoxForm");
-                w.Click("adxDoRepRB");
-
-                Assert.Equal("Zakończono dodawanie dokumentu", caption);
+                using (var d = new Dialogs().On<ZapiszDoRepertoriumForm>(f => EdytorWord.Control<Button>(f, "okButton").PerformClick()))
+                {
+                    w.Click("adxDoRepRB");
+                    Assert.Equal(new[] { "Dodanie dokumentu do repertorium powiodło się" }, d.Messages);
+                }
                 // read back as the main program reads acts
                 var akt = new DevExpress.Xpo.XPCollection<XPCzynnosc>(XPDB.NotarisXDB.SesionNew()).Single();
                 Assert.StartsWith(w.Doc.Name, akt.Numer_repertorium);

@@ -75,22 +75,6 @@ namespace FENLETEC.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
-        /// <summary>Fills the next dialog of type TForm that opens (as a user would) and accepts it.</summary>
-        private static Timer Gdy<TForm>(Action<TForm> wypelnij) where TForm : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                TForm f = Application.OpenForms.OfType<TForm>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                wypelnij(f);
-                f.DialogResult = DialogResult.OK;
-            };
-            t.Start();
-            return t;
-        }
-
         private static T Kontrolka<T>(Form f, string nazwa) where T : Control
         {
             return (T)f.Controls.Find(nazwa, true).First();
@@ -133,8 +117,8 @@ namespace FENLETEC.Tests
             Pole<DateTimePicker>(panel, "statKwartRejNetOdDTP").Value = new DateTime(2025, 5, 7);
             Klik(panel, "statKwartRejNetRightBT_Click");
             Assert.Equal(new DateTime(2025, 6, 30), Pole<DateTimePicker>(panel, "statKwartRejNetDoDTP").Value.Date);
-            Gdy<FENLETEC.Repertorium.Plugins.RejNETWeb.StatKwartalnaForm>(f => { });
-            Klik(panel, "statKwartRejnetXMLBT_Click");
+            using (new Dialogs().On<FENLETEC.Repertorium.Plugins.RejNETWeb.StatKwartalnaForm>(f => { f.DialogResult = DialogResult.OK; }))
+                Klik(panel, "statKwartRejnetXMLBT_Click");
             host.Close();
 
             XDocument xml = XDocument.Load(Path.Combine(folder, "Informacja_statystyczna_kwartalna_od_2025-04-01_do_2025-06-30.xml"));
@@ -154,8 +138,8 @@ namespace FENLETEC.Tests
 
             Form host;
             ZestawieniaPanel panel = Panel(out host);
-            Gdy<SDNewDialog>(d => Kontrolka<DateTimePicker>(d, "okresDTP").Value = new DateTime(2025, 3, 15));
-            Klik(panel, "nowaSd2TSButton_Click");
+            using (new Dialogs().On<SDNewDialog>(d => { Kontrolka<DateTimePicker>(d, "okresDTP").Value = new DateTime(2025, 3, 15); d.DialogResult = DialogResult.OK; }))
+                Klik(panel, "nowaSd2TSButton_Click");
 
             ZestSD2 sd2 = Assert.Single(ZestSD2.GetByYear(2025));
             Assert.Equal(1250m, sd2.Podatek);
@@ -202,8 +186,8 @@ namespace FENLETEC.Tests
 
             Form host;
             ZestawieniaPanel panel = Panel(out host);
-            Gdy<JpkVatXmlNewDialog>(d => Kontrolka<DateTimePicker>(d, "okresDTP").Value = new DateTime(2025, 5, 1));
-            Klik(panel, "nowaJpkVatXmlTSButton_Click");
+            using (new Dialogs().On<JpkVatXmlNewDialog>(d => { Kontrolka<DateTimePicker>(d, "okresDTP").Value = new DateTime(2025, 5, 1); d.DialogResult = DialogResult.OK; }))
+                Klik(panel, "nowaJpkVatXmlTSButton_Click");
             host.Close();
 
             ZestJpkVatXml zes = Assert.Single(ZestJpkVatXml.GetByYear(2025));

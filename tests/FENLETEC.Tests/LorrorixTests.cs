@@ -224,5 +224,37 @@ namespace FENLETEC.Tests
             }
             Assert.Equal("Wieliczka HR", BD.SExQueryS("SELECT CONCAT(miejscowosc, ' ', aml) FROM p_lorrorix_klient WHERE id_lorrorix = 73601"));
         }
+
+        [Fact]
+        public void LockingGivesACardWithTwoIssuingPartiesTwoCardNumbers()
+        {
+            BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (74, 'Lech', 'Lorrorix')");
+            BD.SExNonQuery("INSERT IGNORE INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7401, 74, 'A 74/2026', CURDATE())");
+            foreach (int strony in new[] { 2, 1 })
+            {
+                var okno = new KartaTransakcjiForm('P');
+                var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
+                karta.Dane.IdCzynnosci = 7401;
+                for (int i = 0; i < strony; i++)
+                    karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = "Nr" + i });
+                okno.Karta = karta;
+                okno.Zapisz();
+            }
+            using (var panel = new LORRORIXGiifPanel())
+            using (var okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                panel.GetType().GetField("id_aktualnego_uslugodawcy", Wszystkie).SetValue(panel, 74L);
+                Wywolaj(panel, "InicjalizujKartyTransakcji");
+                ListView lista = Pole<ListView>(panel, "KartyListView");
+                foreach (ListViewItem i in lista.Items) i.Selected = true;
+                Wywolaj(panel, "ZablokujKarty");
+                Wywolaj(panel, "InicjalizujKartyTransakcji");
+                // the newest card first: the one-party card takes the number after both sheets of the other
+                long pierwszy = long.Parse(lista.Items[1].SubItems[1].Text.Split('-')[0]);
+                Assert.Equal(new[] { (pierwszy + 2).ToString(), pierwszy + "-" + (pierwszy + 1) }, lista.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            }
+        }
     }
 }

@@ -24,6 +24,7 @@ namespace FENLETEC.Tests
     {
         const BindingFlags Wszystkie = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+        readonly string roboczy = Environment.CurrentDirectory;
         readonly string katalog = Path.Combine(Path.GetTempPath(), "lorrorix_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 
         public LorrorixTests(CoreDatabase db)
@@ -41,7 +42,7 @@ namespace FENLETEC.Tests
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = kultura;
-            Environment.CurrentDirectory = Path.GetTempPath();
+            Environment.CurrentDirectory = roboczy;
             Directory.Delete(katalog, true);
         }
 

@@ -257,5 +257,36 @@ namespace FENLETEC.Tests
                 Assert.Equal(new[] { (pierwszy + 2).ToString(), pierwszy + "-" + (pierwszy + 1) }, lista.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             }
         }
+
+        [Fact]
+        public void OnlyTheLastRegisteredCardIsDeletedAndWithItTheActMadeForIt()
+        {
+            BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (75, 'Lidia', 'Lorrorix')");
+            var import = new ImportTransakcjiPanel();
+            Pole<TextBox>(import, "idUslugodawcyTB").Text = "75";
+            Wywolaj(import, "przypiszKarteAuto", Transakcja(7300501, 73501, 6, 20000));
+            Wywolaj(import, "przypiszKarteAuto", Transakcja(7300502, 73501, 6, 30000));
+            using (var panel = new LORRORIXGiifPanel())
+            using (var okno = new Form())
+            using (var d = new Dialogs(DialogResult.OK))
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                panel.GetType().GetField("id_aktualnego_uslugodawcy", Wszystkie).SetValue(panel, 75L);
+                Wywolaj(panel, "InicjalizujKartyTransakcji");
+                ListView lista = Pole<ListView>(panel, "KartyListView");
+                // registered as 1 and 2; the newest first
+                Assert.Equal(new[] { "2", "1" }, lista.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                foreach (int usun in new[] { 1, 0 })
+                {
+                    foreach (ListViewItem i in lista.Items) i.Selected = false;
+                    lista.Items[usun].Selected = true;
+                    Wywolaj(panel, "KartyUsunButton_Click", null, EventArgs.Empty);
+                }
+                Assert.StartsWith("Dozwolone jest usuwanie tylko ostatnio zarejestrowanej karty", d.Messages[0]);
+            }
+            Assert.Equal("7300501", BD.SExQueryS("SELECT GROUP_CONCAT(RIGHT(numer_ewidencyjny_transakcji, 7)) FROM karta_transakcji WHERE numer_ewidencyjny_transakcji LIKE '%73005__'"));
+            Assert.Equal("1", BD.SExQueryS("SELECT COUNT(*) FROM czynnosc WHERE numer_repertorium LIKE '%73005__' AND status = 'GIIF'"));
+        }
     }
 }

@@ -223,10 +223,15 @@ namespace FENLETEC.Classes.BasicData
             if (Dane.IdKarty <= 0)
                 Dane.IdKarty = last.IdKarty;
             // a new card takes the counter's id (also when the caller gave it that id) and moves it on
-            if (Dane.IdKarty == last.IdKarty)
+            bool nowa = Dane.IdKarty == last.IdKarty;
+            if (nowa)
                 last.UpdateIdKarty();
             if (Czynnosc != null && Czynnosc.Dane.IdCzynnosci > 0)
                 Dane.IdCzynnosci = Czynnosc.Dane.IdCzynnosci;
+            // a new card without a registration number takes the next one of its act's office
+            if (nowa && string.IsNullOrEmpty(Dane.NumerRejestracjiTransakcji))
+                Dane.NumerRejestracjiTransakcji = DaneKartyNotariusza.PobierzNumerRejestracji(Dane.DataRejestracjiTransakcji,
+                    Convert.ToInt64(Sql.Scalar("SELECT IFNULL(MAX(id_uslugodawcy), 0) FROM czynnosc WHERE id_czynnosci = @c", "@c", Dane.IdCzynnosci))).ToString();
             if (Osoba != null && Osoba.IdOsoby > 0)
                 Dane.IdOsoby = Osoba.IdOsoby;
             Sql.NonQuery("DELETE FROM powiazanie_kt_ka WHERE id_karty = @id", "@id", Dane.IdKarty);

@@ -44,6 +44,31 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
         public string TrescDokumentuNazwaPliku { get; set; } = "";
         /// <summary>Treść dokumentu (załącznika) w base64.</summary>
         public string TrescDokumentuBase634inary { get; set; } = "";
+        /// <summary>Identyfikator transakcji na liście transakcji GIIF: numer repertorium czynności.</summary>
+        public string Identifikator => NumerRepertorium;
+
+        /// <summary>
+        /// Wypełnia transakcję danymi czynności id: numer, data, kwota (suma wartości przedmiotu
+        /// opłat), tytuł i dyspozycja GIIF opłat, przedmiot z każdej opłaty o wartości.
+        /// </summary>
+        public void Init(long idCzynnosci)
+        {
+            using (var s = XPO.XPDB.NotarisXDB.SesionNew())
+            {
+                var c = s.GetObjectByKey<XPO.Database.XPCzynnosc>(idCzynnosci);
+                if (c == null)
+                    return;
+                NumerRepertorium = c.Numer_repertorium ?? "";
+                NumerCzynnosci = c.Numer_aktu.ToString();
+                Data = c.Data;
+                var oplaty = c.Oplaty.ToList();
+                Kwota = oplaty.Sum(o => o.Wartosc_przedmiotu);
+                Tytul = oplaty.Select(o => o.GiifTytul).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? "";
+                Dyspozycja = oplaty.Select(o => o.GiifDyspozycja).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? "";
+                Przedmioty = oplaty.Where(o => o.Wartosc_przedmiotu > 0)
+                    .Select(o => new Przedmiot { Opis = c.Tytul ?? "", WartoscPrzedmiotu = o.Wartosc_przedmiotu }).ToList();
+            }
+        }
    
         /// <summary>Karta transakcji do raportu XML.</summary>
         public TKarta ToKartaTr()

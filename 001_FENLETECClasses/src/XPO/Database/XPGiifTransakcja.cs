@@ -61,9 +61,9 @@ namespace FENLETEC.Classes.XPO.Database
             get { return fWaluta; }
             set { SetPropertyValue("Waluta", ref fWaluta, value); }
         }
-        int fStatus;
+        FENLETEC.Classes.GiiF.StatusKartyTransakcji fStatus;
         [Persistent("status")]
-        public int Status
+        public FENLETEC.Classes.GiiF.StatusKartyTransakcji Status
         {
             get { return fStatus; }
             set { SetPropertyValue("Status", ref fStatus, value); }

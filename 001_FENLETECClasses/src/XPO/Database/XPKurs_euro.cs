@@ -56,7 +56,7 @@ namespace FENLETEC.Classes.XPO.Database
         /// The rate of the currency (EUR or USD) on the day, or on the nearest earlier day that
         /// has one; 0 when none is known.
         /// </summary>
-        public static decimal FindCurrValueNotEmpty(DateTime data, string waluta)
+        public static double FindCurrValueNotEmpty(DateTime data, string waluta)
         {
             string kolumna = string.Equals(waluta, "USD", StringComparison.OrdinalIgnoreCase) ? "Usd" : string.Equals(waluta, "EUR", StringComparison.OrdinalIgnoreCase) ? "Wartosc" : null;
             if (kolumna == null)
@@ -65,7 +65,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 var kurs = new XPCollection<XPKurs_euro>(s, CriteriaOperator.Parse("Data <= ? AND " + kolumna + " > 0", data.Date))
                     .OrderByDescending(k => k.Data).FirstOrDefault();
-                return kurs == null ? 0 : (kolumna == "Usd" ? kurs.Usd : kurs.Wartosc);
+                return kurs == null ? 0 : (double)(kolumna == "Usd" ? kurs.Usd : kurs.Wartosc);
             }
         }
     }

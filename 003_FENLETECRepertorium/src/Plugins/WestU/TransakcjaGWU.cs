@@ -1,5 +1,3 @@
-using FENLETEC.RetEdit.DataAccessDev;
-using FENLETEC.RetEdit.Dictionaries;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -26,7 +26,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.TrNotarialna
         private DevExpress.XtraLayout.LayoutControlItem xmlPreviewBtLCI;
         private DevExpress.XtraEditors.SimpleButton exportBT;
         private DevExpress.XtraLayout.LayoutControlItem exportBtLCI;
-        private Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCBE;
+        private FENLETEC.Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCBE;
         private DevExpress.XtraLayout.LayoutControlItem uslugodawcaLCI;
         private DevExpress.XtraEditors.SimpleButton errLogBT;
         private DevExpress.XtraLayout.LayoutControlItem errLogBtLCI;

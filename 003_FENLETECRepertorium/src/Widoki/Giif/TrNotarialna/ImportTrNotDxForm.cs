@@ -118,6 +118,41 @@ namespace FENLETEC.Repertorium.Widoki.Giif.TrNotarialna
         {
         }
 
+        /// <summary>
+        /// Wczytaj: the acts (no templates) dated from odDateDE to doDateDE, with the sum of their
+        /// fees' values of the object, the EUR rate of the day before the act and whether a GIIF
+        /// transaction was already made of the act.
+        /// </summary>
+        private void personCsvBT_Click(object sender, EventArgs e)
+        {
+            transakcje.Clear();
+            var s = NotarisXDB.SesionNew();
+            var czynnosci = new XPCollection<XPCzynnosc>(s, DevExpress.Data.Filtering.CriteriaOperator.Parse("Data >= ? AND Data <= ? AND Status <> ?",
+                ((DateTime)odDateDE.EditValue).Date, ((DateTime)doDateDE.EditValue).Date, CzynnoscStatus.Szablon.ToDBVal()));
+            foreach (var c in czynnosci.OrderBy(x => x.Data).ThenBy(x => x.Numer_aktu))
+            {
+                var ti = new TranzakcjeInfo
+                {
+                    Numer_repertorium = c.Numer_repertorium,
+                    Numer_aktu = c.Numer_aktu,
+                    Data = c.Data,
+                    Tytul = c.Tytul,
+                    SumWP = (double)c.Oplaty.Sum(o => o.Wartosc_przedmiotu),
+                    Id_czynnosci = c.Id_czynnosci,
+                    Status = default(CzynnoscStatus).FromDBVal(c.Status),
+                    Zaimportowana = new XPCollection<XPGiifTransakcja>(s, DevExpress.Data.Filtering.CriteriaOperator.Parse("Czynnosc = ?", c.Id_czynnosci)).Count > 0,
+                };
+                var kurs = XPKurs_euro.FindCurrValueNotEmpty(c.Data.AddDays(-1), "EUR");
+                if (kurs > 0)
+                {
+                    ti.KursEURSum = kurs;
+                    ti.KursEURCnt = 1;
+                }
+                transakcje.Add(ti);
+            }
+            GridHelper.Refresh(fakturyGrid);
+        }
+
         private void gridView1_RowStyle(object sender, RowStyleEventArgs e)
         {
             var handle = e.RowHandle;

@@ -9,8 +9,9 @@ using FENLETEC.Classes.XPO.Database;
 namespace FENLETEC.Repertorium.Widoki
 {
     /// <summary>
-    /// GIIF2: transakcje przekazywane do GIIF (XPGiifTransakcja), od najnowszych; odświeżanie
-    /// i usuwanie transakcji jeszcze nie wysłanej (status 0).
+    /// GIIF2: transakcje przekazywane do GIIF (XPGiifTransakcja), od najnowszych; odświeżanie,
+    /// usuwanie transakcji jeszcze nie wysłanej (status slTLocal lub Mt102),
+    /// import z czynności i z plików Western Union.
     /// </summary>
     public class Giif2Panel : WindowPanel
     {
@@ -23,6 +24,7 @@ namespace FENLETEC.Repertorium.Widoki
             Dock = DockStyle.Fill;
             pasek.Items.Add("Odśwież", null, (s, e) => LoadData());
             pasek.Items.Add("Usuń", null, (s, e) => Usun());
+            pasek.Items.Add("Import z czynności", null, (s, e) => Importuj(new Giif.TrNotarialna.ImportTrNotDxForm()));
             Kolumna("Identyfikator", "Identyfikator", null);
             Kolumna("Data", "Data", "yyyy-MM-dd");
             Kolumna("Kwota", "Kwota", "N2");
@@ -52,10 +54,18 @@ namespace FENLETEC.Repertorium.Widoki
                 new XPCollection<XPGiifTransakcja>(uow).OrderByDescending(t => t.Data).ToList());
         }
 
+        /// <summary>Okno importu zapisuje transakcje samo; lista jest odświeżana po jego zamknięciu.</summary>
+        private void Importuj(Form okno)
+        {
+            using (okno)
+                okno.ShowDialog(this);
+            LoadData();
+        }
+
         private void Usun()
         {
             if (!(transakcjeGrid.CurrentRow?.DataBoundItem is XPGiifTransakcja t)) return;
-            if (t.Status != 0)
+            if (t.Status > FENLETEC.Classes.GiiF.StatusKartyTransakcji.Mt102)
             {
                 MessageBox.Show("Transakcja została już przekazana.", "Uwaga !!!");
                 return;

@@ -534,7 +534,7 @@ namespace FENLETEC.Repertorium.Plugins.WestU
         private DevExpress.XtraLayout.LayoutControlItem validateBtLCI;
         private DevExpress.XtraEditors.SimpleButton exportBT;
         private DevExpress.XtraLayout.LayoutControlItem exportBtLCI;
-        private Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCBE;
+        private FENLETEC.Controls.Dex.Base.UslugodawcaComboEdit uslugodawcaCBE;
         private DevExpress.XtraLayout.LayoutControlItem uslugodawcaLCI;
         private DevExpress.XtraEditors.SimpleButton exportAllBT;
         private DevExpress.XtraLayout.LayoutControlItem exportAllBtLCI;

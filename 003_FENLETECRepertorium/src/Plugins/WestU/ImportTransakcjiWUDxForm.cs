@@ -1,5 +1,4 @@
 using FENLETEC.Classes.GiiF;
-using FENLETEC.Classes.GiiF.MT940;
 using FENLETEC.Classes.GiiF.TrTransfer;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO.Database;

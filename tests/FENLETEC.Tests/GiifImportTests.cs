@@ -6,6 +6,8 @@ using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.DB;
+using FENLETEC.Classes.GiiF.TrTransfer;
+using FENLETEC.Repertorium.Plugins.WestU;
 using FENLETEC.Repertorium.Widoki.Giif.TrNotarialna;
 using Xunit;
 
@@ -69,6 +71,71 @@ namespace FENLETEC.Tests
             Assert.Equal("2", karta.Dyspozycja);
             Assert.Equal(new DateTime(2025, 3, 10), karta.Data);
             Assert.Equal(new[] { 40000m, 20000m }, karta.Przedmioty.Select(p => p.WartoscPrzedmiotu));
+        }
+    
+        const string Naglowek = "ConfirmationNumber;PaymentMethod;CustomerName;AccountNo;CustomerCountryCode;CustomerPostalCode;CustomerCity;ClientStreetAddress;CompanyTaxID;Direction;LineItemNo;Amount;Currency;BookingDate;SettlementDate;Reference;Name;CountryCode;PostalCode;City;StreetAddress;BankName;DomesticRoutingCode;BankAccountNumber;AU_FirstName;AU_LastName;AU_Email;AU_Status;AU_Gender;AU_Title";
+
+        static string Wiersz(string nr, string kierunek, string kwota, string waluta, string beneficjent) =>
+            nr + ";WIRE;Alfa Sp. z o.o.;K1;PL;00-001;Warszawa;Prosta 1;5260001246;" + kierunek + ";1;" + kwota + ";" + waluta +
+            ";2025-04-02;2025-04-02;Faktura 7;" + beneficjent + ";GB;EC1A 1BB;London;High Street 5;Bank;;GB29NWBK60161331926819;Jan;Kowalski;;;;";
+
+        static XPGiifTransakcja[] TransakcjeWU(string identyfikator) =>
+            new XPCollection<XPGiifTransakcja>(XPDB.NotarisXDB.SesionNew()).Where(t => t.Identyfikator == identyfikator).ToArray();
+
+        static void ImportujWU(string transakcje, string osoby)
+        {
+            using (var okno = new ImportTransakcjiWUDxForm())
+            {
+                okno.TransakcjeWU.ImportFromCSV(transakcje);
+                okno.TransakcjeWU.ImportPersonDataFromCSV(osoby);
+                Klik(okno, "analizaBT_Click");
+                Klik(okno, "exportAllBT_Click");
+            }
+        }
+
+        [Fact]
+        public void WesternUnionCsvMakesTransferTransactionsWithTheirPartiesOnce()
+        {
+            BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, usd) VALUES ('2025-04-01', 4.00, 3.80)");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wu_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            string transakcje = System.IO.Path.Combine(dir, "tr.csv"), osoby = System.IO.Path.Combine(dir, "os.csv");
+            // WCP500: 20000 USD = 19000 EUR, for reporting; WCP600: 1000 EUR, suspicious; WCP800: an
+            // amount that is no number; WTR700: 80000 PLN = 20000 EUR incoming with a 50 PLN fee
+            System.IO.File.WriteAllLines(transakcje, new[] { Naglowek,
+                Wiersz("WCP500", "OutGoing", "20000", "USD", "Gamma Ltd"), Wiersz("WCP600", "OutGoing", "1000", "EUR", "Gamma Ltd"),
+                Wiersz("WCP800", "OutGoing", "dużo", "EUR", "Gamma Ltd"),
+                Wiersz("WTR700", "InComing", "80000", "PLN", "Delta S.A."), Wiersz("WTR700", "InComing", "50", "PLN", "Delta S.A.") });
+            System.IO.File.WriteAllLines(osoby, new[] { "AccountNo;Name;First;Last;Birth;Country;IDType;IDNumber;PIN",
+                "K1;Jan Kowalski;Jan;Kowalski;1980-05-06;Germany;Passport; AB123 ;800506-123" });
+            try
+            {
+                ImportujWU(transakcje, osoby);
+                // a second import of the same file finds the transactions already imported
+                ImportujWU(transakcje, osoby);
+            }
+            finally { System.IO.Directory.Delete(dir, true); }
+
+            Assert.Empty(TransakcjeWU("WCP600/1/1"));
+            Assert.Empty(TransakcjeWU("WCP800/1/1"));
+            var wcp = Assert.Single(TransakcjeWU("WCP500/1/1"));
+            Assert.Equal(StatusKartyTransakcji.Mt102, wcp.Status);
+            Assert.Equal(20000m, wcp.Kwota);
+            Assert.Equal("USD", wcp.Waluta);
+            var tr = Assert.IsType<TrTransfer>(wcp.Transakcja);
+            var zlec = Assert.IsType<ZleceniodawcaOsPrawna>(tr.Podmioty[0]);
+            Assert.Equal("09", zlec.OsPrawnaKlientIO.FormaOrganizacyjna.Value);
+            var osoba = Assert.Single(zlec.OsPrawnaOsobaUpowazniona);
+            Assert.Equal(new[] { "Jan", "Kowalski", "DE", "PA", "AB123", "800506123" },
+                new[] { osoba.ImiePierwsze, osoba.Nazwisko, osoba.KrajUrodzenia.Value, osoba.RodzajDokumentu.Value, osoba.SeriaINumerDokumentu, osoba.PESEL });
+            var bene = Assert.IsType<BeneficjentDaneSkonsolidowane>(tr.Podmioty[1]);
+            Assert.Equal("High Street 5 EC1A 1BB London GB", bene.BeneficjentDaneUproszczone.DaneAdresowe);
+
+            var wtr = Assert.Single(TransakcjeWU("WTR700/1/1"));
+            Assert.Equal(80000m, wtr.Kwota);
+            tr = Assert.IsType<TrTransfer>(wtr.Transakcja);
+            Assert.Equal("Alfa Sp. z o.o.", Assert.IsType<ZleceniodawcaOsPrawnaNie>(tr.Podmioty[0]).ZleceniodawcaOsPrawna.NazwaPodmiotu);
+            Assert.Equal("11", Assert.IsType<BeneficjentOsPrawnaNie>(tr.Podmioty[1]).OsPrawnaDaneIO.FormaOrganizacyjna.Value);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace FENLETEC.Repertorium.Widoki
             pasek.Items.Add("Odśwież", null, (s, e) => LoadData());
             pasek.Items.Add("Usuń", null, (s, e) => Usun());
             pasek.Items.Add("Import z czynności", null, (s, e) => Importuj(new Giif.TrNotarialna.ImportTrNotDxForm()));
+            pasek.Items.Add("Import Western Union", null, (s, e) => Importuj(new Plugins.WestU.ImportTransakcjiWUDxForm()));
             Kolumna("Identyfikator", "Identyfikator", null);
             Kolumna("Data", "Data", "yyyy-MM-dd");
             Kolumna("Kwota", "Kwota", "N2");

@@ -96,6 +96,7 @@ namespace FENLETEC.Repertorium.Plugins.WestU
             
             // The provider selected at construction is copied once. Later changes reach the set
             // only through uslugodawcaCBE_SelectedValueChanged.
+            uslugodawcaCBE.LoadValues();
             transakcjeCSV.Uslugodawca = uslugodawcaCBE.SelectedValue;
             fakturyGrid.DataSource = transakcjeCSV.Transakcje;
         }

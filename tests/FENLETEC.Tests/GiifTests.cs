@@ -118,8 +118,22 @@ namespace FENLETEC.Tests
             tr.KodWaluty.Value = "EUR";
             tr.RachunekNa.Numer = "123456789";
             tr.RachunekNa.Kraj.Value = "DE";
+            tr.Dyspozycja.Value = "3";
+            tr.KodRodzaju.Value = "95";
+            var zlec = new FENLETEC.Classes.GiiF.TrTransfer.ZleceniodawcaOsPrawna();
+            zlec.OsPrawnaKlientIO.NazwaPodmiotu = "Alfa sp. z o.o.";
+            zlec.OsPrawnaKlientIO.NIP = "1234563218";
+            zlec.OsPrawnaKlientIO.AdresPodmiotu.Kraj.Value = "PL";
+            zlec.OsPrawnaKlientIO.AdresPodmiotu.KodPL = "00-950";
+            zlec.OsPrawnaOsobaUpowazniona.Add(new FENLETEC.Classes.GiiF.TrTransfer.OsobaFizycznaUpowazniona { HasPESEL = false, Nazwisko = "Nowak", DataUrodzenia = new DateTime(1980, 1, 2) });
+            var bene = new FENLETEC.Classes.GiiF.TrTransfer.BeneficjentOsPrawnaNie { DaneUproszczone = true };
+            bene.OsPrawnaDaneIO.NazwaPodmiotu = "Beta GmbH";
+            bene.OsPrawnaDaneUproszczone.Nazwa = "BETA";
+            tr.Podmioty.Add(zlec);
+            tr.Podmioty.Add(bene);
             var xml = new FENLETEC.Classes.GiiF.TrTransfer.TrTraXml { NipIO = "123-456-32-18" };
             xml.Transakcje.Add(tr);
+            Assert.True(xml.Validate(), xml.ValidationErr);
             var doc = FENLETEC.Classes.Xml.XmlUtils.Deserialize<FENLETEC.Classes.GiiF.Transfer.TDokument>(xml.Serialize());
             Assert.Equal("1234563218", doc.nipIO);
             var k = doc.TrescDokumentu.Karta.Single();
@@ -129,6 +143,32 @@ namespace FENLETEC.Tests
             Assert.Equal("EUR", k.KodWaluty);
             Assert.Equal("DE", k.RachunekNa.Kraj);
             Assert.Null(k.RachunekZ);
+            Assert.Equal("3", k.Dyspozycja);
+            var z = k.Zleceniodawca.Single();
+            Assert.Equal("Alfa sp. z o.o.", z.OsobaPrawna.Nazwa);
+            Assert.Equal("00-950", z.OsobaPrawna.Adres.KodPocztowy);
+            Assert.Equal(new DateTime(1980, 1, 2), z.OsobaUpowazniona.Single().DataUrodzenia);
+            var b = k.Beneficjent.Single();
+            Assert.Equal("Beta GmbH", b.OsobaPrawna.Nazwa);
+            Assert.Equal("BETA", b.DanePierwotne.DaneUproszczone.Nazwa);
+            Assert.Null(b.DanePierwotne.OsobaPrawna);
+        }
+
+        [Fact]
+        public void TransferFormOffersPartiesByTransactionKind()
+        {
+            var tr = new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer();
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrTransferDxForm(tr))
+            {
+                object Pole(string n) => f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var rodzaj = (FENLETEC.Controls.Dex.Base.ValueDescComboEdit)Pole("kodRodzajuCB");
+                var podmioty = (FENLETEC.Repertorium.Widoki.Controls.PodmiotyTraDxControl)Pole("podmiotyDxControl2");
+                rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "63");
+                Assert.Equal("63", tr.KodRodzaju.Value);
+                Assert.False(podmioty.KlientIO);
+                rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "95");
+                Assert.True(podmioty.KlientIO);
+            }
         }
     }
 }

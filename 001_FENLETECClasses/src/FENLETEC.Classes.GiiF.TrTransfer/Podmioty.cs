@@ -29,7 +29,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         public string NazwaPodmiotu { get; set; } = "";
         [Disp(Name = "Forma organizacyjna", Typ = GiiFDict.FormaOrganizacyjna)]
         public ValueDesc<string> FormaOrganizacyjna { get; set; } = new ValueDesc<string> { Value = "" };
-        [Disp(Name = "NIP", Description = "Podmiot ma numer NIP.")]
+        [Disp(Name = "Podmiot ma NIP", Description = "Podmiot ma numer NIP.")]
         public bool HasNIP { get; set; } = true;
         [Disp(Name = "NIP", Description = "NIP podmiotu, 10 cyfr.", Typ = "TNIP")]
         public string NIP { get; set; } = "";
@@ -63,7 +63,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         {
             if (a == null) return null;
             bool pl = a.Kraj?.Value == "PL";
-            return new TAdres { Kraj = Null(a.Kraj?.Value), Miejscowosc = Null(a.Miejscowosc), KodPocztowy = Null(pl ? a.KodPL : a.Kod), Ulica = Null(a.Ulica) };
+            var t = new TAdres { Kraj = Null(a.Kraj?.Value), Miejscowosc = Null(a.Miejscowosc), KodPocztowy = Null(pl ? a.KodPL : a.Kod), Ulica = Null(a.Ulica) };
+            return t.Kraj == null && t.Miejscowosc == null && t.KodPocztowy == null && t.Ulica == null ? null : t;
         }
 
         protected static TOsobaFizyczna ToTr(OsobaFizycznaBase o)
@@ -203,7 +204,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
     /// </summary>
     public class BeneficjentOsFizycznaNie : PodmiotBase
     {
-        [Disp(Name = "Dane pierwotne uproszczone", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
+        [Disp(Name = "Dane skonsolidowane", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
         public bool DaneUproszczone { get; set; }
         public OsobaFizyczna OsFizDaneIO { get; set; } = new OsobaFizyczna();
         public DaneSkonsolidowane OsFizycznaDaneUproszczone { get; set; } = new DaneSkonsolidowane();
@@ -246,7 +247,7 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
     /// </summary>
     public class BeneficjentOsPrawnaNie : PodmiotBase
     {
-        [Disp(Name = "Dane pierwotne uproszczone", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
+        [Disp(Name = "Dane skonsolidowane", Description = "Dane beneficjenta w zleceniu podane w formie uproszczonej.")]
         public bool DaneUproszczone { get; set; }
         public OsobaPrawna OsPrawnaDaneIO { get; set; } = new OsobaPrawna();
         public DaneSkonsolidowane OsPrawnaDaneUproszczone { get; set; } = new DaneSkonsolidowane();

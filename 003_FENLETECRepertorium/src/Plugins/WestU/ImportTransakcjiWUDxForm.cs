@@ -1,5 +1,4 @@
 using FENLETEC.Classes.GiiF;
-using FENLETEC.Classes.GiiF.MT940;
 using FENLETEC.Classes.GiiF.TrTransfer;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO.Database;
@@ -97,6 +96,7 @@ namespace FENLETEC.Repertorium.Plugins.WestU
             
             // The provider selected at construction is copied once. Later changes reach the set
             // only through uslugodawcaCBE_SelectedValueChanged.
+            uslugodawcaCBE.LoadValues();
             transakcjeCSV.Uslugodawca = uslugodawcaCBE.SelectedValue;
             fakturyGrid.DataSource = transakcjeCSV.Transakcje;
         }

@@ -125,7 +125,9 @@ namespace FENLETEC.Tests
             foreach (var b in expected)
             {
                 ToolStripButton button = (ToolStripButton)typeof(RepertoriumForm).GetField(b.Key, Any).GetValue(form);
-                button.PerformClick();
+                // a view may tell of missing data in a message box (GIIF on a database without an office)
+                using (new Dialogs())
+                    button.PerformClick();
                 Control panel = (Control)current.GetValue(form);
                 Assert.Equal(b.Value, panel.GetType().Name);
                 Assert.True(panel.Visible, b.Value);

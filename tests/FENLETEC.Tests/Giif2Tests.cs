@@ -1,10 +1,15 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.GiiF.Rest;
 using FENLETEC.Classes.GiiF.TrNotarialna;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Repertorium.Widoki.Giif;
+using FENLETEC.Repertorium.Widoki.Giif.Controls;
 using Xunit;
 
 namespace FENLETEC.Tests
@@ -44,6 +49,43 @@ namespace FENLETEC.Tests
             Assert.StartsWith("Błędy walidacji XML GiiF", bledy);
             Assert.Contains("Walidacja xsd", bledy);
             Assert.Contains("KodWaluty", bledy);
+        }
+
+        /// <summary>"Nowy" of the provider's GIIF registrations: the qualified certificate of the chosen person registers a communication key with GIIF.</summary>
+        [Fact]
+        public void CommunicationKeyIsRegisteredWithGiifForTheProvider()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "giif_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var notariusz = GiifTests.Certyfikat(dir, "Notariusz");
+            Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", dir);
+            try
+            {
+                var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false);
+                var usl = new XPUslugodawca(uow) { Nazwa = "Kancelaria", Nip = "123-456-32-18", PrivateKeySerial = notariusz.SerialNumber };
+                usl.SaveFull();
+                var panel = new GiifRegisteredDxPanel { Uslugodawca = usl };
+                using (var giif = new GiifServer.Serwer())
+                using (var d = new Dialogs().On<FENLETEC.Controls.Dex.XpoSelectDxForm<XPUslugodawca>>(f => f.okBT_Click(null, null)))
+                {
+                    RepertoriumConfiguration2.Repertorium.KartaTransakcji.GiifRestUrlLokalny = giif.Url;
+                    GIIFRest.UseUrlType = 2;
+                    typeof(GiifRegisteredDxPanel).GetMethod("newBT_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, null });
+                    // the communication certificate is issued later: the request's SHA is kept
+                    Assert.Equal("Rejestracja udane. Pobież klucz komunikacyjny za kilka minut.", d.Messages.Single());
+                    CertInGiif cert = GIIFRest.PobranieListyCertyfikatow("1234563218").Single();
+                    Assert.Equal(notariusz.SerialNumber, cert.Serial);
+                    Assert.True(cert.Zatwierdzony);
+                }
+                var reg = new DevExpress.Xpo.XPCollection<XPGiifUserCertReg>(XPDB.NotarisXDB.UnitOfWorkNew(false, false)).Single(r => r.UslugodawcaId == usl.Id_uslugodawcy);
+                Assert.Equal(40, reg.CertCommSHA.Length);
+                Assert.NotEmpty(reg.CertPrivRsa);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", null);
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

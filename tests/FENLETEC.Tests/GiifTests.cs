@@ -14,7 +14,7 @@ namespace FENLETEC.Tests
     public class GiifTests
     {
         // a self-signed certificate with its key, made by openssl (PKCS#12, empty password)
-        static X509Certificate2 Certyfikat(string dir, string cn)
+        internal static X509Certificate2 Certyfikat(string dir, string cn)
         {
             string pem = Path.Combine(dir, cn + ".pem"), pfx = Path.Combine(dir, cn + ".pfx");
             Openssl("req -x509 -newkey rsa:2048 -nodes -days 30 -subj /CN=" + cn + " -keyout " + pem + " -out " + pem);
@@ -69,39 +69,6 @@ namespace FENLETEC.Tests
                     var m = smtp.Wiadomosci.Single();
                     Assert.Equal("giif@nadawca.example", m.Do.Single());
                     Assert.Contains("K0001.xml.enc", m.Tresc);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", null);
-                Directory.Delete(dir, true);
-            }
-        }
-
-        [Fact]
-        public void CommunicationKeyIsRegisteredWithGiif()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "giif_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            X509Certificate2 notariusz = Certyfikat(dir, "Notariusz");
-            Environment.SetEnvironmentVariable("FENLETEC_CARD_DIR", dir);
-            try
-            {
-                using (var giif = new GiifServer.Serwer())
-                {
-                    RepertoriumConfiguration2.Repertorium.KartaTransakcji.GiifRestUrlLokalny = giif.Url;
-                    GIIFRest.UseUrlType = 2;
-                    GIIFRest.StartWork(true);
-                    // the communication certificate is issued later: the request's SHA comes back
-                    Assert.False(GIIFRest.RegisterCertForIO(notariusz.SerialNumber, "1234563218", "Kancelaria"));
-                    Assert.Equal(40, GIIFRest.WorkingCerts.CertCommSHA.Length);
-                    Assert.NotEmpty(GIIFRest.WorkingCerts.CertPrivRsaB64H);
-                    GIIFRest.EndWork(true);
-
-                    CertInGiif cert = GIIFRest.PobranieListyCertyfikatow("1234563218").Single();
-                    Assert.Equal(notariusz.SerialNumber, cert.Serial);
-                    Assert.True(cert.Zatwierdzony);
-                    Assert.False(cert.Zablokowany);
                 }
             }
             finally

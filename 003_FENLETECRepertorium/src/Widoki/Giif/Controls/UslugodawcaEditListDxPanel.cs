@@ -23,12 +23,13 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
         {
             foreach (var k in new[] { ("Id_uslugodawcy", "Id"), ("Imie", "Imię"), ("Nazwisko", "Nazwisko"), ("Nazwa", "Nazwa"), ("Nip", "NIP"),
                 ("Regon", "REGON"), ("Ulica", "Ulica"), ("Numer_domu", "Nr domu"), ("Kod_pocztowy", "Kod"), ("Miejscowosc", "Miejscowość"),
-                ("Mail", "E-mail"), ("Telefon", "Telefon") })
+                ("Mail", "E-mail"), ("Telefon", "Telefon"), ("PrivateKeySerial", "Nr seryjny klucza kwalifikowanego") })
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = k.Item1, HeaderText = k.Item2, ReadOnly = k.Item1 == "Id_uslugodawcy" });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Enabled", HeaderText = "Aktywny" });
             pasek.Items.Add("Dodaj", null, (s, e) => { new XPUslugodawca(uow) { Enabled = true }; Pokaz(); });
             pasek.Items.Add("Zapisz", null, (s, e) => Zapisz());
             pasek.Items.Add("Anuluj", null, (s, e) => Wczytaj());
+            pasek.Items.Add("Rejestracja w GIIF", null, (s, e) => RejestracjaGiif());
             Controls.Add(grid);
             Controls.Add(pasek);
         }
@@ -49,6 +50,18 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
         {
             grid.DataSource = new XPCollection<XPUslugodawca>(uow).Concat(uow.GetObjectsToSave().OfType<XPUslugodawca>())
                 .Distinct().OrderBy(u => u.Id_uslugodawcy == 0).ThenBy(u => u.Id_uslugodawcy).ToList();
+        }
+
+        /// <summary>Rejestracja certyfikatów komunikacyjnych GIIF wybranego usługodawcy (GiifRegisteredDxPanel).</summary>
+        private void RejestracjaGiif()
+        {
+            if (!(grid.CurrentRow?.DataBoundItem is XPUslugodawca u)) return;
+            using (var okno = new Form { Text = "Rejestracja w GIIF: " + u.Nazwa, Size = new System.Drawing.Size(700, 400), StartPosition = FormStartPosition.CenterParent })
+            {
+                okno.Controls.Add(new GiifRegisteredDxPanel { Dock = DockStyle.Fill, Uslugodawca = u });
+                okno.ShowDialog(this);
+            }
+            Pokaz();
         }
 
         public void Zapisz()

@@ -70,6 +70,7 @@ namespace FENLETEC.Tests
                 f.Numer = "5/2026";
                 f.DataCzynnosci = DateTime.Today;
                 f.KlientArchiwum = k;
+                f.Uslugodawca = f.Notariusz = new XPUslugodawca(uow) { Nazwa = "Kancelaria" };
                 f.Oplata_sadowa = 200;
                 f.Wiersze.Add(new XPFakturaWiersz(uow) { Opis = "Umowa", Ilosc = 1, Wynagrodzenie_netto = 1000, Procent_podatku = 23, Grupa = 1, Lp = 1 });
                 f.Save();

@@ -273,7 +273,7 @@ PRIMARY KEY (`id_informacji`)
 ) ENGINE=MyISAM DEFAULT CHARSET=utf8 COLLATE=utf8_polish_ci;
 
 CREATE TABLE `uslugodawca` (
-`id_uslugodawcy` BIGINT(20) NOT NULL DEFAULT '0',
+`id_uslugodawcy` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `imie` VARCHAR(100) NOT NULL DEFAULT '',
 `nazwisko` VARCHAR(100) NOT NULL DEFAULT '',
 `nazwa` VARCHAR(255) NOT NULL DEFAULT '',

@@ -260,9 +260,27 @@ namespace FENLETEC.Classes.XPO.Database
             }
         }
         [NonPersistent]
-        public XPUslugodawca Uslugodawca { get { return Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = value?.Id_uslugodawcy ?? 0; } }
+        public XPUslugodawca Uslugodawca { get { return UslugodawcaNowy(fUslugodawcaNowy) ?? Obiekt<XPUslugodawca>(Id_uslugodawcy); } set { Id_uslugodawcy = UslugodawcaId(ref fUslugodawcaNowy, value, "id_uslugodawcy"); } }
         [NonPersistent]
-        public XPUslugodawca Notariusz { get { return Obiekt<XPUslugodawca>(Id_notariusza); } set { Id_notariusza = value?.Id_uslugodawcy ?? 0; } }
+        public XPUslugodawca Notariusz { get { return UslugodawcaNowy(fNotariuszNowy) ?? Obiekt<XPUslugodawca>(Id_notariusza); } set { Id_notariusza = UslugodawcaId(ref fNotariuszNowy, value, "id_notariusza"); } }
+        // A provider assigned before it is saved is kept here and its id written once it is saved, as for a new client.
+        XPUslugodawca fUslugodawcaNowy, fNotariuszNowy;
+        XPUslugodawca UslugodawcaNowy(XPUslugodawca nowy) => nowy != null && Session.IsNewObject(nowy) ? nowy : null;
+        long UslugodawcaId(ref XPUslugodawca nowy, XPUslugodawca value, string kolumna)
+        {
+            nowy = UslugodawcaNowy(value);
+            if (nowy != null)
+            {
+                XPUslugodawca u = nowy;
+                u.Saved += (s, e) =>
+                {
+                    if (kolumna == "id_uslugodawcy") Id_uslugodawcy = u.Id_uslugodawcy; else Id_notariusza = u.Id_uslugodawcy;
+                    if (!Session.IsNewObject(this))
+                        Session.ExecuteNonQuery("UPDATE faktura SET " + kolumna + " = @p0 WHERE id_faktury = @p1", new object[] { u.Id_uslugodawcy, IdFaktury });
+                };
+            }
+            return value?.Id_uslugodawcy ?? 0;
+        }
         [NonPersistent]
         public XPKlient_archiwum KlientArchiwum { get { return KlientNowy(ref fKlientNowy, Id_klienta); } set { Id_klienta = KlientId(ref fKlientNowy, value, false); } }
         [NonPersistent]

@@ -16,6 +16,14 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("uslugodawca")]
     public partial class XPUslugodawca : XPLiteObject
     {
+        /// <summary>Raised once the provider is written (an invoice waiting for its id hears it).</summary>
+        public event EventHandler Saved;
+        protected override void OnSaved()
+        {
+            base.OnSaved();
+            Saved?.Invoke(this, EventArgs.Empty);
+        }
+
         long fId_uslugodawcy;
         [Key(true)]
         [Persistent("id_uslugodawcy")]

@@ -1,33 +1,4 @@
-using System.Windows.Forms;
-
 namespace FENLETEC.Repertorium.Widoki
 {
-    public class PrzeslaneDokumentyPanel : WindowPanel
-    {
-        private System.ComponentModel.IContainer components;
-        PrzeslaneDokumentyXPanel xPanel = new PrzeslaneDokumentyXPanel();
-
-        public PrzeslaneDokumentyPanel()
-        {
-            InitializeComponent();
-            this.Dock = DockStyle.Fill;
-            this.Controls.Add(xPanel);
-            xPanel.Dock = DockStyle.Fill;
-        }
-
-        private void InitializeComponent()
-        {
-            components = new System.ComponentModel.Container();
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-    }
+    public class PrzeslaneDokumentyPanel : XPanelHost<PrzeslaneDokumentyXPanel> { }
 }

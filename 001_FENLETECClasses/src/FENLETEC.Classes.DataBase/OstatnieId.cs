@@ -24,6 +24,7 @@ namespace FENLETEC.Classes.DataBase
         public DateTime DataRepertorium { get; set; } = DateTime.Today;
 
         private BD blokada;
+        private Dictionary<string, object> wczytane;
 
         public OstatnieId()
         {
@@ -67,6 +68,7 @@ namespace FENLETEC.Classes.DataBase
 
         public void Load()
         {
+            wczytane = Liczniki();
             DataTable dt = BD.SExQueryDT("SELECT * FROM ostatnie_id LIMIT 1");
             if (dt.Rows.Count == 0) return;
             DataRow r = dt.Rows[0];
@@ -84,6 +86,7 @@ namespace FENLETEC.Classes.DataBase
                 DateTime d = Convertions.DateMToR(r["data_repertorium"]);
                 if (d > DateTime.MinValue) DataRepertorium = d;
             }
+            wczytane = Liczniki();
         }
 
         /// <summary>Odrzuca zmiany liczników w obiekcie (wczytuje je ponownie).</summary>
@@ -103,24 +106,34 @@ namespace FENLETEC.Classes.DataBase
         public void UpdateNumerAktu() { NumerAktu++; }
         public void UpdateNumerFaktury() { NumerFaktury++; }
 
-        /// <summary>Zapisuje liczniki (zakłada wiersz, gdy tabela jest pusta).</summary>
-        public bool Save()
+        private Dictionary<string, object> Liczniki()
         {
-            Dictionary<string, object> p = new Dictionary<string, object>
+            return new Dictionary<string, object>
             {
                 { "@id_czynnosci", IdCzynnosci }, { "@rodzina_oplat", RodzinaOplat }, { "@id_oplaty", IdOplaty },
                 { "@id_klienta", IdKlienta }, { "@id_klienta_archiwum", IdKlientaArchiwum }, { "@id_karty", IdKarty },
                 { "@numer_repertorium", NumerRepertorium }, { "@numer_aktu", NumerAktu }, { "@numer_faktury", NumerFaktury },
                 { "@data_repertorium", DataRepertorium.Date }
             };
-            string set = "id_czynnosci=@id_czynnosci, rodzina_oplat=@rodzina_oplat, id_oplaty=@id_oplaty, id_klienta=@id_klienta, " +
-                "id_klienta_archiwum=@id_klienta_archiwum, id_karty=@id_karty, numer_repertorium=@numer_repertorium, " +
-                "numer_aktu=@numer_aktu, numer_faktury=@numer_faktury, data_repertorium=@data_repertorium";
-            bool ok;
-            if (BD.SExQueryS("SELECT COUNT(*) FROM ostatnie_id") == "0")
-                ok = BD.SBD.ExNonQuery("INSERT INTO ostatnie_id SET " + set, p) != -2;
-            else
-                ok = BD.SBD.ExNonQuery("UPDATE ostatnie_id SET " + set, p) != -2;
+        }
+
+        /// <summary>
+        /// Zapisuje liczniki przesunięte w tym obiekcie od wczytania (zakłada wiersz ze wszystkimi, gdy
+        /// tabela jest pusta); pozostałe zostają takie, jakie w międzyczasie zapisali inni.
+        /// </summary>
+        public bool Save()
+        {
+            Dictionary<string, object> p = Liczniki();
+            bool nowy = BD.SExQueryS("SELECT COUNT(*) FROM ostatnie_id") == "0";
+            List<string> set = new List<string>();
+            foreach (KeyValuePair<string, object> k in p)
+                if (nowy || !k.Value.Equals(wczytane[k.Key])) set.Add(k.Key.Substring(1) + "=" + k.Key);
+            bool ok = true;
+            if (nowy)
+                ok = BD.SBD.ExNonQuery("INSERT INTO ostatnie_id SET " + string.Join(", ", set), p) != -2;
+            else if (set.Count > 0)
+                ok = BD.SBD.ExNonQuery("UPDATE ostatnie_id SET " + string.Join(", ", set), p) != -2;
+            if (ok) wczytane = p;
             Odblokuj();
             return ok;
         }

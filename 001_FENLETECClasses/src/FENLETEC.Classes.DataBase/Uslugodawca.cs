@@ -140,12 +140,10 @@ namespace FENLETEC.Classes.DataBase
             return GetById(id);
         }
 
-        /// <summary>Usługodawca o podanym id; brak rekordu zgłasza ApplicationException.</summary>
+        /// <summary>Usługodawca o podanym id; gdy nie ma takiego rekordu, pusty (jak Create()).</summary>
         public static Uslugodawca Create(long id)
         {
-            Uslugodawca u = GetById(id);
-            if (u == null) throw new ApplicationException("Brak usługodawcy o id " + id);
-            return u;
+            return GetById(id) ?? new Uslugodawca();
         }
 
         /// <summary>

@@ -35,7 +35,8 @@ namespace FENLETEC.Classes.BasicData
         /// <summary>
         /// The text kept in czynnosc.status (at most 10 characters): an act entered in the
         /// repertory is today's (DZISIEJSZY) until the day is closed, a number reserved from the
-        /// editor waits (OCZEKUJACY); the other values keep their names.
+        /// editor waits (OCZEKUJACY); an act made (UMOWIONA) is today's and one done (DOKONANA) is
+        /// archived (ARCHIWUM); the other values keep their names.
         /// </summary>
         public static string ToDB(Typ status)
         {
@@ -47,7 +48,10 @@ namespace FENLETEC.Classes.BasicData
                 case Typ.Umowa:
                 case Typ.Zakonczona:
                 case Typ.Wypisana:
+                case Typ.UMOWIONA:
                     return Typ.DZISIEJSZY.ToString();
+                case Typ.DOKONANA:
+                    return Typ.ARCHIWUM.ToString();
                 case Typ.Zarezerwowany:
                     return Typ.OCZEKUJACY.ToString();
                 case Typ.Szablon:

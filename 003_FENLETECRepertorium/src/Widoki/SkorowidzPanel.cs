@@ -188,8 +188,8 @@ namespace FENLETEC.Repertorium.Widoki
 				// stay in step.
 				if (!uwzglednijWypisyCheckBox.Checked)	
 					q += "LEFT JOIN powiazanie_czynnosc_wypis AS p ON Czynnosc.id_czynnosci=p.id_wypisu ";
-				q += "WHERE (Czynnosc.status='" + StatusCzynnosci.Typ.UMOWIONA + "' " +
-					"OR Czynnosc.status='" + StatusCzynnosci.Typ.DOKONANA + "' ) ";
+				q += "WHERE (Czynnosc.status='" + StatusCzynnosci.ToDB(StatusCzynnosci.Typ.UMOWIONA) + "' " +
+					"OR Czynnosc.status='" + StatusCzynnosci.ToDB(StatusCzynnosci.Typ.DOKONANA) + "' ) ";
 
 				if(search.Trim().Length > 0)
 					q += "AND " + search + " ";
@@ -280,8 +280,8 @@ namespace FENLETEC.Repertorium.Widoki
 				q += "LEFT JOIN rodzaj ON rodzaj.id_rodzaju=powiazanie_czynnosc_rodzaj.id_rodzaju ";
 			if(!uwzglednijWypisyCheckBox.Checked)	
 				q += "LEFT JOIN powiazanie_czynnosc_wypis AS p ON Czynnosc.id_czynnosci=p.id_wypisu ";
-			q += "WHERE (Czynnosc.status='" + StatusCzynnosci.Typ.UMOWIONA + "' " +
-				"OR Czynnosc.status='" + StatusCzynnosci.Typ.DOKONANA + "') ";
+			q += "WHERE (Czynnosc.status='" + StatusCzynnosci.ToDB(StatusCzynnosci.Typ.UMOWIONA) + "' " +
+				"OR Czynnosc.status='" + StatusCzynnosci.ToDB(StatusCzynnosci.Typ.DOKONANA) + "') ";
 
 			if(search.Trim().Length > 0)
 				q += "AND " + search + " ";

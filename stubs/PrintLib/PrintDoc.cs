@@ -85,11 +85,27 @@ namespace IPL.PrintLib
         {
             if (!Initialized) Init();
             Initialized = true;
-            // A print dialog may leave its own controller on the document; preview and print take the default one.
-            Document.PrintController = null;
+            // A print dialog may leave its own controller on the document; print takes the one below, a preview its own.
+            Document.PrintController = new PointPrintController();
             if (!string.IsNullOrEmpty(PrintSettings.PrinterSelected)) Document.PrinterSettings.PrinterName = PrintSettings.PrinterSelected;
             if (PrintSettings.Landscape) Document.DefaultPageSettings.Landscape = true;
             if (PrintSettings.Margins != null) Document.DefaultPageSettings.Margins = PrintSettings.Margins;
+        }
+
+        /// <summary>
+        /// Prints the pages as a preview lays them out: under Mono the text of a printer page in its
+        /// default unit (hundredths of an inch) is drawn as if in points, larger and away from its
+        /// place, so each page is set in points scaled to hundredths of an inch.
+        /// </summary>
+        private sealed class PointPrintController : StandardPrintController
+        {
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Graphics g = base.OnStartPage(document, e);
+                g.PageUnit = GraphicsUnit.Point;
+                g.Transform = new Matrix(0.72F, 0F, 0F, 0.72F, 0F, 0F);
+                return g;
+            }
         }
 
         #region binding

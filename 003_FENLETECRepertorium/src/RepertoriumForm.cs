@@ -730,14 +730,15 @@ namespace FENLETEC.Repertorium
             SwitchView(view, anyway, null);
         }
 
-        public void SwitchView(RepertoriumView view, bool anyway, object parametr)
+        /// <summary>
+        /// Asks whether the edits of the repertory page being left are to be saved (the Archiwum or
+        /// today's view, or the Archiwum tab of the Czynności view) and saves them; false when the
+        /// save failed.
+        /// </summary>
+        public bool ZapiszZmiany()
         {
-            // anyway forces the switch even when the same view is already active, for example to
-            // build the first panel at start-up.
-            if (View != view || anyway == true)
-            {
-                // Sprawdzenie czy dane zostały zapisane
-                if (View == RepertoriumView.RepertoriumDniaDzisiejszego || View == RepertoriumView.Archiwum)
+                RepertoriumPanel strona = ViewCurrent as RepertoriumPanel ?? (ViewCurrent as Widoki.WindowPanel)?.ChildPanel as RepertoriumPanel;
+                if (View == RepertoriumView.RepertoriumDniaDzisiejszego || View == RepertoriumView.Archiwum || strona != null)
                 { 
                      if ((FENLETEC.Controls.Repertorium.DataPart.edytowane == true) || (FENLETEC.Controls.Repertorium.PricePart.edytowane == true) || (FENLETEC.Controls.Repertorium.FinalPart.edytowane == true))
                      {
@@ -747,22 +748,33 @@ namespace FENLETEC.Repertorium
                          {
                              try
                              {
-                                 (ViewCurrent as RepertoriumPanel).Repertorium.Page.Save();
+                                 strona.Repertorium.Page.Save();
                              }
                              catch (Exception)
                              {
-                                 if (View == RepertoriumView.Archiwum || View == RepertoriumView.RepertoriumDniaDzisiejszego)
+                                 if (View == RepertoriumView.Archiwum || View == RepertoriumView.RepertoriumDniaDzisiejszego || strona != null)
                                  {
                                      MessageBox.Show("Zapisanie zmian nie powiodlo się. Spróbuj wykonać operację ponownie", "Bląd zapisu danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                                  }
-                                 // Returns before View is changed, so a failed save keeps the user
-                                 // on the same view with the edits intact.
-                                 return;
+                                 return false;
                              }
                          }
                      }
                 }
+            return true;
+        }
+
+        public void SwitchView(RepertoriumView view, bool anyway, object parametr)
+        {
+            // anyway forces the switch even when the same view is already active, for example to
+            // build the first panel at start-up.
+            if (View != view || anyway == true)
+            {
+                // Sprawdzenie czy dane zostały zapisane
+                // Returns before View is changed, so a failed save keeps the user on the same view
+                // with the edits intact.
+                if (!ZapiszZmiany()) return;
                 // Zmiana widoku
                 View = view;
                 if (ViewButton != null)

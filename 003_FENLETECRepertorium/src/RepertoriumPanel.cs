@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
+using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Controls.Repertorium;
@@ -23,7 +24,7 @@ namespace FENLETEC.Repertorium
             Dzien = dzien.Date;
             uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false);
             Wpisy = new BindingList<XPCzynnosc>(new XPCollection<XPCzynnosc>(uow,
-                CriteriaOperator.Parse("Data >= ? And Data < ?", Dzien, Dzien.AddDays(1))).OrderBy(c => c.Id_czynnosci).ToList());
+                CriteriaOperator.Parse("Data >= ? And Data < ? And Status <> ?", Dzien, Dzien.AddDays(1), CzynnoscStatus.Szablon.ToDBVal())).OrderBy(c => c.Id_czynnosci).ToList());
         }
 
         public DateTime Dzien { get; }

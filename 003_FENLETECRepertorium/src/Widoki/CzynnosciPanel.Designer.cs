@@ -118,6 +118,8 @@ namespace FENLETEC.Repertorium.Widoki
 
         private void CzynnosciTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Leaving the Archiwum tab: its edited page is saved as when the view is left.
+            if (ChildPanel == archiwumPanel) (FindForm() as RepertoriumForm)?.ZapiszZmiany();
             string selectedTab = CzynnosciTabControl.SelectedTab.Name;
 
             switch (selectedTab)

@@ -86,15 +86,22 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
-        public void NewActIsSavedUnderTheNextIdWithItsKindAndFeeAndReadBack()
+        public void NewActsSavedOneAfterAnotherTakeTheNextIdsForThemselvesTheirFeesAndParties()
         {
             Czynnosc c = new Czynnosc { IdUslugodawcy = 1, NumerRepertorium = "7/2026", NumerRepC = "", NumerRepRef = "", Tytul = "Umowa sprzedaży", Data = new DateTime(2026, 3, 2) };
             Rodzaj kind = Rodzaj.GetById(1);
             kind.CzyNadrzedny = true;
             c.Rodzaje.Add(kind);
-            c.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = 1500, IdStawki = 7, ProcentPodatku = 23, PodatekVAT = 345, PodatekOdCzynnosciCywilnoprawnych = 6000,
-                DoZestawieniaSD = "N", DoZestawieniaPCC = "Y", PccOdSKapitlowej = "N", DoZestawieniaUG = "N", DoZestawieniaOS = "N", DoZestawieniaODKW = "N", NumerKW = "" });
+            Func<double, Oplata> oplata = w => new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = w, IdStawki = 7, ProcentPodatku = 23, PodatekVAT = 345, PodatekOdCzynnosciCywilnoprawnych = 6000,
+                DoZestawieniaSD = "N", DoZestawieniaPCC = "Y", PccOdSKapitlowej = "N", DoZestawieniaUG = "N", DoZestawieniaOS = "N", DoZestawieniaODKW = "N", NumerKW = "" };
+            c.Oplaty.Add(oplata(1500));
+            c.KlienciArchiwum.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski" });
             c.Save();
+            // a second act with a fee and a party: the counters of the first go on rising
+            Czynnosc c2 = new Czynnosc { IdUslugodawcy = 1, NumerRepertorium = "8/2026", NumerRepC = "", NumerRepRef = "", Tytul = "Darowizna", Data = new DateTime(2026, 3, 2) };
+            c2.Oplaty.Add(oplata(500));
+            c2.KlienciArchiwum.Add(new KlientArchiwum { Imie = "Ewa", Nazwisko = "Nowak" });
+            c2.Save();
 
             Czynnosc read = Czynnosc.GetById(c.IdCzynnosci);
             Assert.Equal("7/2026", read.NumerRepertorium);
@@ -105,7 +112,11 @@ namespace FENLETEC.Tests
             Assert.Equal(1500, fee.WynagrodzenieNotariusza, 6);
             Assert.Equal(6000, fee.PodatekOdCzynnosciCywilnoprawnych, 6);
             Assert.Equal("Y", fee.DoZestawieniaPCC);
-            Assert.Equal(c.IdCzynnosci + 1, new FENLETEC.Classes.DataBase.OstatnieId().IdCzynnosci);
+            Assert.Equal(500, Assert.Single(Czynnosc.GetById(c2.IdCzynnosci).Oplaty).WynagrodzenieNotariusza, 6);
+            OstatnieId counters = new OstatnieId();
+            Assert.Equal(c2.IdCzynnosci + 1, counters.IdCzynnosci);
+            Assert.Equal(c2.Oplaty[0].IdOplaty + 1, counters.IdOplaty);
+            Assert.Equal(c2.KlienciArchiwum[0].IdKlienta + 1, counters.IdKlientaArchiwum);
         }
 
         [Fact]

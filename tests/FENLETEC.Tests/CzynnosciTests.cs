@@ -241,6 +241,37 @@ namespace FENLETEC.Tests
             Assert.Equal(8, OstatnieId.CurrentData().NumerRepertorium);
         }
 
+        [Fact]
+        public void ArchiveTabListsActsNotTemplatesAndSavesItsEditsWhenTheTabOrTheViewIsLeft()
+        {
+            Act(1, "1/" + DateTime.Today.Year, DateTime.Today, "ARCHIWUM");
+            Act(2, "Szablon_2", DateTime.Today, "SZABLON");
+            XPOConnection();
+            RepertoriumForm main = StartTests.MainWindow();
+            main.Show();
+            main.SwitchView(RepertoriumView.Czynnosci, true);
+            var czynnosci = (CzynnosciPanel)Field<Control>(main, "ViewCurrent");
+            var tabs = Field<TabControl>(czynnosci, "CzynnosciTabControl");
+            tabs.SelectedTab = tabs.TabPages["archiwumTabPage"];
+            DataGridView wpisy = czynnosci.archiwumPanel.Controls.OfType<DataGridView>().Single();
+            Assert.Equal("1/" + DateTime.Today.Year, wpisy.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+
+            wpisy.Rows[0].Cells[4].Value = "Wypis wydano";
+            using (var d = new Dialogs(DialogResult.Yes))
+            {
+                tabs.SelectedTab = tabs.TabPages["dodawanieTabPage"];
+                Assert.Equal("Zostały wprowadzone zmiany. Czy chcesz je zapisać?", d.Messages.Single());
+            }
+            Assert.Equal("Wypis wydano", BD.SExQueryS("SELECT uwagi FROM czynnosc WHERE id_czynnosci = 1"));
+
+            tabs.SelectedTab = tabs.TabPages["archiwumTabPage"];
+            wpisy.Rows[0].Cells[4].Value = "Oryginał w teczce";
+            using (new Dialogs(DialogResult.Yes))
+                main.SwitchView(RepertoriumView.Skorowidz);
+            Assert.Equal("Oryginał w teczce", BD.SExQueryS("SELECT uwagi FROM czynnosc WHERE id_czynnosci = 1"));
+            main.Dispose();
+        }
+
         internal static void XPOConnection()
         {
             BD bd = BD.SBD;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.IO;
+using System.Linq;
 using System.Text;
 using FENLETEC.DB;
 using FENLETEC.Repertorium.BalanceSheet;
@@ -153,10 +154,27 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TheDaysRepertoryBookAIsPrintedFromTheActsView()
+        {
+            Akt(9401, "401/2026", FENLETEC.Classes.DataBase.OstatnieId.CurrentData().DataRepertorium, "Jan Kowalski", "Umowa sprzedaży", 41, 0, 0, 1000, 230, 0);
+            var repertorium = FENLETEC.Classes.Configuration.RepertoriumConfiguration2.Repertorium;
+            repertorium.PamietajStrone = true;
+            var panel = new FENLETEC.Repertorium.Widoki.DodawanieCzynnosciPanel();
+            var narzedzia = (System.Windows.Forms.ToolStrip)typeof(FENLETEC.Repertorium.Widoki.DodawanieCzynnosciPanel).GetField("narzedziaToolStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+            using (new Dialogs().On<FENLETEC.Repertorium.PrintForm>(f =>
+            {
+                ViewsTests.Odpowiadaj("OK"); // the print dialog
+                ((System.Windows.Forms.Button)typeof(FENLETEC.Repertorium.PrintForm).GetField("wydruk2BT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+            }))
+                narzedzia.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == "Drukuj").PerformClick();
+            Assert.Equal(2, repertorium.StronaRepertoriumA); // one sheet printed: the next one begins on page 2
+        }
+
+        [Fact]
         public void SkorowidzPrintOfASearchWithTwoActsLaysOutOnePageWithThePartiesNames()
         {
             FENLETEC.Classes.XPO.XPDB.NotarisXDB = new FENLETEC.Classes.XPO.XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
-            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (9301, '9301/" + DateTime.Today.Year + "', 9301, CURDATE(), 'Umowa najmu', 'DOKONANA'), (9302, '9302/" + DateTime.Today.Year + "', 9302, CURDATE(), 'Darowizna', 'DOKONANA')");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (9301, '9301/" + DateTime.Today.Year + "', 9301, CURDATE(), 'Umowa najmu', 'ARCHIWUM'), (9302, '9302/" + DateTime.Today.Year + "', 9302, CURDATE(), 'Darowizna', 'DZISIEJSZY')");
             BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (930101, 'Adam', 'Drukowski'), (930201, 'Ewa', 'Drukowska')");
             BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (9301, 930101), (9302, 930201)");
             using (var panel = new FENLETEC.Repertorium.Widoki.SkorowidzPanel())

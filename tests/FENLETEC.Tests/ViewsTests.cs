@@ -52,11 +52,11 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
-        public void IndexSearchFindsAPartyOfAnActAndFindsNothingForAnUnknownName()
+        public void IndexSearchFindsPartiesOfTodaysAndArchivedActsByNameAndPeselAndNothingForAnUnknownName()
         {
-            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (902, '902/" + DateTime.Today.Year + "', 902, CURDATE(), 'Umowa zamiany', 'DOKONANA')");
-            BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (90201, 'Jerzy', 'Zamienny')");
-            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (902, 90201)");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (902, '902/" + DateTime.Today.Year + "', 902, CURDATE(), 'Umowa zamiany', 'DZISIEJSZY'), (903, '903/" + DateTime.Today.Year + "', 903, CURDATE() - INTERVAL 1 DAY, 'Darowizna', 'ARCHIWUM')");
+            BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko, pesel) VALUES (90201, 'Jerzy', 'Zamienny', ''), (90301, 'Ewa', 'Darowana', '71121203456')");
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (902, 90201), (903, 90301)");
             using (SkorowidzPanel panel = new SkorowidzPanel())
             using (Form okno = new Form())
             {
@@ -68,6 +68,11 @@ namespace FENLETEC.Tests
                 szukaj.Text = "Zamienny";
                 Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
                 Assert.Contains(wpisy.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "Zamienny"));
+
+                Field<ToolStripComboBox>(panel, "szukajParTSComboBox").SelectedIndex = 5; // Pesel
+                szukaj.Text = "71121203456";
+                Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+                Assert.Equal("Darowana", wpisy.Items.Cast<ListViewItem>().Single().Text);
 
                 szukaj.Text = "Nieistniejacy";
                 Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));

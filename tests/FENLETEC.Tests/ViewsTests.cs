@@ -102,6 +102,24 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void ADeletedAppointmentGoesWithItsResourceLinks()
+        {
+            BD.SExNonQuery("INSERT INTO xpappointment (OID, Start, Finish, Subject) VALUES (901, '2026-03-04 09:00', '2026-03-04 10:00', 'Podpisanie aktu')");
+            BD.SExNonQuery("INSERT INTO xpresworkerresources_xpappointmentappointments (Resources, Appointments) VALUES (1, 901)");
+            using (KalendarzPanel panel = new KalendarzPanel())
+            using (Form okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                Field<DateTimePicker>(panel, "kalendarz").Value = new DateTime(2026, 3, 4);
+                foreach (string przycisk in new[] { "Usuń", "Zapisz" })
+                    Field<ToolStrip>(panel, "pasek").Items.Cast<ToolStripItem>().Single(i => i.Text == przycisk).PerformClick();
+                Assert.Empty(Field<DataGridView>(panel, "terminyGrid").Rows);
+            }
+            Assert.Equal("0", BD.SExQueryS("SELECT (SELECT COUNT(*) FROM xpappointment WHERE OID = 901) + (SELECT COUNT(*) FROM xpresworkerresources_xpappointmentappointments WHERE Appointments = 901)"));
+        }
+
+        [Fact]
         public void FeesOfAGivenValueAreSummedWithTheVatRateOfTheSettings()
         {
             BD.SExNonQuery("INSERT INTO podatek_stawki (nazwa, nazwa_skr, stawka) VALUES ('VAT 23%', '23', 23)");

@@ -198,6 +198,9 @@ namespace DevExpress.Xpo.Metadata
         /// <summary>A list whose link rows stand in an intermediate table named after the association.</summary>
         public bool IsManyToMany => GetAssociatedListMember() != null;
 
+        /// <summary>The intermediate table of a many-to-many list: the association name with '_' for '-'.</summary>
+        internal string IntermediateTable => AssociationName.Replace('-', '_');
+
         public object GetValue(object theObject) => property.GetValue(theObject, null);
 
         public void SetValue(object theObject, object value) => property.SetValue(theObject, value, null);

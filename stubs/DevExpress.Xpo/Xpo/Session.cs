@@ -237,7 +237,7 @@ namespace DevExpress.Xpo
             foreach (XPMemberInfo list in classInfo.AssociationListProperties.Where(m => m.IsManyToMany))
             {
                 XPMemberInfo other = list.GetAssociatedListMember();
-                ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + Quote(list.AssociationName) + " (`OID` INT NOT NULL AUTO_INCREMENT, "
+                ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + Quote(list.IntermediateTable) + " (`OID` INT NOT NULL AUTO_INCREMENT, "
                     + Quote(list.Name) + " " + DbColumnTypes.SqlType(list.CollectionElementType.KeyProperty) + " NULL, "
                     + Quote(other.Name) + " " + DbColumnTypes.SqlType(classInfo.KeyProperty) + " NULL, PRIMARY KEY (`OID`), INDEX "
                     + Quote("i" + list.Name) + " (" + Quote(list.Name) + "), INDEX " + Quote("i" + other.Name) + " (" + Quote(other.Name) + ")) DEFAULT CHARSET=utf8mb4");
@@ -249,7 +249,7 @@ namespace DevExpress.Xpo
         internal List<object> ReadLinks(XPMemberInfo list, XPBaseObject owner)
         {
             XPMemberInfo other = list.GetAssociatedListMember();
-            return ExecuteQuery("SELECT " + Quote(list.Name) + " FROM " + Quote(list.AssociationName) + " WHERE " + Quote(other.Name) + " = @p0 AND "
+            return ExecuteQuery("SELECT " + Quote(list.Name) + " FROM " + Quote(list.IntermediateTable) + " WHERE " + Quote(other.Name) + " = @p0 AND "
                 + Quote(list.Name) + " IS NOT NULL", null, new object[] { owner })
                 .ResultSet[0].Rows.Select(r => NormalizeKey(list.CollectionElementType, r.Values[0])).ToList();
         }
@@ -259,9 +259,9 @@ namespace DevExpress.Xpo
             XPMemberInfo other = list.GetAssociatedListMember();
             if (add && element.isNew) SaveCore(element, new HashSet<XPBaseObject> { owner });
             if (add)
-                ExecuteNonQuery("INSERT INTO " + Quote(list.AssociationName) + " (" + Quote(list.Name) + ", " + Quote(other.Name) + ") VALUES (@p0, @p1)", null, new object[] { element, owner });
+                ExecuteNonQuery("INSERT INTO " + Quote(list.IntermediateTable) + " (" + Quote(list.Name) + ", " + Quote(other.Name) + ") VALUES (@p0, @p1)", null, new object[] { element, owner });
             else
-                ExecuteNonQuery("DELETE FROM " + Quote(list.AssociationName) + " WHERE " + Quote(list.Name) + " = @p0 AND " + Quote(other.Name) + " = @p1", null, new object[] { element, owner });
+                ExecuteNonQuery("DELETE FROM " + Quote(list.IntermediateTable) + " WHERE " + Quote(list.Name) + " = @p0 AND " + Quote(other.Name) + " = @p1", null, new object[] { element, owner });
         }
 
         private void EnsureSchema(XPClassInfo ci)
@@ -584,7 +584,7 @@ namespace DevExpress.Xpo
                 if (list.IsManyToMany)
                 {
                     if (!obj.isNew)
-                        ExecuteNonQuery("DELETE FROM " + Quote(list.AssociationName) + " WHERE " + Quote(list.GetAssociatedListMember().Name) + " = @p0", null, new object[] { obj });
+                        ExecuteNonQuery("DELETE FROM " + Quote(list.IntermediateTable) + " WHERE " + Quote(list.GetAssociatedListMember().Name) + " = @p0", null, new object[] { obj });
                     continue;
                 }
                 XPBaseCollection c = (XPBaseCollection)list.GetValue(obj);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -117,6 +118,35 @@ namespace FENLETEC.Tests
                 Assert.Empty(Field<DataGridView>(panel, "terminyGrid").Rows);
             }
             Assert.Equal("0", BD.SExQueryS("SELECT (SELECT COUNT(*) FROM xpappointment WHERE OID = 901) + (SELECT COUNT(*) FROM xpresworkerresources_xpappointmentappointments WHERE Appointments = 901)"));
+        }
+
+        [Fact]
+        public void TheHelpdeskLinkOfTheCC2WindowIsOpened()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "fenletec-cc2-" + Guid.NewGuid().ToString("N")), otwarte = Path.Combine(katalog, "otwarte");
+            Directory.CreateDirectory(katalog);
+            File.WriteAllText(Path.Combine(katalog, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + otwarte + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(katalog, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", katalog + ":" + path);
+            try
+            {
+                var d = new Dialogs().On<FENLETEC.Controls.CC2.LoginDialog>(f => f.DialogResult = DialogResult.OK);
+                using (d)
+                using (var okno = new FENLETEC.Controls.CC2.CC2LinksForm())
+                {
+                    okno.Show();
+                    LinkLabel link = Wszystkie(okno).OfType<LinkLabel>().Single(l => l.Text == "Helpdesk");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                }
+                for (int i = 0; i < 50 && !File.Exists(otwarte); i++) System.Threading.Thread.Sleep(100);
+                Assert.StartsWith(FENLETEC.Classes.CCApi.CC2Api.Address + "helpdesk?token=", File.ReadAllText(otwarte));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(katalog, true);
+            }
         }
 
         [Fact]

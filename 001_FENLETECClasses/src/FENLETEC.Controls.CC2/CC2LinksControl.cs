@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes.CCApi;
@@ -23,7 +22,7 @@ namespace FENLETEC.Controls.CC2
         {
             var api = new CC2Api();
             if (!api.AutchTokenCheck() && new LoginDialog().ShowDialog() != DialogResult.OK) return;
-            Process.Start(new ProcessStartInfo(link(api)) { UseShellExecute = true });
+            FENLETEC.Classes.Internet.Conection.OpenLink(link(api));
         }
     }
 

@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Controls.Common;
+using FENLETEC.Repertorium;
 using FENLETEC.Repertorium.Widoki;
 using Xunit;
 
@@ -19,23 +21,27 @@ namespace FENLETEC.Tests
             XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
         }
 
+        /// <summary>Ustawienia of the main window: a saved setting is read back, and the modules shown follow the settings at once.</summary>
         [Fact]
-        public void ASettingSavedByTheSettingsViewIsReadBack()
+        public void ASettingSavedByTheSettingsViewIsReadBackAndAppliedToTheMainWindow()
         {
             string katalog = Path.Combine(Path.GetTempPath(), "fenletec-konf-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(katalog);
             Environment.SetEnvironmentVariable("FENLETEC_CONFIG_DIR", katalog);
             try
             {
-                using (KonfiguracjaXPanel panel = new KonfiguracjaXPanel())
-                using (Form okno = new Form())
+                using (var okno = StartTests.MainWindow())
                 {
-                    okno.Controls.Add(panel);
                     okno.Show();
-                    ((PriceTextBox)typeof(KonfiguracjaXPanel).GetField("KursEuro", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Value = 4.55;
+                    okno.SwitchView(RepertoriumView.Konfiguracja);
+                    var panel = okno.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<KonfiguracjaXPanel>()).Single();
+                    Func<string, object> pole = n => panel.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                    ((PriceTextBox)pole("KursEuro")).Value = 4.55;
+                    ((CheckBox)pole("finanseEnableCHB")).Checked = false;
                     var zapisano = ViewsTests.Odpowiadaj("OK");
                     typeof(KonfiguracjaXPanel).GetMethod("PotwierdzButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
                     Assert.Equal(new[] { "" }, zapisano);
+                    Assert.False(((ToolStripButton)typeof(RepertoriumForm).GetField("finanseTSButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Visible);
                 }
                 RepertoriumConfiguration2.Repertorium = new FENLETEC.Classes.Configuration.Repertorium.Repertorium();
                 Assert.True(RepertoriumConfiguration2.ReadConfiguration());

@@ -31,7 +31,7 @@ namespace FENLETEC.Tests
         }
 
         /// <summary>The main window with its designer parts, without the start path.</summary>
-        private static RepertoriumForm MainWindow()
+        internal static RepertoriumForm MainWindow()
         {
             RepertoriumForm form = (RepertoriumForm)FormatterServices.GetUninitializedObject(typeof(RepertoriumForm));
             typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);

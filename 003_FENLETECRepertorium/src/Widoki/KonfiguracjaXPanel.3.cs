@@ -263,9 +263,9 @@ namespace FENLETEC.Repertorium.Widoki
                 return;
             }
 
-            // Only a RepertoriumForm parent is told to reload its settings. With any other parent,
-            // the save goes ahead without a refresh.
-            if (Parent is RepertoriumForm rf)
+            // The main window holding the panel (in its main panel) is told to reload its settings.
+            // In any other form the save goes ahead without a refresh.
+            if (FindForm() is RepertoriumForm rf)
             {
                 rf.UaktualnijUstawienia();
             }

@@ -103,6 +103,22 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void AnEditedRateIsStoredAndItsAmountsRecomputed()
+        {
+            BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, nr_tabeli) VALUES ('2025-03-03', 4.2, '042/A/NBP/2025') ON DUPLICATE KEY UPDATE wartosc = 4.2");
+            using (KursyEuroPanel panel = new KursyEuroPanel())
+            {
+                Field<DateTimePicker>(panel, "DTEuroDate").Value = new DateTime(2025, 3, 3);
+                DataRowView wiersz = Field<DataSet>(panel, "dse").Tables[0].DefaultView.Cast<DataRowView>().Single(r => (DateTime)r["Data"] == new DateTime(2025, 3, 3));
+                wiersz.BeginEdit();
+                wiersz["Kurs EURO"] = 4.5;
+                wiersz.EndEdit();
+                Assert.Equal(new object[] { 22500.0, 45000.0, 67500.0 }, wiersz.Row.ItemArray.Skip(4));
+                Assert.Equal(4.5, Convert.ToDouble(BD.SExQueryScalar("SELECT wartosc FROM kurs_euro WHERE data = '2025-03-03'")));
+            }
+        }
+
+        [Fact]
         public void ADeletedAppointmentGoesWithItsResourceLinks()
         {
             BD.SExNonQuery("INSERT INTO xpappointment (OID, Start, Finish, Subject) VALUES (901, '2026-03-04 09:00', '2026-03-04 10:00', 'Podpisanie aktu')");

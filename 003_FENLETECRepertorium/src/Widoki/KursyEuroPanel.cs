@@ -183,7 +183,7 @@ namespace FENLETEC.Repertorium.Widoki
             // The handler is attached only after the table is loaded and styled, so the load
             // itself never triggers it. Each reload binds a fresh table, which gets its own single
             // subscription.
-            dse.Tables[0].RowChanging += new DataRowChangeEventHandler(KursyEuroPanel_RowChanging);
+            dse.Tables[0].ColumnChanged += new DataColumnChangeEventHandler(KursyEuroPanel_ColumnChanged);
         }
         //------------------------------------------------------------------------------------------------------------
         public void SaveKursy()
@@ -245,16 +245,19 @@ namespace FENLETEC.Repertorium.Widoki
         }
 
         //------------------------------------------------------------------------------------------------------------
-        private void KursyEuroPanel_RowChanging(object sender, DataRowChangeEventArgs e)
+        private void KursyEuroPanel_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            // A change to a row is sent to the database straight away, keyed by the row's date.
+            // A change of the rate is sent to the database straight away, keyed by the row's date,
+            // and the row's amounts are recomputed (a row may not be written while it changes, so
+            // this runs on the column; the amounts written raise it again for their own columns).
             // The casts require both the date and the rate to be non-null, or they throw
             // InvalidCastException.
+            if (e.Column.Ordinal != 3) return;
             FENLETEC.Classes.DataBase.KursEuro.ZmienKurs((DateTime)e.Row.ItemArray[2], (double)e.Row.ItemArray[3]);
 
-            e.Row.ItemArray[4] = (double)e.Row.ItemArray[3] * 5000;
-            e.Row.ItemArray[5] = (double)e.Row.ItemArray[3] * 10000;
-            e.Row.ItemArray[6] = (double)e.Row.ItemArray[3] * 15000;
+            e.Row[4] = (double)e.Row.ItemArray[3] * 5000;
+            e.Row[5] = (double)e.Row.ItemArray[3] * 10000;
+            e.Row[6] = (double)e.Row.ItemArray[3] * 15000;
         }
 
         //------------------------------------------------------------------------------------------------------------

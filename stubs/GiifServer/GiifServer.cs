@@ -1,9 +1,11 @@
 // Stand-in for the GIIF REST service on 127.0.0.1 (the authority's server cannot be had):
 //   POST /api/io/{nip}/certyfikaty  {"nip","nazwa","wniosek": base64 CMS SignedData of the new
 //        public key, signed with the notary's qualified certificate}
-//        -> the signature is checked; the certificate is recorded for the institution as approved;
-//           answer {"certyfikat": "" (issued later), "sha": SHA-1 of the request}
+//        -> the signature is checked; the certificate is recorded for the institution as approved
+//           and the communication certificate for the request's key is issued, signed with the
+//           service's own key: answer {"certyfikat": base64 DER X.509, "sha": SHA-1 of the request}
 //   GET  /api/io/{nip}/certyfikaty  -> [{"Serial","Zatwierdzony","Zablokowany"}]
+// The nip of a path counts by its digits (given with or without dashes).
 // A request whose signature does not verify gets 400.
 using System;
 using System.Collections.Generic;
@@ -16,6 +18,10 @@ using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 
 namespace GiifServer
 {
@@ -24,6 +30,9 @@ namespace GiifServer
         readonly HttpListener listener = new HttpListener();
         /// <summary>nip -> serial numbers of the registered certificates.</summary>
         public readonly Dictionary<string, List<string>> Rejestr = new Dictionary<string, List<string>>();
+        /// <summary>The service's own key, which signs the communication certificates it issues.</summary>
+        readonly RSACryptoServiceProvider klucz = new RSACryptoServiceProvider(2048);
+        int wydane;
         public string Url { get; }
 
         public Serwer(int port = 0)
@@ -59,7 +68,7 @@ namespace GiifServer
                 Odpowiedz(c, 404, "{}");
                 return;
             }
-            string nip = czesci[2];
+            string nip = new string(czesci[2].Where(char.IsDigit).ToArray());
             if (c.Request.HttpMethod == "GET")
             {
                 List<string> lista;
@@ -81,7 +90,22 @@ namespace GiifServer
             }
             string sha;
             using (var h = SHA1.Create()) sha = BitConverter.ToString(h.ComputeHash(wniosek)).Replace("-", "");
-            Odpowiedz(c, 200, JsonConvert.SerializeObject(new { certyfikat = "", sha }));
+            Odpowiedz(c, 200, JsonConvert.SerializeObject(new { certyfikat = Wydaj(nip, Encoding.UTF8.GetString(cms.ContentInfo.Content)), sha }));
+        }
+
+        /// <summary>The communication certificate of the institution nip for the public key (RSA XML) of its request.</summary>
+        string Wydaj(string nip, string kluczPubliczny)
+        {
+            var rsa = new RSACryptoServiceProvider();
+            rsa.FromXmlString(kluczPubliczny);
+            var g = new X509V3CertificateGenerator();
+            g.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(Interlocked.Increment(ref wydane)));
+            g.SetIssuerDN(new X509Name("CN=GIIF"));
+            g.SetSubjectDN(new X509Name("CN=IO " + nip));
+            g.SetNotBefore(DateTime.UtcNow.AddMinutes(-5));
+            g.SetNotAfter(DateTime.UtcNow.AddYears(2));
+            g.SetPublicKey(DotNetUtilities.GetRsaPublicKey(rsa));
+            return Convert.ToBase64String(g.Generate(new Asn1SignatureFactory("SHA256WITHRSA", DotNetUtilities.GetRsaKeyPair(klucz).Private)).GetEncoded());
         }
 
         static void Odpowiedz(HttpListenerContext c, int kod, string json)

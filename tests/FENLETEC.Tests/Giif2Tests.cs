@@ -51,7 +51,7 @@ namespace FENLETEC.Tests
             Assert.Contains("KodWaluty", bledy);
         }
 
-        /// <summary>"Nowy" of the provider's GIIF registrations: the qualified certificate of the chosen person registers a communication key with GIIF.</summary>
+        /// <summary>"Rejestracja" of the provider's GIIF registrations: the qualified certificate of the chosen person registers a communication key with GIIF, which issues its certificate; "Sprawdź" reads its status.</summary>
         [Fact]
         public void CommunicationKeyIsRegisteredWithGiifForTheProvider()
         {
@@ -70,16 +70,17 @@ namespace FENLETEC.Tests
                 {
                     RepertoriumConfiguration2.Repertorium.KartaTransakcji.GiifRestUrlLokalny = giif.Url;
                     GIIFRest.UseUrlType = 2;
-                    typeof(GiifRegisteredDxPanel).GetMethod("newBT_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, null });
-                    // the communication certificate is issued later: the request's SHA is kept
-                    Assert.Equal("Rejestracja udane. Pobież klucz komunikacyjny za kilka minut.", d.Messages.Single());
-                    CertInGiif cert = GIIFRest.PobranieListyCertyfikatow("1234563218").Single();
-                    Assert.Equal(notariusz.SerialNumber, cert.Serial);
-                    Assert.True(cert.Zatwierdzony);
+                    foreach (string bt in new[] { "registerBT", "checkBT" })
+                        ((DevExpress.XtraBars.BarItem)typeof(GiifRegisteredDxPanel).GetField(bt, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).PerformClick();
+                    Assert.Equal(new[] { "Rejestracja poprawna.", "Zaktualizowano status certyfikatów komunikacyjne." }, d.Messages);
                 }
                 var reg = new DevExpress.Xpo.XPCollection<XPGiifUserCertReg>(XPDB.NotarisXDB.UnitOfWorkNew(false, false)).Single(r => r.UslugodawcaId == usl.Id_uslugodawcy);
                 Assert.Equal(40, reg.CertCommSHA.Length);
                 Assert.NotEmpty(reg.CertPrivRsa);
+                Assert.Equal("CN=GIIF", new System.Security.Cryptography.X509Certificates.X509Certificate2(Convert.FromBase64String(reg.CertCommunication)).Issuer);
+                Assert.True(reg.Zatwierdzony);
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(GiifRegisteredDxPanel).GetField("giifGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                Assert.Equal("Kancelaria", grid.GetRowCellDisplayText(0, "UslugodawcaStringName"));
             }
             finally
             {

@@ -93,6 +93,8 @@ namespace FENLETEC.Classes.XPO.Database
 
         [NonPersistent]
         public long UslugodawcaId => Uslugodawca?.Id_uslugodawcy ?? 0;
+        [NonPersistent]
+        public string UslugodawcaStringName => Uslugodawca?.NazwaId ?? "";
         /// <summary>
         /// A registration without a communication certificate may be removed.
         /// </summary>

@@ -385,6 +385,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
             this.registerBT.Caption = "Rejestracja";
             this.registerBT.Id = 40;
             this.registerBT.Name = "registerBT";
+            this.registerBT.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newBT_ItemClick);
             // 
             // barDockControlTop
             // 

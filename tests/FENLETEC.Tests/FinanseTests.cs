@@ -215,6 +215,48 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void NewInvoicesAndACorrectionTakeTheNextNumbersAndDeletingTheLastGivesItBack()
+        {
+            string rok = "/" + DateTime.Today.Year;
+            long n = XPOstatnie_id.Load().NumerFaktura, k = XPOstatnie_id.Load().NumerFakturaKorekta;
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var u = new XPUslugodawca(uow) { Nazwa = "Kancelaria Notarialna" };
+                u.Save();
+                uow.CommitChanges();
+                RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy = u.Id_uslugodawcy;
+            }
+            using (var panel = new FakturaPanel())
+            using (var okno = new Form())
+            using (new Dialogs(DialogResult.Yes).On<FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm>(f =>
+            {
+                f.Value.KlientArchiwum.Nazwa = "Firma";
+                f.Value.KlientArchiwum.Nip = "5260250274";
+                Call(f, "zapiszBT_Click", null, EventArgs.Empty);
+            }))
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ListView lista = Field<ListView>(panel, "listaFakrur");
+                Action<string, string> klik = (numer, handler) =>
+                {
+                    ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Text == numer);
+                    item.Selected = item.Focused = true;
+                    Call(panel, handler, null, EventArgs.Empty);
+                };
+                Call(panel, "button1_Click", null, EventArgs.Empty);
+                Call(panel, "button1_Click", null, EventArgs.Empty);
+                klik((n + 2) + rok, "korygujButton_Click");
+                Assert.Equal(new[] { "K" + (k + 1) + rok, (n + 2) + rok, (n + 1) + rok },
+                    BD.SExQueryDT("SELECT numer_faktury FROM faktura ORDER BY id_faktury DESC LIMIT 3").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+                klik("K" + (k + 1) + rok, "usunLastFaktura_Click");
+                klik((n + 2) + rok, "usunLastFaktura_Click");
+            }
+            Assert.Equal(n + 1, XPOstatnie_id.Load().NumerFaktura);
+            Assert.Equal(k, XPOstatnie_id.Load().NumerFakturaKorekta);
+        }
+
+        [Fact]
         public void InvoiceFromTwoActsIsSavedWithTheirTotals()
         {
             string rok = "/" + DateTime.Today.Year;
@@ -234,6 +276,8 @@ namespace FENLETEC.Tests
             using (var form = new FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm())
             {
                 form.init2("41" + rok + ", 42" + rok);
+                Assert.Equal(200m, Convert.ToDecimal(Field<Control>(form, "oplataSadowaTE").Text));
+                Assert.Equal(2045m, Convert.ToDecimal(Field<Control>(form, "lacznieTE").Text));
                 form.Value.KlientArchiwum.Nazwa = "Firma";
                 form.Value.KlientArchiwum.Nip = "5260250274";
                 Call(form, "zapiszBT_Click", null, EventArgs.Empty);

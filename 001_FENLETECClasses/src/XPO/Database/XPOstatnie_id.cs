@@ -143,16 +143,16 @@ namespace FENLETEC.Classes.XPO.Database
         public long NumerAktu { get { return Numer_aktu; } set { Numer_aktu = value; } }
 
         /// <summary>
-        /// The next invoice number "n/yyyy" (a correction: "nK/yyyy"); without the year when
-        /// zRokiem is false.
+        /// Moves the invoice counter on and gives its number "n/yyyy" (a correction: "Kn/yyyy",
+        /// the form FakturaXForm reads); without the year when zRokiem is false.
         /// </summary>
         public string NumerFakturaNext(bool zRokiem = true)
         {
-            return (NumerFaktura + 1).ToString() + (zRokiem ? "/" + DateTime.Now.Year : "");
+            return (++NumerFaktura).ToString() + (zRokiem ? "/" + DateTime.Now.Year : "");
         }
         public string NumerFakturaKorektaNext(bool zRokiem = true)
         {
-            return (NumerFakturaKorekta + 1).ToString() + "K" + (zRokiem ? "/" + DateTime.Now.Year : "");
+            return "K" + (++NumerFakturaKorekta).ToString() + (zRokiem ? "/" + DateTime.Now.Year : "");
         }
 
         public static XPOstatnie_id Load()

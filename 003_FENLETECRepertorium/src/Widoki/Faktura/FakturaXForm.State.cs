@@ -55,6 +55,16 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             }
         }
 
+        /// <summary>
+        /// Reads the editors from the invoice again: Mono's bindings do not follow its change
+        /// notices, and the totals (OplatySumEdit, ZaplaconoSum) are computed.
+        /// </summary>
+        private void ReadBindings()
+        {
+            foreach (Control c in mainLC.Controls)
+                foreach (Binding b in c.DataBindings) b.ReadValue();
+        }
+
         private void Bind(Control control, string property, string member)
         {
             control.DataBindings.Clear();
@@ -66,7 +76,8 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
         {
             combo.DataBindings.Clear();
             var b = new Binding("EditValue", faktura, member, true, DataSourceUpdateMode.OnPropertyChanged);
-            b.Format += (s, e) => { combo.SelectedValue = e.Value is T v ? v : default(T); e.Value = combo.EditValue; };
+            // the item is chosen again only when it changed (choosing raises SelectedValueChanged)
+            b.Format += (s, e) => { T v = e.Value is T t ? t : default(T); if (!Equals(combo.SelectedValue, v)) combo.SelectedValue = v; e.Value = combo.EditValue; };
             b.Parse += (s, e) => e.Value = combo.SelectedValue;
             combo.DataBindings.Add(b);
         }

@@ -485,6 +485,7 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             faktura.Oplata_za_wpis_crewan = Convert.ToDouble(faktura.WierszeEdit.CrewanSum);
             faktura.Oplata_sadowa = Convert.ToDouble(faktura.WierszeEdit.SadowaSum);
             faktura.Oplata_skarbowa = Convert.ToDouble(faktura.WierszeEdit.SkarbowaSum);
+            ReadBindings();
 
             decimal lacznieBrutto = faktura.OplatySumNotNetto;
             decimal lacznieVat = faktura.OplatySumNotVat;

@@ -86,7 +86,7 @@ namespace IPL.PrintLib
             if (!Initialized) Init();
             Initialized = true;
             // A print dialog may leave its own controller on the document; preview and print take the default one.
-            Document.PrintController = null;
+            Document.PrintController = new StandardPrintController();
             if (!string.IsNullOrEmpty(PrintSettings.PrinterSelected)) Document.PrinterSettings.PrinterName = PrintSettings.PrinterSelected;
             if (PrintSettings.Landscape) Document.DefaultPageSettings.Landscape = true;
             if (PrintSettings.Margins != null) Document.DefaultPageSettings.Margins = PrintSettings.Margins;

@@ -303,10 +303,10 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         /// <summary>Adres bramki e-Deklaracji (usługa sendDocument/requestUPO).</summary>
         public string AdresBramkiEDeklaracji { get; set; } = "http://127.0.0.1:8095/uslugi/dokumenty/";
 
-        /// <summary>Katalog domyślnych szablonów wydruków.</summary>
+        /// <summary>Katalog domyślnych szablonów wydruków: szablony_wydruku obok programu.</summary>
         public static string FolderSzablonow
         {
-            get { return Path.Combine(RepertoriumConfiguration.SavePath, "Szablony"); }
+            get { return Path.Combine(Path.GetDirectoryName(typeof(Zestawienia).Assembly.Location), "szablony_wydruku"); }
         }
 
         /// <summary>
@@ -316,13 +316,13 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public void WczytajDomyslneSzablonyWydrukuDoPliku(bool tylkoPuste)
         {
             Directory.CreateDirectory(FolderSzablonow);
-            SzablonZestPccXls = Domyslny(SzablonZestPccXls, "ZestawieniePCC.xls", tylkoPuste);
+            SzablonZestPccXls = Domyslny(SzablonZestPccXls, "notaris-zest-PCC.rtf", tylkoPuste);
             SzablonZestSdXls = Domyslny(SzablonZestSdXls, "ZestawienieSD.xls", tylkoPuste);
             SzablonZestOsXls = Domyslny(SzablonZestOsXls, "ZestawienieOS.xls", tylkoPuste);
-            SzablonZestGrupPcc = Domyslny(SzablonZestGrupPcc, "ZestawienieGrupPCC.rtf", tylkoPuste);
+            SzablonZestGrupPcc = Domyslny(SzablonZestGrupPcc, "notaris-zest-grupowe-PCC.rtf", tylkoPuste);
             SzablonZestGrupSd = Domyslny(SzablonZestGrupSd, "ZestawienieGrupSD.rtf", tylkoPuste);
-            SzablonSkorowidzRtf = Domyslny(SzablonSkorowidzRtf, "Skorowidz.rtf", tylkoPuste);
-            SzablonDepozytyRtf = Domyslny(SzablonDepozytyRtf, "Depozyty.rtf", tylkoPuste);
+            SzablonSkorowidzRtf = Domyslny(SzablonSkorowidzRtf, "notaris-skorowidz.rtf", tylkoPuste);
+            SzablonDepozytyRtf = Domyslny(SzablonDepozytyRtf, "notaris-depozyty.rtf", tylkoPuste);
             SzablonAnkietaPodsumowanieRtf = Domyslny(SzablonAnkietaPodsumowanieRtf, "AnkietaPodsumowanie.rtf", tylkoPuste);
             SzablonAnkietaPodsumowanie1Docx = Domyslny(SzablonAnkietaPodsumowanie1Docx, "AnkietaPodsumowanie1.docx", tylkoPuste);
             if (string.IsNullOrEmpty(FolderPlikowXls)) FolderPlikowXls = RepertoriumConfiguration.SavePath;

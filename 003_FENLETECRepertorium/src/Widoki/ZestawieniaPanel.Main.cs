@@ -212,8 +212,10 @@ namespace FENLETEC.Repertorium.Widoki
             if (pl == null) return;
             try
             {
-                RichTextBox rtb = new RichTextBox { Text = "Urzędowe Poświadczenie Odbioru\r\nNumer referencyjny: " + si.RefId + "\r\n\r\n" + pl.GetFileString() };
-                byte[] pdf = Classes.Pdf.DexDocGenerator.Rtf2Pdf(System.Text.Encoding.UTF8.GetBytes(rtb.Rtf));
+                // RTF written here: Mono's RichTextBox.Rtf spoils letters past Latin-1 (ę, ś)
+                string tekst = "Urzędowe Poświadczenie Odbioru\r\nNumer referencyjny: " + si.RefId + "\r\n\r\n" + pl.GetFileString();
+                string rtf = "{\\rtf1\\ansi " + Classes.TextTools.StringUtils.ReplaceRtfUnicode(tekst.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}")).Replace("\n", "\\par ") + "}";
+                byte[] pdf = Classes.Pdf.DexDocGenerator.Rtf2Pdf(System.Text.Encoding.ASCII.GetBytes(rtf));
                 new FENLETEC.Controls.PdfViewerForm(pdf).ShowDialog();
             }
             catch (Exception)
@@ -280,7 +282,7 @@ namespace FENLETEC.Repertorium.Widoki
 
         private void zestPCC2_wydrukBT_Click(object sender, EventArgs e)
         {
-            zestPCC2_doPliku(true);
+            new Wydruki.ZestPCC2PDoc { Data = pccMiesiacDTP.Value, Gmina = ((NameObjectMap<XPTerc>)pccGminaCB.SelectedItem).Object, Notariusz = Classes.DataBase.Uslugodawca.GetById(((UslugodawcaDaneLite)pccNotariuszCB.SelectedItem).IdUslugodawcy) }.Print();
         }
     }
 }

@@ -100,6 +100,16 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void StartPointsTheTemplateSettingsAtTheTemplatesShippedBesideTheProgram()
+        {
+            var z = RepertoriumConfiguration2.Repertorium.Zestawienia;
+            z.SzablonDepozytyRtf = "/nie/ma/takiego.rtf";
+            z.WczytajDomyslneSzablonyWydrukuDoPliku(true); // as the start does after reading the settings
+            foreach (string s in new[] { z.SzablonZestPccXls, z.SzablonZestGrupPcc, z.SzablonSkorowidzRtf, z.SzablonDepozytyRtf })
+                Assert.True(System.IO.File.Exists(s), s);
+        }
+
+        [Fact]
         public void EveryToolbarButtonOpensItsPanel()
         {
             XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");

@@ -174,6 +174,50 @@ namespace FENLETEC.Tests
             Assert.Equal("Pobrane UPO.", sd2.Stan);
         }
 
+        private static string Uruchom(string program, string argumenty, byte[] wejscie = null)
+        {
+            var psi = new System.Diagnostics.ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(psi))
+            {
+                if (wejscie != null) p.StandardInput.BaseStream.Write(wejscie, 0, wejscie.Length);
+                p.StandardInput.Close();
+                string wynik = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return wynik;
+            }
+        }
+
+        [Fact]
+        public void PccStatementOfACommuneGoesToPdfWithTheMonthsActsAndToThePrinter()
+        {
+            db.Akt(401, "2025-09-03", "401/2025", "podatek_od_czynnosci_cywilnoprawnych = 9000, do_zestawienia_pcc = 'Y', id_edgminy_pcc = 10");
+            db.Akt(402, "2025-09-20", "402/2025", "podatek_od_czynnosci_cywilnoprawnych = 40.5, do_zestawienia_pcc = 'Y', id_edgminy_pcc = 10");
+            db.Akt(403, "2025-10-01", "403/2025", "podatek_od_czynnosci_cywilnoprawnych = 77, do_zestawienia_pcc = 'Y', id_edgminy_pcc = 10");
+            RepertoriumConfiguration2.Repertorium.Zestawienia.SzablonZestPccXls = PrintTests.Szablon("notaris-zest-PCC.rtf");
+
+            Form host;
+            ZestawieniaPanel panel = Panel(out host);
+            Pole<DateTimePicker>(panel, "pccMiesiacDTP").Value = new DateTime(2025, 9, 15);
+            Pole<ComboBox>(panel, "pccGminaCB").SelectedIndex = 2; // the commune of the acts
+            byte[] pdf = null;
+            int zadania = Uruchom("lpstat", "-W all -o").Split('\n').Length;
+            var dialogi = new Dialogs().On<FENLETEC.Controls.PdfViewerForm>(f => { pdf = pdf ?? Pole<byte[]>(f, "pdf"); f.Close(); });
+            using (dialogi)
+            {
+                Klik(panel, "zestPCC2_doPdfBT_Click");
+                Klik(panel, "zestPCC2_wydrukBT_Click");
+            }
+            host.Close();
+
+            Assert.Empty(dialogi.Messages);
+            string tekst = Uruchom("pdftotext", "-layout - -", pdf);
+            Assert.Contains("401/2025", tekst);
+            Assert.Contains("402/2025", tekst);
+            Assert.DoesNotContain("403/2025", tekst);
+            Assert.Contains("Razem: 9040,5", tekst);
+            Assert.Equal(zadania + 1, Uruchom("lpstat", "-W all -o").Split('\n').Length);
+        }
+
         [Fact]
         public void JpkVatXmlForAMonthHoldsItsTwoInvoicesAndTheirSums()
         {

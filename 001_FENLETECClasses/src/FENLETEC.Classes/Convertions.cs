@@ -164,7 +164,7 @@ namespace FENLETEC.Classes
 
         public static string ToStringSystem(double value, string format)
         {
-            return value.ToString(format, CultureInfo.CurrentCulture);
+            return value.ToString(format, CultureInfo.InvariantCulture);
         }
 
         public static string ToStringPL(double value, int decimals)

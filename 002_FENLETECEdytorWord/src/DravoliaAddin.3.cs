@@ -26,7 +26,7 @@ namespace FENLETEC.EdytorWord
         private ADXWordAppEvents adxWordEvents;
         /// <summary>
         /// Ribbon context menu shown in the list, spelling and text context menus of Word. All of
-        /// its buttons start hidden, and only adxPrzeliczVatRibB has a click handler wired here.
+        /// its buttons start hidden, and each runs the ribbon handler of the same command.
         /// </summary>
         private ADXRibbonContextMenu adxEdytorRibbonContextMenu;
         private ADXRibbonButton adxPrzeksztalcWOsobeRibB;
@@ -921,6 +921,7 @@ namespace FENLETEC.EdytorWord
             this.adxPrzeksztalcWOsobeRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxPrzeksztalcWOsobeRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxPrzeksztalcWOsobeRibB.Visible = false;
+            this.adxPrzeksztalcWOsobeRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxPrzeksztalcWOsobeRB_OnClick);
             // 
             // adxUsunOsobeRibB
             // 
@@ -929,6 +930,7 @@ namespace FENLETEC.EdytorWord
             this.adxUsunOsobeRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxUsunOsobeRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxUsunOsobeRibB.Visible = false;
+            this.adxUsunOsobeRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxUsunOsobeRB_OnClick);
             // 
             // adxPrzeksztalcWTytolRibB
             // 
@@ -937,6 +939,7 @@ namespace FENLETEC.EdytorWord
             this.adxPrzeksztalcWTytolRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxPrzeksztalcWTytolRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxPrzeksztalcWTytolRibB.Visible = false;
+            this.adxPrzeksztalcWTytolRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxTytulZaznaczRB_OnClick);
             // 
             // adxUsunTytolRibB
             // 
@@ -945,6 +948,7 @@ namespace FENLETEC.EdytorWord
             this.adxUsunTytolRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxUsunTytolRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxUsunTytolRibB.Visible = false;
+            this.adxUsunTytolRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxTytulUsunRB_OnClick);
             // 
             // adxPrzeksztalcWParagrafRibB
             // 
@@ -953,6 +957,7 @@ namespace FENLETEC.EdytorWord
             this.adxPrzeksztalcWParagrafRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxPrzeksztalcWParagrafRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxPrzeksztalcWParagrafRibB.Visible = false;
+            this.adxPrzeksztalcWParagrafRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxPrzeksztalcParagrafRB_OnClick);
             // 
             // adxUsunParagrafRibB
             // 
@@ -961,6 +966,7 @@ namespace FENLETEC.EdytorWord
             this.adxUsunParagrafRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxUsunParagrafRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxUsunParagrafRibB.Visible = false;
+            this.adxUsunParagrafRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxParagrafUsunRB_OnClick);
             // 
             // adxPrzeksztalcWOplateRibB
             // 
@@ -969,6 +975,7 @@ namespace FENLETEC.EdytorWord
             this.adxPrzeksztalcWOplateRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxPrzeksztalcWOplateRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxPrzeksztalcWOplateRibB.Visible = false;
+            this.adxPrzeksztalcWOplateRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxPrzeksztalcOplataRB_OnClick);
             // 
             // adxOplatyDoBazyRibB
             // 
@@ -977,6 +984,7 @@ namespace FENLETEC.EdytorWord
             this.adxOplatyDoBazyRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxOplatyDoBazyRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxOplatyDoBazyRibB.Visible = false;
+            this.adxOplatyDoBazyRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxOplatyDoBazyRB_OnClick);
             // 
             // adxGropojOplatyRibB
             // 
@@ -985,6 +993,7 @@ namespace FENLETEC.EdytorWord
             this.adxGropojOplatyRibB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxGropojOplatyRibB.Ribbons = AddinExpress.MSO.ADXRibbons.ribbonWord;
             this.adxGropojOplatyRibB.Visible = false;
+            this.adxGropojOplatyRibB.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.adxOplatyWJednaGrupeRB_OnClick);
             // 
             // adxPrzeliczVatRibB
             // 

@@ -500,7 +500,7 @@ namespace FENLETEC.EdytorWord
 
     private void adxPrzeliczVatRibB_OnClick(object sender, IRibbonControl control, bool pressed)
     {
-
+      AKT3docs.Active.PrzeliczVAT();
     }
 
     private void adxEKWRB_OnClick(object sender, IRibbonControl control, bool pressed)

@@ -130,6 +130,38 @@ namespace FENLETEC.Tests
             }
         }
 
+        /// <summary>A right click on a marked element shows the add-in's context-menu commands,
+        /// each running the command of the ribbon: Przelicz VAT on the VAT fee recomputes it from
+        /// the changed notarial fee, Usuń osobę on the person removes its marking.</summary>
+        [Fact]
+        public void ContextMenuRecomputesTheVatAndRemovesTheMarkedPerson()
+        {
+            using (var db = new CoreDatabase())
+            using (var w = new EdytorWord(db))
+            {
+                MarkDeed(w);
+                AKT3Document akt = w.ReadBack();
+                akt.Oplaty[0].Kwota = 1000m;
+                w.Word.Selection.SetRange(akt.Oplaty[1].KwotaRange.Start, akt.Oplaty[1].KwotaRange.Start);
+                w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeRightClick();
+                w.Click("adxPrzeliczVatRibB");
+                Assert.Equal(230m, w.ReadBack().Oplaty[1].Kwota);
+
+                int at = w.Doc.Content.Text.IndexOf("NAZWISKO1");
+                w.Word.Selection.SetRange(at, at);
+                w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeRightClick();
+                using (new Dialogs().On<OsobaListaForm>(f =>
+                {
+                    f.Controls.OfType<ListBox>().Single().SelectedIndex = 0;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Usuń oznaczenie").PerformClick();
+                    f.Close();
+                }))
+                    w.Click("adxUsunOsobeRibB");
+                Assert.Empty(w.ReadBack().Osoby);
+                Assert.Contains("NAZWISKO1", w.Doc.Content.Text);
+            }
+        }
+
         [Fact]
         public void DeedSentToTheRegisterStandsInTheDatabaseAsAnActWithItsPartyFeesAndFiles()
         {

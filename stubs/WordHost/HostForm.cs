@@ -201,7 +201,7 @@ namespace WordHost
             {
                 Text = d.Name + " - Word";
                 foreach (Word.Range w in d.Content.Words)
-                    if (w.Bold != 0 && w.End <= shown.Length) { view.Select(w.Start, w.End - w.Start); view.SelectionFont = new Font(view.Font, FontStyle.Bold); }
+                    if (w.Bold != 0 && w.End <= shown.Length && !string.IsNullOrWhiteSpace(w.Text)) { view.Select(w.Start, w.End - w.Start); view.SelectionFont = new Font(view.Font, FontStyle.Bold); }
                 if (word.ActiveWindow.View.ShowBookmarks)
                     foreach (Word.Bookmark b in d.Bookmarks)
                         if (b.End <= shown.Length) { view.Select(b.Start, b.End - b.Start); view.SelectionColor = Color.RoyalBlue; }

@@ -49,14 +49,16 @@ namespace FENLETEC.Tests
         static object Wywolaj(object o, string metoda, params object[] a) => o.GetType().GetMethod(metoda, Wszystkie).Invoke(o, a);
         static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, Wszystkie).GetValue(o);
 
-        /// <summary>Picks the file in an open-file dialog (its form under Mono) and opens it.</summary>
+        /// <summary>Picks the file in an open-file dialog (its form under Mono) and opens it: first its
+        /// folder, as the folder Mono kept from an earlier run (~/.mono/mwf_config) may be gone.</summary>
         static void WskazPlik(Form f, string plik)
         {
             if (f.GetType().GetField("owner", Wszystkie)?.GetValue(f) is FileDialog d)
-            {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Wszystkie).GetValue(d)).Text = plik;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Wszystkie).Invoke(d, new object[] { null, EventArgs.Empty });
-            }
+                foreach (string wpis in new[] { Path.GetDirectoryName(plik), plik })
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Wszystkie).GetValue(d)).Text = wpis;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Wszystkie).Invoke(d, new object[] { null, EventArgs.Empty });
+                }
         }
 
         string Plik(string nazwa, string tresc, int kodowanie = 1250)

@@ -115,9 +115,11 @@ namespace FENLETEC.Tests
                 Wywolaj(import, "przypiszKarte", pln);
 
             Assert.Equal(new[] { TransakcjaState.Przetworzona, TransakcjaState.Przetworzona, TransakcjaState.Wczytana }, new[] { eur.Stan, pln.Stan, obcy.Stan });
-            DataTable karty = BD.SExQueryDT("SELECT k.kwota_transakcji, k.kwota_po_zamianie, k.kod_rodzaju_transakcji, k.status, c.status AS akt FROM karta_transakcji k "
-                + "JOIN czynnosc c USING (id_czynnosci) WHERE k.numer_ewidencyjny_transakcji LIKE '%73002__' ORDER BY k.numer_ewidencyjny_transakcji");
+            DataTable karty = BD.SExQueryDT("SELECT k.kwota_transakcji, k.kwota_po_zamianie, k.kod_rodzaju_transakcji, k.status, c.status AS akt, SUBSTRING(k.numer_ewidencyjny_transakcji, 5, 5) AS nr "
+                + "FROM karta_transakcji k JOIN czynnosc c USING (id_czynnosci) WHERE k.numer_ewidencyjny_transakcji LIKE '%73002__' ORDER BY k.numer_ewidencyjny_transakcji");
             Assert.Equal(2, karty.Rows.Count);
+            // the record number's counter rises from one card of the provider to the next
+            Assert.Equal(Convert.ToInt32(karty.Rows[0]["nr"]) + 1, Convert.ToInt32(karty.Rows[1]["nr"]));
             // the EUR amount in PLN at the day's rate 4,25; a card of status 1 (not a correction) with an act of its own
             Assert.Equal(new[] { "20000 85000 0719 1 GIIF", "70000 70000 0719 1 GIIF" },
                 karty.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + Convert.ToDouble(r[1]) + " " + r[2] + " " + r[3] + " " + r[4]));
@@ -174,6 +176,8 @@ namespace FENLETEC.Tests
                 t.Comment = "Withdrawal";
                 import.transakcje.Add(t);
             }
+            // not for the reports: the AML report's filter drops this last row
+            import.transakcje[2].Przeznaczenie = TypTransakcji.Giif;
             Wywolaj(import, "raportpowiazaneBT_Click", null, EventArgs.Empty);
             Wywolaj(import, "raportPowiazaneAmlBT_Click", null, EventArgs.Empty);
 
@@ -186,6 +190,7 @@ namespace FENLETEC.Tests
 
             string aml = File.ReadAllText(Directory.GetFiles(katalog, "*Raport-AML-HR0.rtf", SearchOption.AllDirectories).Single());
             Assert.Contains("Raport AML - HR", aml);
+            Assert.Contains("T 7300401 2019-05-06 -8000,00 -8000,00EUR Withdrawal", aml);
             Assert.Contains("Ostatnia 7300402 2019-05-09 -9000,00 -9000,00EUR Withdrawal", aml);
             Assert.DoesNotContain("73502", aml);
         }
@@ -199,8 +204,12 @@ namespace FENLETEC.Tests
             string plik = Plik("klienci.xls", "<table>\r\n" + Wiersz("th", kolumny)
                 + Wiersz("td", "Adam", "Importowany", "Polna", "5", "2", "Kraków", "Poland", "73601", "KF", "", "80010112345", "ABC123", "PL001", "", "HR", "")
                 + Wiersz("td", "Firma", "", "Długa", "1", "", "Gdańsk", "Poland", "73602", "KP", "1234567890", "", "", "PL002", "Ewa Pełnomocna", "LR", "spółka akcyjna") + "</table>", 65001);
+            // the CSV file is written under the program's own account
+            new BD(DBType.MySQL, "127.0.0.1", "", "root", "", CoreDatabase.Port).UserCreate(DBSysUsers.User, BD.SBD.BazaDanych);
+            string csv = Plik("klienci.csv", "Uwagi;Login\r\n;73603;;;;Anna;Zielińska;Łąkowa 2;90-001;Łódź" + new string(';', 12) + "\r\n");
+            foreach (string p in new[] { plik, csv })
             using (var okno = new KlientUpdater())
-            using (new Dialogs().On<Form>(f => WskazPlik(f, plik)))
+            using (new Dialogs().On<Form>(f => WskazPlik(f, p)))
             {
                 okno.Show();
                 Wywolaj(okno, "UpdateFromFile");
@@ -210,6 +219,8 @@ namespace FENLETEC.Tests
             DataTable klienci = BD.SExQueryDT("SELECT nazwisko, rodzaj, typ, miejscowosc, obywatelstwo, pesel, aml, auth_person FROM p_lorrorix_klient WHERE id_lorrorix IN (73601, 73602) ORDER BY id_lorrorix");
             Assert.Equal(new[] { "Importowany;1;01. Osoba fizyczna;Kraków;PL;80010112345;HR;", ";2;11. Spółka akcyjna;Gdańsk;PL;;LR;Ewa Pełnomocna" },
                 klienci.Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray)));
+            Assert.Equal("Zielińska Łódź", BD.SExQueryS("SELECT CONCAT(nazwisko, ' ', miejscowosc) FROM p_lorrorix_klient WHERE id_lorrorix = 73603"));
+            long wolny = Convert.ToInt64(BD.SExQueryS("SELECT MAX(id_klienta) FROM p_lorrorix_klient")) + 1;
 
             using (var panel = new LORRORIXKlienciPanel())
             using (var okno = new Form())
@@ -224,8 +235,12 @@ namespace FENLETEC.Tests
                 lista.Items[0].Selected = true;
                 using (new Dialogs().On<LORRORIXKlientForm26mini>(f => { f.Controls.OfType<TextBox>().First(t => t.Text == "Kraków").Text = "Wieliczka"; f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); }))
                     Wywolaj(panel, "edytujButton_Click", null, EventArgs.Empty);
+                // a new client takes the next id free in the broker's client table
+                using (new Dialogs().On<LORRORIXKlientForm26mini>(f => { Pole<TextBox>(f, "nazwiskoTB").Text = "Nowa"; f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); }))
+                    Wywolaj(panel, "nowyButton_Click", null, EventArgs.Empty);
             }
             Assert.Equal("Wieliczka HR", BD.SExQueryS("SELECT CONCAT(miejscowosc, ' ', aml) FROM p_lorrorix_klient WHERE id_lorrorix = 73601"));
+            Assert.Equal("Nowa", BD.SExQueryS("SELECT nazwisko FROM p_lorrorix_klient WHERE id_klienta = " + wolny));
         }
 
         [Fact]

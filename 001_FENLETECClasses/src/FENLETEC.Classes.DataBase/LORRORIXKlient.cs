@@ -38,16 +38,13 @@ namespace FENLETEC.Classes.DataBase
         }
 
         /// <summary>
-        /// Writes the client (a new one takes its id from the counters in last, which the caller
-        /// saves); the change is made at once, the batch returned holds nothing more.
+        /// Writes the client (a new one takes the next id free in p_lorrorix_klient, as the client
+        /// import numbers them); the change is made at once, the batch returned holds nothing more.
         /// </summary>
         public virtual FENLETEC.DataBase.Queries Save(OstatnieId last)
         {
             if (IdKlienta <= 0)
-            {
-                IdKlienta = last.IdKlienta;
-                last.UpdateIdKlienta();
-            }
+                IdKlienta = Convert.ToInt64(Sql.Scalar("SELECT IFNULL(MAX(id_klienta), 0) + 1 FROM p_lorrorix_klient"));
             // an existing client keeps the columns not written here (AML, document, flags)
             Sql.NonQuery("INSERT INTO p_lorrorix_klient (id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, " +
                 "obywatelstwo, mail, rodzaj, tel, nip, pesel, regon, numer_konta, opis, id_lorrorix, auth_person) VALUES (@id, @typ, @im, @na, @nz, @ul, @nd, @nl, @kp, " +

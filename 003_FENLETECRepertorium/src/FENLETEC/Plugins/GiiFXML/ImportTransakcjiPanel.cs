@@ -590,6 +590,8 @@ namespace FENLETEC.Plugins.GiiFXML
 
                 kt.Dane.DataRealizacjiTransakcji = t.Data;
                 kt.Dane.DataRejestracjiTransakcji = t.Data;
+                // the card is kept under the provider GetLastNrTransakcji reads the counter by
+                kt.Dane.IdOsoby = idUslugodawcy;
                 // EUR and USD amounts are converted to PLN with the rate for the transaction date.
                 // If the rate is 0 or not found, KwotaPoZamianie is left unset. Any currency other
                 // than PLN, EUR or USD leaves the amount and unit empty, and the unit then falls
@@ -740,6 +742,8 @@ namespace FENLETEC.Plugins.GiiFXML
 
                 kt.Dane.DataRealizacjiTransakcji = t.Data;
                 kt.Dane.DataRejestracjiTransakcji = t.Data;
+                // the card is kept under the provider GetLastNrTransakcji reads the counter by
+                kt.Dane.IdOsoby = idUslugodawcy;
                 switch (t.Waluta)
                 {
                     case "PLN":
@@ -1604,6 +1608,9 @@ namespace FENLETEC.Plugins.GiiFXML
                     i--;
                     continue;
                 }
+            }
+            for (int i = 0; i < tr.Count; i++)
+            {
                 pes = tr[i].LoginKlienta.ToString();
                 if (pes.Length > 0)
                 {

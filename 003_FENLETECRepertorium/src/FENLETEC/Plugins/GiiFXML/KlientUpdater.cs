@@ -199,7 +199,7 @@ namespace FENLETEC.Plugins.GiiFXML
                 int blad = 0;
                 int spoDanych = 0;
 
-                MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection("Database=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.Baza + ";Data Source=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.IP + ";Port=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.Port + ";User Id=fenletec;Password=PASSWORD_PLACEHOLDER");
+                MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection("Database=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.Baza + ";Data Source=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.IP + ";Port=" + FENLETEC.Classes.Configuration.RepertoriumConfiguration.Port + ";User Id=fenletec;Password=PASSWORD_PLACEHOLDER;CharSet=utf8");
                 dbcon.Open();
                 MySql.Data.MySqlClient.MySqlCommand cmd;
 

@@ -97,6 +97,7 @@ namespace FENLETEC.Tests
         public void WesternUnionCsvMakesTransferTransactionsWithTheirPartiesOnce()
         {
             BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, usd) VALUES ('2025-04-01', 4.00, 3.80)");
+            BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, nazwa, nip) VALUES (76, 'Kantor', '5260001246')");
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wu_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(dir);
             string transakcje = System.IO.Path.Combine(dir, "tr.csv"), osoby = System.IO.Path.Combine(dir, "os.csv");
@@ -133,9 +134,14 @@ namespace FENLETEC.Tests
 
             var wtr = Assert.Single(TransakcjeWU("WTR700/1/1"));
             Assert.Equal(80000m, wtr.Kwota);
+            // the dialog's first provider is the transactions' institution
+            Assert.NotEqual(0, wtr.UslugodawcaId);
             tr = Assert.IsType<TrTransfer>(wtr.Transakcja);
-            Assert.Equal("Alfa Sp. z o.o.", Assert.IsType<ZleceniodawcaOsPrawnaNie>(tr.Podmioty[0]).ZleceniodawcaOsPrawna.NazwaPodmiotu);
-            Assert.Equal("11", Assert.IsType<BeneficjentOsPrawnaNie>(tr.Podmioty[1]).OsPrawnaDaneIO.FormaOrganizacyjna.Value);
+            // a money remittance is ordered by the institution's client as well: its address and authorised person
+            zlec = Assert.IsType<ZleceniodawcaOsPrawna>(tr.Podmioty[0]);
+            Assert.Equal("Prosta 1 Warszawa", zlec.OsPrawnaKlientIO.AdresPodmiotu.Ulica + " " + zlec.OsPrawnaKlientIO.AdresPodmiotu.Miejscowosc);
+            osoba = Assert.Single(zlec.OsPrawnaOsobaUpowazniona);
+            Assert.Equal(new object[] { "800506123", new DateTime(1980, 5, 6) }, new object[] { osoba.PESEL, osoba.DataUrodzenia });
         }
     }
 }

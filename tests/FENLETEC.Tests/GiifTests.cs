@@ -130,10 +130,10 @@ namespace FENLETEC.Tests
                 object Pole(string n) => f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
                 var rodzaj = (FENLETEC.Controls.Dex.Base.ValueDescComboEdit)Pole("kodRodzajuCB");
                 var podmioty = (FENLETEC.Repertorium.Widoki.Controls.PodmiotyTraDxControl)Pole("podmiotyDxControl2");
+                podmioty.KlientIO = false;
+                // a money remittance, like a currency transaction, is ordered by the institution's client
                 rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "63");
                 Assert.Equal("63", tr.KodRodzaju.Value);
-                Assert.False(podmioty.KlientIO);
-                rodzaj.SelectedValue = rodzaj.Values.First(v => (string)v.ValueO == "95");
                 Assert.True(podmioty.KlientIO);
             }
         }

@@ -11,8 +11,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
     [Disp(Name = "Transakcja - transfer")]
     public class TrTransfer : KartaTransakcjiBase
     {
-        /// <summary>Kod rodzaju transakcji walutowej: zleca ją klient instytucji obowiązanej.</summary>
-        public const string KodTransakcjiWalutowej = "95";
+        /// <summary>Kody rodzajów transakcji zlecanych przez klienta instytucji obowiązanej: przekaz pieniężny i transakcja walutowa.</summary>
+        public static readonly string[] KodyKlientaIO = { "63", "95" };
         public override RodzajKartyTransakcji Rodzaj => RodzajKartyTransakcji.Transfer;
         [Disp(Name = "Identyfikator")]
         public string Identifikator { get; set; } = "";
@@ -49,8 +49,8 @@ namespace FENLETEC.Classes.GiiF.TrTransfer
         /// <summary>Zleceniodawcy i beneficjenci transakcji.</summary>
         public List<PodmiotBase> Podmioty { get; set; } = new List<PodmiotBase>();
 
-        /// <summary>Zleceniodawca jest klientem instytucji obowiązanej (transakcja walutowa).</summary>
-        public bool IsKlientIO() => KodRodzaju?.Value == KodTransakcjiWalutowej;
+        /// <summary>Zleceniodawca jest klientem instytucji obowiązanej (przekaz pieniężny, transakcja walutowa).</summary>
+        public bool IsKlientIO() => KodyKlientaIO.Contains(KodRodzaju?.Value);
 
         /// <summary>Transfer przychodzący: klientem instytucji jest beneficjent, nie zleceniodawca.</summary>
         public bool IsGiifIncomming() => !IsKlientIO();

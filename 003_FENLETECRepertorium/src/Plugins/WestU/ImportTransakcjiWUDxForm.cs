@@ -97,6 +97,9 @@ namespace FENLETEC.Repertorium.Plugins.WestU
             // The provider selected at construction is copied once. Later changes reach the set
             // only through uslugodawcaCBE_SelectedValueChanged.
             uslugodawcaCBE.LoadValues();
+            // the first provider is preselected, as in the import of acts
+            if (uslugodawcaCBE.Values?.Count > 0)
+                uslugodawcaCBE.SelectedValue = uslugodawcaCBE.Values[0];
             transakcjeCSV.Uslugodawca = uslugodawcaCBE.SelectedValue;
             fakturyGrid.DataSource = transakcjeCSV.Transakcje;
         }

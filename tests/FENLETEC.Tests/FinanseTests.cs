@@ -122,6 +122,48 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void KpAndKwOfTwoRowsAreSavedListedByKindPrintedAndTheLastKwDeleted()
+        {
+            BD.SExNonQuery("DELETE FROM kpkw");
+            var tytuly = new List<string>();
+            KpKwPrintBase wydruk = null;
+            using (var panel = new KasaXPanel())
+            using (new Dialogs(DialogResult.Yes)
+                .On<KpKwDxForm>(f =>
+                {
+                    tytuly.Add(f.Text);
+                    var v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+                    foreach (double kwota in new[] { 100.0, 50.5 })
+                    {
+                        v.AddNewRow();
+                        v.SetRowCellValue(v.FocusedRowHandle, v.Columns.ColumnByName("kwotaCol4"), kwota);
+                    }
+                    f.okBT_Click(null, EventArgs.Empty);
+                })
+                .On<PrintPreviewDialog>(p => { wydruk = ((KpKwPrintDocument)p.Document).Dokument; p.Close(); }))
+            {
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "newKpBarBT").PerformClick();
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "newKwBarBT").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "kasaGridView");
+                var liczba = new Dictionary<PlatnoscKwKpEnum, int>();
+                foreach (var rodzaj in new[] { PlatnoscKwKpEnum.Przychodowa, PlatnoscKwKpEnum.Rozchodowa, PlatnoscKwKpEnum.Wszystkie })
+                {
+                    panel.UpdateSearch(rodzaj);
+                    liczba[rodzaj] = grid.RowCount;
+                }
+                Assert.Equal(new[] { 1, 1, 2 }, liczba.Values);
+                Select(grid, 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "printBarBT").PerformClick();
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "deleteBarBT").PerformClick();
+            }
+
+            Assert.Equal(new[] { "KP - KP Nowy", "KW - KW Nowy" }, tytuly);
+            Assert.Contains(wydruk.Lines, l => l.Item1 == "Razem" && l.Item3 == 150.5.ToString("N2"));
+            Assert.Equal("1", BD.SExQueryScalar("SELECT GROUP_CONCAT(rodzaj) FROM kpkw").ToString());
+            Assert.Equal(150.5, Convert.ToDouble(BD.SExQueryScalar("SELECT SUM(p.kwota) FROM kpkw k JOIN kpkw_wiersz w ON w.KwKpID = k.oid JOIN platnosc p ON p.oid = w.PlatnoscID WHERE k.rodzaj = 1")), 2);
+        }
+
+        [Fact]
         public void DepositIsSavedWithItsActAndPrintedToRtf()
         {
             long idAktu = Akt("31/2026", DateTime.Today);
@@ -183,6 +225,37 @@ namespace FENLETEC.Tests
             long idDok = Convert.ToInt64(BD.SExQueryScalar("SELECT oid FROM przeslany_dokument WHERE id_czynnosci = " + idAktu));
             Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT dziennik_rodzaj FROM przeslany_dokument WHERE oid = " + idDok)));
             Assert.Equal("wypis.pdf", BD.SExQueryScalar("SELECT p.nazwa FROM przeslany_dokument_zalacznik z JOIN plik p ON p.id_pliku = z.id_pliku WHERE z.id_dokumentu = " + idDok));
+        }
+
+        [Fact]
+        public void SentDocumentsAreListedByJournalAndStatusAsTheyAreSentAndDelivered()
+        {
+            BD.SExNonQuery("DELETE FROM przeslany_dokument");
+            foreach (var rodzaj in new[] { DziennikRodzaj.Dokumenty, DziennikRodzaj.Dokumenty, DziennikRodzaj.Korespondencja })
+                using (var s = XPDB.DravoliaXDB.SesionNew(false, false))
+                {
+                    var d = new XPPrzeslanyDokument(s) { DziennikRodzaj = rodzaj };
+                    d.InitDefault();
+                    d.SaveFull();
+                }
+
+            var liczba = new List<int>();
+            using (var panel = new DokumentyXPanel())
+            {
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "dokumentyGridView");
+                Action<PrzeslanyDokumentStatus, DziennikRodzaj> lista = (status, rodzaj) => { panel.UpdateSearch(status, rodzaj); liczba.Add(grid.RowCount); };
+                lista(PrzeslanyDokumentStatus.WszystkieDokumenty, DziennikRodzaj.Korespondencja);
+                lista(PrzeslanyDokumentStatus.WszystkieDokumenty, DziennikRodzaj.Dokumenty);
+                Select(grid, 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "wyslijDokumentBarBt").PerformClick();
+                Select(grid, 1);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "doreczDokumentBarBT").PerformClick();
+                foreach (var status in new[] { PrzeslanyDokumentStatus.Oczekujace, PrzeslanyDokumentStatus.WyslaneEDORESEND, PrzeslanyDokumentStatus.Doreczone })
+                    lista(status, DziennikRodzaj.Dokumenty);
+            }
+
+            Assert.Equal(new[] { 1, 2, 0, 1, 1 }, liczba);
+            Assert.Equal("2,3", BD.SExQueryScalar("SELECT GROUP_CONCAT(status ORDER BY status) FROM przeslany_dokument WHERE dziennik_rodzaj = 1"));
         }
 
         [Fact]

@@ -175,8 +175,9 @@ namespace DevExpress.Data.Filtering.Helpers
         internal static int? Compare(object a, object b)
         {
             if (a == null || b == null) return null;
-            if (a is Enum && b is string sb) return string.Compare(a.ToString(), sb, StringComparison.OrdinalIgnoreCase);
-            if (b is Enum && a is string sa) return string.Compare(sa, b.ToString(), StringComparison.OrdinalIgnoreCase);
+            // an enum against its name compares the names; against its number ('1') the numbers below
+            if (a is Enum && b is string sb && !long.TryParse(sb, out _)) return string.Compare(a.ToString(), sb, StringComparison.OrdinalIgnoreCase);
+            if (b is Enum && a is string sa && !long.TryParse(sa, out _)) return string.Compare(sa, b.ToString(), StringComparison.OrdinalIgnoreCase);
             a = Normalize(a);
             b = Normalize(b);
             if (a is DateTime && b is string s1 && DateTime.TryParse(s1, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d1)) b = d1;

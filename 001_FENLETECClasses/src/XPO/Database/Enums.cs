@@ -80,6 +80,8 @@ namespace FENLETEC.Classes.XPO.Database
 
     /// <summary>
     /// Kind of a cash slip; the filters Wszystkie/Przychodowa/Rozchodowa select groups of them.
+    /// Wszystkie selects every kind (no filter, as Brak); KpPlus and KwPlusMinus are the KP and
+    /// KW as the cash slip form names them.
     /// </summary>
     public enum PlatnoscKwKpEnum
     {
@@ -91,12 +93,12 @@ namespace FENLETEC.Classes.XPO.Database
         KW = 2,
         [Disp(Name = "Przyjęcie gotówki", Description = "")]
         PrzyjecieGotowka = 3,
-        [Disp(Name = "KP+", Description = "")]
-        KpPlus = 4,
-        [Disp(Name = "KW+/-", Description = "")]
-        KwPlusMinus = 5,
-        [Disp(Name = "Wszystkie", Description = "")]
-        Wszystkie = 10,
+        [Disp(Name = "KP", Description = "Kasa przyjmie")]
+        KpPlus = KP,
+        [Disp(Name = "KW", Description = "Kasa wypłaci")]
+        KwPlusMinus = KW,
+        [Disp(Name = "Brak", Description = "")]
+        Wszystkie = Brak,
         [Disp(Name = "Przychodowe", Description = "")]
         Przychodowa = 11,
         [Disp(Name = "Rozchodowe", Description = "")]
@@ -169,6 +171,9 @@ namespace FENLETEC.Classes.XPO.Database
         wlasny = 3
     }
 
+    /// <summary>
+    /// Status of a sent document; WszystkieDokumenty lists every status (no filter, as None).
+    /// </summary>
     public enum PrzeslanyDokumentStatus
     {
         [Disp(Name = "Brak", Description = "")]
@@ -179,8 +184,8 @@ namespace FENLETEC.Classes.XPO.Database
         Doreczone = 2,
         [Disp(Name = "Wysłane e-Doręczenia (ponownie)", Description = "")]
         WyslaneEDORESEND = 3,
-        [Disp(Name = "Wszystkie dokumenty", Description = "")]
-        WszystkieDokumenty = 100
+        [Disp(Name = "Brak", Description = "")]
+        WszystkieDokumenty = None
     }
 
     public enum SposobDoreczenia

@@ -16,7 +16,8 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("kpkw")]
     public partial class XPKpkw : XPLiteObject
     {
-        long fOid;
+        // -1 until saved: the slip form titles a slip below 0 as new
+        long fOid = -1;
         [Key(true)]
         [Persistent("oid")]
         public long Oid

@@ -80,6 +80,19 @@ namespace FENLETEC.Classes.XPO.Database
             set { RodzajDB = (int)value; }
         }
         [NonPersistent]
-        public double Kwota => Platnosc != null ? (double)Platnosc.Kwota : KwotaRecznie;
+        public double Kwota
+        {
+            get { return Platnosc != null ? (double)Platnosc.Kwota : KwotaRecznie; }
+            set { if (Platnosc != null) Platnosc.Kwota = (decimal)value; else KwotaRecznie = value; }
+        }
+        /// <summary>
+        /// The amount of a KW row as typed: a payout is kept negative.
+        /// </summary>
+        [NonPersistent]
+        public double KwotaNeg
+        {
+            get { return -Kwota; }
+            set { Kwota = -value; }
+        }
     }
 }

@@ -313,6 +313,8 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
 
         private void gridView1_InitNewRow(object sender, InitNewRowEventArgs e)
         {
+            // A new row is a cash payment of the slip's day; its amount and invoice are kept there.
+            ((XPKpkw_wiersz)gridView1.GetRow(e.RowHandle)).Platnosc = new XPPlatnosc(fKpKw.Session) { Data = fKpKw.Data, MetodaPlatnosci = PlatnoscRodzajEnum.Gotowka };
         }
     }
 }

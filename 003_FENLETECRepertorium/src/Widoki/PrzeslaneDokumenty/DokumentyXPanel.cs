@@ -304,12 +304,25 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
 
         private void wyslijDokumentBarBt_ItemClick(object sender, ItemClickEventArgs e)
         {
-           
+            UstawStatus(PrzeslanyDokumentStatus.WyslaneEDORESEND);
         }
 
         private void doreczDokumentBarBT_ItemClick(object sender, ItemClickEventArgs e)
         {
-            
+            UstawStatus(PrzeslanyDokumentStatus.Doreczone);
+        }
+
+        /// <summary>
+        /// The selected documents get the status (sent or delivered) and are saved.
+        /// </summary>
+        private void UstawStatus(PrzeslanyDokumentStatus status)
+        {
+            foreach (XPPrzeslanyDokument pdok in this.dokumentyGridView.GetSelected<XPPrzeslanyDokument>())
+            {
+                pdok.Status = status;
+                pdok.SaveFull();
+            }
+            this.RRefresh();
         }
 
         private void dokumentyGridView_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -82,14 +82,17 @@ namespace FENLETEC.Classes.XPO.Database.Views
         {
         }
 
+        /// <summary>
+        /// The group of the slip's kind the cash list filters on: Przychodowa or Rozchodowa.
+        /// </summary>
         [NonPersistent]
-        public PlatnoscKwKpEnum Rodzaj => (PlatnoscKwKpEnum)RodzajDB;
+        public PlatnoscKwKpEnum Rodzaj => IsPrzychod ? PlatnoscKwKpEnum.Przychodowa : PlatnoscKwKpEnum.Rozchodowa;
         [NonPersistent]
         public string RodzajName => Rodzaj.ToString();
         [NonPersistent]
         public string PlatnikTypName => ((KwKpPlatnikRodzajEnum)PlatnikTypDB).ToString();
         [NonPersistent]
-        public bool IsPrzychod => Rodzaj == PlatnoscKwKpEnum.KP || Rodzaj == PlatnoscKwKpEnum.PrzyjecieGotowka || Rodzaj == PlatnoscKwKpEnum.Przychodowa || Rodzaj == PlatnoscKwKpEnum.KpPlus;
+        public bool IsPrzychod => RodzajDB == (int)PlatnoscKwKpEnum.KP || RodzajDB == (int)PlatnoscKwKpEnum.PrzyjecieGotowka;
         [NonPersistent]
         public decimal Przychod => IsPrzychod ? Kwota : 0;
         [NonPersistent]

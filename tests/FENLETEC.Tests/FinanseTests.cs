@@ -164,6 +164,41 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void BankTransferIsPrintedWithItsFieldsDrawnOnTheFormPicture()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "przelew-" + Guid.NewGuid().ToString("N") + ".ps");
+            using (var panel = new PrzelewyPanel())
+            using (var okno = new Form { Width = 1000, Height = 700 })
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                Field<ComboBox>(panel, "typNowegoComboBox").SelectedIndex = 0;
+                Call(panel, "nowyButton_Click", null, EventArgs.Empty);
+                var przelew = Field<FENLETEC.Repertorium.Przelewy.PrzelewBase>(panel, "przelew");
+                foreach (var (pole, tekst) in new[] { ("nazwaOdbiorcyTextBox", "Jan Kowalski"), ("nrRachunkuOdbiorcyTextBox", "12345678901234567890123456"), ("kwotaTextBox", "1234,56"), ("tytulemTextBox", "Opłata notarialna") })
+                {
+                    Field<Control>(przelew, pole).Visible = true;
+                    Field<Control>(przelew, pole).Text = tekst;
+                }
+                var obrazek = Field<PictureBox>(przelew, "pictureBox1");
+                Call(przelew, "pictureBox1_MouseMove", obrazek, new MouseEventArgs(MouseButtons.None, 0, 790, 515, 0));
+                var obraz = (System.Drawing.Bitmap)obrazek.Image;
+                Assert.Contains(Enumerable.Range(40, 700).SelectMany(x => Enumerable.Range(19, 27).Select(y => obraz.GetPixel(x, y))), c => c.R < 128);
+                var dokument = Field<System.Drawing.Printing.PrintDocument>(przelew, "drukowanyDokument");
+                dokument.PrinterSettings.PrintToFile = true;
+                dokument.PrinterSettings.PrintFileName = plik;
+                dokument.Print();
+                // the form's drawing surface goes before its picture (finalized after it, Mono crashes)
+                Field<System.Drawing.Graphics>(przelew, "grafikaObrazu").Dispose();
+            }
+
+            string ps = File.ReadAllText(plik);
+            File.Delete(plik);
+            Assert.Contains("/Width 800", ps);
+            Assert.Contains("/Height 520", ps);
+        }
+
+        [Fact]
         public void DepositIsSavedWithItsActAndPrintedToRtf()
         {
             long idAktu = Akt("31/2026", DateTime.Today);

@@ -131,13 +131,13 @@ namespace FENLETEC.Repertorium.Przelewy
         private void Bankowy_PrintPage
             (object sender, PrintPageEventArgs e)
         {
-            // Clipping to the page bounds makes VisibleClipBounds the full page, so its halves
-            // give four equal quadrants.
+            // Clipping to the page bounds makes ClipBounds the full page, so its halves give four
+            // equal quadrants (a printer page's VisibleClipBounds is empty under Mono).
             e.Graphics.SetClip(e.PageBounds);
             if (pictureBox1.Image != null)
             {
-                float halfWidth = e.Graphics.VisibleClipBounds.Width * 0.5f;
-                float halfHeigth = e.Graphics.VisibleClipBounds.Height * 0.5f;
+                float halfWidth = e.Graphics.ClipBounds.Width * 0.5f;
+                float halfHeigth = e.Graphics.ClipBounds.Height * 0.5f;
                 StringFormat sFormat = new StringFormat();
                 sFormat.FormatFlags = StringFormatFlags.DirectionVertical;
                 Font costam = new Font("Arial", 7);

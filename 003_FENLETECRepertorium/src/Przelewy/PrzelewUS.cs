@@ -370,10 +370,10 @@ namespace FENLETEC.Repertorium.Przelewy
             e.Graphics.SetClip(e.PageBounds);
             if (pictureBox1.Image != null)
             {
-                float w = e.Graphics.VisibleClipBounds.Width * 0.48f;
-                float h = e.Graphics.VisibleClipBounds.Height * 0.48f;
-                float dx = e.Graphics.VisibleClipBounds.Width * 0.01f;
-                float dy = e.Graphics.VisibleClipBounds.Height * 0.01f;
+                float w = e.Graphics.ClipBounds.Width * 0.48f;
+                float h = e.Graphics.ClipBounds.Height * 0.48f;
+                float dx = e.Graphics.ClipBounds.Width * 0.01f;
+                float dy = e.Graphics.ClipBounds.Height * 0.01f;
 
 
                 StringFormat drawFormat = new StringFormat();
@@ -394,10 +394,10 @@ namespace FENLETEC.Repertorium.Przelewy
                 // the vertical copy labels along the copies, with each label offset by one copy
                 // height h from its neighbour.
                 e.Graphics.RotateTransform(180, System.Drawing.Drawing2D.MatrixOrder.Append);
-                e.Graphics.DrawString("Odcinek dla odbiorcy", skala, drawBrush, -0.495f * e.Graphics.VisibleClipBounds.Height, -0.55f * h, drawFormat);
-                e.Graphics.DrawString("Odcinek dla zleceniodawcy", skala, drawBrush, -0.495f * e.Graphics.VisibleClipBounds.Height, -h - 0.55f * h, drawFormat);
-                e.Graphics.DrawString("Odcinek dla banku odbiorcy", skala, drawBrush, -0.99f * e.Graphics.VisibleClipBounds.Height, -0.60f * h, drawFormat);
-                e.Graphics.DrawString("Odcinek dla banku zleceniodawcy", skala, drawBrush, -0.99f * e.Graphics.VisibleClipBounds.Height, -h - 0.60f * h, drawFormat);
+                e.Graphics.DrawString("Odcinek dla odbiorcy", skala, drawBrush, -0.495f * e.Graphics.ClipBounds.Height, -0.55f * h, drawFormat);
+                e.Graphics.DrawString("Odcinek dla zleceniodawcy", skala, drawBrush, -0.495f * e.Graphics.ClipBounds.Height, -h - 0.55f * h, drawFormat);
+                e.Graphics.DrawString("Odcinek dla banku odbiorcy", skala, drawBrush, -0.99f * e.Graphics.ClipBounds.Height, -0.60f * h, drawFormat);
+                e.Graphics.DrawString("Odcinek dla banku zleceniodawcy", skala, drawBrush, -0.99f * e.Graphics.ClipBounds.Height, -h - 0.60f * h, drawFormat);
             }
             // Everything fits on one page.
             e.HasMorePages = false;

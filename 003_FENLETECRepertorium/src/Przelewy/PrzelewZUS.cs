@@ -164,12 +164,12 @@ namespace FENLETEC.Repertorium.Przelewy
             if (pictureBox1.Image != null)
             {
                 // get width and height of picture  
-                float h = e.Graphics.VisibleClipBounds.Height * 0.5f;
-                float w = e.Graphics.VisibleClipBounds.Width * 0.5f;
+                float h = e.Graphics.ClipBounds.Height * 0.5f;
+                float w = e.Graphics.ClipBounds.Width * 0.5f;
 
                 //Marigins
-                float widthMargin = e.Graphics.VisibleClipBounds.Width * 0.05f;
-                float highMargin = e.Graphics.VisibleClipBounds.Height * 0.05f;
+                float widthMargin = e.Graphics.ClipBounds.Width * 0.05f;
+                float highMargin = e.Graphics.ClipBounds.Height * 0.05f;
 
                 System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
                 drawFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionVertical;

@@ -323,6 +323,38 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void SurveyReportIsWrittenOnOkAndANewDatabaseHasTheSurveyQuestions()
+        {
+            long idAktu = Akt("34/2026", DateTime.Today);
+            BD.SExNonQuery("INSERT INTO uslugodawca (imie, nazwisko, nazwa, nip) VALUES ('Anna', 'Nowak', 'Kancelaria Notarialna', '1234567890')");
+            BD.SExNonQuery("INSERT INTO ankieta (id_czynnosci, data_zlozenia, ocena) VALUES (" + idAktu + ", NOW(), 30)");
+            string dir = Path.Combine(Path.GetTempPath(), "ankiety-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            RepertoriumConfiguration2.Repertorium.Zestawienia.FolderPlikowXls = dir;
+            using (var panel = new AnkietaXPanel())
+            using (new Dialogs().On<AnkietaDrukDialog>(d =>
+            {
+                Field<DevExpress.XtraEditors.SimpleButton>(d, "okBT").PerformClick();
+                if (d.DialogResult != DialogResult.OK) d.Close();
+            }))
+            {
+                Call(panel, "refreshBarBT_ItemClick", null, null);
+                Select(Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "ankietyGridView"), 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "DrukujZalacznikBarBT").PerformClick();
+            }
+            string rtf = File.ReadAllText(Assert.Single(Directory.GetFiles(dir, "Ankiety-*.rtf")));
+            Directory.Delete(dir, true);
+            Assert.Contains("34/2026", rtf);
+
+            var root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", CoreDatabase.Port);
+            string baza = "fenletec_test_" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Assert.True(FENLETEC.Classes.DBQueries.CreateDataBase.Create(root, baza), root.LastError);
+            object pytania = root.ExQueryScalar("SELECT COUNT(*) FROM `" + baza + "`.ankieta_pytanie WHERE typ = 0 AND wartosc > 0");
+            root.ExNonQuery("DROP DATABASE `" + baza + "`");
+            Assert.Equal(7, Convert.ToInt32(pytania));
+        }
+
+        [Fact]
         public void InvoiceFromTwoActsIsSavedWithTheirTotals()
         {
             string rok = "/" + DateTime.Today.Year;

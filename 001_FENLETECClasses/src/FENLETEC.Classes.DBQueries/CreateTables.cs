@@ -112,7 +112,7 @@ namespace FENLETEC.Classes.DBQueries
 
     /// <summary>
     /// Nowa baza w bieżącej wersji: tabele ze schematu i dane startowe (rodzaje czynności,
-    /// stawki VAT, liczniki, wpis wersji).
+    /// stawki VAT, pytania ankiet, liczniki, wpis wersji).
     /// </summary>
     public static class CreateDataBase
     {
@@ -125,6 +125,7 @@ namespace FENLETEC.Classes.DBQueries
             q.AddRange(CreateRodzajTable.UpdateTable2_8_10Queries());
             q.AddRange(CreateRodzajTable.UpdateTable3_5_5Queries());
             q.AddRange(CreatePodatekStawkiTable.InsertDefault());
+            q.AddRange(XPO.Database.XPAnkietaPytanie.SQL_Pytania());
             q.Add("INSERT INTO ostatnie_id (data_repertorium) VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
             q.Add(new DataBase.Informacja(DateTime.Now, AKTVersion.ActualVersion, "Utworzenie bazy danych w wersji " + AKTVersion.ActualVersion, "System", "Nowa baza").Save());
             return q;

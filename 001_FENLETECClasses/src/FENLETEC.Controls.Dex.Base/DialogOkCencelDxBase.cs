@@ -28,6 +28,7 @@ namespace FENLETEC.Controls.Dex.Base
             SuspendLayout();
 
             okBT.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            okBT.DialogResult = DialogResult.OK;
             okBT.Location = new Point(buttonsPanel.Width - 170, 8);
             okBT.Name = "okBT";
             okBT.Size = new Size(75, 23);
@@ -71,7 +72,8 @@ namespace FENLETEC.Controls.Dex.Base
             set { AcceptButton = value ? okBT : null; }
         }
 
-        /// <summary>Zatwierdzenie okna; klasy pochodne sprawdzają dane i ustawiają DialogResult.</summary>
+        /// <summary>Zatwierdzenie okna (przycisk OK zamyka je z DialogResult.OK); klasy pochodne sprawdzają
+        /// dane i przy błędzie ustawiają DialogResult.None.</summary>
         public virtual void okBT_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;

@@ -65,6 +65,7 @@ namespace FENLETEC.Repertorium.Forms
             if (!Walidacja.SprawdzEmail(mailTE.Text))
             {
                 XtraMessageBox.Show("Wpisz poprawny adres e-mail.", "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DialogResult = DialogResult.None;
                 return;
             }
             if (uslugodawca != null)

@@ -173,7 +173,7 @@ namespace FENLETEC.Classes.XPO.Database
 
         public static string[] SQL_Create_4_1_0()
         {
-            return new[] { "CREATE TABLE IF NOT EXISTS ankieta_pytanie (oid BIGINT NOT NULL AUTO_INCREMENT, pytanie TEXT, waga INT NOT NULL DEFAULT 0, grupa INT NOT NULL DEFAULT 0, typ INT NOT NULL DEFAULT 0, selectable TINYINT(1) NOT NULL DEFAULT 1, aktywnosc_od DATETIME, aktywnosc_do DATETIME, PRIMARY KEY (oid))" };
+            return new[] { "CREATE TABLE IF NOT EXISTS ankieta_pytanie (oid BIGINT NOT NULL AUTO_INCREMENT, pytanie TEXT, waga DOUBLE NOT NULL DEFAULT 0, grupa INT NOT NULL DEFAULT 0, typ INT NOT NULL DEFAULT 0, selectable TINYINT(1) NOT NULL DEFAULT 1, aktywnosc_od DATETIME, aktywnosc_do DATETIME, PRIMARY KEY (oid))" };
         }
         public static string[] SQL_UpdateTo_4_1_5()
         {
@@ -186,11 +186,34 @@ namespace FENLETEC.Classes.XPO.Database
                 "ALTER TABLE ankieta_pytanie ADD COLUMN IF NOT EXISTS id_parent BIGINT NULL" };
         }
         /// <summary>
-        /// Questions without a value take their weight as value.
+        /// An empty table gets the default questions; questions without a value take their weight
+        /// as value.
         /// </summary>
         public static void UpdateTo_4_1_5(Session session)
         {
+            if (Convert.ToInt64(session.ExecuteScalar("SELECT COUNT(*) FROM ankieta_pytanie")) == 0)
+                foreach (string sql in SQL_Pytania())
+                    session.ExecuteNonQuery(sql);
             session.ExecuteNonQuery("UPDATE ankieta_pytanie SET wartosc = waga WHERE wartosc = 0");
+        }
+        /// <summary>
+        /// The default questions: risk factors of the client (1), country (2), service (3),
+        /// transaction (4) and channel (5) for the survey (typ 0, points as value, weight as a
+        /// fraction), and mitigating ones (negative) of the survey and of the report (typ 2).
+        /// </summary>
+        public static string[] SQL_Pytania()
+        {
+            return new[] { "INSERT INTO ankieta_pytanie (pytanie, waga, wartosc, grupa, typ, selectable, aktywnosc_od, aktywnosc_do) VALUES " +
+                "('Klient jest osobą zajmującą eksponowane stanowisko polityczne, członkiem jej rodziny lub bliskim współpracownikiem', 0.3, 30, 1, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Struktura własności klienta jest nietypowa lub nadmiernie złożona', 0.2, 20, 1, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Klient lub druga strona ma miejsce zamieszkania lub siedzibę w państwie wysokiego ryzyka', 0.3, 30, 2, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Wartość przedmiotu czynności nie odpowiada sytuacji majątkowej klienta', 0.2, 20, 3, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Zapłata gotówką lub ze źródła, którego klient nie wskazał', 0.25, 25, 4, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Transakcja jest nietypowa lub nie ma widocznego celu gospodarczego', 0.2, 20, 4, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Klient działa przez pełnomocnika i nie stawił się osobiście', 0.15, 15, 5, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Klient jest znany kancelarii z wcześniejszych czynności', -0.1, -10, 1, 0, 1, '2000-01-01', '9999-12-31'), " +
+                "('Klient jest organem publicznym lub spółką notowaną na rynku regulowanym', -0.1, -10, 1, 2, 1, '2000-01-01', '9999-12-31'), " +
+                "('Zapłata przelewem z rachunku w banku w Unii Europejskiej', -0.05, -5, 4, 2, 1, '2000-01-01', '9999-12-31')" };
         }
     }
 }

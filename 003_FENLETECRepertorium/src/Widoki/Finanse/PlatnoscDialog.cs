@@ -47,6 +47,7 @@ namespace FENLETEC.Repertorium.Widoki.Finanse
             if (kwotaTE.Value == 0)
             {
                 MessageBox.Show("Podaj kwotę płatności.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                DialogResult = DialogResult.None;
                 return;
             }
             platnosc.Data = dataDE.Value;

@@ -160,6 +160,7 @@ namespace FENLETEC.Tests
             Assert.Equal(new[] { "KP - KP Nowy", "KW - KW Nowy" }, tytuly);
             Assert.Contains(wydruk.Lines, l => l.Item1 == "Razem" && l.Item3 == 150.5.ToString("N2"));
             Assert.Equal("1", BD.SExQueryScalar("SELECT GROUP_CONCAT(rodzaj) FROM kpkw").ToString());
+            Assert.Equal(0L, Convert.ToInt64(BD.SExQueryScalar("SELECT COUNT(*) FROM platnosc WHERE kwota IN (-100, -50.5)")));
             Assert.Equal(150.5, Convert.ToDouble(BD.SExQueryScalar("SELECT SUM(p.kwota) FROM kpkw k JOIN kpkw_wiersz w ON w.KwKpID = k.oid JOIN platnosc p ON p.oid = w.PlatnoscID WHERE k.rodzaj = 1")), 2);
         }
 

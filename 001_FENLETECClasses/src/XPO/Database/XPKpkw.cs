@@ -180,7 +180,11 @@ namespace FENLETEC.Classes.XPO.Database
         public void DeleteFull()
         {
             foreach (XPKpkw_wiersz w in Wiersze.ToList())
+            {
+                // a row's cash payment goes with it, unless it settles an invoice
+                if (w.Platnosc?.Faktura == null) w.Platnosc?.Delete();
                 w.Delete();
+            }
             Delete();
             if (Session is UnitOfWork uow)
                 uow.CommitChanges();

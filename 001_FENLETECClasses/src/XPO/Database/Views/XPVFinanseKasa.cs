@@ -96,7 +96,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
         [NonPersistent]
         public decimal Przychod => IsPrzychod ? Kwota : 0;
         [NonPersistent]
-        public decimal Rozchod => IsPrzychod ? 0 : Kwota;
+        public decimal Rozchod => IsPrzychod ? 0 : -Kwota;
 
         public static string[] SQL_Create()
         {

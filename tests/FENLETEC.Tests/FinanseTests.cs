@@ -185,6 +185,8 @@ namespace FENLETEC.Tests
                 Call(przelew, "pictureBox1_MouseMove", obrazek, new MouseEventArgs(MouseButtons.None, 0, 790, 515, 0));
                 var obraz = (System.Drawing.Bitmap)obrazek.Image;
                 Assert.Contains(Enumerable.Range(40, 700).SelectMany(x => Enumerable.Range(19, 27).Select(y => obraz.GetPixel(x, y))), c => c.R < 128);
+                using (new Dialogs().On<PrintPreviewDialog>(p => p.Close()))
+                    przelew.Podglad();
                 var dokument = Field<System.Drawing.Printing.PrintDocument>(przelew, "drukowanyDokument");
                 dokument.PrinterSettings.PrintToFile = true;
                 dokument.PrinterSettings.PrintFileName = plik;

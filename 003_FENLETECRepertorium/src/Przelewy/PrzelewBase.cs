@@ -54,12 +54,16 @@ namespace FENLETEC.Repertorium.Przelewy
         }
 
         /// <summary>
-        /// podglad stays true only while the preview dialog is open.
+        /// podglad stays true only while the preview dialog is open. The document gets its print
+        /// controller back afterwards (Mono's preview leaves its own on it, so Drukuj would print
+        /// into a preview).
         /// </summary>
         public void Podglad()
         {
             podglad = true;
+            PrintController kontroler = drukowanyDokument.PrintController;
             dialogPodgladu.ShowDialog();
+            drukowanyDokument.PrintController = kontroler;
             podglad = false;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using DevExpress.XtraEditors;
 using FENLETEC.Controls.Dex.Internal;
 
@@ -68,13 +69,14 @@ namespace FENLETEC.Controls.Dex.Base
     }
 
     /// <summary>
-    /// Lista rozwijana wartości wyliczenia; tekstem pozycji jest nazwa z atrybutu Disp.
+    /// Lista rozwijana wartości wyliczenia (każda wartość raz, także gdy ma kilka nazw); tekstem
+    /// pozycji jest nazwa z atrybutu Disp.
     /// </summary>
     public class EnuComboEdit<TEnum> : ValueComboEdit<TEnum> where TEnum : struct, Enum
     {
         public EnuComboEdit()
         {
-            Values = new List<TEnum>((TEnum[])Enum.GetValues(typeof(TEnum)));
+            Values = ((TEnum[])Enum.GetValues(typeof(TEnum))).Distinct().ToList();
         }
 
         protected override string ValueToString(TEnum value)

@@ -152,6 +152,8 @@ namespace FENLETEC.Tests
                     liczba[rodzaj] = grid.RowCount;
                 }
                 Assert.Equal(new[] { 1, 1, 2 }, liczba.Values);
+                Call(panel, "refresh_ItemClick", null, null);
+                Assert.Equal(150.5.ToString("N2"), Field<DevExpress.XtraBars.BarStaticItem>(panel, "sumRozchodBarText").Caption);
                 Select(grid, 0);
                 Field<DevExpress.XtraBars.BarButtonItem>(panel, "printBarBT").PerformClick();
                 Field<DevExpress.XtraBars.BarButtonItem>(panel, "deleteBarBT").PerformClick();

@@ -831,7 +831,7 @@ CREATE TABLE `platnosc` (
 `oid` BIGINT(20) NOT NULL AUTO_INCREMENT,
 `data` DATETIME NULL DEFAULT NULL,
 `kwota` DECIMAL(15,2) NOT NULL DEFAULT '0',
-`metoda_platnosci` INT(11) NOT NULL DEFAULT '0',
+`MetodaPlatnosci` INT(11) NOT NULL DEFAULT '0',
 `tytulem` VARCHAR(255) NULL DEFAULT NULL,
 `id_faktury` BIGINT(20) NULL DEFAULT NULL,
 KEY `id_faktury` (`id_faktury`),
@@ -1063,6 +1063,6 @@ PRIMARY KEY (`oid`)
 -- @wersja 4.1.2
 CREATE OR REPLACE VIEW vfinansefaktura AS SELECT f.id_faktury AS oid, f.numer_faktury AS numer, f.data_faktury AS data0, f.data_czynnosci AS data1, TRIM(CONCAT(IFNULL(u.nazwisko,''),' ',IFNULL(u.imie,''))) AS notariusz_nazwa, IF(IFNULL(k.nazwa,'')<>'', k.nazwa, TRIM(CONCAT(IFNULL(k.nazwisko,''),' ',IFNULL(k.imie,'')))) AS klient_nazwa, f.forma_zaplaty AS forma_platnosci, IFNULL((SELECT SUM(ROUND(w.wynagrodzenie_netto*w.ilosc,2) + ROUND(ROUND(w.wynagrodzenie_netto*w.ilosc,2)*w.procent_podatku/100,2)) FROM powiazanie_czynnosc_faktura w WHERE w.id_faktury = f.id_faktury),0) + IFNULL(f.oplata_sadowa,0)+IFNULL(f.oplata_skarbowa,0)+IFNULL(f.oplata_sd,0)+IFNULL(f.oplata_pcc,0)+IFNULL(f.oplata_za_ksiege,0)+IFNULL(f.oplata_za_wpis_rs,0)+IFNULL(f.oplata_za_wpis_crewan,0) AS suma_oplat, IFNULL((SELECT SUM(p.kwota) FROM platnosc p WHERE p.id_faktury = f.id_faktury),0) AS suma_platnosci FROM faktura f LEFT JOIN uslugodawca u ON u.id_uslugodawcy = f.id_notariusza LEFT JOIN klient_archiwum k ON k.id_klienta = f.id_klienta;
 
-CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.metoda_platnosci, f.numer_faktury, p.id_faktury FROM platnosc p LEFT JOIN faktura f ON f.id_faktury = p.id_faktury;
+CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.MetodaPlatnosci, f.numer_faktury, p.id_faktury FROM platnosc p LEFT JOIN faktura f ON f.id_faktury = p.id_faktury;
 
 CREATE OR REPLACE VIEW vfinansekasa AS SELECT k.oid, k.numer, k.data, k.rodzaj, k.platnik_typ, k.platnik, k.uwagi, IFNULL((SELECT SUM(IF(w.PlatnoscID IS NULL, w.kwota, p.kwota)) FROM kpkw_wiersz w LEFT JOIN platnosc p ON p.oid = w.PlatnoscID WHERE w.KwKpID = k.oid),0) AS kwota FROM kpkw k;

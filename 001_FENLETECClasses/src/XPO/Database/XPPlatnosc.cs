@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue("Kwota", ref fKwota, value); }
         }
         int fMetodaPlatnosciDB;
-        [Persistent("metoda_platnosci")]
+        [Persistent("MetodaPlatnosci")]
         public int MetodaPlatnosciDB
         {
             get { return fMetodaPlatnosciDB; }

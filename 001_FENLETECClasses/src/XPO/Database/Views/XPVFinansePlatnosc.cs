@@ -39,7 +39,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
             set { SetPropertyValue("Kwota", ref fKwota, value); }
         }
         int fMetodaPlatnosciDB;
-        [Persistent("metoda_platnosci")]
+        [Persistent("MetodaPlatnosci")]
         public int MetodaPlatnosciDB
         {
             get { return fMetodaPlatnosciDB; }
@@ -74,7 +74,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
         public static string[] SQL_Create()
         {
             return new[] {
-                "CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.metoda_platnosci, f.numer_faktury, p.id_faktury " +
+                "CREATE OR REPLACE VIEW vfinanseplatnosc AS SELECT p.oid, p.data, p.kwota, p.MetodaPlatnosci, f.numer_faktury, p.id_faktury " +
                 "FROM platnosc p LEFT JOIN faktura f ON f.id_faktury = p.id_faktury" };
         }
         public static string[] SQL_Create_4_1_2()

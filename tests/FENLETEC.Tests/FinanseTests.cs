@@ -122,6 +122,88 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void KpAndKwOfTwoRowsAreSavedListedByKindPrintedAndTheLastKwDeleted()
+        {
+            BD.SExNonQuery("DELETE FROM kpkw");
+            var tytuly = new List<string>();
+            KpKwPrintBase wydruk = null;
+            using (var panel = new KasaXPanel())
+            using (new Dialogs(DialogResult.Yes)
+                .On<KpKwDxForm>(f =>
+                {
+                    tytuly.Add(f.Text);
+                    var v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+                    foreach (double kwota in new[] { 100.0, 50.5 })
+                    {
+                        v.AddNewRow();
+                        v.SetRowCellValue(v.FocusedRowHandle, v.Columns.ColumnByName("kwotaCol4"), kwota);
+                    }
+                    f.okBT_Click(null, EventArgs.Empty);
+                })
+                .On<PrintPreviewDialog>(p => { wydruk = ((KpKwPrintDocument)p.Document).Dokument; p.Close(); }))
+            {
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "newKpBarBT").PerformClick();
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "newKwBarBT").PerformClick();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "kasaGridView");
+                var liczba = new Dictionary<PlatnoscKwKpEnum, int>();
+                foreach (var rodzaj in new[] { PlatnoscKwKpEnum.Przychodowa, PlatnoscKwKpEnum.Rozchodowa, PlatnoscKwKpEnum.Wszystkie })
+                {
+                    panel.UpdateSearch(rodzaj);
+                    liczba[rodzaj] = grid.RowCount;
+                }
+                Assert.Equal(new[] { 1, 1, 2 }, liczba.Values);
+                Call(panel, "refresh_ItemClick", null, null);
+                Assert.Equal(150.5.ToString("N2"), Field<DevExpress.XtraBars.BarStaticItem>(panel, "sumRozchodBarText").Caption);
+                Select(grid, 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "printBarBT").PerformClick();
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "deleteBarBT").PerformClick();
+            }
+
+            Assert.Equal(new[] { "KP - KP Nowy", "KW - KW Nowy" }, tytuly);
+            Assert.Contains(wydruk.Lines, l => l.Item1 == "Razem" && l.Item3 == 150.5.ToString("N2"));
+            Assert.Equal("1", BD.SExQueryScalar("SELECT GROUP_CONCAT(rodzaj) FROM kpkw").ToString());
+            Assert.Equal(0L, Convert.ToInt64(BD.SExQueryScalar("SELECT COUNT(*) FROM platnosc WHERE kwota IN (-100, -50.5)")));
+            Assert.Equal(150.5, Convert.ToDouble(BD.SExQueryScalar("SELECT SUM(p.kwota) FROM kpkw k JOIN kpkw_wiersz w ON w.KwKpID = k.oid JOIN platnosc p ON p.oid = w.PlatnoscID WHERE k.rodzaj = 1")), 2);
+        }
+
+        [Fact]
+        public void BankTransferIsPrintedWithItsFieldsDrawnOnTheFormPicture()
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "przelew-" + Guid.NewGuid().ToString("N") + ".ps");
+            using (var panel = new PrzelewyPanel())
+            using (var okno = new Form { Width = 1000, Height = 700 })
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                Field<ComboBox>(panel, "typNowegoComboBox").SelectedIndex = 0;
+                Call(panel, "nowyButton_Click", null, EventArgs.Empty);
+                var przelew = Field<FENLETEC.Repertorium.Przelewy.PrzelewBase>(panel, "przelew");
+                foreach (var (pole, tekst) in new[] { ("nazwaOdbiorcyTextBox", "Jan Kowalski"), ("nrRachunkuOdbiorcyTextBox", "12345678901234567890123456"), ("kwotaTextBox", "1234,56"), ("tytulemTextBox", "Opłata notarialna") })
+                {
+                    Field<Control>(przelew, pole).Visible = true;
+                    Field<Control>(przelew, pole).Text = tekst;
+                }
+                var obrazek = Field<PictureBox>(przelew, "pictureBox1");
+                Call(przelew, "pictureBox1_MouseMove", obrazek, new MouseEventArgs(MouseButtons.None, 0, 790, 515, 0));
+                var obraz = (System.Drawing.Bitmap)obrazek.Image;
+                Assert.Contains(Enumerable.Range(40, 700).SelectMany(x => Enumerable.Range(19, 27).Select(y => obraz.GetPixel(x, y))), c => c.R < 128);
+                using (new Dialogs().On<PrintPreviewDialog>(p => p.Close()))
+                    przelew.Podglad();
+                var dokument = Field<System.Drawing.Printing.PrintDocument>(przelew, "drukowanyDokument");
+                dokument.PrinterSettings.PrintToFile = true;
+                dokument.PrinterSettings.PrintFileName = plik;
+                dokument.Print();
+                // the form's drawing surface goes before its picture (finalized after it, Mono crashes)
+                Field<System.Drawing.Graphics>(przelew, "grafikaObrazu").Dispose();
+            }
+
+            string ps = File.ReadAllText(plik);
+            File.Delete(plik);
+            Assert.Contains("/Width 800", ps);
+            Assert.Contains("/Height 520", ps);
+        }
+
+        [Fact]
         public void DepositIsSavedWithItsActAndPrintedToRtf()
         {
             long idAktu = Akt("31/2026", DateTime.Today);
@@ -186,6 +268,37 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void SentDocumentsAreListedByJournalAndStatusAsTheyAreSentAndDelivered()
+        {
+            BD.SExNonQuery("DELETE FROM przeslany_dokument");
+            foreach (var rodzaj in new[] { DziennikRodzaj.Dokumenty, DziennikRodzaj.Dokumenty, DziennikRodzaj.Korespondencja })
+                using (var s = XPDB.DravoliaXDB.SesionNew(false, false))
+                {
+                    var d = new XPPrzeslanyDokument(s) { DziennikRodzaj = rodzaj };
+                    d.InitDefault();
+                    d.SaveFull();
+                }
+
+            var liczba = new List<int>();
+            using (var panel = new DokumentyXPanel())
+            {
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "dokumentyGridView");
+                Action<PrzeslanyDokumentStatus, DziennikRodzaj> lista = (status, rodzaj) => { panel.UpdateSearch(status, rodzaj); liczba.Add(grid.RowCount); };
+                lista(PrzeslanyDokumentStatus.WszystkieDokumenty, DziennikRodzaj.Korespondencja);
+                lista(PrzeslanyDokumentStatus.WszystkieDokumenty, DziennikRodzaj.Dokumenty);
+                Select(grid, 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "wyslijDokumentBarBt").PerformClick();
+                Select(grid, 1);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "doreczDokumentBarBT").PerformClick();
+                foreach (var status in new[] { PrzeslanyDokumentStatus.Oczekujace, PrzeslanyDokumentStatus.WyslaneEDORESEND, PrzeslanyDokumentStatus.Doreczone })
+                    lista(status, DziennikRodzaj.Dokumenty);
+            }
+
+            Assert.Equal(new[] { 1, 2, 0, 1, 1 }, liczba);
+            Assert.Equal("2,3", BD.SExQueryScalar("SELECT GROUP_CONCAT(status ORDER BY status) FROM przeslany_dokument WHERE dziennik_rodzaj = 1"));
+        }
+
+        [Fact]
         public void NewSurveyIsSavedWithTheRiskOfItsYesAnswers()
         {
             long idAktu = Akt("33/2026", DateTime.Today);
@@ -215,6 +328,80 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void NewInvoicesAndACorrectionTakeTheNextNumbersAndDeletingTheLastGivesItBack()
+        {
+            string rok = "/" + DateTime.Today.Year;
+            long n = XPOstatnie_id.Load().NumerFaktura, k = XPOstatnie_id.Load().NumerFakturaKorekta;
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var u = new XPUslugodawca(uow) { Nazwa = "Kancelaria Notarialna" };
+                u.Save();
+                uow.CommitChanges();
+                RepertoriumConfiguration2.Repertorium.Faktura.IdUslugodawcy = u.Id_uslugodawcy;
+            }
+            using (var panel = new FakturaPanel())
+            using (var okno = new Form())
+            using (new Dialogs(DialogResult.Yes).On<FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm>(f =>
+            {
+                f.Value.KlientArchiwum.Nazwa = "Firma";
+                f.Value.KlientArchiwum.Nip = "5260250274";
+                Call(f, "zapiszBT_Click", null, EventArgs.Empty);
+            }))
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ListView lista = Field<ListView>(panel, "listaFakrur");
+                Action<string, string> klik = (numer, handler) =>
+                {
+                    ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Text == numer);
+                    item.Selected = item.Focused = true;
+                    Call(panel, handler, null, EventArgs.Empty);
+                };
+                Call(panel, "button1_Click", null, EventArgs.Empty);
+                Call(panel, "button1_Click", null, EventArgs.Empty);
+                klik((n + 2) + rok, "korygujButton_Click");
+                Assert.Equal(new[] { "K" + (k + 1) + rok, (n + 2) + rok, (n + 1) + rok },
+                    BD.SExQueryDT("SELECT numer_faktury FROM faktura ORDER BY id_faktury DESC LIMIT 3").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+                klik("K" + (k + 1) + rok, "usunLastFaktura_Click");
+                klik((n + 2) + rok, "usunLastFaktura_Click");
+            }
+            Assert.Equal(n + 1, XPOstatnie_id.Load().NumerFaktura);
+            Assert.Equal(k, XPOstatnie_id.Load().NumerFakturaKorekta);
+        }
+
+        [Fact]
+        public void SurveyReportIsWrittenOnOkAndANewDatabaseHasTheSurveyQuestions()
+        {
+            long idAktu = Akt("34/2026", DateTime.Today);
+            BD.SExNonQuery("INSERT INTO uslugodawca (imie, nazwisko, nazwa, nip) VALUES ('Anna', 'Nowak', 'Kancelaria Notarialna', '1234567890')");
+            BD.SExNonQuery("INSERT INTO ankieta (id_czynnosci, data_zlozenia, ocena) VALUES (" + idAktu + ", NOW(), 30)");
+            string dir = Path.Combine(Path.GetTempPath(), "ankiety-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            RepertoriumConfiguration2.Repertorium.Zestawienia.FolderPlikowXls = dir;
+            using (var panel = new AnkietaXPanel())
+            using (new Dialogs().On<AnkietaDrukDialog>(d =>
+            {
+                Field<DevExpress.XtraEditors.SimpleButton>(d, "okBT").PerformClick();
+                if (d.DialogResult != DialogResult.OK) d.Close();
+            }))
+            {
+                Call(panel, "refreshBarBT_ItemClick", null, null);
+                Select(Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "ankietyGridView"), 0);
+                Field<DevExpress.XtraBars.BarButtonItem>(panel, "DrukujZalacznikBarBT").PerformClick();
+            }
+            string rtf = File.ReadAllText(Assert.Single(Directory.GetFiles(dir, "Ankiety-*.rtf")));
+            Directory.Delete(dir, true);
+            Assert.Contains("34/2026", rtf);
+
+            var root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", CoreDatabase.Port);
+            string baza = "fenletec_test_" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Assert.True(FENLETEC.Classes.DBQueries.CreateDataBase.Create(root, baza), root.LastError);
+            object pytania = root.ExQueryScalar("SELECT COUNT(*) FROM `" + baza + "`.ankieta_pytanie WHERE typ = 0 AND wartosc > 0");
+            root.ExNonQuery("DROP DATABASE `" + baza + "`");
+            Assert.Equal(7, Convert.ToInt32(pytania));
+        }
+
+        [Fact]
         public void InvoiceFromTwoActsIsSavedWithTheirTotals()
         {
             string rok = "/" + DateTime.Today.Year;
@@ -234,6 +421,8 @@ namespace FENLETEC.Tests
             using (var form = new FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm())
             {
                 form.init2("41" + rok + ", 42" + rok);
+                Assert.Equal(200m, Convert.ToDecimal(Field<Control>(form, "oplataSadowaTE").Text));
+                Assert.Equal(2045m, Convert.ToDecimal(Field<Control>(form, "lacznieTE").Text));
                 form.Value.KlientArchiwum.Nazwa = "Firma";
                 form.Value.KlientArchiwum.Nip = "5260250274";
                 Call(form, "zapiszBT_Click", null, EventArgs.Empty);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -104,6 +105,69 @@ namespace FENLETEC.Tests
                 Assert.Equal(DateTime.DaysInMonth(miesiac.Year, miesiac.Month), kursy.Rows.Count);
             }
             NbpServer.NbpServer.Stop();
+        }
+
+        [Fact]
+        public void AnEditedRateIsStoredAndItsAmountsRecomputed()
+        {
+            BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, nr_tabeli) VALUES ('2025-03-03', 4.2, '042/A/NBP/2025') ON DUPLICATE KEY UPDATE wartosc = 4.2");
+            using (KursyEuroPanel panel = new KursyEuroPanel())
+            {
+                Field<DateTimePicker>(panel, "DTEuroDate").Value = new DateTime(2025, 3, 3);
+                DataRowView wiersz = Field<DataSet>(panel, "dse").Tables[0].DefaultView.Cast<DataRowView>().Single(r => (DateTime)r["Data"] == new DateTime(2025, 3, 3));
+                wiersz.BeginEdit();
+                wiersz["Kurs EURO"] = 4.5;
+                wiersz.EndEdit();
+                Assert.Equal(new object[] { 22500.0, 45000.0, 67500.0 }, wiersz.Row.ItemArray.Skip(4));
+                Assert.Equal(4.5, Convert.ToDouble(BD.SExQueryScalar("SELECT wartosc FROM kurs_euro WHERE data = '2025-03-03'")));
+            }
+        }
+
+        [Fact]
+        public void ADeletedAppointmentGoesWithItsResourceLinks()
+        {
+            BD.SExNonQuery("INSERT INTO xpappointment (OID, Start, Finish, Subject) VALUES (901, '2026-03-04 09:00', '2026-03-04 10:00', 'Podpisanie aktu')");
+            BD.SExNonQuery("INSERT INTO xpresworkerresources_xpappointmentappointments (Resources, Appointments) VALUES (1, 901)");
+            using (KalendarzPanel panel = new KalendarzPanel())
+            using (Form okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                Field<DateTimePicker>(panel, "kalendarz").Value = new DateTime(2026, 3, 4);
+                foreach (string przycisk in new[] { "Usuń", "Zapisz" })
+                    Field<ToolStrip>(panel, "pasek").Items.Cast<ToolStripItem>().Single(i => i.Text == przycisk).PerformClick();
+                Assert.Empty(Field<DataGridView>(panel, "terminyGrid").Rows);
+            }
+            Assert.Equal("0", BD.SExQueryS("SELECT (SELECT COUNT(*) FROM xpappointment WHERE OID = 901) + (SELECT COUNT(*) FROM xpresworkerresources_xpappointmentappointments WHERE Appointments = 901)"));
+        }
+
+        [Fact]
+        public void TheHelpdeskLinkOfTheCC2WindowIsOpened()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "fenletec-cc2-" + Guid.NewGuid().ToString("N")), otwarte = Path.Combine(katalog, "otwarte");
+            Directory.CreateDirectory(katalog);
+            File.WriteAllText(Path.Combine(katalog, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + otwarte + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(katalog, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", katalog + ":" + path);
+            try
+            {
+                var d = new Dialogs().On<FENLETEC.Controls.CC2.LoginDialog>(f => f.DialogResult = DialogResult.OK);
+                using (d)
+                using (var okno = new FENLETEC.Controls.CC2.CC2LinksForm())
+                {
+                    okno.Show();
+                    LinkLabel link = Wszystkie(okno).OfType<LinkLabel>().Single(l => l.Text == "Helpdesk");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                }
+                for (int i = 0; i < 50 && !File.Exists(otwarte); i++) System.Threading.Thread.Sleep(100);
+                Assert.StartsWith(FENLETEC.Classes.CCApi.CC2Api.Address + "helpdesk?token=", File.ReadAllText(otwarte));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(katalog, true);
+            }
         }
 
         [Fact]

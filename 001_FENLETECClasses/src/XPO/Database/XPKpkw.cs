@@ -16,7 +16,8 @@ namespace FENLETEC.Classes.XPO.Database
     [Persistent("kpkw")]
     public partial class XPKpkw : XPLiteObject
     {
-        long fOid;
+        // -1 until saved: the slip form titles a slip below 0 as new
+        long fOid = -1;
         [Key(true)]
         [Persistent("oid")]
         public long Oid
@@ -179,7 +180,11 @@ namespace FENLETEC.Classes.XPO.Database
         public void DeleteFull()
         {
             foreach (XPKpkw_wiersz w in Wiersze.ToList())
+            {
+                // a row's cash payment goes with it, unless it settles an invoice
+                if (w.Platnosc?.Faktura == null) w.Platnosc?.Delete();
                 w.Delete();
+            }
             Delete();
             if (Session is UnitOfWork uow)
                 uow.CommitChanges();

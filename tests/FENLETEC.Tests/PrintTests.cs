@@ -174,7 +174,7 @@ namespace FENLETEC.Tests
         public void SkorowidzPrintOfASearchWithTwoActsLaysOutOnePageWithThePartiesNames()
         {
             FENLETEC.Classes.XPO.XPDB.NotarisXDB = new FENLETEC.Classes.XPO.XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
-            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (9301, '9301/" + DateTime.Today.Year + "', 9301, CURDATE(), 'Umowa najmu', 'ARCHIWUM'), (9302, '9302/" + DateTime.Today.Year + "', 9302, CURDATE(), 'Darowizna', 'DZISIEJSZY')");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (9301, '9301/" + DateTime.Today.Year + "', 31, CURDATE(), 'Umowa najmu', 'ARCHIWUM'), (9302, '9302/" + DateTime.Today.Year + "', 9302, CURDATE(), 'Darowizna', 'DZISIEJSZY')");
             BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko) VALUES (930101, 'Adam', 'Drukowski'), (930201, 'Ewa', 'Drukowska')");
             BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (9301, 930101), (9302, 930201)");
             using (var panel = new FENLETEC.Repertorium.Widoki.SkorowidzPanel())
@@ -201,6 +201,7 @@ namespace FENLETEC.Tests
                     foreach (var cell in ((SortedDictionary<int, FENLETEC.Classes.StringContentData>)typeof(FENLETEC.Classes.StringContent).GetField("strings", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c)).Values) texts.Add(cell.Text);
                 Assert.Contains("Drukowski", texts);
                 Assert.Contains("Drukowska", texts);
+                Assert.Contains("31/" + DateTime.Today.Year, texts); // the act's number with its year
                 // ink in the name cells of both rows: the rows lie between the last three lines crossing the name column
                 Bitmap page = (Bitmap)pages[0].Image;
                 int x0 = ps.Document.DefaultPageSettings.Margins.Left, w = sheet.Header.GetContentsData(PaperKind.A4)[0].Size.Width;

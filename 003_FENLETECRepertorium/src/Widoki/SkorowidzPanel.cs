@@ -750,10 +750,8 @@ namespace FENLETEC.Repertorium.Widoki
 				string numerAktu;
 				if(dr["numer_aktu"].ToString() != "0") 
 				{
-					// Takes the first four characters of the date text as the year. This assumes
-					// the date string begins with the year, unlike the list view, which parses the
-					// date.
-					numerAktu = dr["numer_aktu"].ToString() + "/" + dr["data"].ToString().Substring(0, 4);
+					// The year of the act's date, as the list view takes it.
+					numerAktu = dr["numer_aktu"].ToString() + "/" + Classes.Convertions.DateMToR(dr["data"]).Year;
 				}
 				else
 				{

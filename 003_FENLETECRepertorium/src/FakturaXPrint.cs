@@ -122,6 +122,7 @@ namespace FENLETEC.Repertorium
             RodzajDoDruku = new RodzajFaktury();
 
             pDoc.DocumentName = "Faktura";
+            pDoc.PrintPage += PrinterPage.InPoints;
             pDoc.PrintPage += new PrintPageEventHandler(PDoc_PrintPage);
         }
 

@@ -134,9 +134,7 @@ namespace FENLETEC.Repertorium
 		/// </summary>
 		private void PrintSupport_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			// Under Mono the text of a printer page in hundredths of an inch is drawn as if in points (larger,
-			// away from its place, clipped off): the page is set in points scaled to hundredths, as a preview lays it out.
-			if(!print.PrintController.IsPreview) { e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72F, 0F, 0F, 0.72F, 0F, 0F); }
+			PrinterPage.InPoints(sender, e);
 
 			//initializing the print values
 			if(!printInitialized)

@@ -7,8 +7,12 @@ using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
 using FENLETEC.DB;
 using FENLETEC.Repertorium.BalanceSheet;
+using FENLETEC.Repertorium.Widoki;
 using FENLETEC.Repertorium.Wydruki;
 using Xunit;
 
@@ -168,6 +172,84 @@ namespace FENLETEC.Tests
             }))
                 narzedzia.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == "Drukuj").PerformClick();
             Assert.Equal(2, repertorium.StronaRepertoriumA); // one sheet printed: the next one begins on page 2
+        }
+
+        /// <summary>Runs a print whose print dialog is answered OK, its output sent to a PostScript file; returns the file's text.</summary>
+        static string Wydruk(Action drukuj)
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "wydruk-" + Guid.NewGuid().ToString("N") + ".ps");
+            using (new Dialogs(DialogResult.Yes).On<Form>(f =>
+            {
+                if (!(f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is PrintDialog p)) return;
+                // to a file: the controller the dialog leaves on the document would ask for its name
+                p.Document.BeginPrint += (s, e) => { p.Document.PrintController = new StandardPrintController(); p.PrinterSettings.PrintToFile = true; p.PrinterSettings.PrintFileName = plik; };
+                ViewsTests.Odpowiadaj("OK");
+            }))
+                drukuj();
+            var gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + plik) { UseShellExecute = false, RedirectStandardOutput = true });
+            string tekst = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            File.Delete(plik);
+            return tekst;
+        }
+
+        static object Wywolaj(object o, string metoda) => o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, metoda.EndsWith("Click") ? new object[] { null, EventArgs.Empty } : null);
+        static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        [Fact]
+        public void TheInvoiceAndTheGiifCardArePrintedWithTheirText()
+        {
+            XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
+            XPFaktura f;
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                var vat = new XPPodatekStawki(uow) { Stawka = 23, Nazwa_skr = "23%" };
+                var k = new XPKlient_archiwum(uow) { Imie = "Jan", Nazwisko = "Nabywczak" };
+                vat.Save();
+                k.Save();
+                uow.CommitChanges();
+                f = new XPFaktura(uow) { Numer = "95/2026", KlientArchiwum = k };
+                f.InitDefault();
+                f.Uslugodawca = f.Notariusz = new XPUslugodawca(uow) { Nazwa = "Kancelaria Sprzedawcy" };
+                f.Wiersze.Add(new XPFakturaWiersz(uow) { Opis = "Umowa", Ilosc = 1, Wynagrodzenie_netto = 1000, StawkaPodatku = vat, Grupa = 1, Lp = 1 });
+                f.Save();
+                uow.CommitChanges();
+            }
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (95, 'Anna', 'Notariusz')");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (9501, 95, 'A 95/2026', CURDATE())");
+            var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
+            karta.Dane.IdCzynnosci = 9501;
+            karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Ewa", Nazwisko = "Zlecajaca" });
+            new FENLETEC.Repertorium.GIIF.KartaTransakcjiForm('P') { Karta = karta }.Zapisz();
+
+            string faktura, kartaTekst;
+            using (var panel = new FakturaPanel())
+            using (var okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                var item = Pole<ListView>(panel, "listaFakrur").Items.Cast<ListViewItem>().First(i => (long)i.Tag == f.IdFaktury);
+                item.Selected = item.Focused = true;
+                faktura = Wydruk(() => Wywolaj(panel, "wydruk_Click"));
+            }
+            using (var panel = new GIIFPanel())
+            {
+                panel.CreateControl();
+                Wywolaj(panel, "Initialize");
+                var notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
+                notariusz.SelectedItem = notariusz.Items.Cast<FENLETEC.Classes.DataBase.Uslugodawca>().First(u => u.IdUslugodawcy == 95);
+                Wywolaj(panel, "InicjalizujKartyTransakcji");
+                Pole<ListView>(panel, "KartyListView").Items[0].Selected = true;
+                kartaTekst = Wydruk(() => Wywolaj(panel, "drukujTSButton_Click")); // a trial print (Yes)
+            }
+
+            // ORYGINAŁ and KOPIA with the seller, the buyer and the right-hand columns; the card with its text
+            Assert.Equal(2, faktura.Split(new[] { "Kancelaria Sprzedawcy" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("Jan Nabywczak", faktura);
+            Assert.Contains("BRUTTO", faktura);
+            Assert.Contains("230,00", faktura); // the VAT and gross amounts
+            Assert.Contains("KARTA TRANSAKCJI", kartaTekst);
+            Assert.Contains("Zlecajaca", System.Text.RegularExpressions.Regex.Replace(kartaTekst, @"\s", ""));
         }
 
         [Fact]

@@ -38,6 +38,7 @@ namespace FENLETEC.Repertorium.Widoki {
             this.Controls.Add(this.listaPlikowGiif);
             this.listaPlikowGiif.Dock = DockStyle.Fill;
 
+            print.PrintPage += PrinterPage.InPoints;
             print.PrintPage += new PrintPageEventHandler(print_PrintPage);
         }
 

@@ -77,6 +77,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 
 			// The handler is wired here, after InitializeComponent, because print only exists once
 			// the designer code has run.
+			print.PrintPage += PrinterPage.InPoints;
 			print.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(print_PrintPage);
 		}
 		/// <summary>

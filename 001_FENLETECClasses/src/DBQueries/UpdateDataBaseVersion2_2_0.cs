@@ -69,11 +69,12 @@ namespace FENLETEC.Classes.DBQueries
 				query =
 				"SELECT id_czynnosci FROM powiazanie_czynnosc_faktura WHERE id_faktury LIKE '" + r["id_faktury"].ToString() + "'";
 				DataTable czynnosciIds = BD.SExQueryDT(query);
+				if (czynnosciIds.Rows.Count == 0)
+					continue;
 				
 				query = "SELECT id_czynnosci, wynagrodzenie_notariusza, podatek_vat, sum(oplata_sadowa), sum(oplata_skarbowa), sum(podatek_od_czynnosci_cywilnoprawnych), sum(podatek_od_spadkow_i_darowizn) FROM oplata ";
 				// The first deed id opens the WHERE clause and later ones are joined with OR; an
-				// invoice with no linked deeds leaves no WHERE, so the query groups every oplata
-				// row.
+				// invoice with no linked deeds is skipped above.
 				bool first = true;
 				foreach (DataRow c in czynnosciIds.Rows)
 				{
@@ -90,19 +91,20 @@ namespace FENLETEC.Classes.DBQueries
 					}
 
 				}
+				string totals = "SELECT sum(oplata_sadowa), sum(oplata_skarbowa), sum(podatek_od_czynnosci_cywilnoprawnych), sum(podatek_od_spadkow_i_darowizn) FROM oplata " + query.Substring(query.IndexOf("WHERE"));
 				query +=" GROUP BY id_czynnosci";
 				
 				DataTable main = BD.SExQueryDT(query);
+				DataTable sumy = BD.SExQueryDT(totals);
 				
-				// The invoice fee columns take only the first grouped row, that is, the fees of
-				// one deed, not their total.
+				// The invoice fee columns take the total of the fees of all linked deeds.
 				if (main.Rows.Count > 0)
 				{
 					query = "UPDATE faktura set "
-				+ "oplata_sadowa=" + main.Rows[0][3].ToString().ToStringMySql() 
-				+ ", oplata_skarbowa =" + main.Rows[0][4].ToString().ToStringMySql() 
-				+ ", oplata_pcc = " + main.Rows[0][5].ToString().ToStringMySql()
-				+ ", oplata_sd = " + main.Rows[0][6].ToString().ToStringMySql()
+				+ "oplata_sadowa=" + sumy.Rows[0][0].ToString().ToStringMySql() 
+				+ ", oplata_skarbowa =" + sumy.Rows[0][1].ToString().ToStringMySql() 
+				+ ", oplata_pcc = " + sumy.Rows[0][2].ToString().ToStringMySql()
+				+ ", oplata_sd = " + sumy.Rows[0][3].ToString().ToStringMySql()
 				+ " WHERE id_faktury LIKE '" + r["id_faktury"].ToString() + "'";
 					BD.SExNonQuery(query);
 
@@ -115,8 +117,8 @@ namespace FENLETEC.Classes.DBQueries
 							procent = c["podatek_vat"].ToString().DoubleMToR() / c["wynagrodzenie_notariusza"].ToString().DoubleMToR() * 100.0;
 						
 						query = "UPDATE powiazanie_czynnosc_faktura set "
-							+ "wynagrodzenie_netto =" + c["wynagrodzenie_notariusza"]
-							+ ", procent_podatku ='" + procent + "'"
+							+ "wynagrodzenie_netto =" + c["wynagrodzenie_notariusza"].ToStringMySql()
+							+ ", procent_podatku ='" + procent.ToStringMySql() + "'"
 							+ " WHERE id_czynnosci LIKE '" + c["id_czynnosci"].ToString() + "'";
 						
 							BD.SExNonQuery(query);

@@ -314,29 +314,29 @@ WHERE czynnosc.numer_repertorium LIKE '" + EscapeSql(numer_repertorium) + "' AND
 		public double SumaVat()
 		{
 			double vat = 0;
-			List<List<double>> ified = new List<List<double>>();
-			ified.Add(new List<double>());
+			List<List<double>> grupyVat = new List<List<double>>();
+			grupyVat.Add(new List<double>());
 			foreach (UslugaWPlatnosci uslugaUsl in this)
 			{
-				int index = ified[0].IndexOf(uslugaUsl.ProcentPodatku);
+				int index = grupyVat[0].IndexOf(uslugaUsl.ProcentPodatku);
 				// A rate found at index 0 is treated as not found and added again as a new group;
 				// the total is the same, since every group is summed.
 				if ( index > 0)
-					ified[index + 1].Add( uslugaUsl.Ilosc * uslugaUsl.CenaJednostkowa);
+					grupyVat[index + 1].Add( uslugaUsl.Ilosc * uslugaUsl.CenaJednostkowa);
 				else
 				{
-					ified[0].Add(uslugaUsl.ProcentPodatku);
-					ified.Add(new List<double>());
-					ified[ified.Count-1].Add( uslugaUsl.Ilosc * uslugaUsl.CenaJednostkowa);
+					grupyVat[0].Add(uslugaUsl.ProcentPodatku);
+					grupyVat.Add(new List<double>());
+					grupyVat[grupyVat.Count-1].Add( uslugaUsl.Ilosc * uslugaUsl.CenaJednostkowa);
 				}
 			}
-			for (int i = 1; i < ified.Count; i++)
+			for (int i = 1; i < grupyVat.Count; i++)
 			{
 				double tmpDbl = 0.0;
-				foreach (double dbl in ified[i])
+				foreach (double dbl in grupyVat[i])
 					tmpDbl += dbl;
 
-				vat += tmpDbl * ified[0][i - 1];
+				vat += tmpDbl * grupyVat[0][i - 1];
 			}
 
 			return vat/100.0;

@@ -408,11 +408,11 @@ namespace FENLETEC.Classes.MaintenanceTools
                             if (versInt < 3000002)
                             {
                                 // dla lat od 2016
-                                int yearx = 2016;
+                                int rok = 2016;
                                 // Every year from 2016 up to the current year is scanned.
-                                while (yearx <= DateTime.Now.Year)
+                                while (rok <= DateTime.Now.Year)
                                 {
-                                    List<ZestPCC2> zpcc2 = ZestPCC2.GetByYear(yearx);
+                                    List<ZestPCC2> zpcc2 = ZestPCC2.GetByYear(rok);
                                     if (zpcc2 != null)
                                     {
                                         foreach (ZestPCC2 zp in zpcc2)
@@ -435,7 +435,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                                             }
                                         }
                                     }
-                                    List<ZestSD2> zsd2 = ZestSD2.GetByYear(yearx);
+                                    List<ZestSD2> zsd2 = ZestSD2.GetByYear(rok);
                                     if (zsd2 != null)
                                     {
                                         foreach (ZestSD2 zs in zsd2)
@@ -454,7 +454,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                                             }
                                         }
                                     }
-                                    yearx++;
+                                    rok++;
                                 }
                             }
                             if (versInt < 3001000)
@@ -877,32 +877,32 @@ namespace FENLETEC.Classes.MaintenanceTools
                 while (loop < ilerek)
                 {
                     DataTable dt = bd.ExQueryDT("SELECT " + col + " FROM " + tab + " ORDER BY " + col + " LIMIT " + loop.ToString() + ",100;");
-                    List<long> indexyi = new List<long>(100);
+                    List<long> indeksy = new List<long>(100);
                     foreach (DataRow dr in dt.Rows)
                     {
                         long idl = -1;
                         long.TryParse(dr[0].ToString(), out idl);
                         if (idl >= 0)
                         {
-                            indexyi.Add(idl);
+                            indeksy.Add(idl);
                         }
                     }
                     Queries queries = new Queries();
-                    for (int i = 0; i < indexyi.Count; i++)
+                    for (int i = 0; i < indeksy.Count; i++)
                     {
                         long diff = 0;
                         string znak = "";
                         // licz is the value the next id in order should have. For ids 1, 2, 5, 6:
                         // at 5, licz is 3, so diff is 2 with "-". Every value of 5 or more drops
                         // by 2, giving 1, 2, 3, 4.
-                        if (indexyi[i] > licz)
+                        if (indeksy[i] > licz)
                         {
-                            diff = indexyi[i] - licz;
+                            diff = indeksy[i] - licz;
                             znak = "-";
                         }
-                        if (indexyi[i] < licz)
+                        if (indeksy[i] < licz)
                         {
-                            diff = licz - indexyi[i];
+                            diff = licz - indeksy[i];
                             znak = "+";
                         }
                         if (znak != "")
@@ -913,7 +913,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                             string accorPart = "UPDATE {0} SET {1} = {1} {2} {3} WHERE {1} >= {4} ORDER BY {1}";
                             string refPart = "UPDATE {0} SET {1} = {1} {2} {3} WHERE {1} >= {4}" +
                                                               " AND {5} = '{6}' ORDER BY {1}";
-                            queries.Add(string.Format(accorPart, tab, col, znak, diff, indexyi[i]));
+                            queries.Add(string.Format(accorPart, tab, col, znak, diff, indeksy[i]));
                             if (tname.Length > 1)
                             {
                                 for (int ti = 1; ti < tname.Length; ti++)
@@ -931,7 +931,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                                                 // When values move up, the reference update runs
                                                 // highest first (DESC), so a shifted value does not
                                                 // land on a row that has not been processed yet.
-                                                queries.Add(string.Format(refPart, refferTab[0], refferTab[1], znak, diff, indexyi[i], refferCol[1], tab)
+                                                queries.Add(string.Format(refPart, refferTab[0], refferTab[1], znak, diff, indeksy[i], refferCol[1], tab)
                                                     + (znak == "+" ? " DESC" : ""));
                                             }
                                         }
@@ -943,7 +943,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                                         {
                                             if (columnReffer[1].Length > 0)
                                             {
-                                                queries.Add(string.Format(accorPart, columnReffer[0], columnReffer[1], znak, diff, indexyi[i]));
+                                                queries.Add(string.Format(accorPart, columnReffer[0], columnReffer[1], znak, diff, indeksy[i]));
                                             }
                                         }
                                     }
@@ -953,15 +953,15 @@ namespace FENLETEC.Classes.MaintenanceTools
                             // The remaining ids in this page are shifted in memory by the same
                             // amount, so later comparisons with licz use the values now in the
                             // table.
-                            for (int c = i; c < indexyi.Count; c++)
+                            for (int c = i; c < indeksy.Count; c++)
                             {
-                                if (znak == "-") indexyi[c] -= diff;
-                                if (znak == "+") indexyi[c] += diff;
+                                if (znak == "-") indeksy[c] -= diff;
+                                if (znak == "+") indeksy[c] += diff;
                             }
                         }
                         licz++;
                     }
-                    loop += indexyi.Count;
+                    loop += indeksy.Count;
                     // The page's statements run only after the whole page has been worked out,
                     // with a 120-second timeout.
                     bd.ExNonQuery(queries, 120);

@@ -74,24 +74,24 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// </summary>
         public static KodUS GetById(Int64 idKodUS)
         {
-            KodUS idd = null;
+            KodUS wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = sess.Get<KodUS>(idKodUS);
+                wynik = sess.Get<KodUS>(idKodUS);
             }
-            return idd;
+            return wynik;
         }
 
         public static List<KodUS> GetAll()
         {
-            List<KodUS> idd = null;
+            List<KodUS> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<KodUS>)sess.CreateCriteria(typeof(KodUS)).List<KodUS>();
+                wynik = (List<KodUS>)sess.CreateCriteria(typeof(KodUS)).List<KodUS>();
             }
-            return idd;
+            return wynik;
         }
 
         /// <summary>
@@ -99,15 +99,15 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// </summary>
         public static List<KodUS> GetActive(DateTime aktywnoscNa)
         {
-            List<KodUS> idd = null;
+            List<KodUS> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<KodUS>)sess.QueryOver<KodUS>()
+                wynik = (List<KodUS>)sess.QueryOver<KodUS>()
                     .Where(x => x.AktywneOd <= aktywnoscNa)
                         .And(x => x.AktywneDo >= aktywnoscNa).List();
             }
-            return idd;
+            return wynik;
         }
         /// <summary>
         /// Every word in names must match the code or the name somewhere (AND of ORs); commas,
@@ -117,7 +117,7 @@ namespace FENLETEC.Classes.FluNH.Entities
         public static List<KodUS> GetActive(DateTime aktywnoscNa, string names)
         {
             string[] elems = names.Trim().Split(new char[] { ',', ' ', ';' });
-            IList<KodUS> idd = null;
+            IList<KodUS> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
@@ -129,20 +129,20 @@ namespace FENLETEC.Classes.FluNH.Entities
                 foreach (string search in elems)
                 {
                     dis = Restrictions.Disjunction();
-                    string searchh = String.Format("%{0}%", search);
+                    string wzorzec = String.Format("%{0}%", search);
 
-                    dis.Add(Restrictions.Like("Kod", searchh))
-                        .Add(Restrictions.Like("Nazwa", searchh));
+                    dis.Add(Restrictions.Like("Kod", wzorzec))
+                        .Add(Restrictions.Like("Nazwa", wzorzec));
                     con.Add(dis);
                 }
                 crit.Add(con);
                 crit.Add(Restrictions.Ge("AktywneDo", aktywnoscNa));
                 crit.Add(Restrictions.Le("AktywneOd", aktywnoscNa));
-                idd = crit.List<KodUS>();
+                wynik = crit.List<KodUS>();
             }
             // The list comes from NHibernate as IList; the cast assumes it is a List and throws if
             // it is some other type.
-            return (List<KodUS>)idd;
+            return (List<KodUS>)wynik;
         }
 
 
@@ -234,32 +234,32 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// </summary>
         public static List<KodUS> GetByKod(string kod)
         {
-            List<KodUS> idd = null;
+            List<KodUS> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<KodUS>)sess.QueryOver<KodUS>()
+                wynik = (List<KodUS>)sess.QueryOver<KodUS>()
                     .Where(x => x.Kod == kod)
                     .OrderBy(x => x.StanNa).Desc.List();
             }
-            return idd;
+            return wynik;
         }
         /// <summary>
         /// Rows of one code valid on the given day, both ends inclusive, newest StanNa first.
         /// </summary>
         public static List<KodUS> GetByKod(string kod, DateTime naDzien)
         {
-            List<KodUS> idd = null;
+            List<KodUS> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<KodUS>)sess.QueryOver<KodUS>()
+                wynik = (List<KodUS>)sess.QueryOver<KodUS>()
                     .Where(x => x.Kod == kod)
                     .And(x => x.AktywneDo >= naDzien)
                     .And(x => x.AktywneOd <= naDzien)
                     .OrderBy(x => x.StanNa).Desc.List();
             }
-            return idd;
+            return wynik;
         }
     }
 }

@@ -196,25 +196,25 @@ namespace FENLETEC.Classes.FluNH.Entities
 
         public static ZestPCC2 GetById(Int64 id)
         {
-            ZestPCC2 idd = null;
+            ZestPCC2 wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = sess.Get<ZestPCC2>(id);
+                wynik = sess.Get<ZestPCC2>(id);
             }
-            return idd;
+            return wynik;
         }
 
         public static List<ZestPCC2> GetByYear(int year)
         {
-            List<ZestPCC2> idd = null;
+            List<ZestPCC2> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<ZestPCC2>)sess.QueryOver<ZestPCC2>()
+                wynik = (List<ZestPCC2>)sess.QueryOver<ZestPCC2>()
                     .Where(x => x.DataOd.Year == year).List();
             }
-            return idd;
+            return wynik;
         }
         /// <summary>
         /// The record with the highest id, meaning the most recently inserted one, or null when the
@@ -222,17 +222,17 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// </summary>
         public static ZestPCC2 GetLastRecord()
         {
-            List<ZestPCC2> idd = null;
+            List<ZestPCC2> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<ZestPCC2>)sess.QueryOver<ZestPCC2>()
+                wynik = (List<ZestPCC2>)sess.QueryOver<ZestPCC2>()
                     .OrderBy(x => x.IdZestPCC2).Desc
                     .Take(1).List();
                 
             }
-            if (idd.Count > 0)
-                return idd[0];
+            if (wynik.Count > 0)
+                return wynik[0];
             return null;
         }
 

@@ -198,13 +198,13 @@ namespace FENLETEC.Classes.FluNH.Entities
 
         public static ZestSD2 GetById(Int64 id)
         {
-            ZestSD2 idd = null;
+            ZestSD2 wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = sess.Get<ZestSD2>(id);
+                wynik = sess.Get<ZestSD2>(id);
             }
-            return idd;
+            return wynik;
         }
 
         /// <summary>
@@ -212,14 +212,14 @@ namespace FENLETEC.Classes.FluNH.Entities
         /// </summary>
         public static List<ZestSD2> GetByYear(int year)
         {
-            List<ZestSD2> idd = null;
+            List<ZestSD2> wynik = null;
             using (ISession sess = FluDB.NotarisFDB.SesionFactory.OpenSession())
             using (ITransaction Tx = sess.BeginTransaction())
             {
-                idd = (List<ZestSD2>)sess.QueryOver<ZestSD2>()
+                wynik = (List<ZestSD2>)sess.QueryOver<ZestSD2>()
                     .Where(x => x.DataOd.Year == year).List();
             }
-            return idd;
+            return wynik;
         }
         #endregion Persistance
         /// <summary>

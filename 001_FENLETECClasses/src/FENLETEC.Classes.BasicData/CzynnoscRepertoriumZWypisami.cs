@@ -94,7 +94,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 bool nowy = w.Dane.IdCzynnosci <= 0;
                 if (nowy && string.IsNullOrEmpty(w.Dane.NumerRepertorium?.Numer))
-                    w.Dane.NumerRepertorium = new NumerRepertorium((int)last.NumerRepertorium, Dane.Data.Year);
+                    w.Dane.NumerRepertorium = new NumerRepertorium(last.NumerRepertorium, Dane.Data.Year);
                 q.AddRange(w.Save(last));
                 if (nowy)
                     Sql.NonQuery("INSERT INTO powiazanie_czynnosc_wypis (id_czynnosci, id_wypisu) VALUES (@c, @w)", "@c", Dane.IdCzynnosci, "@w", w.Dane.IdCzynnosci);

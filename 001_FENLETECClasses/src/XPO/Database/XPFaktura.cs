@@ -351,8 +351,8 @@ namespace FENLETEC.Classes.XPO.Database
                 {
                     Grupa = g.Key,
                     Opis = pierwszy.Opis,
-                    Ilosc = (decimal)pierwszy.Ilosc,
-                    NettoJednostkowo = (decimal)pierwszy.Wynagrodzenie_netto,
+                    Ilosc = pierwszy.Ilosc,
+                    NettoJednostkowo = pierwszy.Wynagrodzenie_netto,
                     StawkaPodatku = pierwszy.StawkaPodatku
                 };
                 foreach (XPFakturaWiersz r in g.Where(r => r.Czynnosc != null))

@@ -34,28 +34,28 @@ namespace FENLETEC.EdytorWord
           else
           {
 
-            Microsoft.Win32.RegistryKey asks = null;
+            Microsoft.Win32.RegistryKey regKey = null;
             try
             {
-              asks = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\SolleRen\\EdytorFENLETEC");
+              regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\SolleRen\\EdytorFENLETEC");
             }
             catch { }
-            if (asks != null)
+            if (regKey != null)
             {
-              Object oo = asks.GetValue("activeIniPath");
-              if (oo == null)
+              Object iniPath = regKey.GetValue("activeIniPath");
+              if (iniPath == null)
               {
                 FENLETEC.Classes.Configuration.EdytorConfiguration.WriteConfiguration(true);
               }
               else
               {
-                String ppp = (String)oo + "\\ustawienia.ini";
-                if (System.IO.File.Exists(ppp) == true)
+                String iniFile = (String)iniPath + "\\ustawienia.ini";
+                if (System.IO.File.Exists(iniFile) == true)
                 {
-                  FENLETEC.Classes.Configuration.EdytorConfiguration.ReadConfiguration(ppp);
+                  FENLETEC.Classes.Configuration.EdytorConfiguration.ReadConfiguration(iniFile);
                   FENLETEC.Classes.Configuration.EdytorConfiguration.WriteConfiguration(true);
                 }
-                asks.Close();
+                regKey.Close();
               }
             }
             else

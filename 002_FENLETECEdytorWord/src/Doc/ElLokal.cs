@@ -156,7 +156,7 @@ namespace FENLETEC.EdytorWord.Doc
         {
             Word.Document doc = dokument;
             doc.Application.Options.ReplaceSelection = true;
-            Word.Range local2;
+            Word.Range selRange;
             object direc = Word.WdCollapseDirection.wdCollapseEnd;
             string temp;
             object replae = System.Type.Missing;
@@ -169,8 +169,8 @@ namespace FENLETEC.EdytorWord.Doc
             if (EdytorConfiguration.Edytor.SpacjeWZakladkach)
                 temp = " " + temp + " ";
             doc.Application.Selection.InsertAfter(temp);
-            local2 = doc.Application.Selection.Range;
-            this.TextRange = local2.Duplicate;
+            selRange = doc.Application.Selection.Range;
+            this.TextRange = selRange.Duplicate;
 
             doc.Application.Selection.Collapse(ref direc);
             doc.Application.Selection.TypeText(" ");
@@ -180,16 +180,16 @@ namespace FENLETEC.EdytorWord.Doc
                 temp = " " + temp + " ";
             doc.Application.Selection.InsertAfter(temp);
             this.ValueRange = doc.Application.Selection.Range.Duplicate;
-            Word.PageSetup v141 = doc.PageSetup;
-            _ = v141.PageWidth;
-            _ = v141.LeftMargin;
-            _ = v141.RightMargin;
+            Word.PageSetup pageSetup = doc.PageSetup;
+            _ = pageSetup.PageWidth;
+            _ = pageSetup.LeftMargin;
+            _ = pageSetup.RightMargin;
 
             doc.Application.Selection.Collapse(ref direc);
             doc.Application.Selection.InsertAfter(Environment.NewLine);
 
             doc.Application.Selection.Collapse(ref direc);
-            local2 = doc.Application.Selection.Range;
+            selRange = doc.Application.Selection.Range;
 
             doc.Application.Selection.Collapse(ref direc);
             doc.Application.Selection.TypeText(" ");

@@ -267,16 +267,16 @@ namespace FENLETEC.EdytorWord.Doc
 
             // A percent token of 0, 7, 22 or 23, or the word "zw", marks a VAT line. Only the
             // exact forms "0%", "7%", "22%" and "23%" set TaxStawka; "zw" keeps the earlier rate.
-            TAToken funf = tok.Find(x => ((x.Rodzaj == TERodzajEnum.Procent) &&
+            TAToken vatToken = tok.Find(x => ((x.Rodzaj == TERodzajEnum.Procent) &&
                                         Array.Exists(new string[]{"0","7","22","23"},
                           y => (y == StringUtils.RemNonNumberChars(x.Text))))||
                           (x.Text == "zw"));
-            if (funf != null)
+            if (vatToken != null)
             {
 
                 Rodzaj = RodzajOplaty.oplata_vat;
 
-                switch(funf.Text)
+                switch(vatToken.Text)
                 {
                     case "0%": TaxStawka = 0;
                         break;

@@ -21,19 +21,19 @@ namespace FENLETEC.EdytorWord.Doc
         {
             get
             {
-                var out0 = 1;
+                var nextGr = 1;
                 foreach (var op in this)
                 {
-                    if (op.Gr == out0)
+                    if (op.Gr == nextGr)
                     {
-                        out0++;
+                        nextGr++;
                     }
-                    else if (op.Gr > out0)
+                    else if (op.Gr > nextGr)
                     {
-                        out0 = op.Gr + 1;
+                        nextGr = op.Gr + 1;
                     }
                 }
-                return out0;
+                return nextGr;
             }
         }
         /// <summary>
@@ -42,22 +42,22 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         private int NextNr(int gr, RodzajOplaty rodzaj)
         {
-            var out0 = 0;
+            var nextNr = 0;
             foreach (var op in this)
             {
                 if (op.Gr == gr && op.Rodzaj == rodzaj)
                 {
-                    if (op.Nr == out0)
+                    if (op.Nr == nextNr)
                     {
-                        out0++;
+                        nextNr++;
                     }
-                    else if (op.Nr > out0)
+                    else if (op.Nr > nextNr)
                     {
-                        out0 = op.Nr + 1;
+                        nextNr = op.Nr + 1;
                     }
                 }
             }
-            return out0;
+            return nextNr;
         }
 
         /// <summary>

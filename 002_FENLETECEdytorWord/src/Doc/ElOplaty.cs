@@ -110,22 +110,22 @@ namespace FENLETEC.EdytorWord.Doc
                             // is wrapped because the lookup can throw.
                             if (bk.Name != eo.BkName(ElOplatyPartType.TEKST))
                             {
-                                var name1 = (object)bk.Name;
-                                var range1 = (object)bk.Range;
-                                try { Element.dokument.Bookmarks.Item(ref name1).Delete(); }
+                                object wName = bk.Name;
+                                object wRange = bk.Range;
+                                try { Element.dokument.Bookmarks.Item(ref wName).Delete(); }
                                 catch { }
-                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.TEKST), ref range1);
+                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.TEKST), ref wRange);
                             }
                             break;
                         case ElOplatyPartType.KWOTA:
                             eo.KwotaRange = bk.Range;
                             if (bk.Name != eo.BkName(ElOplatyPartType.KWOTA))
                             {
-                                var name2 = (object)bk.Name;
-                                var range2 = (object)bk.Range;
-                                try { Element.dokument.Bookmarks.Item(ref name2).Delete(); }
+                                object wName = bk.Name;
+                                object wRange = bk.Range;
+                                try { Element.dokument.Bookmarks.Item(ref wName).Delete(); }
                                 catch { }
-                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.KWOTA), ref range2);
+                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.KWOTA), ref wRange);
                             }
                             break;
                     }
@@ -145,22 +145,22 @@ namespace FENLETEC.EdytorWord.Doc
                             eo.TextRange = bk.Range;
                             if (bk.Name != eo.BkName(ElOplatyPartType.TEKST))
                             {
-                                var name3 = (object)bk.Name;
-                                var range3 = (object)bk.Range;
-                                try { Element.dokument.Bookmarks.Item(ref name3).Delete(); }
+                                object wName = bk.Name;
+                                object wRange = bk.Range;
+                                try { Element.dokument.Bookmarks.Item(ref wName).Delete(); }
                                 catch { }
-                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.TEKST), ref range3);
+                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.TEKST), ref wRange);
                             }
                             break;
                         case ElOplatyPartType.KWOTA:
                             eo.KwotaRange = bk.Range;
                             if (bk.Name != eo.BkName(ElOplatyPartType.KWOTA))
                             {
-                                var name4 = (object)bk.Name;
-                                var range4 = (object)bk.Range;
-                                try { Element.dokument.Bookmarks.Item(ref name4).Delete(); }
+                                object wName = bk.Name;
+                                object wRange = bk.Range;
+                                try { Element.dokument.Bookmarks.Item(ref wName).Delete(); }
                                 catch { }
-                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.KWOTA), ref range4);
+                                Element.dokument.Bookmarks.Add(eo.BkName(ElOplatyPartType.KWOTA), ref wRange);
                             }
                             break;
                     }
@@ -194,11 +194,11 @@ namespace FENLETEC.EdytorWord.Doc
                         eo.getVars(vr.Value);
                         if (vr.Name != eo.BkName(ElOplatyPartType.VRBLE))
                         {
-                            var name5 = (object)vr.Name;
-                            var value1 = (object)vr.Value;
-                            try { Element.dokument.Variables.Item(ref name5).Delete(); }
+                            object wName = vr.Name;
+                            object wValue = vr.Value;
+                            try { Element.dokument.Variables.Item(ref wName).Delete(); }
                             catch { }
-                            Element.dokument.Variables.Add(eo.BkName(ElOplatyPartType.VRBLE), ref value1);
+                            Element.dokument.Variables.Add(eo.BkName(ElOplatyPartType.VRBLE), ref wValue);
                         }
                     }
 
@@ -214,11 +214,11 @@ namespace FENLETEC.EdytorWord.Doc
                         eo.getVars(vr.Value);
                         if (vr.Name != eo.BkName(ElOplatyPartType.VRBLE))
                         {
-                            var name6 = (object)vr.Name;
-                            var value2 = (object)vr.Value;
-                            try { Element.dokument.Variables.Item(ref name6).Delete(); }
+                            object wName = vr.Name;
+                            object wValue = vr.Value;
+                            try { Element.dokument.Variables.Item(ref wName).Delete(); }
                             catch { }
-                            Element.dokument.Variables.Add(eo.BkName(ElOplatyPartType.VRBLE), ref value2);
+                            Element.dokument.Variables.Add(eo.BkName(ElOplatyPartType.VRBLE), ref wValue);
                         }
                     }
                     Add(eo);
@@ -330,7 +330,7 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public void UsunWszystkie()
         {
-            var name1 = (object)"";
+            object wName = "";
             List<string> list = new List<string>();
             foreach (Word.Variable vr in Element.dokument.Variables)
             {
@@ -344,8 +344,8 @@ namespace FENLETEC.EdytorWord.Doc
             }
             foreach (var name in list)
             {
-                name1 = name;
-                Element.dokument.Variables.Item(ref name1).Delete();
+                wName = name;
+                Element.dokument.Variables.Item(ref wName).Delete();
             }
             list.Clear();
             foreach (var eo in this)

@@ -191,9 +191,9 @@ namespace FENLETEC.EdytorWord.Doc
                                 // bookmark under the canonical name is still added.
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
                             }
                             break;
                         case ElLokalPartType.LOKAL_VALUE:
@@ -202,9 +202,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
                             }
                             break;
                         default:
@@ -225,9 +225,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
                             }
                             break;
                         case ElLokalPartType.LOKAL_VALUE:
@@ -236,9 +236,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
                             }
                             break;
                         default:
@@ -277,9 +277,9 @@ namespace FENLETEC.EdytorWord.Doc
                                     // name for this group, number and kind.
                                     Object p1 = vr.Name;
                                     Object p2 = vr.Value;
-                                    try { ((Word._Document)Element.dokument).Variables.Item(ref p1).Delete(); }
+                                    try { Element.dokument.Variables.Item(ref p1).Delete(); }
                                     catch (Exception) { }
-                                    ((Word._Document)Element.dokument).Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
                                 }
                                 break;
                             }
@@ -302,9 +302,9 @@ namespace FENLETEC.EdytorWord.Doc
                                 {
                                     Object p1 = vr.Name;
                                     Object p2 = vr.Value;
-                                    try { ((Word._Document)Element.dokument).Variables.Item(ref p1).Delete(); }
+                                    try { Element.dokument.Variables.Item(ref p1).Delete(); }
                                     catch (Exception) { }
-                                    ((Word._Document)Element.dokument).Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
                                 }
                             }
                             break;
@@ -479,7 +479,7 @@ namespace FENLETEC.EdytorWord.Doc
             List<string> delNames = new List<string>();
             // Names are collected first so that no variable is deleted while Variables is being
             // enumerated.
-            foreach (Word.Variable zm in ((Word._Document)Element.dokument).Variables)
+            foreach (Word.Variable zm in Element.dokument.Variables)
             {
                 foreach (ElLokal lok in this)
                 {
@@ -492,7 +492,7 @@ namespace FENLETEC.EdytorWord.Doc
             foreach (string item in delNames)
             {
                 name = item;
-                ((Word._Document)Element.dokument).Variables.Item(ref name).Delete();
+                Element.dokument.Variables.Item(ref name).Delete();
             }
             delNames.Clear();
             // Usun runs on each item, but the list itself keeps its items.
@@ -614,11 +614,11 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public void WylaczKolorowanie()
         {
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.Texture =
+            Element.dokument.Content.Font.Shading.Texture =
                   Word.WdTextureIndex.wdTextureNone;
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.ForegroundPatternColor =
+            Element.dokument.Content.Font.Shading.ForegroundPatternColor =
                     Word.WdColor.wdColorAutomatic;
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.BackgroundPatternColor =
+            Element.dokument.Content.Font.Shading.BackgroundPatternColor =
                     Word.WdColor.wdColorAutomatic;
         }
         public void WylaczKolorowanieRodzajow()

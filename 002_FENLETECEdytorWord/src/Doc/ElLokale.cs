@@ -275,11 +275,11 @@ namespace FENLETEC.EdytorWord.Doc
                                 {
                                     // The value is carried over to a variable under the canonical
                                     // name for this group, number and kind.
-                                    Object p1 = vr.Name;
-                                    Object p2 = vr.Value;
-                                    try { Element.dokument.Variables.Item(ref p1).Delete(); }
+                                    Object variable = vr.Name;
+                                    Object value = vr.Value;
+                                    try { Element.dokument.Variables.Item(ref variable).Delete(); }
                                     catch (Exception) { }
-                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref value);
                                 }
                                 break;
                             }
@@ -300,11 +300,11 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 if (vr.Name != lokal.BkName(ElLokalPartType.LOKAL_VRBLE))
                                 {
-                                    Object p1 = vr.Name;
-                                    Object p2 = vr.Value;
-                                    try { Element.dokument.Variables.Item(ref p1).Delete(); }
+                                    Object variable = vr.Name;
+                                    Object value = vr.Value;
+                                    try { Element.dokument.Variables.Item(ref variable).Delete(); }
                                     catch (Exception) { }
-                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref value);
                                 }
                             }
                             break;

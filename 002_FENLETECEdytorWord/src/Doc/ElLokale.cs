@@ -518,10 +518,10 @@ namespace FENLETEC.EdytorWord.Doc
                 switch (lok.Gr % 26)
                 {
                     case 01:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13421619;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorAqua;
                         break;
                     case 02:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10053222;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorBlueGray;
                         break;
                     case 03:
                         lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorBrightGreen;
@@ -530,67 +530,67 @@ namespace FENLETEC.EdytorWord.Doc
                         lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorGreen;
                         break;
                     case 05:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10040115;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorIndigo;
                         break;
                     case 06:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16751052;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLavender;
                         break;
                     case 07:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16737843;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightBlue;
                         break;
                     case 08:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13434828;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightGreen;
                         break;
                     case 09:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)39423;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightOrange;
                         break;
                     case 10:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16777164;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightTurquoise;
                         break;
                     case 11:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10092543;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightYellow;
                         break;
                     case 12:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)52377;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLime;
                         break;
                     case 13:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13107;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorOliveGreen;
                         break;
                     case 14:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)26367;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorOrange;
                         break;
                     case 15:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16764057;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPaleBlue;
                         break;
                     case 16:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16711935;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPink;
                         break;
                     case 17:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)6697881;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPlum;
                         break;
                     case 18:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)255;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorRed;
                         break;
                     case 19:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13408767;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorRose;
                         break;
                     case 20:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)6723891;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorSeaGreen;
                         break;
                     case 21:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16763904;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorSkyBlue;
                         break;
                     case 22:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10079487;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTan;
                         break;
                     case 23:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)8421376;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTeal;
                         break;
                     case 24:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16776960;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTurquoise;
                         break;
                     case 25:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)8388736; 
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorViolet; 
                         break;
                     default:
                         break;
@@ -603,7 +603,7 @@ namespace FENLETEC.EdytorWord.Doc
             foreach (ElLokal lok in this)
             {
                 // Every value part gets the same color, and Pole is not consulted.
-                Word.WdColor color = (Word.WdColor)16776960;
+                Word.WdColor color = Word.WdColor.wdColorTurquoise;
                 lok.ValueRange.Shading.BackgroundPatternColor = color;
             }
         }

@@ -794,7 +794,7 @@ namespace FENLETEC.EdytorWord.Doc
             // SaveFormat 12 is the Word XML document format. Both the format and the file
             // extension must match, so an unsaved document or a .docm file fails.
             return (dokument != null) &&
-            (12 == dokument.SaveFormat) &&
+            ((int)Office.WdSaveFormat.wdFormatXMLDocument == dokument.SaveFormat) &&
             Path.HasExtension(dokument.FullName) &&
             Path.GetExtension(dokument.FullName).ToLower() == ".docx";
 

@@ -598,7 +598,7 @@ namespace FENLETEC.EdytorWord.Oplaty
 			{
 				// The entered number is a percentage, so 1% of 12345 is 123.45, which rounds up to
 				// 123.5. The saved rate is parsed from the text with the current culture.
-				szacowanie = (decimal) ((double)innaPCCT.Value/100.0) * wart1;
+				szacowanie = (decimal) (innaPCCT.Value/100.0) * wart1;
 				szacowanie = RoundUp(szacowanie);
 				kwotaTextBox.Value = Convert.ToDouble(szacowanie);
 				mStawka = Convert.ToDouble(innaPCCT.Text);

@@ -191,9 +191,9 @@ namespace FENLETEC.EdytorWord.Doc
                                 // bookmark under the canonical name is still added.
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
                             }
                             break;
                         case ElLokalPartType.LOKAL_VALUE:
@@ -202,9 +202,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
                             }
                             break;
                         default:
@@ -225,9 +225,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_TEXT), ref range);
                             }
                             break;
                         case ElLokalPartType.LOKAL_VALUE:
@@ -236,9 +236,9 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 Object bookmark = bk.Name;
                                 Object range = bk.Range;
-                                try { ((Word._Document)Element.dokument).Bookmarks.Item(ref bookmark).Delete(); }
+                                try { Element.dokument.Bookmarks.Item(ref bookmark).Delete(); }
                                 catch (Exception) { }
-                                ((Word._Document)Element.dokument).Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
+                                Element.dokument.Bookmarks.Add(lokal.BkName(ElLokalPartType.LOKAL_VALUE), ref range);
                             }
                             break;
                         default:
@@ -275,11 +275,11 @@ namespace FENLETEC.EdytorWord.Doc
                                 {
                                     // The value is carried over to a variable under the canonical
                                     // name for this group, number and kind.
-                                    Object p1 = vr.Name;
-                                    Object p2 = vr.Value;
-                                    try { ((Word._Document)Element.dokument).Variables.Item(ref p1).Delete(); }
+                                    Object variable = vr.Name;
+                                    Object value = vr.Value;
+                                    try { Element.dokument.Variables.Item(ref variable).Delete(); }
                                     catch (Exception) { }
-                                    ((Word._Document)Element.dokument).Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref value);
                                 }
                                 break;
                             }
@@ -300,11 +300,11 @@ namespace FENLETEC.EdytorWord.Doc
                             {
                                 if (vr.Name != lokal.BkName(ElLokalPartType.LOKAL_VRBLE))
                                 {
-                                    Object p1 = vr.Name;
-                                    Object p2 = vr.Value;
-                                    try { ((Word._Document)Element.dokument).Variables.Item(ref p1).Delete(); }
+                                    Object variable = vr.Name;
+                                    Object value = vr.Value;
+                                    try { Element.dokument.Variables.Item(ref variable).Delete(); }
                                     catch (Exception) { }
-                                    ((Word._Document)Element.dokument).Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref p2);
+                                    Element.dokument.Variables.Add(lokal.BkName(ElLokalPartType.LOKAL_VRBLE), ref value);
                                 }
                             }
                             break;
@@ -479,7 +479,7 @@ namespace FENLETEC.EdytorWord.Doc
             List<string> delNames = new List<string>();
             // Names are collected first so that no variable is deleted while Variables is being
             // enumerated.
-            foreach (Word.Variable zm in ((Word._Document)Element.dokument).Variables)
+            foreach (Word.Variable zm in Element.dokument.Variables)
             {
                 foreach (ElLokal lok in this)
                 {
@@ -492,7 +492,7 @@ namespace FENLETEC.EdytorWord.Doc
             foreach (string item in delNames)
             {
                 name = item;
-                ((Word._Document)Element.dokument).Variables.Item(ref name).Delete();
+                Element.dokument.Variables.Item(ref name).Delete();
             }
             delNames.Clear();
             // Usun runs on each item, but the list itself keeps its items.
@@ -518,10 +518,10 @@ namespace FENLETEC.EdytorWord.Doc
                 switch (lok.Gr % 26)
                 {
                     case 01:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13421619;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorAqua;
                         break;
                     case 02:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10053222;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorBlueGray;
                         break;
                     case 03:
                         lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorBrightGreen;
@@ -530,67 +530,67 @@ namespace FENLETEC.EdytorWord.Doc
                         lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorGreen;
                         break;
                     case 05:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10040115;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorIndigo;
                         break;
                     case 06:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16751052;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLavender;
                         break;
                     case 07:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16737843;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightBlue;
                         break;
                     case 08:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13434828;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightGreen;
                         break;
                     case 09:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)39423;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightOrange;
                         break;
                     case 10:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16777164;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightTurquoise;
                         break;
                     case 11:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10092543;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLightYellow;
                         break;
                     case 12:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)52377;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorLime;
                         break;
                     case 13:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13107;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorOliveGreen;
                         break;
                     case 14:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)26367;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorOrange;
                         break;
                     case 15:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16764057;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPaleBlue;
                         break;
                     case 16:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16711935;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPink;
                         break;
                     case 17:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)6697881;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorPlum;
                         break;
                     case 18:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)255;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorRed;
                         break;
                     case 19:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)13408767;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorRose;
                         break;
                     case 20:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)6723891;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorSeaGreen;
                         break;
                     case 21:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16763904;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorSkyBlue;
                         break;
                     case 22:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)10079487;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTan;
                         break;
                     case 23:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)8421376;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTeal;
                         break;
                     case 24:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)16776960;
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorTurquoise;
                         break;
                     case 25:
-                        lok.TextRange.Shading.BackgroundPatternColor = (Word.WdColor)8388736; 
+                        lok.TextRange.Shading.BackgroundPatternColor = Word.WdColor.wdColorViolet; 
                         break;
                     default:
                         break;
@@ -603,7 +603,7 @@ namespace FENLETEC.EdytorWord.Doc
             foreach (ElLokal lok in this)
             {
                 // Every value part gets the same color, and Pole is not consulted.
-                Word.WdColor color = (Word.WdColor)16776960;
+                Word.WdColor color = Word.WdColor.wdColorTurquoise;
                 lok.ValueRange.Shading.BackgroundPatternColor = color;
             }
         }
@@ -614,11 +614,11 @@ namespace FENLETEC.EdytorWord.Doc
         /// </summary>
         public void WylaczKolorowanie()
         {
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.Texture =
+            Element.dokument.Content.Font.Shading.Texture =
                   Word.WdTextureIndex.wdTextureNone;
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.ForegroundPatternColor =
+            Element.dokument.Content.Font.Shading.ForegroundPatternColor =
                     Word.WdColor.wdColorAutomatic;
-            ((Word._Font)((Word._Document)Element.dokument).Content.Font).Shading.BackgroundPatternColor =
+            Element.dokument.Content.Font.Shading.BackgroundPatternColor =
                     Word.WdColor.wdColorAutomatic;
         }
         public void WylaczKolorowanieRodzajow()

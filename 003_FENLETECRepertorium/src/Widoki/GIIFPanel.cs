@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using FENLETEC.DB;
 using FENLETEC.Repertorium.GIIF;
+using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
 using System.IO;
@@ -411,7 +412,7 @@ namespace FENLETEC.Repertorium.Widoki {
 
                 // Only acts whose summed object value reaches the threshold times the act's
                 // wartosc column are listed, so the threshold is scaled per act.
-                queryString += "GROUP BY czynnosc.id_czynnosci HAVING suma >= (" + wartosc.ToString() + "*wartosc) " + "ORDER BY czynnosc.id_czynnosci DESC";
+                queryString += "GROUP BY czynnosc.id_czynnosci HAVING suma >= (" + wartosc.ToStringMySql() + "*wartosc) " + "ORDER BY czynnosc.id_czynnosci DESC";
 
                 // Wstawianie
                 try {

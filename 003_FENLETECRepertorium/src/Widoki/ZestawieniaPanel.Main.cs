@@ -250,7 +250,7 @@ namespace FENLETEC.Repertorium.Widoki
             Plik pl = si != null && si.IdPlik > 0 ? Plik.GetById(si.IdPlik) : null;
             if (pl == null) return;
             FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), pl.Nazwa);
-            xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
+            xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(XmlViewer_SaveXml);
             xv.ShowDialog();
         }
 

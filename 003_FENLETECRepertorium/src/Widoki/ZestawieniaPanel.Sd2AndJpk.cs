@@ -266,7 +266,7 @@ namespace FENLETEC.Repertorium.Widoki
                             // The window title tells a correction from a first filing by the "K"
                             // mark.
                             FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
-                            xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
+                            xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(XmlViewer_SaveXml);
                             xv.ShowDialog();
                         }
                         catch (Exception)
@@ -282,7 +282,7 @@ namespace FENLETEC.Repertorium.Widoki
         /// The XML text is written as UTF-8 to the path the user chooses; cancelling the dialog
         /// writes nothing.
         /// </summary>
-        private void Xx_SaveXml(string xml)
+        private void XmlViewer_SaveXml(string xml)
         {
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Filter = "Pliki xml (*.xml)|*.xml";
@@ -302,7 +302,7 @@ namespace FENLETEC.Repertorium.Widoki
                     try
                     {
                         FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + ".XML");
-                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
+                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(XmlViewer_SaveXml);
                         xv.ShowDialog();
                     }
                     catch (Exception)
@@ -323,7 +323,7 @@ namespace FENLETEC.Repertorium.Widoki
                     try
                     {
                         FENLETEC.Controls.XmlViewer xv = new FENLETEC.Controls.XmlViewer(pl.GetFileString(), "eDeklaracja SD-2 " + (si.Korekta == "K" ? "korekta" : "złożenie") + "_Podpisany.XML");
-                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(Xx_SaveXml);
+                        xv.SaveXml += new FENLETEC.Controls.SaveEventHandler(XmlViewer_SaveXml);
                         xv.ShowDialog();
                     }
                     catch (Exception)

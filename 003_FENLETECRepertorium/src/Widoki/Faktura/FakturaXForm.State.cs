@@ -12,7 +12,7 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
         private UnitOfWork uow;
         private XPFaktura faktura;
         // Set while the constructor fills the form (rows are not rebuilt meanwhile).
-        private bool laoding;
+        private bool loading;
         private bool eventsEnabled = true;
 
         /// <summary>

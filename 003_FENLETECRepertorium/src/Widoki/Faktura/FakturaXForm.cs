@@ -39,7 +39,7 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
 
             // The flag stays set until the end of the constructor, blocking row regeneration while
             // values are assigned.
-            laoding = true;
+            loading = true;
             uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false);
 
             XPFaktura faktura = null;
@@ -200,7 +200,7 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
 
             this.ValidateChildren();
 
-            laoding = false;
+            loading = false;
         }
 
         private void Initialize()
@@ -219,7 +219,7 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
         {
             // Rebuilding is skipped while the constructor is still populating the form. Otherwise
             // bindings firing during setup would clear and regenerate rows of an existing invoice.
-            if (laoding) return;
+            if (loading) return;
 
             XPPodatekStawki stawkaVat = uow.GetObjectByKey<XPPodatekStawki>(RepertoriumConfiguration2.Repertorium.Faktura.IdStawkiPodatkuVat);
 

@@ -205,7 +205,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.TrNotarialna
         {
         }
 
-        private void Xx_SaveXml(string xml)
+        private void XmlViewer_SaveXml(string xml)
         {
         }
 

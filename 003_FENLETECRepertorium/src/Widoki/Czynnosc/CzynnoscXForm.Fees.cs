@@ -165,12 +165,12 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 
         private void prices_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.oplaty_EditBT.Enabled = this.oplaty_DeleteBT.Enabled = (long)this.prices.SelectedItems.Count > 0L;
+            this.oplaty_EditBT.Enabled = this.oplaty_DeleteBT.Enabled = this.prices.SelectedItems.Count > 0;
         }
 
         private void prices_DoubleClick(object sender, EventArgs e)
         {
-            if ((long)this.prices.SelectedItems.Count <= 0L)
+            if (this.prices.SelectedItems.Count <= 0)
                 return;
             // The handler does not use its sender or event arguments, so nulls can be passed here.
             this.oplaty_EditBT_ItemClick((object)null, (ItemClickEventArgs)null);

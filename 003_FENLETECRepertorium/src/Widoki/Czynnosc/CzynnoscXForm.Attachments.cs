@@ -404,13 +404,13 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             string ss = EKWTool.SerializeWniosek(wniosek);
             if (ss.Length > 0)
             {
-                var nazwaEkw = "Dokument.ekw"; //#47339
+                var nazwaEkw = "Dokument.ekw";
                 XPZalacznik zalEKW = xPczynnosc.Zalaczniki.FirstOrDefault(X => X.Nazwa == nazwaEkw) ?? new XPZalacznik(xPczynnosc.Session);
                 zalEKW.LoadString(ss, nazwaEkw);
                 try
                 {
                     var schemaName = ((WniosekPostepowaniaWieczystoksiegowegoTypWniosekNotariusza)wniosek.Wniosek.trescWniosku.Item).naglowekWniosku.nazwaWniosku;
-                    zalEKW.Komentarz = schemaName; //#50016
+                    zalEKW.Komentarz = schemaName;
                 }
                 catch (Exception) { }
 

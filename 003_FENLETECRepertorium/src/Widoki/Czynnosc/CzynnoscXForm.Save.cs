@@ -492,7 +492,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             previewDocument(fileName, fileData);
         }
 
-        #region LiceniumStuff
+        #region Poprzednia i następna czynność
         private void poprzedniaCzynnoscBT_Click(object sender, EventArgs e)
         {
             // The previous and next buttons are enabled again after each move, so neither one can

@@ -437,14 +437,14 @@ namespace FENLETEC.Repertorium.BalanceSheet
           zestPath = path[path.Length - 1] == '\\' ? path : path + "\\";
           
           zestPath += (monthDate.ToString("yyyy-MM")) + "-OS-";
-          int i2;
-          for(i2 = 0; i2 < 100 ; i2++) {
-            if(!File.Exists(zestPath + i2.ToString() + ".rtf"))
+          int numerPliku;
+          for(numerPliku = 0; numerPliku < 100 ; numerPliku++) {
+            if(!File.Exists(zestPath + numerPliku.ToString() + ".rtf"))
             {
               break;
             }
           }
-          zestPath += i2.ToString() + ".rtf";
+          zestPath += numerPliku.ToString() + ".rtf";
           
           // The file is written as ASCII, so non-ASCII characters must first be turned into RTF
           // escapes here or they would be lost.

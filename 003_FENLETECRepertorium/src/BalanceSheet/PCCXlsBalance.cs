@@ -302,13 +302,13 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 // A backslash is added unless the folder path already ends with one.
                 xlsFilePath = (path[path.Length - 1] == '\\' ?
                     path : path + "\\") + monthDate.ToString("yyyy-MM") + "-PCC-";
-                int xx;
+                int numerPliku;
                 // The output name is yyyy-MM-PCC-N.xls, using the first N from 0 to 99 that is
                 // free. If all 100 exist, the loop ends at 100 and that name is used.
-                for (xx = 0; xx < 100; xx++) {
-                    if (!File.Exists(xlsFilePath + xx.ToString() + ".xls")) break;
+                for (numerPliku = 0; numerPliku < 100; numerPliku++) {
+                    if (!File.Exists(xlsFilePath + numerPliku.ToString() + ".xls")) break;
                 }
-                xlsFilePath = xlsFilePath + xx.ToString() + ".xls";
+                xlsFilePath = xlsFilePath + numerPliku.ToString() + ".xls";
 
                 doc.Save(xlsFilePath);
             } else if (xlsSchPath.Substring(xlsSchPath.Length - 3, 3) == "rtf") {
@@ -381,11 +381,11 @@ namespace FENLETEC.Repertorium.BalanceSheet
 
                 xlsFilePath = (path[path.Length - 1] == '\\' ?
                     path : path + "\\") + monthDate.ToString("yyyy-MM") + "-PCC-";
-                int xx;
-                for (xx = 0; xx < 100; xx++) {
-                    if (!File.Exists(xlsFilePath + xx.ToString() + ".rtf")) break;
+                int numerPliku;
+                for (numerPliku = 0; numerPliku < 100; numerPliku++) {
+                    if (!File.Exists(xlsFilePath + numerPliku.ToString() + ".rtf")) break;
                 }
-                xlsFilePath = xlsFilePath + xx.ToString() + ".rtf";
+                xlsFilePath = xlsFilePath + numerPliku.ToString() + ".rtf";
                 // Non-ASCII characters are converted to RTF escapes before writing. The ASCII
                 // encoder would otherwise turn Polish letters into '?'.
                 file = StringUtils.ReplaceRtfUnicode(file);
@@ -861,12 +861,12 @@ namespace FENLETEC.Repertorium.BalanceSheet
                 // Grouped files are named yyyy-MM-PCC-G-N.rtf, using the same free-number search
                 // as the per-deed files.
                 xlsFilePath = (path[path.Length - 1] == '\\' ? path : path + "\\") + monthDate.ToString("yyyy-MM") + "-PCC-G-";
-                int xx;
-                for (xx = 0; xx < 100; xx++) {
-                    if (!File.Exists(xlsFilePath + xx.ToString() + ".rtf")) break;
+                int numerPliku;
+                for (numerPliku = 0; numerPliku < 100; numerPliku++) {
+                    if (!File.Exists(xlsFilePath + numerPliku.ToString() + ".rtf")) break;
                 }
 
-                xlsFilePath = xlsFilePath + xx.ToString() + ".rtf";
+                xlsFilePath = xlsFilePath + numerPliku.ToString() + ".rtf";
                 file = StringUtils.ReplaceRtfUnicode(file);
                 StreamWriter sw = new StreamWriter(xlsFilePath, false, Encoding.ASCII);
                 sw.Write(file);

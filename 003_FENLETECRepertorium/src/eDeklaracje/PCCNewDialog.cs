@@ -393,13 +393,13 @@ namespace FENLETEC.Repertorium.eDeklaracje
                 // The month window runs from the 1st inclusive to the 1st of the next month
                 // exclusive, whatever day okresDTP holds. For December, AddMonths moves into
                 // January of the next year.
-                string DM = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
-                string str = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
+                string poczatekMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
+                string poczatekNastepnegoMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
                 // Counts only deeds in status DZISIEJSZY or ARCHIWUM that are marked
                 // do_zestawienia_pcc. SUM over no rows yields an empty string, which maps to 0.
-                string ss1 = BD.SExQueryS("SELECT SUM(podatek_od_czynnosci_cywilnoprawnych)FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + DM + "' AND data < '" + str + "' AND do_zestawienia_pcc='Y' ");
-                if (ss1.Length > 0)
-                    return Convertions.DoubleMToR(ss1);
+                string suma = BD.SExQueryS("SELECT SUM(podatek_od_czynnosci_cywilnoprawnych)FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + poczatekMiesiaca + "' AND data < '" + poczatekNastepnegoMiesiaca + "' AND do_zestawienia_pcc='Y' ");
+                if (suma.Length > 0)
+                    return Convertions.DoubleMToR(suma);
                 return 0.0;
             }
             catch (Exception ex)
@@ -412,13 +412,13 @@ namespace FENLETEC.Repertorium.eDeklaracje
         {
             try
             {
-                string DM = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
-                string str = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
+                string poczatekMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
+                string poczatekNastepnegoMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
                 // Same filter as GetPCCSum plus pcc_od_s_kap, so the result is a subset of that
                 // sum.
-                string ss1 = BD.SExQueryS("SELECT SUM(podatek_od_czynnosci_cywilnoprawnych) FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + DM + "' AND data < '" + str + "' AND do_zestawienia_pcc='Y' AND pcc_od_s_kap='Y'");
-                if (ss1.Length > 0)
-                    return Convertions.DoubleMToR(ss1);
+                string suma = BD.SExQueryS("SELECT SUM(podatek_od_czynnosci_cywilnoprawnych) FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + poczatekMiesiaca + "' AND data < '" + poczatekNastepnegoMiesiaca + "' AND do_zestawienia_pcc='Y' AND pcc_od_s_kap='Y'");
+                if (suma.Length > 0)
+                    return Convertions.DoubleMToR(suma);
                 return 0.0;
             }
             catch (Exception ex)
@@ -431,11 +431,11 @@ namespace FENLETEC.Repertorium.eDeklaracje
         {
             try
             {
-                string DM = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
-                string str = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
+                string poczatekMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1), Convertions.DateMode.DATA);
+                string poczatekNastepnegoMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
                 // Grouped per notary, municipality code and repertory number, so each returned row
                 // totals one deed number within one municipality.
-                var dataTable = BD.SExQueryDT("SELECT id_uslugodawcy, SUM(podatek_od_czynnosci_cywilnoprawnych), id_edgminy_pcc, numer_repertorium, czynnosc.data FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + DM + "' AND data < '" + str + "' AND do_zestawienia_pcc='Y' GROUP BY id_uslugodawcy, id_edgminy_pcc, numer_repertorium ORDER BY id_uslugodawcy, id_edgminy_pcc");
+                var dataTable = BD.SExQueryDT("SELECT id_uslugodawcy, SUM(podatek_od_czynnosci_cywilnoprawnych), id_edgminy_pcc, numer_repertorium, czynnosc.data FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + poczatekMiesiaca + "' AND data < '" + poczatekNastepnegoMiesiaca + "' AND do_zestawienia_pcc='Y' GROUP BY id_uslugodawcy, id_edgminy_pcc, numer_repertorium ORDER BY id_uslugodawcy, id_edgminy_pcc");
                 return dataTable;
             }
             catch (Exception ex)

@@ -1091,7 +1091,7 @@ namespace FENLETEC.Plugins.GiiFXML
 
             decimal sumDdoi = 0;
             long loginKlienta = transakcje[index].LoginKlienta;
-            int i4 = 0;
+            int liczbaTransakcji = 0;
             DateTime baza = new DateTime(transakcje[index].Data.Ticks);
             for (int i = 0; i < transakcje.Count; i++)
             {
@@ -1111,7 +1111,7 @@ namespace FENLETEC.Plugins.GiiFXML
                 {
                     sumDdoi += transakcje[i].KwotaEuro;
                     transakcje[i].Stan = TransakcjaState.Zaznaczona;
-                    i4++;
+                    liczbaTransakcji++;
                 }
             }
             for (int i = 0; i < transakcje.Count; i++)
@@ -1137,7 +1137,7 @@ namespace FENLETEC.Plugins.GiiFXML
         {
 
             decimal sumDdoi = 0;
-            int i4 = 0;
+            int liczbaTransakcji = 0;
 
             // With the PESEL box checked, each row's login is looked up to fill Pesel. Then rows
             // of one person under different logins can be joined.
@@ -1199,7 +1199,7 @@ namespace FENLETEC.Plugins.GiiFXML
                     transakcje[i].KwotaEuro < 15000)
                 {
                     sumDdoi = 0;
-                    i4 = 0;
+                    liczbaTransakcji = 0;
                     liutr.Clear();
                     // For each starting row, later rows up to 14 days on, inclusive, are added for
                     // the same person. The person is matched by PESEL when both rows have one, and
@@ -1233,7 +1233,7 @@ namespace FENLETEC.Plugins.GiiFXML
                                 }
                             }
                             sumDdoi += transakcje[j].KwotaEuro;
-                            i4++;
+                            liczbaTransakcji++;
                             liutr.Add(transakcje[j]);
 
                             // Rows linked here become Powiazana and are skipped as later starting
@@ -1472,7 +1472,7 @@ namespace FENLETEC.Plugins.GiiFXML
             tr.CzyscPowiazania();
             tr.SortByNameDateId();
             decimal sumDdoi = 0;
-            int i4 = 0;
+            int liczbaTransakcji = 0;
 
             string skl = "";
             string pes = "";
@@ -1522,7 +1522,7 @@ namespace FENLETEC.Plugins.GiiFXML
                     tr[i].Wyplata)
                 {
                     sumDdoi = 0;
-                    i4 = 0;
+                    liczbaTransakcji = 0;
                     liutr.Clear();
                     for (int j = i; j < tr.Count; j++)
                     {
@@ -1546,7 +1546,7 @@ namespace FENLETEC.Plugins.GiiFXML
                                 }
                             }
                             sumDdoi += tr[j].KwotaEuro;
-                            i4++;
+                            liczbaTransakcji++;
                             liutr.Add(tr[j]);
                         }
                     }
@@ -1596,7 +1596,7 @@ namespace FENLETEC.Plugins.GiiFXML
             tr.CzyscPowiazania();
             tr.SortByNameDateId();
             decimal sumDdoi = 0;
-            int i4 = 0;
+            int liczbaTransakcji = 0;
 
             string skl = "";
             string pes = "";
@@ -1657,7 +1657,7 @@ namespace FENLETEC.Plugins.GiiFXML
                 if (tr[i].IdPowiazania <= 0)
                 {
                     sumDdoi = 0;
-                    i4 = 0;
+                    liczbaTransakcji = 0;
                     liutr.Clear();
                     it++;
                     for (int j = i; j < tr.Count; j++)
@@ -1677,7 +1677,7 @@ namespace FENLETEC.Plugins.GiiFXML
                             }
                         }
                         sumDdoi += tr[j].KwotaEuro;
-                        i4++;
+                        liczbaTransakcji++;
                         liutr.Add(tr[j]);
                         for (int k = 0; k < liutr.Count; k++)
                         {

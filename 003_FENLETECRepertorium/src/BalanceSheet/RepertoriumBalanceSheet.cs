@@ -328,8 +328,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
 		/// </summary>
 		public override System.Drawing.SizeF GetPrintSize(System.Drawing.Graphics g, int height)
 		{
-			System.Drawing.SizeF size = new System.Drawing.SizeF(0.0F, 0.0F);
-			return size;
+			return new System.Drawing.SizeF(0.0F, 0.0F);
 		}
 	}
 

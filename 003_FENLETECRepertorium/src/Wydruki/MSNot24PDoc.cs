@@ -2442,8 +2442,7 @@ Dział 4.
                 sql += "GROUP BY rodzaj.id_rodzaju " +
                 "ORDER BY rodzaj." + sort2;
                 
-                DataTable result = FENLETEC.DB.BD.SExQueryDT(sql);
-                return result;
+                return FENLETEC.DB.BD.SExQueryDT(sql);
             }
             catch (Exception exc)
             {

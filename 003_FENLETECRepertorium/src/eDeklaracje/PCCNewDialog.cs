@@ -435,8 +435,7 @@ namespace FENLETEC.Repertorium.eDeklaracje
                 string poczatekNastepnegoMiesiaca = Convertions.DateRToM(new DateTime(data.Year, data.Month, 1).AddMonths(1), Convertions.DateMode.DATA);
                 // Grouped per notary, municipality code and repertory number, so each returned row
                 // totals one deed number within one municipality.
-                var dataTable = BD.SExQueryDT("SELECT id_uslugodawcy, SUM(podatek_od_czynnosci_cywilnoprawnych), id_edgminy_pcc, numer_repertorium, czynnosc.data FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + poczatekMiesiaca + "' AND data < '" + poczatekNastepnegoMiesiaca + "' AND do_zestawienia_pcc='Y' GROUP BY id_uslugodawcy, id_edgminy_pcc, numer_repertorium ORDER BY id_uslugodawcy, id_edgminy_pcc");
-                return dataTable;
+                return BD.SExQueryDT("SELECT id_uslugodawcy, SUM(podatek_od_czynnosci_cywilnoprawnych), id_edgminy_pcc, numer_repertorium, czynnosc.data FROM czynnosc INNER JOIN oplata ON czynnosc.id_czynnosci=oplata.id_czynnosci WHERE (czynnosc.status='DZISIEJSZY' OR czynnosc.status='ARCHIWUM') AND id_uslugodawcy = " + idUslugodawcy.ToString() + " AND data >= '" + poczatekMiesiaca + "' AND data < '" + poczatekNastepnegoMiesiaca + "' AND do_zestawienia_pcc='Y' GROUP BY id_uslugodawcy, id_edgminy_pcc, numer_repertorium ORDER BY id_uslugodawcy, id_edgminy_pcc");
             }
             catch (Exception ex)
             {

@@ -342,8 +342,7 @@ namespace DevExpress.XtraGrid.Views.Base {
 
       string DisplayTextOf(int listIndex, GridColumn c) {
          var v = ValueOf(listIndex, c);
-         string text = c.ColumnEdit is RepositoryItemLookUpEditBase lk ? lk.GetDisplayText(v) : c.DisplayFormat.GetDisplayText(v);
-         return text;
+         return c.ColumnEdit is RepositoryItemLookUpEditBase lk ? lk.GetDisplayText(v) : c.DisplayFormat.GetDisplayText(v);
       }
 
       object CellForDisplay(int rowHandle, GridColumn c) {

@@ -213,8 +213,7 @@ namespace DevExpress.XtraEditors {
             btn.Height = Math.Max(18, Height);
             btn.Width = b.Width > 0 ? b.Width : Math.Max(26, TextRenderer.MeasureText(btn.Text, Font).Width + 12);
             if (b.ImageOptions.Image != null) { btn.Image = b.ImageOptions.Image; if (string.IsNullOrEmpty(b.Caption)) btn.Text = ""; }
-            var eb = b;
-            btn.Click += (s, e) => PerformClick(eb);
+            btn.Click += (s, e) => PerformClick(b);
             buttonPanel.Controls.Add(btn);
          }
          buttonPanel.ResumeLayout();

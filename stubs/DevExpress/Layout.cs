@@ -339,8 +339,7 @@ namespace DevExpress.XtraLayout {
          if (gp.HasValue && !borders) { side = gp.Value.Left; top = gp.Value.Top; }
          var content = new Rectangle(rect.X + side, rect.Y + top, Math.Max(1, rect.Width - 2 * side), Math.Max(1, rect.Height - top - bottom));
          if (borders) {
-            var grp = g; var r = rect;
-            painters.Add(gr => DrawGroup(gr, grp, r));
+            painters.Add(gr => DrawGroup(gr, g, rect));
             AddHeaderButtons(g, rect);
          }
          if (borders && !g.Expanded) return;
@@ -427,8 +426,7 @@ namespace DevExpress.XtraLayout {
             int w = TextRenderer.MeasureText(p.Text ?? "", Font).Width + 16;
             var hr = new Rectangle(x, rect.Y, w, headerH);
             headers.Add(Tuple.Create(hr, p));
-            var page = p;
-            clickTargets.Add(Tuple.Create(hr, (Action)(() => t.SelectedTabPage = page)));
+            clickTargets.Add(Tuple.Create(hr, (Action)(() => t.SelectedTabPage = p)));
             x += w + 1;
          }
          var body = new Rectangle(rect.X, rect.Y + headerH, rect.Width, Math.Max(1, rect.Height - headerH));
@@ -456,9 +454,8 @@ namespace DevExpress.XtraLayout {
             int w = TextRenderer.MeasureText(b.Caption ?? "", Font).Width + 10;
             x -= w;
             var br = new Rectangle(x, rect.Y + 1, w, 18);
-            var btn = b;
-            painters.Add(gr => { ButtonRenderer.DrawButton(gr, br, btn.Caption, Font, false, btn.Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Normal : System.Windows.Forms.VisualStyles.PushButtonState.Disabled); });
-            clickTargets.Add(Tuple.Create(br, (Action)(() => { if (btn.Enabled) g.RaiseCustomButtonClick(btn); })));
+            painters.Add(gr => { ButtonRenderer.DrawButton(gr, br, b.Caption, Font, false, b.Enabled ? System.Windows.Forms.VisualStyles.PushButtonState.Normal : System.Windows.Forms.VisualStyles.PushButtonState.Disabled); });
+            clickTargets.Add(Tuple.Create(br, (Action)(() => { if (b.Enabled) g.RaiseCustomButtonClick(b); })));
             x -= 2;
          }
       }

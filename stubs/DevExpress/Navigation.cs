@@ -142,11 +142,10 @@ namespace DevExpress.XtraBars.Navigation {
          list.SuspendLayout();
          list.Controls.Clear();
          foreach (var p in Pages) {
-            var page = p;
             var b = new Button { Text = p.Caption, Width = list.Width - 8, Height = 28, FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, Image = p.ImageOptions.Image, ImageAlign = ContentAlignment.MiddleLeft, TextImageRelation = TextImageRelation.ImageBeforeText };
             b.FlatAppearance.BorderSize = 0;
             if (p == SelectedPage) { b.BackColor = SystemColors.Window; b.Font = new Font(Font, FontStyle.Bold); }
-            b.Click += (s, e) => SelectedPage = page;
+            b.Click += (s, e) => SelectedPage = p;
             list.Controls.Add(b);
          }
          list.ResumeLayout();
@@ -293,18 +292,16 @@ namespace DevExpress.XtraNavBar {
          if (!Appearance.Background.BackColor.IsEmpty) BackColor = Appearance.Background.BackColor;
          foreach (var g in Groups) {
             if (!g.Visible) continue;
-            var grp = g;
             var header = new Button { Text = g.Caption, Bounds = new Rectangle(0, y, w, 26), FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleLeft, BackColor = headerBack, Font = new Font(Font, FontStyle.Bold), Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top };
-            header.Click += (s, e) => { grp.Expanded = !grp.Expanded; if (grp.Expanded) activeGroup = grp; };
+            header.Click += (s, e) => { g.Expanded = !g.Expanded; if (g.Expanded) activeGroup = g; };
             Controls.Add(header);
             y += 27;
             if (!g.Expanded) continue;
             foreach (var l in g.ItemLinks) {
                if (!l.Visible || !l.Item.Visible) continue;
-               var link = l;
                var lbl = new LinkLabel { Text = l.Item.Caption, Bounds = new Rectangle(12, y + 2, w - 14, 20), Enabled = l.Item.Enabled, LinkBehavior = LinkBehavior.HoverUnderline, Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top };
                if (l == selectedLink) lbl.Font = new Font(Font, FontStyle.Bold);
-               lbl.LinkClicked += (s, e) => OnLinkClicked(link);
+               lbl.LinkClicked += (s, e) => OnLinkClicked(l);
                Controls.Add(lbl);
                y += 22;
             }

@@ -315,7 +315,7 @@ namespace FENLETEC.Repertorium.Plugins.WestU
                 tr.NipIO = uslugodawcaCBE.SelectedValue?.Nip;
                 tr.Transakcje.Add(transakcjeCSV.ToTrTransfer(t));
                 XmlViewer form = new XmlViewer(tr.Serialize(), "");
-                form.SaveXml += Xx_SaveXml;
+                form.SaveXml += XmlViewer_SaveXml;
                 form.ShowDialog();
             }
             catch (Exception)
@@ -324,7 +324,7 @@ namespace FENLETEC.Repertorium.Plugins.WestU
             }
         }
 
-        private void Xx_SaveXml(string xml)
+        private void XmlViewer_SaveXml(string xml)
         {
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "Pliki xml (*.xml)|*.xml";

@@ -51,6 +51,18 @@ namespace FENLETEC.Tests
             Assert.True(zapisana.Dane.Zablokowana);
             Assert.Equal(1, zapisana.Dane.NumerKarty);
             Assert.Equal(250000, zapisana.Dane.KwotaTransakcji);
+
+            // acts above a fractional threshold (comma decimal, as typed under pl_PL)
+            BD.SExNonQuery("INSERT INTO oplata (id_oplaty, id_czynnosci, wartosc_przedmiotu) VALUES (7101, 7101, 250000)");
+            BD.SExNonQuery("INSERT IGNORE INTO kurs_euro (data, wartosc) VALUES (CURDATE(), 4.30)");
+            Pole<ComboBox>(panel, "CzynnosciWartoscComboBox").Text = "0,5";
+            Pole<ComboBox>(panel, "CzynnosciPokazKartyComboBox").SelectedIndex = 0;
+            using (var dialogi = new Dialogs())
+            {
+                Wywolaj(panel, "InicjalizujCzynnosci");
+                Assert.Empty(dialogi.Messages);
+            }
+            Assert.Single(Pole<ListView>(panel, "CzynnosciListView").Items);
         }
     }
 }

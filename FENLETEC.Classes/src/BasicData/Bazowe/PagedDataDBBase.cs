@@ -78,10 +78,9 @@ namespace FENLETEC.Classes.BasicData.Bazowe
 			{
 				if (row < firstItem + PageAddBorderSize && row > PageAddBorderSize)
 				{
-					// Assumes PageSize is 200, since the copy length is fixed at 200 while the
-					// offsets use PageSize.
-					string[][] extended = new string[cache.GetLength(0) + 200][];
-					Array.Copy(getCachePart(firstItem - PageSize), 0, extended, 0, 200);
+					// Puts the page before firstItem in front of the cache.
+					string[][] extended = new string[cache.GetLength(0) + PageSize][];
+					Array.Copy(getCachePart(firstItem - PageSize), 0, extended, 0, PageSize);
 					Array.Copy(cache, 0, extended, PageSize, cache.GetLength(0));
 					cache = extended;
 					firstItem -= PageSize;
@@ -117,7 +116,7 @@ namespace FENLETEC.Classes.BasicData.Bazowe
 
 			// The checks above can leave the row outside the cache, so the page of 200 that
 			// contains it is loaded.
-			if (row < firstItem || row > firstItem + cache.GetLength(0))
+			if (row < firstItem || row >= firstItem + cache.GetLength(0))
 			{
 				firstItem = row / 200 * 200;
 				cache = getCachePart(row / 200 * 200);

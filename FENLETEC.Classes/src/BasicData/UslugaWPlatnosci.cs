@@ -167,11 +167,10 @@ public bool Zgrupowane {
 		if (dt.Rows.Count > 0) {
 			idPowiazania = Convert.ToInt32(dt.Rows[0]["id_powiazania"].ToString());
 			idCzynnosci = Convert.ToInt32(dt.Rows[0]["id_czynnosci"].ToString());
-			// Amount and tax percent go through Convert.ToInt32, so a stored value with a fraction
-			// throws FormatException.
-			ilosc = Convert.ToInt32(dt.Rows[0]["ilosc"].ToString());
+			// Amount and tax percent are read as decimals, like the net amount.
+			ilosc = dt.Rows[0]["ilosc"].ToString().DoubleMToR();
 			netto = dt.Rows[0]["wynagrodzenie_netto"].ToString().DoubleMToR();
-			procentPodatku = Convert.ToInt32(dt.Rows[0]["procent_podatku"].ToString());
+			procentPodatku = dt.Rows[0]["procent_podatku"].ToString().DoubleMToR();
 			tytulem = dt.Rows[0]["tytul_oplaty"].ToString();
 			numerCzynnosci = dt.Rows[0]["numer_repertorium"].ToString();
 		}
@@ -240,9 +239,8 @@ WHERE czynnosc.numer_repertorium LIKE '" + EscapeSql(numer_repertorium) + "' AND
 		//do zapisania
 		public string UpdateQuery()
 		{
-			return "UPDATE powiazanie_czynnoc_faktura SET " +
-				"id_czynnosci='" + idCzynnosci.ToString() + "'" +
-				", ilosc='" + Ilosc.ToStringMySql() + "'" +
+			return "UPDATE usluga SET " +
+				"ilosc='" + Ilosc.ToStringMySql() + "'" +
 				", procent_podatku='" + ProcentPodatku.ToStringMySql() + "'" +
 				", tytulem='" + EscapeSql(Tytulem) + "'" +
 				", oplata_sadowa='" + OplataSadowa.ToStringMySql() + "'" +

@@ -454,6 +454,18 @@ namespace FENLETEC.Classes.DBQueries
             queries.Add(AddQPart(id_rodzaju++, 501, "Sporządzane projekty aktów notarialnych obejmujące umowy, za które notariusz pobrał wynagrodzenie zgodnie z § 7 ust. 1 rozporządzenie Ministra Sprawiedliwości z dnia 28 czerwca 2004r. w sprawie maksymalnych stawek taksy notarialnej", StatusRodzaju.Typ.AKTYWNY, 0, 0, 0, 0, now, now3, 0));
             queries.Add(update(170, 402, now2.ToString("yyyy-MM-dd")));
             queries.Add(AddQPart(id_rodzaju++, 502, "Sporzżdzenie na podstawie wcześniejszego projektu akty notarialne obejmujące umowy", StatusRodzaju.Typ.AKTYWNY, 0, 0, 0, 0, now, now3, 0));
+            if (!newTable)
+            {
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = 172 WHERE id_rodzaju = 90 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+82 WHERE id_rodzaju >90 AND id_rodzaju <98 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = 180 WHERE id_rodzaju = 148 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+82 WHERE id_rodzaju >98 AND id_rodzaju <102 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+59 WHERE id_rodzaju >124 AND id_rodzaju <129 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+39 WHERE id_rodzaju >148 AND id_rodzaju <168 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+88 WHERE id_rodzaju >119 AND id_rodzaju <124 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = 212 WHERE id_rodzaju = 147 AND c.data >= '2019-01-01';");
+                queries.Add("UPDATE powiazanie_czynnosc_rodzaj pcr INNER JOIN czynnosc c USING(id_czynnosci) SET pcr.id_rodzaju = pcr.id_rodzaju+46 WHERE id_rodzaju >168 AND id_rodzaju <171 AND c.data >= '2019-01-01';");
+            }
 
             return queries;
 

@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.DataBase {
 
 		public Queries Save() {
 			//Storzenie INSERT SQL
-			if(this.id <= 0)
+			if(this.id < 0)
 				throw new Exception("Rodzaj: Id rodzaju klienta nie zostało ustawione");
 
 			// The first column is sent as an empty string, and only the name is escaped before
@@ -57,7 +57,7 @@ namespace FENLETEC.Classes.DataBase {
 		}
 		public static RodzajKlienta Create(long id) {
 			try {
-				DataTable result = DB.BD.SExQueryDT("SELECT id_rodzaju, nazwa FROM oplata WHERE id_rodzaju='" + id.ToString() + "'");
+				DataTable result = DB.BD.SExQueryDT("SELECT id_rodzaju, nazwa FROM rodzaj_klienta WHERE id_rodzaju='" + id.ToString() + "'");
 				// Only the first matching row is used; with no rows an exception is thrown.
 				if(result.Rows.Count > 0) {
 					return Create(result.Rows[0]);

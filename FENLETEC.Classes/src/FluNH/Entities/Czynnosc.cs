@@ -365,7 +365,7 @@ namespace FENLETEC.Classes.FluNH.Entities
 
         private string DisplayMemberString()
         {
-            return "numer_repertorium";
+            return "NumerRepertorium";
         }
         public CzynnoscListLite(DateTime from, DateTime to)
         {

@@ -93,8 +93,8 @@ namespace FENLETEC.Classes.DataBase
                 var idR=this.IdOplaty;
                     if (this.IdOplaty < 1)
                     {
-                        // The municipality ids are copied from the referenced objects only on
-                        // insert; on update the stored ids are kept as they are.
+                        // The municipality ids are copied from the referenced objects on insert;
+                        // on update only a referenced municipality with an id replaces the stored id.
                         if (EdGminaSD != null)
                         { this.EdGminaSD_Id = this.EdGminaSD.IdeDGminy; }
                         if (EdGminaPCC != null)
@@ -109,6 +109,10 @@ namespace FENLETEC.Classes.DataBase
                     }
                     else
                     {
+                        if (EdGminaSD != null && this.EdGminaSD.IdeDGminy > 0)
+                        { this.EdGminaSD_Id = this.EdGminaSD.IdeDGminy; }
+                        if (EdGminaPCC != null && this.EdGminaPCC.IdeDGminy > 0)
+                        { this.EdGminaPCC_Id = this.EdGminaPCC.IdeDGminy; }
                         sesja.SaveOrUpdate(this);
                     }
                 tx.Commit();

@@ -49,9 +49,9 @@ namespace FENLETEC.Classes.FluNH.Entities
                 {
                     return Properties.Resources.ed_status_upo_ok;
                 }
-                // Shows an error when the last status is not 200. An empty status list throws
-                // because the index would be -1.
-                if (RefId.Length > 0 && Statusy != null && Statusy[Statusy.Count - 1].StatusNr != 200)
+                // Shows an error when the last status is not 200. An empty status list is shown
+                // as in progress.
+                if (RefId.Length > 0 && Statusy != null && Statusy.Count > 0 && Statusy[Statusy.Count - 1].StatusNr != 200)
                 {
                     return Properties.Resources.ed_status_err;
                 }

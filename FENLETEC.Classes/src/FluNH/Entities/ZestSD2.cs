@@ -50,8 +50,8 @@ namespace FENLETEC.Classes.FluNH.Entities
                     return Properties.Resources.ed_status_upo_ok;
                 }
                 // Shows an error when the newest status (the last in the list) is not 200. An
-                // empty list throws here because the index would be -1.
-                if (RefId.Length > 0 && Statusy != null && Statusy[Statusy.Count - 1].StatusNr != 200)
+                // empty list counts as in progress.
+                if (RefId.Length > 0 && Statusy != null && Statusy.Count > 0 && Statusy[Statusy.Count - 1].StatusNr != 200)
                 {
                     return Properties.Resources.ed_status_err;
                 }

@@ -44,15 +44,16 @@ namespace FENLETEC.Classes.MaintenanceTools
             // The backup name carries the tool version and the current time, so each run writes to
             // a new database and never overwrites an earlier pre-update copy.
             string bazaDanychPre = baza_danych + "_pre_" + AKTVersion.ActualVersionAsInt.ToString() + "_" + DateTimeExtension.ToStringFileName(DateTime.Now, DateTimeExtension.DateString.ToTime);
+            bool kopiaUdana = false;
             try
             {
                 if (currForm != null) currForm.Cursor = Cursors.WaitCursor;
 
                 // Robienie pre bazy
                 Logger.Log(Logger.Level.Info, "Tworzenie kopii " + bazaDanychPre);
-                // The copy is made before any connection for the update is opened, so the catch
-                // block below always has something to restore from.
-                BackupCopy(serwer, baza_danych, uzytkownik, haslo, port, bazaDanychPre);
+                // The copy is made before any connection for the update is opened; the catch
+                // block below restores from it only when the copy succeeded.
+                kopiaUdana = BackupCopy(serwer, baza_danych, uzytkownik, haslo, port, bazaDanychPre);
                 Logger.Log(Logger.Level.Info, "Start Aktualizacji");
                 Queries queries = new Queries();
                 // połączenie z bazą
@@ -543,7 +544,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                 }
                 // Result stays 0 when no step ran at all, so this record is also written when the
                 // versions already match.
-                if (result != -2)
+                if (result != -2 && versInt > 0 && versInt <= AKTVersion.ActualVersionAsInt)
                 {
                     Logger.Log(Logger.Level.Info, "Aktualizacja udana.");
                     string sqld = new Informacja(DateTime.Now, AKTVersion.ActualVersion, "Aktualizacja bazy danych do wersji " + AKTVersion.ActualVersion, "System", "Aktualizacja Bazy").Save();
@@ -553,10 +554,10 @@ namespace FENLETEC.Classes.MaintenanceTools
             catch (Exception e)
             {
                 // Any exception, including the deliberate throws in the user-account block, ends
-                // up here and triggers a full restore from the pre-update copy.
+                // up here and triggers a full restore from the pre-update copy, if it was made.
                 Logger.Log(Logger.Level.Info, "Aktualizacja nieudana " + e.ToString());
                 Logger.Log(Logger.Level.Info, "Przywracanie kopii " + e.ToString());
-                BackupRestore(serwer, baza_danych, uzytkownik, haslo, port, bazaDanychPre);
+                if (kopiaUdana) BackupRestore(serwer, baza_danych, uzytkownik, haslo, port, bazaDanychPre);
             }
             finally
             {
@@ -632,6 +633,7 @@ namespace FENLETEC.Classes.MaintenanceTools
             catch (Exception e)
             {
                 Logger.Log(Logger.Level.Info, "Kopie nie udana");
+                bd.ExNonQuery("UNLOCK TABLES", 15);
                 MessageBox.Show(e.ToString());
             }
             return result;
@@ -809,17 +811,17 @@ namespace FENLETEC.Classes.MaintenanceTools
                                  "karta_transakcji.id_karty;" +
                                  "powiazanie_kt_ka.id_karty," +
                                  "klient.id_klienta;" +
-                                 "faktura.id_klienta," +
-                                 "klient_archiwum.id_klienta;" +
-                                 "karta_transakcji.id_podmiotu_wydajacego;" +
-                                 "karta_transakcji.id_podmiotu_w_imieniu;" +
-                                 "karta_transakcji.id_beneficjenta;" +
+                                 "faktura.id_klienta;" +
                                  "oplata.id_klienta_do_sd;" +
                                  "oplata.id_klienta_do_pcc;" +
                                  "oplata.id_klienta_do_ug;" +
                                  "oplata.id_klienta_do_os;" +
                                  "oplata.id_klienta_pl_os;" +
-                                 "oplata.id_klienta_do_odkw;" +
+                                 "oplata.id_klienta_do_odkw," +
+                                 "klient_archiwum.id_klienta;" +
+                                 "karta_transakcji.id_podmiotu_wydajacego;" +
+                                 "karta_transakcji.id_podmiotu_w_imieniu;" +
+                                 "karta_transakcji.id_beneficjenta;" +
                                  "powiazanie_czynnosc_klient.id_klienta;" +
                                  "powiazanie_kt_ka.id_klienta," +
                                  "lista.id_listy," +
@@ -835,7 +837,6 @@ namespace FENLETEC.Classes.MaintenanceTools
                                  "powiazanie_czynnosc_klient.id_powiazania," +
                                  "powiazanie_czynnosc_rodzaj.id_powiazania," +
                                  "powiazanie_czynnosc_wypis.id_powiazania," +
-                                 "powiazanie_kt_ka.id_karty," +
                                  "uslugodawca.id_uslugodawcy;" +
                                  "zestpcc2.id_uslugodawcy;" +
                                  "faktura.id_uslugodawcy;" +

@@ -2852,7 +2852,8 @@ namespace FENLETEC.EdytorWord.Doc
                 // Set before the collections are cleared, so anything that calls
                 // ReadAllElementsRequired during the rebuild gets false.
                 readingAllElements = true;
-
+                try
+                {
 
                 Tytul.Clear();
                 Statystyki.Clear();
@@ -2959,7 +2960,11 @@ namespace FENLETEC.EdytorWord.Doc
                     if (Statystyki.Inne[i] == 51)
                         Statystyki.Inne[i] = 401;
                 }
-                readingAllElements = false;
+                }
+                finally
+                {
+                    readingAllElements = false;
+                }
             }
         }
 

@@ -31,7 +31,7 @@ namespace FENLETEC.EdytorWord.Doc
                 AKT3Document aktDoc = new AKT3Document(wDoc);
                 if (setActive)
                     Active = aktDoc;
-                base.Add(new AKT3Document(wDoc));
+                base.Add(aktDoc);
             }
             else if (setActive) Active = Find(wDoc);
         }

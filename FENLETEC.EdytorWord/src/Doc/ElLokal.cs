@@ -127,7 +127,7 @@ namespace FENLETEC.EdytorWord.Doc
                 TextRange = AKT3Document.CreateRangeFromString(raZ, wzorzec, start, start + wzorzec.Length);
                 // Extends the label back to a leading dash or en dash, only when the label did not
                 // begin at the range start.
-                int pom = raZ.Text.IndexOfAny("-–".ToCharArray());
+                int pom = raZ.Text.IndexOfAny("-–".ToCharArray(), 0, start);
                 if (pom >= 0 && TextRange.Start > raZ.Start)
                 {
                     TextRange.Start = raZ.Start + pom;

@@ -248,13 +248,13 @@ namespace FENLETEC.EdytorWord.Doc
             {
                 z2S = tok.Text.Length;
                 z2E = tok.Text.Length;
-                izt1 = tok.Count - 1;
+                izt1 = tok.Count;
             }
             // Text range: from the first token that is not a space to the last one before the
             // amount. If nothing lies between them, the text range is empty at the start.
             int izt2 = tok.FindLastIndex((izt1-1), x => ((x.Rodzaj != TERodzajEnum.Znak) || (x.Text != " ")));
             int izt3 = tok.FindIndex(x => ((x.Rodzaj != TERodzajEnum.Znak) || (x.Text != " ")));
-            if (izt2 > izt3)
+            if (izt3 >= 0 && izt2 >= izt3)
             {
                 z1S = tok[izt3].Start;
                 z1E = tok[izt2].End;
@@ -331,7 +331,7 @@ namespace FENLETEC.EdytorWord.Doc
         {
             Uwagi = this.getNodeValue(inS, "remarks");
             TextFontName = this.getNodeValue(inS, "fontName");
-            if (this.getNodeValue(inS, "head") == "true")
+            if (string.Equals(this.getNodeValue(inS, "head"), "true", StringComparison.OrdinalIgnoreCase))
             {
                 HasHead = true;
             }

@@ -319,7 +319,7 @@ namespace FENLETEC.EdytorWord.Doc
                             }
                             // A hyphen or space followed by another word joins the two into one
                             // first name, so the scan index jumps past the joined part.
-                            int i1 = t.FindIndex(j + 1, 1, x => x.Text == "-" || x.Text == " ");
+                            int i1 = j + 1 < t.Count ? t.FindIndex(j + 1, 1, x => x.Text == "-" || x.Text == " ") : -1;
                             if (i1 > -1 && i1 + 1 < t.Count)
                             {
                                 int i2 = t.FindIndex(i1 + 1, 1, x => x.Rodzaj == TERodzajEnum.Słowo);
@@ -348,8 +348,8 @@ namespace FENLETEC.EdytorWord.Doc
                         }
                         // A hyphen after a surname token joins a double surname such as
                         // "KOWALSKA-NOWAK"; only a hyphen counts here, unlike first names.
-                        int i1 = t.FindIndex(j + 1, 1, x => x.Text == "-");
-                        if (i1 > -1)
+                        int i1 = j + 1 < t.Count ? t.FindIndex(j + 1, 1, x => x.Text == "-") : -1;
+                        if (i1 > -1 && i1 + 1 < t.Count)
                         {
                             int i2 = t.FindIndex(i1 + 1, 1, x => x.Rodzaj == TERodzajEnum.Wyraz);
                             if (i2 > -1)

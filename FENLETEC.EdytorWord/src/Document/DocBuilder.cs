@@ -38,7 +38,7 @@ namespace FENLETEC.EdytorWord.Document
 
 		public Word.Range ParagraphRange()
 		{
-			return _paragraph.Range ?? _doc.Application.Selection.Range;
+			return (_paragraph != null ? _paragraph.Range : null) ?? _doc.Application.Selection.Range;
 		}
 
 		public DocBuilder(Word.Document doc)
@@ -147,9 +147,9 @@ namespace FENLETEC.EdytorWord.Document
 			{
 				Word.Selection selection = _doc.Application.Selection;
 				Word.PageSetup pageSetup = _doc.PageSetup;
-				// Right tab position as page width minus right margin, e.g. 595 - 56 = 539 points,
-				// so the dash leader runs to the margin.
-				float pageWidth = pageSetup.PageWidth - pageSetup.RightMargin;
+				// Right tab position as page width minus both margins, since tab stops count from
+				// the left margin, so the dash leader runs to the right margin.
+				float pageWidth = pageSetup.PageWidth - pageSetup.RightMargin - pageSetup.LeftMargin;
 
 				foreach (Word.Paragraph para in range.Paragraphs)
 				{
@@ -177,7 +177,7 @@ namespace FENLETEC.EdytorWord.Document
 			{
 				Word.Selection selection = _doc.Application.Selection;
 				Word.PageSetup pageSetup = _doc.PageSetup;
-				float pageWidth = pageSetup.PageWidth - pageSetup.RightMargin;
+				float pageWidth = pageSetup.PageWidth - pageSetup.RightMargin - pageSetup.LeftMargin;
 
 				foreach (Word.Paragraph para in _range.Paragraphs)
 				{
@@ -217,8 +217,8 @@ namespace FENLETEC.EdytorWord.Document
 			}
 
 			// Only the first section gets the starting number; later sections continue the count.
-			doc.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].PageNumbers.RestartNumberingAtSection = false;
-			doc.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].PageNumbers.StartingNumber = zacznijOdNumeru;
+			doc.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].PageNumbers.RestartNumberingAtSection = true;
+			doc.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].PageNumbers.StartingNumber = zacznijOdNumeru - zacznijOdStrony + 1;
 			doc.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
 		}
 
@@ -238,9 +238,9 @@ namespace FENLETEC.EdytorWord.Document
 			range.Font.Size = _fontSize;
 			range.Font.Name = _defaultFontName;
 			range.Font.Bold = _bold ? 1 : 0;
-			// Paragraph formatting always uses the working range, even when another range is
+			// Paragraph formatting uses the given range, or the working range when none is
 			// passed in.
-			foreach (Paragraph para in _range.Paragraphs)
+			foreach (Paragraph para in range.Paragraphs)
 			{
 				if (para != null)
 				{
@@ -248,24 +248,24 @@ namespace FENLETEC.EdytorWord.Document
 					{
 						case WyrownanieAkapituType.Prawo:
 							{
-								_range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
+								range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
 								break;
 							}
 						case WyrownanieAkapituType.Srodek:
 							{
-								_range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
+								range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
 								break;
 							}
 						case WyrownanieAkapituType.Obustronnie:
 						case WyrownanieAkapituType.Rozlozyste:
 							{
-								_range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphJustify;
+								range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphJustify;
 								break;
 							}
 						case WyrownanieAkapituType.Lewo:
 						default:
 							{
-								_range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
+								range.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
 								break;
 							}
 					}
@@ -330,7 +330,7 @@ namespace FENLETEC.EdytorWord.Document
 				int skip = 0;
 				// Walks back over trailing paragraph marks and line breaks until a character with
 				// text is found.
-				while (range.Text.TrimEnd("\r\n".ToArray()).Length == 0)
+				while (range.Start > 0 && range.Text.TrimEnd("\r\n".ToArray()).Length == 0)
 				{
 					skip++;
 					range.SetRange(range.Start - 1, range.End);

@@ -1057,7 +1057,7 @@ namespace FENLETEC.EdytorWord
             this.zaznaczTytulAdxCBB.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.zaznaczTytulAdxCBB.UpdateCounter = 5;
             this.zaznaczTytulAdxCBB.Visible = false;
-            this.zaznaczTytulAdxCBB.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.adxPrzeksztalcWOsobeCBB_Click);
+            this.zaznaczTytulAdxCBB.Click += new AddinExpress.MSO.ADXClick_EventHandler(this.adxPrzeksztalcWTytulCBB_Click);
             // 
             // usunTytulAdxCBB
             // 

@@ -432,9 +432,9 @@ namespace FENLETEC.EdytorWord.Oplaty
                     oplata.HasHead = false;
                 else
                     oplata.HasHead = true;
-                oplata.Kwota = Convert.ToDecimal(row["kwota"].ToString().Replace('.',','));
-                oplata.TaxStawka = Convert.ToDouble(row["stawka"].ToString().Replace('.', ','));
-                oplata.SubjectValue = Convert.ToDecimal(row["wartosc_przedmiotu"].ToString().Replace('.', ','));
+                oplata.Kwota = Convert.ToDecimal(row["kwota"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+                oplata.TaxStawka = Convert.ToDouble(row["stawka"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+                oplata.SubjectValue = Convert.ToDecimal(row["wartosc_przedmiotu"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 oplata.Rodzaj = FENLETEC.EdytorWord.Doc.ElOplata.GetRodzaj(row["rodzaj"].ToString());
                 oplata.Uwagi = row["uwagi"].ToString();
                 oplata.TextRtf = row["textRtf"].ToString();
@@ -549,7 +549,8 @@ namespace FENLETEC.EdytorWord.Oplaty
                 MessageBox.Show("Brak zdefiniowanych opłat", "Uwaga", MessageBoxButtons.OK);
                 return;
             }
-            WstawGrupeDoBazy(nazwaTextBox.Text);
+            if (!WstawGrupeDoBazy(nazwaTextBox.Text))
+                return;
             PobierzZBazyNazwyGrup();
             oplatyListView.Items.Clear();
             OdswiezOplatyListView();

@@ -891,7 +891,7 @@ namespace FENLETEC.EdytorWord.Oplaty
 					{
 						case 0:
 							this.normTaksaR.Checked = true;
-							this.wartTaksaT.Value = this.mStawka;
+							this.wartTaksaT.Value = Convert.ToDouble(Oplata.SubjectValue);
 							break;
 						case 1: this.p2TaksaR.Checked = true;break;
 						case 2: this.p4TaksaR.Checked = true;break;

@@ -61,7 +61,8 @@ namespace FENLETEC.EdytorWord.Tools
             //
             InitializeComponent();
 
-            tytul = DravoliaAddin.CurrentInstance.AKT3docs.Active.Tytul.Text;
+            akt3doc = DravoliaAddin.CurrentInstance.AKT3docs.Active;
+            tytul = akt3doc.Tytul.Text;
             listView1.Items[0].SubItems[1].Text = tytul.Trim();
             ZaladujDateCzynnosci();
             ZaladujAutoraDokumentu();

@@ -215,7 +215,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
                     "GROUP BY rodzaj.id_rodzaju " +
                     "ORDER BY rodzaj." + columnA;
                 dataTable = BD.SExQueryDT(query);
-                for (int i = 1; i < dataTable.Rows.Count; i++)
+                for (int i = 0; i < dataTable.Rows.Count; i++)
                     contents.Add(new MsNotContents(dataTable.Rows[i]["numer"].ToString(), dataTable.Rows[i]["nazwa"].ToString(), dataTable.Rows[i]["liczba"].ToString()));
                 return contents;
             }

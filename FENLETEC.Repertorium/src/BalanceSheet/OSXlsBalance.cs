@@ -104,6 +104,7 @@ namespace FENLETEC.Repertorium.BalanceSheet
       dtBase=dtOSstring;
       
       // łączenie opłat i stron
+      string separator = xlsSchPath.EndsWith("xls") ? "\n" : @"\par ";
       for(int ixo = 0; ixo < dtBase.Rows.Count; ixo++) {
         // robienie listy stron
         if(!dtBase.Rows[ixo]["id_klienta_pl_os"].ToString().Equals("0")) {
@@ -131,13 +132,13 @@ namespace FENLETEC.Repertorium.BalanceSheet
           // idz wlasnosc klienta
           if(!dtBase.Rows[ixo2]["id_klienta_pl_os"].ToString().Equals("0")) {
             if(dtBase.Rows[ixo2]["nazwisko"].ToString().Length > 1) {
-              dtBase.Rows[ixo]["strony"] += @"\par " + dtBase.Rows[ixo2]["imie"].ToString() + " " + dtBase.Rows[ixo2]["nazwisko"].ToString();
+              dtBase.Rows[ixo]["strony"] += separator + dtBase.Rows[ixo2]["imie"].ToString() + " " + dtBase.Rows[ixo2]["nazwisko"].ToString();
             } else {
-              dtBase.Rows[ixo]["strony"] += @"\par " + dtBase.Rows[ixo2]["nazwa"].ToString();
+              dtBase.Rows[ixo]["strony"] += separator + dtBase.Rows[ixo2]["nazwa"].ToString();
             }
           }
           // idz opłat sądowych
-          dtBase.Rows[ixo]["oplata_sadowa"] += @"\par " + dtBase.Rows[ixo2]["oplata_sadowa"].ToString();
+          dtBase.Rows[ixo]["oplata_sadowa"] += separator + dtBase.Rows[ixo2]["oplata_sadowa"].ToString();
 
           dtBase.Rows[ixo2].Delete();
         }
@@ -251,12 +252,12 @@ namespace FENLETEC.Repertorium.BalanceSheet
                               parent = nl[1][i1];
                             } else if(nl[4][i4].FirstChild.Value == "<suma>") {
                               if(nl[3][i3].Attributes["ss:Formula"]!=null) {
-                                // R1C1 relative range reaching back rowNum+1 rows, e.g. rowNum 5
-                                // gives SUM(R[-6]C:R[-1]C).
-                                nl[3][i3].Attributes["ss:Formula"].Value = @"SUM(R[-" + (rowNum + 1).ToString() + "]C:R[-1]C)";
+                                // R1C1 relative range reaching back one more than the kept rows,
+                                // e.g. 5 kept rows give SUM(R[-6]C:R[-1]C).
+                                nl[3][i3].Attributes["ss:Formula"].Value = @"SUM(R[-" + (dtBase.Select().Length + 1).ToString() + "]C:R[-1]C)";
                               } else {
                                 XmlAttribute attrTmp = xDoc.CreateAttribute("ss", "Formula", nl[3][i3].NamespaceURI);
-                                attrTmp.Value = @"SUM(R[-" + (rowNum + 1).ToString() + "]C:R[-1]C)";
+                                attrTmp.Value = @"SUM(R[-" + (dtBase.Select().Length + 1).ToString() + "]C:R[-1]C)";
                                 nl[3][i3].Attributes.Prepend(attrTmp);
                               }
                             }

@@ -251,11 +251,13 @@ namespace FENLETEC.Repertorium.BalanceSheet
 			// their labels.
 			if (actual.Rows.Count > 0 && previous.Rows.Count > 0)
 			{
-				// The day row does not read skarbowa or ksiegi, so for the day those stay at zero
-				// in Razem and in the month total. The previous-days row does read them.
+				// The day row and the previous-days row both read skarbowa and ksiegi, so they
+				// count in Razem and in the month total.
 				this.actual.PodatekOdSpadkowIDarowizn = Convertions.DoubleMToR(actual.Rows[0]["spadek"].ToString());
 				this.actual.PodatekOdCzynnosciCywilnoprawnych = Convertions.DoubleMToR(actual.Rows[0]["cywilny"].ToString());
+				this.actual.OplataSkarbowa = Convertions.DoubleMToR(actual.Rows[0]["skarbowa"].ToString());
 				this.actual.OplataSadowa = Convertions.DoubleMToR(actual.Rows[0]["sadowa"].ToString());
+				this.actual.OplataZaDrukKsiegiWieczystej = Convertions.DoubleMToR(actual.Rows[0]["ksiegi"].ToString());
 				this.actual.WynagrodzenieNotariusza = Convertions.DoubleMToR(actual.Rows[0]["wynagrodzenie"].ToString());
                 this.actual.PodatekVAT = Convertions.DoubleMToR(actual.Rows[0]["podatek"].ToString());
                 this.actual.KwotaBrutto = this.actual.WynagrodzenieNotariusza + this.actual.PodatekVAT;

@@ -55,8 +55,12 @@ namespace FENLETEC.Repertorium.BalanceSheets {
             int start = 0;
             // The table row holding <numer.repertorium> is the pattern. Its span runs from the
             // preceding \trowd to just past the next \row, whose 4 characters are included. If the
-            // tag is missing, IndexOf returns -1 and the search below fails.
+            // tag is missing, the export is cancelled.
             start = str.IndexOf("<numer.repertorium>");
+            if (start < 0) {
+               System.Windows.Forms.MessageBox.Show("Szablon nie zawiera znacznika <numer.repertorium> !!!", "Uwaga !!!");
+               return "0";
+            }
             start = str.LastIndexOf(@"\trowd", start);
             int end = 0; end = str.IndexOf(@"\row", start) + 4;
 

@@ -33,8 +33,16 @@ namespace FENLETEC.Repertorium
             date.Value = DateTime.Now;
             // The earliest allowed date is the day after the current register date, so a day
             // cannot be closed twice or moved backwards.
-            date.MinDate = OstatnieId.CurrentData().DataRepertorium.AddDays(1);
-            date.MaxDate = DateTime.Now;
+            DateTime now = DateTime.Now;
+            DateTime min = OstatnieId.CurrentData().DataRepertorium.AddDays(1);
+            if (min > now)
+            {
+                date.Enabled = false;
+                PotwierdzButton.Enabled = false;
+                return;
+            }
+            date.MinDate = min;
+            date.MaxDate = now;
         }
 
         private void PotwierdzButton_Click(object sender, EventArgs e)
@@ -127,7 +135,7 @@ namespace FENLETEC.Repertorium
             // 
             this.PotwierdzButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.PotwierdzButton.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.PotwierdzButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.PotwierdzButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.PotwierdzButton.ForeColor = System.Drawing.Color.Black;
             this.PotwierdzButton.Location = new System.Drawing.Point(69, 110);
             this.PotwierdzButton.Name = "PotwierdzButton";

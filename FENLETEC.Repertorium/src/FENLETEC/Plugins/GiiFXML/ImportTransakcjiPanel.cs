@@ -1484,7 +1484,12 @@ namespace FENLETEC.Plugins.GiiFXML
                 {
                     tr.RemoveAt(i);
                     i--;
-                    continue;
+                    // When the removed row was the last one, the kept row before it runs the
+                    // final lookup below.
+                    if (i < 0 || i != tr.Count - 1)
+                    {
+                        continue;
+                    }
                 }
                 pes = tr[i].LoginKlienta.ToString();
                 if (pes.Length > 0)

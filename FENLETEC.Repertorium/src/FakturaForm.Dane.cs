@@ -342,6 +342,12 @@ namespace FENLETEC.Repertorium
                     faktura.FormaPlatnosci = formaPlatnosci.Text;
                     faktura.NIPCzyPESEL = ((NipPeselEnum)ListEnumTBase<NipPeselEnum>.Value(this.nipPeselCB.SelectedItem));
 
+                    if (faktura.Klient == null)
+                    {
+                        MessageBox.Show("Wpisz Dane Płatnika", "Błąd faktury", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return false;
+                    }
+
                     DB.BD.SExNonQuery(faktura.Klient.Save(ostatnieId), 15);
 
                     if (faktura.KlientOdbiorca != null)

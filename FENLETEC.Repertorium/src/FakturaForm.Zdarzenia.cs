@@ -485,9 +485,9 @@ namespace FENLETEC.Repertorium
                     if (rok_ost_num_kor == rok_ost_num)
                     {
 
-                        // Unlike the branch within the same year, this adds no +1, so the offered
-                        // number matches the last correction number already issued.
-                        a.NumerFakturyKolejnyTenSamRok = "K" + (Convert.ToInt32(ostatni_nr_kor.Substring(1, ostatni_nr_kor.Length - 6))).ToString() + "/" + rok_ost_num;
+                        // Like the branch within the same year, this adds 1 to the last correction
+                        // counter, so the offered number follows the last one already issued.
+                        a.NumerFakturyKolejnyTenSamRok = "K" + (Convert.ToInt32(ostatni_nr_kor.Substring(1, ostatni_nr_kor.Length - 6)) + 1).ToString() + "/" + rok_ost_num;
                     }
                     else
                     {

@@ -166,8 +166,8 @@ namespace FENLETEC.Repertorium {
              "sum(oplata.wynagrodzenie_notariusza), sum(oplata.podatek_vat), id_stawki, procent_podatku " +
              "FROM czynnosc, oplata WHERE czynnosc.id_czynnosci = oplata.id_czynnosci AND ";
                 string queryd2 =
-             "SELECT sum(oplata_sadowa), sum(podatek_od_spadkow_i_darowizn), sum(podatek_od_czynnosci_cywilnoprawnych), " +
-             "sum(wynagrodzenie_notariusza) , sum(podatek_vat), id_stawki, procent_podatku FROM Oplata WHERE ";
+             "SELECT sum(oplata_sadowa), sum(oplata_skarbowa), sum(podatek_od_spadkow_i_darowizn), sum(podatek_od_czynnosci_cywilnoprawnych), " +
+             "sum(oplata_za_druk_ksiegi_wieczystej), sum(oplata_za_wpis_rs), sum(wynagrodzenie_notariusza) , sum(podatek_vat) FROM Oplata WHERE ";
                 string queryd3 = "SELECT numer_repertorium FROM czynnosc WHERE ";
                 string queryd4 = "SELECT id_czynnosci FROM powiazanie_czynnosc_wypis WHERE ";
 
@@ -256,7 +256,7 @@ namespace FENLETEC.Repertorium {
                     rPodatek += podatek;
                     rBrutto += podatek + netto;
                     usl.IdStawki = Convert.ToInt32(row["id_stawki"].ToString());
-                    usl.ProcentPodatku = FENLETEC.Classes.Convertions.DoubleMToR((string)row[13]);
+                    usl.ProcentPodatku = FENLETEC.Classes.Convertions.DoubleMToR(row["procent_podatku"].ToString());
                 }
                 usl.idCzynnosci = Convert.ToInt64(listaNumerow[0]);
 
@@ -281,7 +281,7 @@ namespace FENLETEC.Repertorium {
                     o_sadowa += FENLETEC.Classes.Convertions.DoubleMToR(row[4].ToString());
                     o_skarbowa += FENLETEC.Classes.Convertions.DoubleMToR(row[5].ToString());
                     podatek_od_darowizny += FENLETEC.Classes.Convertions.DoubleMToR(row[7].ToString());
-                    podatek_cywilnoprawny += FENLETEC.Classes.Convertions.DoubleMToR(row[10].ToString());
+                    podatek_cywilnoprawny += FENLETEC.Classes.Convertions.DoubleMToR(row[8].ToString());
                     o_za_ksiege += FENLETEC.Classes.Convertions.DoubleMToR(row[9].ToString());
                     o_za_wpisRS += FENLETEC.Classes.Convertions.DoubleMToR(row[6].ToString());
                     row[2] = StringUtils.RemDoubled(row[2].ToString(), ' ');

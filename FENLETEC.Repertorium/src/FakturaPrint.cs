@@ -304,7 +304,14 @@ namespace FENLETEC.Repertorium
             }
             #endregion
             #region Zawartość
-            if (aktualnieRysowanaSekcja == 3)
+            // Block 3 moves to a new page when the previous blocks left too little room for the
+            // column headings and the first row.
+            if (aktualnieRysowanaSekcja == 3 && this.ActualY > this.MaxY - 150)
+            {
+                number_of_pages++;
+                e.HasMorePages = true;
+            }
+            else if (aktualnieRysowanaSekcja == 3)
             {
                 // The column headings also set Lp, Ilosc, Cena and the other column positions that
                 // printContent and printSummary read. So this must run before them on every page
@@ -795,9 +802,10 @@ namespace FENLETEC.Repertorium
             Classes.Configuration.Repertorium.Repertorium rep = RepertoriumConfiguration2.Repertorium;
             // When block II is hidden because all fees are zero, the payment line, the amount due
             // and the amount in words are printed here instead. The amount due is the gross total
-            // without fees.
+            // without fees. The part before correction of a corrective invoice prints none of these.
             if (!(rep.Faktura.PokazIIZZerem || oplaty[0] != 0 || oplaty[1] != 0 || oplaty[2]
-                != 0 || oplaty[3] != 0 || oplaty[4] != 0 || oplaty[5] != 0))
+                != 0 || oplaty[3] != 0 || oplaty[4] != 0 || oplaty[5] != 0)
+                && !(nr_faktury[0] == 'K' && aktualnieRysowanaSekcja == 1))
             {
                 DrukujIleZaplacono();
 

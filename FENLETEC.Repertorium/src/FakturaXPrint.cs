@@ -837,6 +837,7 @@ namespace FENLETEC.Repertorium
         public void printWiersze(XPFaktura faktura, PrintPageEventArgs print)
         {
             int i = 0;
+            int pierwszyWiersz = ActualRowNo;
 
             // The row list is rebuilt from the invoice on every call, including each continuation
             // page.
@@ -852,18 +853,6 @@ namespace FENLETEC.Repertorium
 
                 decimal netto = wiersz.Netto;
                 decimal vat = wiersz.KwotaVat;
-                
-                g.DrawString((i + 1).ToString(), fontSmall, brushBlack, Lp, ActualY);
-                g.DrawString(wiersz.Ilosc.ToStringPL(2), fontSmall, brushBlack, Ilosc + 20, ActualY, ustTextu);
-
-                g.DrawString(wiersz.NettoJednostkowo.ToStringPL(2), fontSmall, brushBlack, Cena + size_second_colo - 10, ActualY, ustTextu);
-
-                g.DrawString(netto.ToStringPL(2), fontSmall, brushBlack, Netto + size_second_colo - 15, ActualY, ustTextu);
-                g.DrawString(wiersz.StawkaPodatku.Nazwa_skr, fontSmall, brushBlack, Procent, ActualY);
-
-                g.DrawString(vat.ToStringPL(2), fontSmall, brushBlack, Podatek + size_second_colo - 5, ActualY, ustTextu);
-
-                g.DrawString((netto + vat).ToStringPL(2), fontSmall, brushBlack, MaxX, ActualY, ustTextu);
 
                 string opis = wiersz.Opis;
 
@@ -877,9 +866,30 @@ namespace FENLETEC.Repertorium
 
                 szerokoscR = g.MeasureString(opis, fontSmall, s, f, out charactersFitted, out linesFilled);
 
-                // The description is drawn only when it fits completely on this page. A text that
-                // does not fit is left out, and only 10 units are added.
-                if (charactersFitted == opis.Length)
+                // A row whose description does not fit on this page moves whole to the next page,
+                // unless it is already the first row of the page.
+                if (charactersFitted < opis.Length && i > pierwszyWiersz)
+                {
+                    number_of_pages++;
+                    IsFirst = false;
+                    print.HasMorePages = true;
+                    ActualRowNo = i;
+                    break;
+                }
+                
+                g.DrawString((i + 1).ToString(), fontSmall, brushBlack, Lp, ActualY);
+                g.DrawString(wiersz.Ilosc.ToStringPL(2), fontSmall, brushBlack, Ilosc + 20, ActualY, ustTextu);
+
+                g.DrawString(wiersz.NettoJednostkowo.ToStringPL(2), fontSmall, brushBlack, Cena + size_second_colo - 10, ActualY, ustTextu);
+
+                g.DrawString(netto.ToStringPL(2), fontSmall, brushBlack, Netto + size_second_colo - 15, ActualY, ustTextu);
+                g.DrawString(wiersz.StawkaPodatku.Nazwa_skr, fontSmall, brushBlack, Procent, ActualY);
+
+                g.DrawString(vat.ToStringPL(2), fontSmall, brushBlack, Podatek + size_second_colo - 5, ActualY, ustTextu);
+
+                g.DrawString((netto + vat).ToStringPL(2), fontSmall, brushBlack, MaxX, ActualY, ustTextu);
+
+                // The description is drawn in the space left on this page.
                 {
                     g.DrawString(opis, fontSmall, brushBlack, new RectangleF(Czynnosc, ActualY, s.Width, s.Height));
                     ActualY = ActualY + szerokoscR.Height;

@@ -157,9 +157,12 @@ namespace FENLETEC.Repertorium.Formularze
 
             if (strumien != null)
             {
-                // The stream is closed right after loading, though GDI+ expects the stream behind
-                // an image to stay open while the image is in use.
-                bitmapa = Image.FromStream(strumien) as Bitmap;
+                // The image is copied into a new bitmap, so the stream can be closed right after
+                // loading.
+                using (Image obraz = Image.FromStream(strumien))
+                {
+                    bitmapa = new Bitmap(obraz);
+                }
                 strumien.Close();
                 strumien = null;
             }

@@ -147,7 +147,7 @@ namespace FENLETEC.Repertorium.Formularze
 
             if (strumien != null)
             {
-                bitmapa = Image.FromStream(strumien) as Bitmap;
+                using (Image obraz = Image.FromStream(strumien)) { bitmapa = new Bitmap(obraz); }
                 strumien.Close();
                 strumien = null;
             }
@@ -295,7 +295,7 @@ namespace FENLETEC.Repertorium.Formularze
             #region Podsumowanie
             //podsumowanie
 
-            if (kwotaPodatku.Length > 3)
+            if (KwotaPodatku.Length > 3)
             {
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Far;

@@ -65,6 +65,7 @@ namespace FENLETEC.Repertorium.Formularze
 
             #region Miejscowosc i data
             font = new Font("Times New Roman", 14, FontStyle.Bold);
+            sf.Alignment = StringAlignment.Far;
             tempString = miejscowosc + "  ";
             tempString += data;
             grafika.DrawString(tempString, font, pedzel, new RectangleF(0.1f * width, 0.1f * height, 0.8f * width, 0.1f * height), sf);

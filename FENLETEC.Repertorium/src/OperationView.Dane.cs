@@ -442,7 +442,7 @@ namespace FENLETEC.Repertorium
         {
             bool wylation = false;
 
-            if (czynnosc.Dane.Data < new DateTime(2017, 1, 1) && czynnosc.Rodzaje.Glowny.Numer != 401 || czynnosc.Rodzaje.Glowny.Numer != 1001)
+            if (czynnosc.Dane.Data < new DateTime(2017, 1, 1) ? czynnosc.Rodzaje.Glowny.Numer != 401 : czynnosc.Rodzaje.Glowny.Numer != 1001)
             {
                 wylation = true;
             }

@@ -321,16 +321,16 @@ namespace FENLETEC.Repertorium
                 double wynagrodzenieStronPodzialVat = 0;
                 int iloscStron;
                 int allWP = 0;
-                // The "inne" row is not in this count, although extracts are created for it below.
+                // Every row for which extracts are created below is in this count.
                 // With all counts zero the division yields infinity or NaN in double arithmetic
                 // instead of throwing.
-                allWP = klienci.Value + ksiegi.Value + geodezja.Value + spoldzielnia.Value + skarbowy.Value +
-                     gmina.Value + ministerstwo.Value + rolnictwo.Value + krus.Value;
-                // Each extract gets an equal share of the fee, with VAT always at 23 % whatever
-                // rate is selected. Example: 300.00 over 3 extracts gives 100.00 each and VAT
+                allWP = klienci.Value + ksiegi.Value + geodezja.Value + spoldzielnia.Value + (RepertoriumConfiguration.BezOplatyUs.CompareTo("0") == 0 ? skarbowy.Value : 0) +
+                     gmina.Value + ministerstwo.Value + rolnictwo.Value + krus.Value + inne.Value;
+                // Each extract gets an equal share of the fee, with VAT at the rate selected for
+                // its row. Example: 300.00 over 3 extracts gives 100.00 each and, at 23 %, VAT
                 // 23.00.
                 wynagrodzenieStronPodzial = Wynagrodzenie / allWP;
-                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * 0.23;
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)klienciStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < klienci.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -341,6 +341,7 @@ namespace FENLETEC.Repertorium
                      ((PodatekStawkiDane)klienciStVatCB.SelectedItem).Stawka,
                      ((PodatekStawkiDane)klienciStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < ksiegi.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -352,6 +353,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < geodezja.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -362,6 +364,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < spoldzielnia.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -372,10 +375,10 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < skarbowy.Value; iloscStron++)
                 {
-                    // Both branches create the same extract; the BezOplatyUs setting does not
-                    // change the result here.
+                    // Tax office extracts carry a share of the fee only when BezOplatyUs is "0".
                     if (RepertoriumConfiguration.BezOplatyUs.CompareTo("0") == 0)
                     {
                         czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -392,11 +395,12 @@ namespace FENLETEC.Repertorium
                              "jak wyżej",
                             "Wypis aktu Repertorium A Nr " + czynnosc.Dane.NumerRepertorium,
                         skarbowyLStron.Value, "do urzędu skarbowego", skarbowyOdbiorTextBox.Text,
-                            wynagrodzenieStronPodzial, wynagrodzenieStronPodzialVat,
+                            0.0, 0.0,
                          ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).IdStawki));
                     }
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)gminaStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < gmina.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -408,6 +412,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)gminaStVatCB.SelectedItem).IdStawki));
 
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < ministerstwo.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -418,6 +423,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < rolnictwo.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -428,6 +434,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).Stawka,
                          ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).IdStawki));
                 }
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)krusStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < krus.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,
@@ -439,6 +446,7 @@ namespace FENLETEC.Repertorium
                          ((PodatekStawkiDane)krusStVatCB.SelectedItem).IdStawki));
                 }
 
+                wynagrodzenieStronPodzialVat = wynagrodzenieStronPodzial * ((PodatekStawkiDane)inneStVatCB.SelectedItem).stawka / 100;
                 for (iloscStron = 0; iloscStron < inne.Value; iloscStron++)
                 {
                     czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(czynnosc,

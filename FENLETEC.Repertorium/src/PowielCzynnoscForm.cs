@@ -408,7 +408,7 @@ namespace FENLETEC.Repertorium
             this.PotwierdzButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
             this.PotwierdzButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(242)))), ((int)(((byte)(203)))));
-            this.PotwierdzButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.PotwierdzButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.PotwierdzButton.Location = new System.Drawing.Point(222, 229);
             this.PotwierdzButton.Name = "PotwierdzButton";
             this.PotwierdzButton.Size = new System.Drawing.Size(75, 23);

@@ -36,7 +36,7 @@ namespace FENLETEC.Repertorium.Wydruki
 		public OplataSum GetSum(DateTime dataOd, DateTime dataDo)
 		{
 			// OplataSkarbowa and OplataZaDrukKW are summed here as well. The ReadFromDB methods
-			// leave them at zero.
+			// fill them from the database.
 			OplataSum sum = new OplataSum();
 
 			foreach(OplataSum s in this)
@@ -72,6 +72,8 @@ namespace FENLETEC.Repertorium.Wydruki
 				// These column names are the literal SUM(...) expressions of the query and must
 				// match them exactly.
 				sum.OplataSadowa = Convertions.DoubleMToR( row["SUM(oplata_sadowa)"].ToString() );
+				sum.OplataSkarbowa = Convertions.DoubleMToR( row["SUM(oplata_skarbowa)"].ToString() );
+				sum.OplataZaDrukKW = Convertions.DoubleMToR( row["SUM(oplata_za_druk_ksiegi_wieczystej)"].ToString() );
 				sum.PodatekOdCC = Convertions.DoubleMToR( row["SUM(podatek_od_czynnosci_cywilnoprawnych)"].ToString() );
 				sum.PodatekSD = Convertions.DoubleMToR( row["SUM(podatek_od_spadkow_i_darowizn)"].ToString() );
 				sum.PodatekVAT = Convertions.DoubleMToR( row["SUM(podatek_vat)"].ToString() );
@@ -107,6 +109,8 @@ namespace FENLETEC.Repertorium.Wydruki
 				OplataSum sum = new OplataSum();
 				sum.Data = Convertions.DateMToR(row["data"].ToString() );
 				sum.OplataSadowa = Convertions.DoubleMToR( row["SUM(oplata_sadowa)"].ToString() );
+				sum.OplataSkarbowa = Convertions.DoubleMToR( row["SUM(oplata_skarbowa)"].ToString() );
+				sum.OplataZaDrukKW = Convertions.DoubleMToR( row["SUM(oplata_za_druk_ksiegi_wieczystej)"].ToString() );
 				sum.PodatekOdCC = Convertions.DoubleMToR( row["SUM(podatek_od_czynnosci_cywilnoprawnych)"].ToString() );
 				sum.PodatekSD = Convertions.DoubleMToR( row["SUM(podatek_od_spadkow_i_darowizn)"].ToString() );
 				sum.PodatekVAT = Convertions.DoubleMToR( row["SUM(podatek_vat)"].ToString() );

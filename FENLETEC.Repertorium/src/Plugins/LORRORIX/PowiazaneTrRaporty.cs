@@ -149,7 +149,15 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX
                     // one.
                     plik += cH.Replace("<N.klient.login>", dZest[i].LoginKlienta.ToString()).Replace("<N.klient.nazwa>", dZest[i].Name).Replace("<N.suma>", dZest[i].SumaEuro.ToString("F"));
 
-                    plik += cAa.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
+                    if (i + 1 < dZest.Count && dZest[i].IdPowiazania == dZest[i + 1].IdPowiazania && dZest[i].Pesel == dZest[i + 1].Pesel)
+                    {
+                        plik += cAa.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
+                    }
+                    else
+                    {
+                        plik += cAaa.Replace("<N.transakcja.id>", dZest[i].Deal.ToString()).Replace("<N.transakcja.data>", dZest[i].Data.ToString("yyyy-MM-dd")).Replace("<N.transakcja.euro>", dZest[i].KwotaEuro.ToString("F")).Replace("<N.transakcja.waluta>", dZest[i].Kwota.ToString("F") + dZest[i].Waluta.ToString());
+                        continue;
+                    }
 
                     // The first related transaction of a group has already been written, so the
                     // scan moves past it. Records that are not marked Powiazana are skipped inside

@@ -384,7 +384,8 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 						if (temp2["id_karty"].ToString() != temp)
 						{
 							temp = temp2["id_karty"].ToString();
-							kopiaMe++;
+							do kopiaMe++;
+							while (KartyListView.Items[kopiaMe].SubItems[0].Text != temp);
 							index2klient[kopiaMe] = new ArrayList();
 						}
 						index2klient[kopiaMe].Add(i);

@@ -240,7 +240,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 				// inside the quoted LIKE patterns. Each pattern ends in "%", so the search is a
 				// prefix match on every listed column.
 				string szukane = szukajTSTextBox.Text.Replace("\\", "\\\\").Replace("'", "''");
-				string warunek =	" WHERE imie LIKE '" + szukane + "%'"
+				string warunek =	" WHERE (imie LIKE '" + szukane + "%'"
 													+	" OR nazwisko LIKE '" + szukane + "%'"
 													+	" OR nazwa LIKE '" + szukane + "%'" 
 													+	" OR nip LIKE '" + szukane + "%'"
@@ -254,9 +254,9 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
                           + " OR opis LIKE '" + szukane + "%'"
                           + " OR id_lorrorix LIKE '" + szukane + "%'"
                           + " OR auth_person LIKE '" + szukane + "%'"
-                          + " OR aml LIKE '" + szukane + "%'";
-				// The group filter is joined with AND after a chain of ORs. Because AND binds
-				// tighter, it applies only to the last "aml LIKE" term.
+                          + " OR aml LIKE '" + szukane + "%')";
+				// The group filter is joined with AND after a parenthesised chain of ORs, so it
+				// applies to the whole text search.
 				if (szukajParTSComboBox.SelectedIndex > 0)
 				{
 					warunek += " AND rodzaj = '" + 
@@ -316,7 +316,8 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 
 		private void edytujButton_Click(object sender, System.EventArgs e)
 		{
-      klienciListView_ItemActivate(null, null);
+      if (klienciListView.SelectedItems.Count > 0)
+        klienciListView_ItemActivate(null, null);
 		}
 
 		private void klienciListView_ItemActivate(object sender, System.EventArgs e)

@@ -66,6 +66,9 @@ namespace FENLETEC.Repertorium.Plugins.RejNETWeb
         {
             // The mapping is chosen by the year DataOd falls in. A DataOd of 2018 or later matches
             // no branch, so the call changes nothing.
+            // Codes whose field lies beyond the DANE list have no place in this form and are skipped.
+            if (stat - 99 >= xmlDoc.DANE.Count)
+                return;
             if (DataOd < new DateTime(2016,1,1))        
             {
                 if (stat >= 101 && stat <= 146)

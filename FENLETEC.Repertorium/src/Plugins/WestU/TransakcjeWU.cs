@@ -128,7 +128,10 @@ namespace FENLETEC.Repertorium.Plugins.WestU
                         {
                             TG = new TransakcjaGWU();
                             TG.ConfirmationNumber3 = TWU.ConfirmationNumber3;
+                            TransakcjeG.Add(TG);
+                            TG.AnalizaG.IdGrupy = TransakcjeG.IndexOf(TG);
                         }
+                        TWU.Analiza.IdGrupy = TG.AnalizaG.IdGrupy;
                         if (TWU.GiifIncomming)
                             TG.Incomming.Add(TWU);
                         else

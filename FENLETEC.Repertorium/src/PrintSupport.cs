@@ -357,7 +357,7 @@ namespace FENLETEC.Repertorium
 			d.AllowSomePages = true;
 			// The landscape setting is applied before the dialog so the user sees it and can still
 			// change it.
-			if(sheet.LandscapeW) d.Document.DefaultPageSettings.Landscape = true;
+			d.Document.DefaultPageSettings.Landscape = sheet.LandscapeW;
 			if( d.ShowDialog() == DialogResult.OK )	return true;
 			else return false;
 		}

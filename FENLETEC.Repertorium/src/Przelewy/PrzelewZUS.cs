@@ -587,7 +587,7 @@ namespace FENLETEC.Repertorium.Przelewy
             if (sender.GetType().ToString() == "System.Windows.Forms.TextBox")
             {
                 string napis = ((TextBox)sender).Text;
-                if ((int)grafikaObrazu.MeasureString(napis, czcionkaSrednia).Width > (int)dlPolaMax)
+                if (!char.IsControl(e.KeyChar) && ((TextBox)sender).SelectionLength == 0 && (int)grafikaObrazu.MeasureString(napis, czcionkaSrednia).Width > (int)dlPolaMax)
                     e.Handled = true;
             }
         }

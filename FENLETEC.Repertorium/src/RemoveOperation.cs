@@ -236,8 +236,8 @@ namespace FENLETEC.Repertorium
                             });
                             BD.SExNonQuery(priorities, 0xf);
                             ostatnieId.Save();
-                            // Confirm also has DialogResult.OK set in the designer, so any click
-                            // that returns without calling Close may still close the dialog.
+                            // Confirm has no DialogResult set in the designer, so the dialog
+                            // closes with OK only here, after a successful removal.
                             base.DialogResult = DialogResult.OK;
                             this.Close();
                         }
@@ -288,7 +288,7 @@ namespace FENLETEC.Repertorium
             this.DescriptionLabel.TextAlign = ContentAlignment.BottomCenter;
             this.PotwierdzButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.PotwierdzButton.BackColor = Color.WhiteSmoke;
-            this.PotwierdzButton.DialogResult = DialogResult.OK;
+            this.PotwierdzButton.DialogResult = DialogResult.None;
             this.PotwierdzButton.Location = new Point(0x75, 0xe5);
             this.PotwierdzButton.Name = "PotwierdzButton";
             this.PotwierdzButton.Size = new Size(0x4b, 0x17);

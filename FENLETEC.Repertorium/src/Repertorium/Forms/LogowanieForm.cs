@@ -85,7 +85,7 @@ public partial class LogowanieForm : Form
 
     private void LogowanieForm_Load(object sender, EventArgs e)
     {
-        if (!BD.SBD.Connected && BD.CheckConnection(DBParameters))
+        if (!BD.SBD.Connected && !BD.CheckConnection(DBParameters))
         {
             MessageBox.Show("Brak połaczenia z bazą !!!?", "Uwaga !!!", MessageBoxButtons.OK);
         }
@@ -172,13 +172,14 @@ public partial class LogowanieForm : Form
         }
         catch (Exception)
         {
+            throw;
         }
         finally
         {
             conn.Close();
         }
-        // Privileges are restored after every import attempt, because import exceptions are caught
-        // above. This connects to the "mysql" system schema.
+        // Privileges are restored only when the import did not throw; import exceptions propagate
+        // to the worker. This connects to the "mysql" system schema.
         BD bD;
         if (DBParameters.Server.Length > 0)
         {
@@ -191,7 +192,7 @@ public partial class LogowanieForm : Form
         }
         if (bD.Connected)
         {
-            bD.ExNonQuery(CreateMySQLTable.CreatePrivilages(DBParameters.Database), 15);
+            bD.ExNonQuery(CreateMySQLTable.CreatePrivilages(mySqlBackup.ImportInfo.TargetDatabase), 15);
         }
     }
 

@@ -616,7 +616,7 @@ namespace FENLETEC.Repertorium
         /// <summary>
         /// Loops until the database answers with exactly the program's version. Cancelling the
         /// login dialog leaves the loop with false. With loginAtStart false no dialog is shown, so
-        /// each pass retries the stored settings.
+        /// a pass that cannot connect leaves the loop with false.
         /// </summary>
         private bool CheckConnection(bool loginAtStart)
         {
@@ -638,11 +638,14 @@ namespace FENLETEC.Repertorium
                     RepertoriumConfiguration.AutoLogin = frm.DBParameters.AutoLogin;
                     RepertoriumConfiguration.User = frm.DBParameters.UserID;
                     RepertoriumConfiguration.Haslo = frm.DBParameters.Password;
-                    BD.SBD.Serwer = frm.DBParameters.Server;
-                    BD.SBD.BazaDanych = frm.DBParameters.Database;
-                    BD.SBD.Haslo = frm.DBParameters.Password;
-                    BD.SBD.Uzytkownik = frm.DBParameters.UserID;
-                    BD.SBD.Port = frm.DBParameters.Port;
+                    if (BD.SBD != null)
+                    {
+                        BD.SBD.Serwer = frm.DBParameters.Server;
+                        BD.SBD.BazaDanych = frm.DBParameters.Database;
+                        BD.SBD.Haslo = frm.DBParameters.Password;
+                        BD.SBD.Uzytkownik = frm.DBParameters.UserID;
+                        BD.SBD.Port = frm.DBParameters.Port;
+                    }
                 }
                 try
                 {
@@ -715,6 +718,7 @@ namespace FENLETEC.Repertorium
                 catch
                 {
                 }
+                if (loginAtStart == false && (BD.SBD == null || !BD.SBD.Connected)) break;
             }
             return temp;
 

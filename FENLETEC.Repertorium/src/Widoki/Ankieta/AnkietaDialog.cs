@@ -683,7 +683,7 @@ namespace FENLETEC.Repertorium.Widoki.Ankieta
 
         void addOplatyToCB()
         {
-            List<XPOplata> list = ankieta?.Czynnosc?.Oplaty.ToList();
+            List<XPOplata> list = ankieta?.Czynnosc?.Oplaty.ToList() ?? new List<XPOplata>();
             oplatyCB.Values = list;
             if (ankieta.Oplata != null || oplatyCB.SelectedIndex == -1 && oplatyCB.Values.Contains(ankieta.Oplata))
             {

@@ -195,6 +195,11 @@ namespace FENLETEC.Repertorium.Widoki
                 XtraMessageBox.Show("Nie wybrano żadnej analizy", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            if (dataOdBarEdit.EditValue == null || dataDoBarEdit.EditValue == null)
+            {
+                XtraMessageBox.Show("Nie można utworzyć zestawienia dla ankiet", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // The factory picks the report builder from the date range; a null result means no
             // builder exists for that range.
             ZestAnkietaBase zestAnkieta = ZestAnkieteFactory.Create((DateTime)dataOdBarEdit.EditValue, (DateTime)dataDoBarEdit.EditValue);

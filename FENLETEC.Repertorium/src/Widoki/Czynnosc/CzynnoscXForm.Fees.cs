@@ -77,9 +77,9 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                 {
                     int index = this.prices.SelectedIndices[0];
                     var o = this.czynnosc.Oplaty[index];
-                    // Surveys whose Id matches the fee's Id are unlinked and saved before the fee
+                    // Surveys linked to the fee are unlinked and saved before the fee
                     // is removed from the list.
-                    this.xPczynnosc.Ankiety.ToList<XPAnkieta>().FindAll(x => x.Id == o.Id).ForEach(a =>
+                    this.xPczynnosc.Ankiety.ToList<XPAnkieta>().FindAll(x => x.Oplata != null && x.Oplata.Id == o.Id).ForEach(a =>
                     {
                         a.Oplata = null;
                         a.Save();

@@ -34,49 +34,47 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 			{
 				Double wyn = wynagrodzenie.Value;
 				Double wynStrony = 0;
-				Double vatStrony = 0;
 				int i;
 
-				int ile = klienci.Value + ksiegi.Value + geodezja.Value + spoldzielnia.Value + skarbowy.Value + gmina.Value + ministerstwo.Value + rolnictwo.Value + krus.Value;
+				int ile = klienci.Value + ksiegi.Value + geodezja.Value + spoldzielnia.Value + (RepertoriumConfiguration.BezOplatyUs.CompareTo("0") == 0 ? skarbowy.Value : 0) + gmina.Value + ministerstwo.Value + rolnictwo.Value + krus.Value + inne.Value;
 
-				// For example, a fee of 300 spread over 3 copies gives 100 per copy and 23 VAT per
-				// copy.
+				// For example, a fee of 300 spread over 3 copies gives 100 per copy and, at a 23%
+				// rate, 23 VAT per copy.
 				wynStrony = wyn / ile;
-				vatStrony = wynStrony * 0.23;
 
 				for (i = 0; i < klienci.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, klientLStron.Value, "dla stron", klienciOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)klienciStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)klienciStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, klientLStron.Value, "dla stron", klienciOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)klienciStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)klienciStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)klienciStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < ksiegi.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, ksiegiLStron.Value, "do ksiąg wieczystych", ksiegiOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, ksiegiLStron.Value, "do ksiąg wieczystych", ksiegiOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)ksiegiStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < geodezja.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, geodezjaLStron.Value, "do geodezji", geodezjaOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, geodezjaLStron.Value, "do geodezji", geodezjaOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)geodezjaStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < spoldzielnia.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, spoldzielniaLStron.Value, "do spółdzielni mieszkaniowej", spoldzielniaOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, spoldzielniaLStron.Value, "do spółdzielni mieszkaniowej", spoldzielniaOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)spoldzielniaStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < skarbowy.Value; i++)
 				{
 					if (RepertoriumConfiguration.BezOplatyUs.CompareTo("0") == 0)
-						this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, skarbowyLStron.Value, "do urzędu skarbowego", skarbowyOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).IdStawki));
+						this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, skarbowyLStron.Value, "do urzędu skarbowego", skarbowyOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).IdStawki));
 					else
-						this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, skarbowyLStron.Value, "do urzędu skarbowego", skarbowyOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).IdStawki));
+						this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, skarbowyLStron.Value, "do urzędu skarbowego", skarbowyOdbiorTextBox.Text, 0.0, 0.0, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)skarbowyStVatCB.SelectedItem).IdStawki));
 				}
 				for (i = 0; i < gmina.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, gminaLStron.Value, "do gminy", gminaOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)gminaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)gminaStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, gminaLStron.Value, "do gminy", gminaOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)gminaStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)gminaStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)gminaStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < ministerstwo.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, ministerstwoLStron.Value, "do Ministerstwa Spraw Wewnętrznych i Administracji", ministerstwoOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, ministerstwoLStron.Value, "do Ministerstwa Spraw Wewnętrznych i Administracji", ministerstwoOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)ministerstwoStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < rolnictwo.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, rolnictwoLStron.Value, "do Krajowego Ośrodka Wsparcia Rolnictwa ", rolnictwoOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, rolnictwoLStron.Value, "do Krajowego Ośrodka Wsparcia Rolnictwa ", rolnictwoOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)rolnictwoStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < krus.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, krusLStron.Value, "do KRUS", krusOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)krusStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)krusStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, krusLStron.Value, "do KRUS", krusOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)krusStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)krusStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)krusStVatCB.SelectedItem).IdStawki));
 
 				for (i = 0; i < inne.Value; i++)
-					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, inneLStron.Value, "do " + innyOpisTextBox.Text, inneOdbiorTextBox.Text, wynStrony, vatStrony, ((PodatekStawkiDane)inneStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)inneStVatCB.SelectedItem).IdStawki));
+					this.czynnosc.Wypisy.Add(WypisCzynnosciRepertorium.Create(this.czynnosc, "jak wyżej", "Wypis aktu Repertorium A Nr " + this.czynnosc.Dane.NumerRepertorium, inneLStron.Value, "do " + innyOpisTextBox.Text, inneOdbiorTextBox.Text, wynStrony, wynStrony * ((PodatekStawkiDane)inneStVatCB.SelectedItem).stawka / 100, ((PodatekStawkiDane)inneStVatCB.SelectedItem).Stawka, ((PodatekStawkiDane)inneStVatCB.SelectedItem).IdStawki));
 
 				// Same classification step as in InitializeWypisy: only a kind with a positive id
 				// is attached, and one shared instance goes to every copy.

@@ -263,7 +263,7 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                     }
             }
             if (czynnosc.Rodzaje.Glowny != null && czynnosc.Rodzaje.Glowny.Numer > 0)
-                if (czynnosc.Dane.Data < new DateTime(2017, 1, 1) && czynnosc.Rodzaje.Glowny.Numer != 401 || czynnosc.Rodzaje.Glowny.Numer != 1001)
+                if (czynnosc.Dane.Data < new DateTime(2017, 1, 1) ? czynnosc.Rodzaje.Glowny.Numer != 401 : czynnosc.Rodzaje.Glowny.Numer != 1001)
                     postandum = true;
             // The warning is skipped when a view type is set and the data tab is open.
             if (akt || (type != default(ViewType) && CzynnoscTab.SelectedTabPage == daneCzynnosciTPage) ||

@@ -160,10 +160,11 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 
                     zaloz.Add(d);
                 }
-                wniosekFRM = new DodajWniosekFRM();
-                wniosekFRM.anulujWniosekEV += new DravoliaEKWLIB.AnulujEdycje(wniosekFRM_anulujWniosekEV);
+                var frm = new DodajWniosekFRM();
+                wniosekFRM = frm;
+                wniosekFRM.anulujWniosekEV += new DravoliaEKWLIB.AnulujEdycje(() => wniosekFRM_anulujWniosekEV(frm));
                 wniosekFRM.zapiszWniosekEV += new DravoliaEKWLIB.ZapiszWniosek(wniosekFRM_zapiszWniosekEV);
-                wniosekFRM.zapiszWniosekiZamknijEV += new DravoliaEKWLIB.ZapiszWniosekIZamknij(wniosekFRM_zapiszWniosekiZamknijEV);
+                wniosekFRM.zapiszWniosekiZamknijEV += new DravoliaEKWLIB.ZapiszWniosekIZamknij(w => wniosekFRM_zapiszWniosekiZamknijEV(w, frm));
                 WniosekStorage wn = new WniosekStorage();
                 wn.Wniosek = new Wniosek();
                 wn.Wniosek.trescWniosku = new WniosekPostepowaniaWieczystoksiegowegoTyp();
@@ -384,11 +385,10 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
         /// Saving and closing stores the application, then closes the window and drops the
         /// reference so the next open creates a new one.
         /// </summary>
-        private void wniosekFRM_zapiszWniosekiZamknijEV(WniosekStorage wniosek)
+        private void wniosekFRM_zapiszWniosekiZamknijEV(WniosekStorage wniosek, DodajWniosekFRM frm)
         {
             this.zapiszeKWWCzynnosci(wniosek);
-            this.wniosekFRM.Close();
-            this.wniosekFRM = null;
+            wniosekFRM_anulujWniosekEV(frm);
         }
 
         private void wniosekFRM_zapiszWniosekEV(WniosekStorage wniosek)
@@ -426,10 +426,11 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        void wniosekFRM_anulujWniosekEV()
+        void wniosekFRM_anulujWniosekEV(DodajWniosekFRM frm)
         {
-            this.wniosekFRM.Close();
-            this.wniosekFRM = null;
+            frm.Close();
+            if (this.wniosekFRM == frm)
+                this.wniosekFRM = null;
         }
         private void zalacznikiGridView_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {

@@ -48,12 +48,13 @@ namespace FENLETEC.Repertorium.Widoki
                         o.Save();
                         try
                         {
-                            // A failed commit is swallowed, so the list is reloaded even when the
-                            // record was not stored.
+                            // A failed commit is reported and the list is not reloaded.
                             uow.CommitChanges();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            return;
                         }
 
                         DepozytyList.ReloadFull(true);
@@ -120,8 +121,10 @@ namespace FENLETEC.Repertorium.Widoki
                         {
                             session.CommitTransaction();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            return;
                         }
 
                         // The grid's object is refreshed from the database to show the values

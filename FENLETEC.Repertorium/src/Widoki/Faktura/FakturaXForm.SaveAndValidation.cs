@@ -16,14 +16,17 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             if (faktura == null || faktura.Oplaty == null || faktura.Oplaty.Count < 1)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Musisz podać czynności do wystawienia faktury", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             else if (faktura.Platnik == null || faktura.Platnik.IdString.Length == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Musisz wpisać na kogo ma być wystawiona faktura", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             else if (faktura.Notariusz == null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Należy podać dane notariusza. Faktura nie została zapisana", "Błąd faktury", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             System.Windows.Forms.PrintPreviewDialog podgl = new PrintPreviewDialog();
             podgl.Width = 500;
@@ -131,11 +134,11 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
             // error is set; only an empty present string with the checkbox ticked reports one.
             if (this.faktura?.Platnik?.IdStringA?.Length < 1 && odbiorcaJestCHB.Checked == true)
             {
-                ControlHelper.SetError(ref components, danePlatnika, "Brak danych odbiorcy !", true);
+                ControlHelper.SetError(ref components, daneOdbiorcy, "Brak danych odbiorcy !", true);
             }
             else
             {
-                ControlHelper.SetError(ref components, danePlatnika, "");
+                ControlHelper.SetError(ref components, daneOdbiorcy, "");
             }
         }
 

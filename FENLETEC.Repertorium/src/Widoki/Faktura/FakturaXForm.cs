@@ -111,9 +111,9 @@ namespace FENLETEC.Repertorium.Widoki.Faktura
                     {
                         // The correction number is built from the last one by stripping the
                         // leading character and the trailing "/yyyy" (6 characters), then adding
-                        // one to nothing. For example, "K12/2023" gives "K12/2023" again, using
+                        // one. For example, "K12/2023" gives "K13/2023", using
                         // the old year.
-                        zmianaNumeracjiDlg.NumerFakturyKolejnyTenSamRok = "K" + Convert.ToInt32(ostatniNumer.Substring(1, ostatniNumer.Length - 6)).ToString() + "/" + ostatniNumerRok;
+                        zmianaNumeracjiDlg.NumerFakturyKolejnyTenSamRok = "K" + (Convert.ToInt32(ostatniNumer.Substring(1, ostatniNumer.Length - 6)) + 1).ToString() + "/" + ostatniNumerRok;
                     }
                     else
                     {

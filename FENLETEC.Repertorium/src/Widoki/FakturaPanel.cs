@@ -1397,7 +1397,9 @@ namespace FENLETEC.Repertorium.Widoki
             {
                 if (id_fakIt.CompareTo(listaFakrur.Items[i].Tag) == 0) break;
             }
-            if (i == listaFakrur.Items.Count)
+            if (listaFakrur.Items.Count == 0)
+                updateListaCzynnosci();
+            else if (i == listaFakrur.Items.Count)
             {
                 listaFakrur.Items[listaFakrur.Items.Count - 1].Selected = true;
                 listaFakrur.Items[listaFakrur.Items.Count - 1].Focused = true;
@@ -1485,9 +1487,9 @@ namespace FENLETEC.Repertorium.Widoki
                 // returning a stale cached copy.
                 slCzy.DropIdentityMap();
                 XPFaktura faktura = slCzy.GetObjectByKeyLong<XPFaktura>(id_fak);
-                // ToWierszeEdit is called before the null check, so the selected id must resolve
-                // to an existing invoice.
-                faktura.ToWierszeEdit();
+                // ToWierszeEdit is called only when the selected id resolves to an existing
+                // invoice.
+                if (faktura != null) faktura.ToWierszeEdit();
 
                 if (faktura != null && faktura.WierszeEdit.Wiersze.Count > 0)
                 {

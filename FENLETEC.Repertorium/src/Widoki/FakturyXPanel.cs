@@ -138,6 +138,10 @@ namespace FENLETEC.Repertorium.Widoki
             {
                 FakruryListServer.FixedFilterString = filtr;
             }
+            else
+            {
+                FakruryListServer.Reload();
+            }
 
             // The grid is bound once, on the first search; later searches only change the source's
             // filter.
@@ -269,13 +273,14 @@ namespace FENLETEC.Repertorium.Widoki
 
 
                                     // Payment and voucher are committed together. If anything
-                                    // fails, both are rolled back, no error is shown, and the list
+                                    // fails, both are rolled back, the error is shown, and the list
                                     // is still refreshed.
                                     session.CommitTransaction();
                                 }
-                                catch( Exception )
+                                catch( Exception ex )
                                 {
                                     session.RollbackTransaction();
+                                    XtraMessageBox.Show( ex.Message );
                                 }
 
                                 // The invoice is reloaded so its sums reflect what was actually
@@ -362,8 +367,9 @@ namespace FENLETEC.Repertorium.Widoki
                                 }
 
                             }
-                            catch( Exception )
+                            catch( Exception ex )
                             {
+                                XtraMessageBox.Show( ex.Message );
                             }
                             
 

@@ -825,7 +825,7 @@ namespace FENLETEC.Repertorium.Widoki
                         // Sheet j starts its remarks at character j * 333, which matches the
                         // 333-character remarks capacity of one sheet.
                         if (karta.Dane.Uwagi.Length > j * 333) czescUwag = karta.Dane.Uwagi.Substring(j * 333);
-                        else czescUwag = karta.Dane.Uwagi;
+                        else czescUwag = "";
 
                         // Sheets after the first are continuation sheets.
                         if (j > 0) druga = true;

@@ -290,15 +290,17 @@ namespace FENLETEC.Repertorium.Widoki {
                     string lastKarta = "takiego chyba nie będzie";
                     int kartIndex = -1;//bo inkrementacja
                     // Rows come back grouped by card in the same descending id_karty order as the
-                    // list, so each change of id_karty moves to the next list position. A card
-                    // with no linked subjects gets no group at all, which shifts every later
-                    // card's subjects one position up.
+                    // list, so each change of id_karty moves forward to the list position holding
+                    // that id. A card with no linked subjects gets no group and is skipped.
                     for(int i = 0; i < tabelaKlientow.Rows.Count; i++) {
                         DataRow temp = tabelaKlientow.Rows[i];
                         // Compared as text because the seed is not a number.
                         if(temp["id_karty"].ToString() != lastKarta) {
                             lastKarta = temp["id_karty"].ToString();
                             kartIndex++;
+                            while(kartIndex < KartyListView.Items.Count - 1 && KartyListView.Items[kartIndex].SubItems[0].Text != lastKarta) {
+                                kartIndex++;
+                            }
                             index2klient[kartIndex] = new ArrayList();
                         }
                         index2klient[kartIndex].Add(i);
@@ -389,9 +391,11 @@ namespace FENLETEC.Repertorium.Widoki {
                 selected = CzynnosciListView.SelectedIndices[0];
             }
             CzynnosciListView.Items.Clear();
-            // Throws if the threshold text is not a number in the current culture; nothing below
-            // guards it.
-            double wartosc = Convert.ToDouble(CzynnosciWartoscComboBox.Text);
+            // If the threshold text is not a number in the current culture, the list is left empty.
+            double wartosc;
+            if(!double.TryParse(CzynnosciWartoscComboBox.Text, out wartosc)) {
+                return;
+            }
             if(wyborNotariuszaTSCombo.ComboBox.SelectedItem != null) {
                 this.Cursor = Cursors.WaitCursor;
                 // Zapytanie

@@ -155,7 +155,12 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
                     FENLETEC.Classes.GiiF.Rest.GIIFRest.WorkingCerts.CertCommSHA != null && FENLETEC.Classes.GiiF.Rest.GIIFRest.WorkingCerts.CertCommSHA.Length > 0)
                     DevExpress.XtraEditors.XtraMessageBox.Show("Rejestracja udane. Pobież klucz komunikacyjny za kilka minut.", "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
+                {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Rejestracja nie udana.", "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    FENLETEC.Classes.GiiF.Rest.GIIFRest.EndWork(true);
+                    FENLETEC.Classes.SimpleLogger.Logger.DebugOff();
+                    return;
+                }
             }
 
             var reg = register.GiifRegisteredUser.FirstOrDefault(x => x.UslugodawcaId == uslRegister.Id_uslugodawcy);
@@ -207,7 +212,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
                 return;
             }
 
-            var response = FENLETEC.Classes.GiiF.Rest.GIIFRest.PobranieListyCertyfikatow(FENLETEC.Classes.TextTools.StringUtils.ReplaceNonIsoChars(uslRegister.Nip));
+            var response = FENLETEC.Classes.GiiF.Rest.GIIFRest.PobranieListyCertyfikatow(FENLETEC.Classes.TextTools.StringUtils.RemNonNIPChars(uslRegister.Nip));
 
             foreach (var cr in uslRegister.GiifRegisteredUser)
             {

@@ -21,6 +21,8 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
     {
         private XPGiifTransakcja giifTransakcja;
         private Przedmiot _przedmiot;
+        private bool _wczytywanie;
+        private bool _obslugaPodpieta;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -509,7 +511,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
                     else
                     {
                         var p = (this.idSlPrzedmiotTypLCI.Control as ValueDescComboEdit).SelectedValue as ValueDesc<int>;
-                        if (p.Value > -2)
+                        if (p != null && p.Value > -2)
                             this._przedmiot.PrzedmiotTyp = p;
                     }
                 }
@@ -553,6 +555,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
                     // hold the second level, and theirs hold the third.
                     var pr = GiiFDict.Notarialny.List.Find(x => x.Typ == "TDanePrzedmiotu.IdSlPrzedmiotTypA").Values.Select(x=>x as ValueDesc<int>).ToList();
                     
+                    this._wczytywanie = true;
                     cb.Values = new List<ValueDesc>(pr);
                     // PrzedmiotTyp holds only the leaf value, so its level is found by searching
                     // the dictionary tree from the deepest level up. This search matches a
@@ -598,11 +601,16 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
 
                         }
                     }
-                    // Handlers are attached only after the initial selections above, so restoring
-                    // a saved record does not overwrite PrzedmiotTypA, B or C through these
-                    // handlers.
-                    cbc.SelectedIndexChanged += (s, ee) => { this._przedmiot.PrzedmiotTypC = cbc.SelectedValue as ValueDesc<int>; };
+                    // Handlers are attached once and skipped while the selections above are made,
+                    // so restoring a saved record does not overwrite PrzedmiotTypA, B or C through
+                    // these handlers.
+                    this._wczytywanie = false;
+                    if (!this._obslugaPodpieta)
+                    {
+                    this._obslugaPodpieta = true;
+                    cbc.SelectedIndexChanged += (s, ee) => { if (this._wczytywanie) return; this._przedmiot.PrzedmiotTypC = cbc.SelectedValue as ValueDesc<int>; };
                     cbb.SelectedIndexChanged += (s, ee) => {
+                        if (this._wczytywanie) return;
                         this._przedmiot.PrzedmiotTypB = cbb.SelectedValue as ValueDesc<int>;
                         // Selecting a second-level entry with children refills the third combo and
                         // preselects its first child, so a lower level never keeps children of a
@@ -618,6 +626,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
 
                     };
                     cb.SelectedIndexChanged += (s, ee) => {
+                        if (this._wczytywanie) return;
                         // Same rule as when loading: the description row shows only for top-level
                         // value 7.
                         this.opisTypInneLCI.Visibility = (cb.SelectedValue as ValueDesc<int>)?.Value == 7  ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always :DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -632,9 +641,13 @@ namespace FENLETEC.Repertorium.Widoki.Giif.Controls
                             this.idSlPrzedmiotTypBLCI.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                         }
                         else
+                        {
                             this.idSlPrzedmiotTypBLCI.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                            this.idSlPrzedmiotTypCLCI.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                        }
 
                     };
+                    }
                     // Each row is bound to a property of the current record through the Notarialny
                     // dictionary, so edits are written straight into _przedmiot.
                     this.opisTypInneLCI.InitField(() => _przedmiot.Opis, GiiFDict.Notarialny);

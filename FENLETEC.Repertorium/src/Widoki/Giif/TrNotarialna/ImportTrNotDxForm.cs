@@ -227,7 +227,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif.TrNotarialna
                 // office code.
                 var xml = new TrNotXml
                 {
-                    NipIO = uslugodawcaCBE.SelectedValue.Nip.RemNonNIPChars(),
+                    NipIO = uslugodawcaCBE.SelectedValue?.Nip?.RemNonNIPChars(),
                     NrSekwJs = uslugodawcaCBE.SelectedValue?.KodUS?.KodGIIF ?? "0000",
                     Transakcje = { tr },
                 };

@@ -143,6 +143,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
 
             // Uwagi gets its field added to uwagiLayout rather than bound to a designer item,
             // because that layout has no designer items.
+            uwagiLayoutG.Clear();
             LayoutControlHelper.AddField(uwagiLayout, () => transakcja.Uwagi, GiiFDict.Notarialny);
 
 
@@ -201,12 +202,12 @@ namespace FENLETEC.Repertorium.Widoki.Giif
 
                         ppe.Transakcje.Add(giifTr);
                         var tresc = "";
-                        // An empty result from the text check means valid. In this branch the
-                        // result of Validate() is not added to the message.
+                        // An empty result from the text check means valid. The XSD errors are
+                        // added to the message.
                         tresc = ppe.Serialize().GiiFValidateXmlText();
                         if (ppe.Validate() == false)
                         {
-                            var m = ppe.ValidationErr;
+                            tresc = tresc + "\r\n Walidacja xsd: \r\n" + ppe.ValidationErr;
                         }
 
                         if (tresc.Length == 0)

@@ -198,8 +198,9 @@ namespace FENLETEC.Repertorium.Widoki
                             m.Reload();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "UWAGA !!!");
                     }
                 }
             }
@@ -236,8 +237,9 @@ namespace FENLETEC.Repertorium.Widoki
                         RRefresh();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "UWAGA !!!");
                 }
             }
         }
@@ -324,6 +326,8 @@ namespace FENLETEC.Repertorium.Widoki
 
         private void dataBarEdit_EditValueChanged(object sender, EventArgs e)
         {
+            if (dataOdBarEdit.EditValue == null || dataDoBarEdit.EditValue == null)
+                return;
             UpdateSearch((DateTime)dataOdBarEdit.EditValue, (DateTime)dataDoBarEdit.EditValue, this.rodzajPlatnosci);
         }
 

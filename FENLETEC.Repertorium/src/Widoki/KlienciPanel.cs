@@ -195,7 +195,7 @@ namespace FENLETEC.Repertorium.Widoki
 				// literals. Quotes are doubled so the typed text stays inside the quoted literal.
 				// The trailing % makes every condition a prefix match.
 				string szukane = szukajTSTextBox.Text.Replace("\\", "\\\\").Replace("'", "''");
-				string tmpWarunek = " WHERE imie LIKE '" + szukane + "%'" +
+				string tmpWarunek = " WHERE (imie LIKE '" + szukane + "%'" +
 					" OR nazwisko LIKE '" + szukane + "%'" +
 					" OR nazwa LIKE '" + szukane + "%'" +
 					" OR nip LIKE '" + szukane + "%'" +
@@ -206,7 +206,7 @@ namespace FENLETEC.Repertorium.Widoki
 					" OR numer_konta LIKE '" + szukane + "%'" +
 					" OR numer_rejestru_sadowego LIKE '" + szukane + "%'" +
 					" OR numer_swift LIKE '" + szukane + "%'" +
-					" OR opis LIKE '" + szukane + "%'";
+					" OR opis LIKE '" + szukane + "%')";
 				// SelectedIndex 0 is the "Wszystkie grupy" entry, which is a plain string. Only
 				// higher indices hold a RodzajKlienta, so only those may be cast.
 				if (szukajParTSComboBox.SelectedIndex > 0)

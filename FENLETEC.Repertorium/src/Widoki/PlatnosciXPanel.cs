@@ -131,10 +131,11 @@ namespace FENLETEC.Repertorium.Widoki
                             work.DropChanges();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         // Any exception from the dialog or the save discards the pending changes.
                         work.DropChanges();
+                        MessageBox.Show(ex.Message, "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -164,9 +165,10 @@ namespace FENLETEC.Repertorium.Widoki
                         work.DropChanges();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     work.DropChanges();
+                    MessageBox.Show(ex.Message, "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

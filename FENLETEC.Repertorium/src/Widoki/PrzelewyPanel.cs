@@ -585,8 +585,12 @@ namespace FENLETEC.Repertorium.Widoki
             }
             else
             {
-                // Needs a selected row. The callers are reached only through item activation or
-                // the edit button, which is enabled only while a row is selected.
+                // Needs a selected row. The Open menu item stays enabled, so nothing is opened
+                // while no row is selected.
+                if (PrzelewyListView.SelectedIndices.Count == 0)
+                {
+                    return;
+                }
                 int index = PrzelewyListView.SelectedIndices[0];
                 ind = PrzelewyListView.Items[index].SubItems[2].Text;
             }                   
@@ -755,9 +759,10 @@ namespace FENLETEC.Repertorium.Widoki
                     prz.k20 = DateTime.Now.ToString("yyyy-MM-dd");
                     przelew.DoPrzelewu(prz);
                     BD.SExNonQuery(prz.Save(), 15);
-                    // The saved record is read back and placed at index 0. The visible list stays
-                    // as it was until AktywujListe rebuilds it.
+                    // The saved record is read back and placed at index 0. The visible list is
+                    // rebuilt so its rows keep the indexes of przelewy.
                     przelewy.Insert(0, Przelew.CreateOstatni());
+                    OdswiezPrzelewyListView();
                     MessageBox.Show("Przelew został zapisany jako nowy z tą samą nazwą", "Informacja", MessageBoxButtons.OK);
                 }
                 else if (odp == DialogResult.Cancel)
@@ -775,6 +780,7 @@ namespace FENLETEC.Repertorium.Widoki
                 przelew.DoPrzelewu(prz);
                 BD.SExNonQuery(prz.Save(), 15);
                 przelewy.Insert(0, Przelew.CreateOstatni());
+                OdswiezPrzelewyListView();
                 // After a first save there is a stored record, so deleting is offered again. New
                 // forms disable deletion while nothing is stored.
                 usunTSButton.Enabled = true;

@@ -116,7 +116,9 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
             // resolves the displayed number once its data source is set.
             if (fDoc.Czynnosc != null && fDoc.Czynnosc.Id_czynnosci > 0)
             {
+                czynnoscLookUp.EditValueChanged -= czynnoscLookUp_EditValueChanged;
                 czynnoscLookUp.EditValue = fDoc.Czynnosc.Id_czynnosci;
+                czynnoscLookUp.EditValueChanged += czynnoscLookUp_EditValueChanged;
                 kontrahentLCG.CustomHeaderButtons[0].Properties.Enabled = true;
             }
             else

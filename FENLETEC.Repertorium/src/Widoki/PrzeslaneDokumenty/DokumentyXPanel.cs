@@ -115,6 +115,10 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
             this.rodzaj = rodzaj;
             this.UpdateTitle(status, rodzaj);
             List<string> list = StringUtils.SearchPhrases(this.searchBarEdit.EditValue, 3);
+            if (this.dataDoBarEdit.EditValue == null || this.dataOdBarEdit.EditValue == null)
+            {
+                return;
+            }
             DateTime date = (DateTime)this.dataDoBarEdit.EditValue;
             DateTime date2 = (DateTime)this.dataOdBarEdit.EditValue;
             // Both bounds compare calendar days only, since GetDate drops the time part, and both
@@ -215,7 +219,7 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                     {
                         new_session.CommitTransaction();
                     }
-                    catch (Exception) { }
+                    catch (Exception) { throw; }
                     this.RRefresh();
 
                 }
@@ -225,7 +229,14 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                     new_session.RollbackTransaction();
                 }
             }
-            catch (Exception) { new_session.RollbackTransaction(); }
+            catch (Exception ex)
+            {
+                if (new_session.InTransaction)
+                {
+                    new_session.RollbackTransaction();
+                }
+                XtraMessageBox.Show(ex.Message, "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
 
         }
 
@@ -251,7 +262,7 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                         {
                             new_session.CommitTransaction();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                         // The grid's own object lives in the list session, so it is reloaded to
                         // show what the edit session committed.
                         xdokument.ReloadFull();
@@ -263,7 +274,14 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                         new_session.RollbackTransaction();
                     }
                 }
-                catch (Exception) { new_session.RollbackTransaction(); }
+                catch (Exception ex)
+                {
+                    if (new_session.InTransaction)
+                    {
+                        new_session.RollbackTransaction();
+                    }
+                    XtraMessageBox.Show(ex.Message, "Uwaga !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
         }
 

@@ -30,7 +30,7 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                         SigObj signature = new SigObjClass();
                         signature.SigText = ((XPPrzeslanyDokumentPOSign)po).Podpis.GetFileString();
                         if (signature != null && signature.IsCaptured)
-                            using (MemoryStream myStream = new MemoryStream(signature.RenderBitmap("", 200, 150, "image/png", 0.5f, 0xff0000, 0xffffff, 10f, 10f, RBFlags.RenderOutputFilename | RBFlags.RenderColor32BPP) as byte[]))
+                            using (MemoryStream myStream = new MemoryStream(signature.RenderBitmap("", 200, 150, "image/png", 0.5f, 0xff0000, 0xffffff, 10f, 10f, RBFlags.RenderOutputBinary | RBFlags.RenderColor32BPP) as byte[]))
                             {
                                 // The stream is disposed right after Image.FromStream, so the
                                 // returned image must not need the stream later; render output is

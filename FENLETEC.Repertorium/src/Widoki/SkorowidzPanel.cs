@@ -244,19 +244,22 @@ namespace FENLETEC.Repertorium.Widoki
 					// BY, so the statistic numbers are read again for the shown acts and joined
 					// into a space-separated list. Numbers of 0 or less are left out.
 					DataTable ndt = BD.SExQueryDT("SELECT id_czynnosci, numer FROM powiazanie_czynnosc_rodzaj LEFT JOIN rodzaj USING(id_rodzaju) WHERE id_czynnosci IN(" + ids + ") AND numer > 0 ORDER BY id_czynnosci");
+					// The query reads numer as a number, so it is replaced by a text column for the list.
+					daneSkorowidza.Columns.Remove("numer");
+					daneSkorowidza.Columns.Add("numer");
 					foreach (DataRow dr in daneSkorowidza.Rows)
 					{
-						// The column is reset before concatenation. An act with no positive
-						// statistic therefore shows "0", and an act with statistics 12 and 40
-						// shows "012 40 " because the reset "0" stays as a prefix.
-						dr["numer"] = "0";
+						// The numbers are collected before being stored. An act with no positive
+						// statistic shows "0", and an act with statistics 12 and 40 shows "12 40 ".
+						string numery = "";
 						for (int i = 0; i < ndt.Rows.Count; i++)
 						{
 							if (dr["id_czynnosci"].ToString() == ndt.Rows[i]["id_czynnosci"].ToString())
 							{
-								dr["numer"] = dr["numer"] + ndt.Rows[i]["numer"].ToString() + " ";
+								numery += ndt.Rows[i]["numer"].ToString() + " ";
 							}
 						}
+						dr["numer"] = numery.Length > 0 ? numery : "0";
 					}
 				}
 			}
@@ -911,6 +914,11 @@ namespace FENLETEC.Repertorium.Widoki
 						entries.Columns[kolumnaSortujaca].Text.Replace("\\/ ", "").Replace("/\\ ", "");
 					string s = entries.Columns[0].Text;
 					entries.Columns[0].Text = "\\/ " + s;
+					kolumnaSortujaca = 0;
+				}
+				else if(kolumnaSortujaca > 2)
+				{
+					kolumnaSortujaca -= 2;
 				}
 
 			}

@@ -104,15 +104,15 @@ namespace FENLETEC.Repertorium.Widoki
 
         private void urlTSTB_KeyUp(object sender, KeyEventArgs e)
         {
-            // Every key press tries to navigate; text that is not yet a valid absolute URI is
-            // ignored until it parses.
+            // Only Enter navigates; text that is not a valid absolute URI is ignored.
+            if (e.KeyCode != Keys.Enter) return;
             try
             {
                 Uri u = new Uri(urlTSTB.Text);
                 webBrowser.Source = u;
             }
             catch { }
-            // Enter only reloads; navigation has already been set above.
+            // Enter also reloads; navigation has already been set above.
             if (e.KeyCode == Keys.Enter)
             {
                 webBrowser.Refresh();

@@ -198,9 +198,9 @@ namespace FENLETEC.Repertorium.Widoki
 				// The list items are built in the same order as daneZalacznikow.Rows, so the
 				// selected index also picks the data row; column 0 of that row is id_zalacznika.
 				Zalacznik.UsunZBazy(daneZalacznikow.Rows[zalacznikiListView.SelectedIndices[0]].ItemArray[0].ToString());
-				// The data row is marked deleted before the list item is removed, so the two keep
-				// matching indices for the rows still shown.
-				daneZalacznikow.Rows[zalacznikiListView.SelectedIndices[0]].Delete();
+				// The data row is removed from the table before the list item is removed, so the two
+				// keep matching indices for the rows still shown.
+				daneZalacznikow.Rows.RemoveAt(zalacznikiListView.SelectedIndices[0]);
 				zalacznikiListView.SelectedItems[0].Remove();
 				zalacznikiListView.Refresh();
 			}
@@ -288,6 +288,7 @@ namespace FENLETEC.Repertorium.Widoki
 		{
 			if (e.KeyCode.Equals(Keys.Enter))
 			{
+				wyswietlaneOd = 1;
 				PobierzDaneZalacznikow();
 				WyswietlDaneZalacznikow();
 			}

@@ -38,10 +38,9 @@ namespace FENLETEC.Repertorium.Workers
         //po wywołaniu zdarzenia powiadamiani są wszyscy subskrybenci
         public static event StatusChangeHandler OnStatusChange;
 
-        public bool bosON;
+        public bool bosON = true;
         public void BosThread()
         {
-            bosON = true;
             StatusEventArgs status = new StatusEventArgs(FlagiStatus.word);
             FlagiWorks flagi = FlagiWorks.wNull;
             while (bosON)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using System.Drawing;
 using System.Windows.Forms;
@@ -552,7 +553,7 @@ Dział 4.
             int zupelne = 0;
             int zpodwyzszone = 0;
             // Placeholders for the summary rows. If a summary category is not among the Section 1
-            // rows, the count is written into a detached row that is never printed.
+            // or Section 2 rows, the count is written into a detached row that is never printed.
             DataRow rowSprzedaz = dtDane.NewRow();
             DataRow rowLokale = dtDane.NewRow();
             DataRow rowZupelne = dtDane.NewRow();
@@ -570,7 +571,7 @@ Dział 4.
             List<int> listaSumatorowE = FENLETEC.Classes.XPO.Database.XPRodzaj.Numery(FENLETEC.Classes.XPO.Database.RodzajNumType.SumatorGosc, this.DataDo);
 
 
-            foreach (DataRow dr in dtDane.Rows)
+            foreach (DataRow dr in dtDane.Rows.Cast<DataRow>().Concat(dtDane2.Rows.Cast<DataRow>()))
             {
                 int id = -1;
                 // A non-numeric number leaves id at 0, which matches no list, so the row counts
@@ -612,9 +613,10 @@ Dział 4.
                 if (listaSumatorowE.Contains(id))
                     zpodwyzszone += value;
                 
-                // Every counted row adds to the total once, whatever its groups. Example: counted
-                // rows of 3, 5 and 0 give a total of 8.
-                sum += Convert.ToInt32(dr["liczba"].ToString());
+                // Every counted Section 1 row adds to the total once, whatever its groups. Example:
+                // counted rows of 3, 5 and 0 give a total of 8.
+                if (dr.Table == dtDane)
+                    sum += Convert.ToInt32(dr["liczba"].ToString());
             }
 
             // The total-row label lists the form lines it covers. The line numbers shift with each

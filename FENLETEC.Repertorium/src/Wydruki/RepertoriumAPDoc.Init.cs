@@ -201,7 +201,7 @@ namespace FENLETEC.Repertorium.Wydruki
                 FENLETEC.Repertorium.Wydruki.OplatySymList lstPodsumowaniePoNumerach = new FENLETEC.Repertorium.Wydruki.OplatySymList();
                 // Every daily, running-period, monthly and final balance is taken from this list,
                 // so it must cover every date passed to GetSum below.
-                lstPodsumowanie.ReadFromDB(this.DataOd, this.DataDo);
+                lstPodsumowanie.ReadFromDB(new DateTime(this.DataOd.Year, this.DataOd.Month, 1), this.DataDo);
                 if (!this.PoDacie)
                     lstPodsumowaniePoNumerach.ReadFromDB(this.NumerOd, this.NumerDo);
 
@@ -915,13 +915,12 @@ namespace FENLETEC.Repertorium.Wydruki
                             if (this.PodsumowanieOplatMiesieczne)
                             {
                                 // On a month change, the summary runs from the start of the summed
-                                // month to the end of the new row's month, cut at DataDo. The
-                                // month-end cut uses DayOfYear, so it ignores the year.
+                                // month to the end of that month, cut at DataDo.
                                 if (dataLast.Month != dataPodsumowanie.Month)
                                 {
-                                    DateTime dDo = FENLETEC.Classes.Extensions.DateTimeExtension.MonthLastDayDate(dataLast);
+                                    DateTime dDo = FENLETEC.Classes.Extensions.DateTimeExtension.MonthLastDayDate(dataPodsumowanie);
 
-                                    if (dDo.DayOfYear > this.DataDo.DayOfYear)
+                                    if (dDo > this.DataDo)
                                         dDo = this.DataDo;
 
                                     // podsumowanieOplatAB may replace s3_2 through the ref

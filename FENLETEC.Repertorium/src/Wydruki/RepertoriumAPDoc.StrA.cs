@@ -172,7 +172,7 @@ namespace FENLETEC.Repertorium.Wydruki
             Col4NagPS.PercentHeight = 0F;
             Col4NagPS.PercentWidth = 0F;
             Col4NagPS.PrintPosition = PrintingPositionType.None;
-            Col4NagPS.Size = new System.Drawing.SizeF(500F, 55F);
+            Col4NagPS.Size = new System.Drawing.SizeF(200F, 55F);
             Col4NagPS.Text = "Treść czynnosci";
             Col4NagPS.TextAligment = System.Drawing.StringAlignment.Center;
             var Col4NagPSTextFormat = new System.Drawing.StringFormat();
@@ -330,7 +330,7 @@ namespace FENLETEC.Repertorium.Wydruki
             col4NPS.PercentHeight = 0F;
             col4NPS.PercentWidth = 0F;
             col4NPS.PrintPosition = PrintingPositionType.None;
-            col4NPS.Size = new System.Drawing.SizeF(500F, 11F);
+            col4NPS.Size = new System.Drawing.SizeF(200F, 11F);
             col4NPS.Text = "4";
             col4NPS.TextAligment = System.Drawing.StringAlignment.Center;
             var col4NPSTextFormat = new System.Drawing.StringFormat();

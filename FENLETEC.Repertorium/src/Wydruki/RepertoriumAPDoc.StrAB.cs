@@ -176,8 +176,8 @@ namespace FENLETEC.Repertorium.Wydruki
 			C3NagPS.PercentHeight = 0F;
 			C3NagPS.PercentWidth = 0F;
 			C3NagPS.PrintPosition = IPL.PrintLib.PrintingPositionType.None;
-			// With columns 1, 2, 4 and 5 fixed at 70 + 65 + 500 + 60 = 695, a 976-wide row leaves
-			// 281 for this column.
+			// With columns 1, 2, 4 and 5 fixed at 70 + 65 + 200 + 60 = 395, a 976-wide row leaves
+			// 581 for this column.
 			C3NagPS.Size = new System.Drawing.SizeF(581F, 55F);
             
 				// The explicit line breaks make a five-line heading. Its height has to fit inside
@@ -194,7 +194,7 @@ namespace FENLETEC.Repertorium.Wydruki
 			// AutoSize here is what lets this column take up the remaining width of the row.
 			C3NagPS.WidthSizeType = System.Windows.Forms.SizeType.AutoSize;
 			}
-			// Column 4, the content of the deed, is fixed at 500 in the header and in the number
+			// Column 4, the content of the deed, is fixed at 200 in the header and in the number
 			// row.
 			var C4NagPS = new IPL.PrintLib.PrintSquare("Col4NagPS");
 			{
@@ -210,9 +210,9 @@ namespace FENLETEC.Repertorium.Wydruki
 			C4NagPS.PercentHeight = 0F;
 			C4NagPS.PercentWidth = 0F;
 			C4NagPS.PrintPosition = IPL.PrintLib.PrintingPositionType.None;
-			// 500 here has to match the 500 of col4NPS so the header and the column numbers line
+			// 200 here has to match the 200 of col4NPS so the header and the column numbers line
 			// up.
-			C4NagPS.Size = new System.Drawing.SizeF(500F, 55F);
+			C4NagPS.Size = new System.Drawing.SizeF(200F, 55F);
 			C4NagPS.Text = "Treść czynnosci";
 			C4NagPS.TextAligment = System.Drawing.StringAlignment.Center;
 			__TAON__System_Drawing_StringFormat.Alignment = System.Drawing.StringAlignment.Center;
@@ -282,7 +282,7 @@ namespace FENLETEC.Repertorium.Wydruki
 			nagTabeliPS.WidthSizeType = System.Windows.Forms.SizeType.AutoSize;
 			}
 			// Number row of page A, one small cell per column holding only its column number. Each
-			// width repeats the width of the header cell above it (70, 65, auto, 500, 60).
+			// width repeats the width of the header cell above it (70, 65, auto, 200, 60).
 			var col1NPS = new IPL.PrintLib.PrintSquare("col1NPS");
 			{
 			var __TAON__IP_PrintLib_Rant = new IPL.PrintLib.Rant();
@@ -390,7 +390,7 @@ namespace FENLETEC.Repertorium.Wydruki
 			col4NPS.PercentHeight = 0F;
 			col4NPS.PercentWidth = 0F;
 			col4NPS.PrintPosition = IPL.PrintLib.PrintingPositionType.None;
-			col4NPS.Size = new System.Drawing.SizeF(500F, 11F);
+			col4NPS.Size = new System.Drawing.SizeF(200F, 11F);
 			col4NPS.Text = "4";
 			col4NPS.TextAligment = System.Drawing.StringAlignment.Center;
 			__TAON__System_Drawing_StringFormat.Alignment = System.Drawing.StringAlignment.Center;
@@ -605,7 +605,6 @@ namespace FENLETEC.Repertorium.Wydruki
 			col4PS.PercentHeight = 0F;
 			col4PS.PercentWidth = 0F;
 			col4PS.PrintPosition = IPL.PrintLib.PrintingPositionType.None;
-			// This cell is 200 wide, while the header and number cells of column 4 are 500 wide.
 			col4PS.Size = new System.Drawing.SizeF(200F, 15F);
 			col4PS.Text = "dfgdgdfg";
 			col4PS.TextAligment = System.Drawing.StringAlignment.Near;

@@ -129,7 +129,7 @@ namespace FENLETEC.Repertorium.Wydruki
 
             // Each recipient gets one "W tym do" row. An empty sequence adds no breakdown rows,
             // and the total row above still prints.
-            foreach (var oneName in Classes.BasicData.ListaOplat.SumyPCCZNieprzypisane(doData, doData))
+            foreach (var oneName in Classes.BasicData.ListaOplat.SumyPCCZNieprzypisane(odData, doData))
             {
                 pBilA = (PrintSquare)pBil.Clone();
                 pBilA.Childrens[0].Text = "W tym do " + oneName.Nazwa;
@@ -140,19 +140,19 @@ namespace FENLETEC.Repertorium.Wydruki
 
             pBilA = (PrintSquare)pBil.Clone();
             pBilA.Childrens[0].Text = "W tym kwota podatku od umowy spółki kapitałowej i jej zmian.";
-            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaPCCKZaOkres(doData, doData).ToString("F") +
+            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaPCCKZaOkres(odData, doData).ToString("F") +
                                       " zł";
 
             autoYABPS.Childrens.Add((PrintSquare)pBilA);
 
             pBilA = (PrintSquare)pBil.Clone();
             pBilA.Childrens[0].Text = "Podatek od spadków i darowizn.";
-            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaSDZaOkres(doData, doData).ToString("F") + " zł";
+            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaSDZaOkres(odData, doData).ToString("F") + " zł";
             pBilA.Childrens[1].Font = new Font(pBilA.Childrens[1].Font, FontStyle.Bold);
 
             autoYABPS.Childrens.Add((PrintSquare)pBilA);
 
-            foreach (var oneName in Classes.BasicData.ListaOplat.SumySDNieprzypisane(doData, doData))
+            foreach (var oneName in Classes.BasicData.ListaOplat.SumySDNieprzypisane(odData, doData))
             {
                 pBilA = (PrintSquare)pBil.Clone();
                 pBilA.Childrens[0].Text = "W tym do " + oneName.Nazwa;
@@ -163,12 +163,12 @@ namespace FENLETEC.Repertorium.Wydruki
 
             pBilA = (PrintSquare)pBil.Clone();
             pBilA.Childrens[0].Text = "Opłata sądowa.";
-            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaOSZaOkres(doData, doData).ToString("F") + " zł";
+            pBilA.Childrens[1].Text = Classes.BasicData.ListaOplat.SumaOSZaOkres(odData, doData).ToString("F") + " zł";
             pBilA.Childrens[1].Font = new Font(pBilA.Childrens[1].Font, FontStyle.Bold);
 
             autoYABPS.Childrens.Add((PrintSquare)pBilA);
 
-            foreach (var oneName in Classes.BasicData.ListaOplat.SumyOSZpodzialemNaSady(doData, doData))
+            foreach (var oneName in Classes.BasicData.ListaOplat.SumyOSZpodzialemNaSady(odData, doData))
             {
                 pBilA = (PrintSquare)pBil.Clone();
                 pBilA.Childrens[0].Text = "W tym do " + oneName.Nazwa;

@@ -23,7 +23,7 @@ namespace FENLETEC.Repertorium.eDeklaracje
     /// </summary>
     public class PCCNewDialog : Form
     {
-        private bool deklaracja;
+        private bool deklaracja = true;
         private List<XPKodus> usy;
         /// <summary>
         /// True only between a key press in skarbowyCB and the TextChanged it causes, so the office
@@ -286,6 +286,8 @@ namespace FENLETEC.Repertorium.eDeklaracje
                 if (int64 > 0L)
                 {
                     XPTerc objectByKeyLong = NotarisXDB.Session.GetObjectByKeyLong<XPTerc>(int64);
+                    if (objectByKeyLong == null)
+                        continue;
                     listK.AddOrSum(new GminaK()
                     {
                         Kod = objectByKeyLong.Kod,
@@ -311,9 +313,9 @@ namespace FENLETEC.Repertorium.eDeklaracje
                     XPTerc objectByKeyLong = NotarisXDB.Session.GetObjectByKeyLong<XPTerc>(int64);
                     DateTime dateMToR = Convertions.DateMToR(row[4].ToString());
                     if (!(objectByKeyLong?.Oid > 0L))
-                        str = str + row[0].ToString() + ", ";
+                        str = str + row[3].ToString() + ", ";
                     else if (dateMToR > objectByKeyLong.AktywneDo || dateMToR < objectByKeyLong.AktywneOd)
-                        str = str + row[0].ToString() + ", ";
+                        str = str + row[3].ToString() + ", ";
                 }
                 else
                     str = str + row[3].ToString() + "\r\n";

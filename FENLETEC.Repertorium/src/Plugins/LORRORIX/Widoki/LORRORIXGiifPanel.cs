@@ -1895,7 +1895,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 							if (karta.Dane.Uwagi.Length > (j * 333))
 								czescUwag = karta.Dane.Uwagi.Substring(j * 333);
 							else
-								czescUwag = karta.Dane.Uwagi;
+								czescUwag = "";
 							if(j > 0)
 								druga = true;
 							print.Print();

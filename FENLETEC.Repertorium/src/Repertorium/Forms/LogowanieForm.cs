@@ -85,7 +85,7 @@ public partial class LogowanieForm : Form
 
     private void LogowanieForm_Load(object sender, EventArgs e)
     {
-        if (!BD.SBD.Connected && !BD.CheckConnection(DBParameters))
+        if ((BD.SBD == null || !BD.SBD.Connected) && !BD.CheckConnection(DBParameters))
         {
             MessageBox.Show("Brak połaczenia z bazą !!!?", "Uwaga !!!", MessageBoxButtons.OK);
         }

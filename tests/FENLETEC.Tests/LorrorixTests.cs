@@ -244,6 +244,25 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void SearchInAGroupListsOnlyThatGroupsClients()
+        {
+            BD.SExNonQuery("INSERT IGNORE INTO rodzaj_klienta (id_rodzaju, nazwa) VALUES (1, 'Osoby fizyczne')");
+            BD.SExNonQuery("INSERT IGNORE INTO p_lorrorix_klient (id_klienta, imie, nazwisko, id_lorrorix, rodzaj) VALUES (73900, 'Jan', 'Firmowy', 73503, 2)");
+            using (var panel = new LORRORIXKlienciPanel())
+            using (var okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ToolStripComboBox grupa = Pole<ToolStripComboBox>(panel, "szukajParTSComboBox");
+                grupa.SelectedItem = grupa.Items.OfType<FENLETEC.Classes.DataBase.RodzajKlienta>().Single(r => r.IdGrupy == 1);
+                ToolStripTextBox szukaj = Pole<ToolStripTextBox>(panel, "szukajTSTextBox");
+                szukaj.Text = "7350";
+                Wywolaj(panel, "SzukajTextBox_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "73501", "73502" }, Pole<ListView>(panel, "klienciListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[12].Text).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void LockingGivesACardWithTwoIssuingPartiesTwoCardNumbers()
         {
             BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (74, 'Lech', 'Lorrorix')");
@@ -272,6 +291,34 @@ namespace FENLETEC.Tests
                 // the newest card first: the one-party card takes the number after both sheets of the other
                 long pierwszy = long.Parse(lista.Items[1].SubItems[1].Text.Split('-')[0]);
                 Assert.Equal(new[] { (pierwszy + 2).ToString(), pierwszy + "-" + (pierwszy + 1) }, lista.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            }
+        }
+
+        [Fact]
+        public void ACardWithoutPartiesLeavesTheOlderCardItsOwnPartiesAndMark()
+        {
+            BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (76, 'Lucjan', 'Lorrorix')");
+            BD.SExNonQuery("INSERT IGNORE INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7601, 76, 'A 76/2026', CURDATE())");
+            foreach (int strony in new[] { 1, 0 })
+            {
+                var okno = new KartaTransakcjiForm('P');
+                var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
+                karta.Dane.IdCzynnosci = 7601;
+                for (int i = 0; i < strony; i++)
+                    karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = "Niesprawdzona76" });
+                okno.Karta = karta;
+                okno.Zapisz();
+            }
+            BD.SExNonQuery("UPDATE klient_archiwum SET walidacja = '!' WHERE nazwisko = 'Niesprawdzona76'");
+            using (var panel = new LORRORIXGiifPanel())
+            using (var okno = new Form())
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                panel.GetType().GetField("id_aktualnego_uslugodawcy", Wszystkie).SetValue(panel, 76L);
+                Wywolaj(panel, "InicjalizujKartyTransakcji");
+                // the newest card, without parties, first; the mark stays with the older card's party
+                Assert.Equal(new[] { "", "!" }, Pole<ListView>(panel, "KartyListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text));
             }
         }
 

@@ -56,7 +56,8 @@ namespace FENLETEC.Tests
             Assert.Equal(AKTVersion.ActualVersion, Classes.DataBase.Informacja.CurrentDBVersion());
 
             // In the login dialog a wrong port is given: no connection (message), the dialog comes
-            // back, and cancelling it leaves the loop without a connection.
+            // back warning that it cannot connect (message), and cancelling it leaves the loop
+            // without a connection.
             int port = RepertoriumConfiguration.Port;
             int logins = 0, messages = 0;
             Timer timer = new Timer { Interval = 200 };
@@ -91,11 +92,39 @@ namespace FENLETEC.Tests
 
             Assert.False(connected);
             Assert.Equal(2, logins);
-            Assert.Equal(1, messages);
+            Assert.Equal(2, messages);
             Assert.False(FENLETEC.DB.BD.SBD.Connected);
             // The refused settings were not stored.
             RepertoriumConfiguration.Load();
             Assert.Equal(port, RepertoriumConfiguration.Port);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void WithoutTheLoginDialogAnUnreachableServerEndsTheLoopAfterOneMessage()
+        {
+            // as when the main window closes: no login dialog, and no server at the stored port
+            RepertoriumForm form = MainWindow();
+            int port = RepertoriumConfiguration.Port, messages = 0;
+            RepertoriumConfiguration.Port = 1;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    // a second message means another pass: the server comes back so the loop can end
+                    if (++messages == 2)
+                        RepertoriumConfiguration.Port = port;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            bool connected = CheckConnection(form, false);
+            timer.Stop();
+            RepertoriumConfiguration.Port = port;
+
+            Assert.False(connected);
+            Assert.Equal(1, messages);
             form.Dispose();
         }
 

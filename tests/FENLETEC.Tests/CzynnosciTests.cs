@@ -164,6 +164,24 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void FeeTypedForTheCopiesIsSplitOverEveryCopyWithItsOwnVatRate()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Field<FENLETEC.Controls.NumericBox>(form, "klienci").Value = 1;
+                Field<FENLETEC.Controls.NumericBox>(form, "inne").Value = 2;
+                ComboBox vat = Field<ComboBox>(form, "inneStVatCB");
+                vat.SelectedItem = vat.Items.Cast<PodatekStawkiDane>().First(s => s.Stawka == 8);
+                Field<PriceTextBox>(form, "wynagrodzenie").Value = 300;
+                Call(form, "wynagrodzenie_KeyUp", null, null);
+                // one copy for the parties and two "other" copies: 100 each, VAT at 8% on the other ones
+                Assert.Equal(new[] { 100.0, 100.0, 100.0 }, form.Czynnosc.Wypisy.Select(w => w.Oplaty[0].WynagrodzenieNotariusza));
+                Assert.Equal(new[] { 8.0, 8.0 }, form.Czynnosc.Wypisy.Skip(1).Select(w => Math.Round(w.Oplaty[0].PodatekVAT, 2)));
+            }
+        }
+
+        [Fact]
         public void EditedActKeepsItsNumberAndStoresTheChanges()
         {
             Kancelaria();

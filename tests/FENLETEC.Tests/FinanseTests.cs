@@ -370,6 +370,19 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void CorrectionAfterTheLastCorrectionOfAnEarlierYearIsOfferedTheNextNumberOfThatYear()
+        {
+            string rok = "/" + (DateTime.Today.Year - 1);
+            BD.SExNonQuery("INSERT INTO faktura (numer_faktury, data_faktury) VALUES ('7" + rok + "', CURDATE() - INTERVAL 1 YEAR), ('K12" + rok + "', CURDATE())");
+            long id = Convert.ToInt64(BD.SExQueryS("SELECT id_faktury FROM faktura WHERE numer_faktury = '7" + rok + "'"));
+            string proponowany = null;
+            using (new Dialogs().On<FENLETEC.Repertorium.Widoki.Faktura.FakturaZmianaNumeracjiDialog>(d => { proponowany = d.NumerFakturyKolejnyTenSamRok; d.Close(); }))
+            using (new FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm(id, true)) { }
+            BD.SExNonQuery("DELETE FROM faktura WHERE numer_faktury IN ('7" + rok + "', 'K12" + rok + "')");
+            Assert.Equal("K13" + rok, proponowany);
+        }
+
+        [Fact]
         public void SurveyReportIsWrittenOnOkAndANewDatabaseHasTheSurveyQuestions()
         {
             long idAktu = Akt("34/2026", DateTime.Today);

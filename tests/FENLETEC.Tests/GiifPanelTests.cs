@@ -64,5 +64,35 @@ namespace FENLETEC.Tests
             }
             Assert.Single(Pole<ListView>(panel, "CzynnosciListView").Items);
         }
+
+        [Fact]
+        public void ACardWithoutSubjectsLeavesTheOlderCardItsOwnSubjectsAndMark()
+        {
+            BD.SExNonQuery("INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (72, 'Adam', 'Notariusz')");
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7201, 72, 'A 2/2026', CURDATE())");
+            foreach (int strony in new[] { 1, 0 })
+            {
+                var okno = new KartaTransakcjiForm('P');
+                var karta = new KartaTransakcji();
+                karta.Dane.IdCzynnosci = 7201;
+                for (int i = 0; i < strony; i++)
+                    karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = "Niesprawdzona72" });
+                okno.Karta = karta;
+                okno.Zapisz();
+            }
+            BD.SExNonQuery("UPDATE klient_archiwum SET walidacja = '!' WHERE nazwisko = 'Niesprawdzona72'");
+
+            var panel = new GIIFPanel();
+            panel.CreateControl();
+            Wywolaj(panel, "Initialize");
+            ToolStripComboBox notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
+            for (int i = 0; i < notariusz.Items.Count; i++)
+                if (((FENLETEC.Classes.DataBase.Uslugodawca)notariusz.Items[i]).IdUslugodawcy == 72)
+                    notariusz.SelectedIndex = i;
+            Wywolaj(panel, "InicjalizujKartyTransakcji");
+            // the newest card, without subjects, first; the mark stays with the older card's subject
+            ListView lista = Pole<ListView>(panel, "KartyListView");
+            Assert.Equal(new[] { "", "!" }, new[] { lista.Items[0].SubItems[5].Text, lista.Items[1].SubItems[5].Text });
+        }
     }
 }

@@ -162,6 +162,44 @@ namespace FENLETEC.Tests
             }
         }
 
+        /// <summary>Reopened and confirmed, the notarial fee keeps the value of its subject.</summary>
+        [Fact]
+        public void ReopenedNotarialFeeKeepsTheValueOfItsSubject()
+        {
+            using (var db = new CoreDatabase())
+            using (var w = new EdytorWord(db))
+            {
+                MarkDeed(w);
+                ElOplata taksa = w.ReadBack().Oplaty[0];
+                w.Word.Selection.SetRange(taksa.KwotaRange.Start, taksa.KwotaRange.Start);
+                using (new Dialogs().On<OplataEdycjaForm>(f => EdytorWord.Control<Button>(f, "PotwierdzButton").PerformClick()))
+                    w.Addin.GetContainer().Components.OfType<ADXWordAppEvents>().First().RaiseWindowBeforeDoubleClick();
+                Assert.Equal(50000m, w.ReadBack().Oplaty[0].SubjectValue);
+            }
+        }
+
+        /// <summary>Selected text is marked from the text's context menu as the deed's title, and
+        /// from the ribbon as a person, whose names fill the client form.</summary>
+        [Fact]
+        public void SelectedTextIsMarkedAsTheTitleOrAsAPerson()
+        {
+            using (var db = new CoreDatabase())
+            using (var w = new EdytorWord(db))
+            {
+                w.TypeAtEnd("UMOWA SPRZEDAŻY\rJan KOWALSKI");
+                FENLETEC.Classes.DataBase.Klient klient = null;
+                using (new Dialogs().On<FENLETEC.Controls.Shared.KlientForm26>(f => { klient = f.Klient; f.Close(); }))
+                {
+                    w.Word.Selection.SetRange(0, 15);
+                    ((ADXCommandBarButton)typeof(DravoliaAddin).GetField("zaznaczTytulAdxCBB", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w.Addin)).PerformClick();
+                    w.Word.Selection.SetRange(16, 28);
+                    w.Click("adxPrzeksztalcWOsobeRB");
+                }
+                Assert.Equal("Jan KOWALSKI", klient.Imie + " " + klient.Nazwisko);
+                Assert.Equal("UMOWA SPRZEDAŻY", w.ReadBack().Tytul.Text);
+            }
+        }
+
         [Fact]
         public void DeedSentToTheRegisterStandsInTheDatabaseAsAnActWithItsPartyFeesAndFiles()
         {

@@ -90,16 +90,15 @@ namespace FENLETEC.Repertorium
 
 		public void LoadCzynnosc(int id_powiazania)
 		{
-			// Only the first returned row is read; quantity and VAT rate are converted as whole
-			// numbers.
+			// Only the first returned row is read.
 			DataTable DT = DB.BD.SExQueryDT("SELECT powiazanie_czynnosc_faktura.*, czynnosc.numer_repertorium FROM powiazanie_czynnosc_faktura LEFT JOIN czynnosc USING(id_czynnosci) WHERE id_powiazania LIKE '" + id_powiazania + "' GROUP BY id_czynnosci");
 			if (DT.Rows.Count > 0)
 			{
 				this.id_powiazania = Convert.ToInt32(DT.Rows[0]["id_powiazania"].ToString());
 				id_czynnosci = Convert.ToInt32(DT.Rows[0]["id_czynnosci"].ToString());
-				ilosc = Convert.ToInt32(DT.Rows[0]["ilosc"].ToString());
+				ilosc = Classes.Convertions.DoubleMToR(DT.Rows[0]["ilosc"].ToString());
 				wynagrodzenie_netto = Classes.Convertions.DoubleMToR(DT.Rows[0]["wynagrodzenie_netto"].ToString());
-				procent_podatku = Convert.ToInt32(DT.Rows[0]["procent_podatku"].ToString());
+				procent_podatku = Classes.Convertions.DoubleMToR(DT.Rows[0]["procent_podatku"].ToString());
 				tytul_oplaty = DT.Rows[0]["tytul_oplaty"].ToString();
 				numer_czynnosci = DT.Rows[0]["numer_repertorium"].ToString();
 			}

@@ -30,6 +30,19 @@ namespace FENLETEC.Tests
                 UpdateToCurrent(db);
         }
 
+        [Fact]
+        public void UpdateMovesActsOf2019ToTheKindsOf2019()
+        {
+            using (CoreDatabase db = new CoreDatabase())
+            {
+                // an act of 2019 under "Majątkowe umowy małżeńskie" of 2013 (id 91), which 2019 numbers anew (id 173)
+                BD.SBD.ExNonQuery("INSERT INTO czynnosc (id_czynnosci, data) VALUES (1, '2019-02-01')");
+                BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju) VALUES (1, 91)");
+                UpdateToCurrent(db);
+                Assert.Equal("173", BD.SBD.ExQueryS("SELECT id_rodzaju FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = 1"));
+            }
+        }
+
         private static void UpdateToCurrent(CoreDatabase db)
         {
             BD bd = new BD(DBType.MySQL, "127.0.0.1", db.Name, "root", "", CoreDatabase.Port);

@@ -84,13 +84,13 @@ namespace FENLETEC.Repertorium.Forms {
 				this.InfoRichTextBox.Text += "Kopiowanie tabelek...";
 				Ql.Clear();
 				// The read lock is taken before the BACKUP TABLE statements and released after
-				// them, all within one ExNonQuery call.
+				// them by its own call, as a failing statement ends the batch.
 				Ql.Add("FLUSH TABLES WITH READ LOCK");
 				// The target is a quoted string literal, so backslashes and single quotes in the
 				// name are doubled.
 				foreach(string TableName in Tables) { Ql.Add("BACKUP TABLE " + QuoteName(TableName) + " TO './" + FullBackupName.Replace("\\", "\\\\").Replace("'", "''") + "'"); }
-				Ql.Add("UNLOCK TABLES");
 				BaseConn.ExNonQuery(Ql, 15);
+				BaseConn.ExNonQuery("UNLOCK TABLES", 15);
 				// 31 equals the bar's Maximum and marks completion.
 				this.BackupProgressBar.Value = 31;
 				this.InfoRichTextBox.Text += "OK\n";

@@ -707,15 +707,15 @@ namespace FENLETEC.Classes.MaintenanceTools
                     xcu.RepairTable(xSession, tabela, false, true);
                 }
                 queries.Clear();
-                // The lock, the copy of every table, and the unlock are sent as one batch on the
-                // copy's connection.
+                // The lock and the copy of every table are sent as one batch on the copy's
+                // connection; the unlock has its own call, as a failing statement ends the batch.
                 queries.Add("FLUSH TABLES WITH READ LOCK");
                 foreach (string tabela in lista_tabel_do_copy_restore)
                 {
                     queries.Add("BACKUP TABLE " + tabela + " TO './" + baza_danych + "'");
                 }
-                queries.Add("UNLOCK TABLES");
                 bdc.ExNonQuery(queries, 15);
+                bdc.ExNonQuery("UNLOCK TABLES", 15);
                 XPDB.NotarisXDB = new XPODBo(serwer, baza_danych, port, "admin", "ADMIN_PASSWORD_PLACEHOLDER");
                 xSession = XPDB.NotarisXDB.SesionNew(true, false);
                 foreach (string tabela in lista_tabel_do_copy_restore)

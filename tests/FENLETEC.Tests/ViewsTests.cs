@@ -53,11 +53,37 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void AttachmentsDeletedOneAfterAnotherAreTheOnesSelected()
+        {
+            BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, data, tytul) VALUES (904, '904/2026', '2026-03-04', 'Umowa najmu')");
+            BD.SExNonQuery("INSERT INTO zalacznik (id_czynnosci, nazwa, rozmiar, komentarz) VALUES (904, 'najem-a.pdf', 1, ''), (904, 'najem-b.pdf', 1, ''), (904, 'najem-c.pdf', 1, '')");
+            using (ZalacznikiPanel panel = new ZalacznikiPanel())
+            using (Form okno = new Form())
+            using (new Dialogs(DialogResult.Yes))
+            {
+                okno.Controls.Add(panel);
+                okno.Show();
+                ToolStripTextBox szukaj = Field<ToolStripTextBox>(panel, "szukajTSTextBox");
+                ListView lista = Field<ListView>(panel, "zalacznikiListView");
+                szukaj.Text = "najem-";
+                Call(panel, "SzukajTextBox_KeyDown", szukaj, new KeyEventArgs(Keys.Enter));
+                foreach (int i in new[] { 0, 1 })
+                {
+                    lista.Items[i].Selected = true;
+                    Call(panel, "usunButton_Click", null, EventArgs.Empty);
+                }
+            }
+            Assert.Equal("najem-b.pdf", BD.SExQueryS("SELECT GROUP_CONCAT(nazwa) FROM zalacznik WHERE id_czynnosci = 904"));
+        }
+
+        [Fact]
         public void IndexSearchFindsPartiesOfTodaysAndArchivedActsByNameAndPeselAndNothingForAnUnknownName()
         {
             BD.SExNonQuery("INSERT INTO czynnosc (id_czynnosci, numer_repertorium, numer_aktu, data, tytul, status) VALUES (902, '902/" + DateTime.Today.Year + "', 902, CURDATE(), 'Umowa zamiany', 'DZISIEJSZY'), (903, '903/" + DateTime.Today.Year + "', 903, CURDATE() - INTERVAL 1 DAY, 'Darowizna', 'ARCHIWUM')");
             BD.SExNonQuery("INSERT INTO klient_archiwum (id_klienta, imie, nazwisko, pesel) VALUES (90201, 'Jerzy', 'Zamienny', ''), (90301, 'Ewa', 'Darowana', '71121203456')");
             BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_klient (id_czynnosci, id_klienta) VALUES (902, 90201), (903, 90301)");
+            BD.SExNonQuery("INSERT INTO rodzaj (id_rodzaju, numer, nazwa, status) VALUES (90212, 12, 'Umowa zamiany', 1), (90240, 40, 'Pełnomocnictwo', 1)");
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju, czy_nadrzedny) VALUES (902, 90212, 1), (902, 90240, 0)");
             using (SkorowidzPanel panel = new SkorowidzPanel())
             using (Form okno = new Form())
             {
@@ -69,6 +95,7 @@ namespace FENLETEC.Tests
                 szukaj.Text = "Zamienny";
                 Call(panel, "tekst_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
                 Assert.Contains(wpisy.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(c => c.Text == "Zamienny"));
+                Assert.Equal("12 40 ", wpisy.Items.Cast<ListViewItem>().Single(i => i.Text == "Zamienny").SubItems[9].Text); // the act's statistics
 
                 Field<ToolStripComboBox>(panel, "szukajParTSComboBox").SelectedIndex = 5; // Pesel
                 szukaj.Text = "71121203456";

@@ -158,6 +158,29 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void FinalSummaryOfTheRepertoryBookCoversEveryDayOfThePeriod()
+        {
+            Akt(9211, "211/2025", new DateTime(2025, 6, 2), "Jan Kowalski", "Darowizna", 21, 0, 456.78, 1000, 230, 0);
+            Akt(9212, "212/2025", new DateTime(2025, 6, 3), "Anna Nowak", "Pełnomocnictwo", 22, 0, 0, 100, 23, 0);
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            RepertoriumAPDoc doc = new RepertoriumAPDoc { PoDacie = true, DataOd = new DateTime(2025, 6, 2), DataDo = new DateTime(2025, 6, 3), PodsumowanieOplat = true };
+            try
+            {
+                doc.Init();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            List<string> texts = new List<string>();
+            Texts(doc.Szablon, texts);
+
+            Assert.Contains("456,78 zł", texts); // the gift tax of 2 June in the summary of 2 to 3 June
+        }
+
+        [Fact]
         public void TheDaysRepertoryBookAIsPrintedFromTheActsView()
         {
             Akt(9401, "401/2026", FENLETEC.Classes.DataBase.OstatnieId.CurrentData().DataRepertorium, "Jan Kowalski", "Umowa sprzedaży", 41, 0, 0, 1000, 230, 0);

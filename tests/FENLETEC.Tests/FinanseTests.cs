@@ -265,6 +265,17 @@ namespace FENLETEC.Tests
             long idDok = Convert.ToInt64(BD.SExQueryScalar("SELECT oid FROM przeslany_dokument WHERE id_czynnosci = " + idAktu));
             Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT dziennik_rodzaj FROM przeslany_dokument WHERE oid = " + idDok)));
             Assert.Equal("wypis.pdf", BD.SExQueryScalar("SELECT p.nazwa FROM przeslany_dokument_zalacznik z JOIN plik p ON p.id_pliku = z.id_pliku WHERE z.id_dokumentu = " + idDok));
+
+            // opened again and confirmed, the document keeps the act's one attachment
+            using (var panel = new DokumentyXPanel())
+            using (new Dialogs().On<DokumentDxForm>(d => d.okBT_Click(null, EventArgs.Empty)))
+            {
+                panel.UpdateSearch(PrzeslanyDokumentStatus.None, DziennikRodzaj.Dokumenty);
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "dokumentyGridView");
+                Select(grid, Enumerable.Range(0, grid.RowCount).First(i => ((XPPrzeslanyDokument)grid.GetRow(i)).Oid == idDok));
+                Call(panel, "edytujDokumentBarBT_ItemClick", null, null);
+            }
+            Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT COUNT(*) FROM przeslany_dokument_zalacznik WHERE id_dokumentu = " + idDok)));
         }
 
         [Fact]

@@ -74,6 +74,9 @@ namespace FENLETEC.Tests
                         ((DevExpress.XtraBars.BarItem)typeof(GiifRegisteredDxPanel).GetField(bt, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).PerformClick();
                     Assert.Equal(new[] { "Rejestracja poprawna.", "Zaktualizowano status certyfikatów komunikacyjne." }, d.Messages);
                 }
+                // with the service gone the registration fails and the stored keys stay
+                using (new Dialogs().On<FENLETEC.Controls.Dex.XpoSelectDxForm<XPUslugodawca>>(f => f.okBT_Click(null, null)))
+                    ((DevExpress.XtraBars.BarItem)typeof(GiifRegisteredDxPanel).GetField("registerBT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).PerformClick();
                 var reg = new DevExpress.Xpo.XPCollection<XPGiifUserCertReg>(XPDB.NotarisXDB.UnitOfWorkNew(false, false)).Single(r => r.UslugodawcaId == usl.Id_uslugodawcy);
                 Assert.Equal(40, reg.CertCommSHA.Length);
                 Assert.NotEmpty(reg.CertPrivRsa);

@@ -298,7 +298,7 @@ namespace FENLETEC.Repertorium
             }
             if (((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny is not null && ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny.Numer > 0L)
             {
-                if ((((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Dane.Data < new System.DateTime(2017, 1, 1) && ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny.Numer != 401L) || ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny.Numer != 1001L)
+                if (((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Dane.Data < new System.DateTime(2017, 1, 1) ? ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny.Numer != 401L : ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)czynnosc).Rodzaje.Glowny.Numer != 1001L)
                 {
                     StatusRodzajuNotarialnyLubKsiegi = true;
                 }

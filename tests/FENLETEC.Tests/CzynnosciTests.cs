@@ -89,6 +89,34 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TheDayClosedTodayOpensTheCloseDayFormWithNothingToConfirm()
+        {
+            new OstatnieId { NumerRepertorium = 3, NumerAktu = 2, DataRepertorium = DateTime.Today }.Save();
+
+            using (var form = new CloseDayForm())
+            {
+                form.Show();
+                Assert.False(Field<Button>(form, "PotwierdzButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheDayStopsWhenTheCheckFindsProblemsAndTheUserAnswersNo()
+        {
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            new OstatnieId { NumerRepertorium = 2, NumerAktu = 1, DataRepertorium = yesterday }.Save();
+            Act(1, "1/" + yesterday.Year, yesterday, "DZISIEJSZY"); // no kind of activity: the check reports it
+
+            using (var form = new CloseDayForm())
+            using (new Dialogs(DialogResult.No))
+            {
+                form.Show();
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        [Fact]
         public void RemovingTheLastEntryRollsTheCountersBack()
         {
             int year = DateTime.Today.Year;

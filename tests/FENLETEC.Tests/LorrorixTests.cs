@@ -196,6 +196,26 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TheLinkedWithdrawalsReportLinksTheLoginsOfOnePeselAlsoWhenTheLastRowIsOutOfTheRange()
+        {
+            BD.SExNonQuery("INSERT IGNORE INTO p_lorrorix_klient (id_klienta, imie, nazwisko, pesel, id_lorrorix, rodzaj, typ, aml) VALUES (73903, 'Jan', 'Brokerski', '80010112345', 73511, 1, '01. Osoba fizyczna', 'HR')");
+            Konf.Repertorium.Plugins.LORRORIX.SzablonRaportow = Plik("szablon.rtf", "{\\rtf1\\ansi Raport\\par\r\n\\trowd\\cellx3000 Naglowek\\cell\\row\\pard\r\n"
+                + "\\trowd\\cellx3000 Klient <N.klient.login> suma <N.suma>\\cell\\row\\pard\r\n}");
+            Directory.CreateDirectory(Path.Combine(katalog, "fg"));
+            Environment.CurrentDirectory = katalog;
+
+            var import = new ImportTransakcjiPanel();
+            Pole<DateTimePicker>(import, "raportOdDTP").Value = new DateTime(2019, 5, 1);
+            Pole<DateTimePicker>(import, "raportDoDTP").Value = new DateTime(2019, 5, 31);
+            // Jan Brokerski under his two logins; the last row, of June, is left out of the report
+            import.transakcje.AddRange(new[] { Transakcja(7300601, 73501, 6, 8000), Transakcja(7300602, 73511, 9, 9000), Transakcja(7300603, 73511, 9, 1000) });
+            import.transakcje[2].Data = new DateTime(2019, 6, 3);
+            Wywolaj(import, "raportpowiazaneBT_Click", null, EventArgs.Empty);
+
+            Assert.Contains("Klient 73501 suma 17000,00", File.ReadAllText(Directory.GetFiles(katalog, "*Raport0.rtf", SearchOption.AllDirectories).Single()));
+        }
+
+        [Fact]
         public void ClientFileImportAddsClientsTheClientListFindsAndEditsKeepingTheirAml()
         {
             string[] kolumny = { "Name", "Last name", "Residence: Street", "Residence: House No", "Residence: Apartment No", "Residence: City", "Residence: Country",

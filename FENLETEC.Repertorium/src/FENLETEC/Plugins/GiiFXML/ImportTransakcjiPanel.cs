@@ -330,11 +330,10 @@ namespace FENLETEC.Plugins.GiiFXML
                             {
                                 try
                                 {
-                                    // The dot is swapped for a comma so a value such as "1234.50"
-                                    // parses as 1234,50 under a comma-decimal culture. If that
-                                    // fails, the raw text is parsed with the current culture. An
-                                    // empty field gives 0.
-                                    t.Kwota = decimal.Parse(p[3].Replace('.', ','));
+                                    // A comma is swapped for a dot so "1234,50" and "1234.50" both
+                                    // parse as 1234.50 whatever the culture. If that fails, the raw
+                                    // text is parsed with the current culture. An empty field gives 0.
+                                    t.Kwota = decimal.Parse(p[3].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {
@@ -361,7 +360,7 @@ namespace FENLETEC.Plugins.GiiFXML
                             {
                                 try
                                 {
-                                    t.Kwota = decimal.Parse(p[5].Replace('.', ','));
+                                    t.Kwota = decimal.Parse(p[5].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {
@@ -1308,14 +1307,14 @@ namespace FENLETEC.Plugins.GiiFXML
                 DataSet ds = DataBaseEx.QueryDs("SELECT * FROM kurs_euro WHERE data = '" + data.ToString("yyyy-MM-dd") + "'");
                 if (ds.Tables.Count > 0)
                 {
-                    kurs = decimal.Parse(ds.Tables[0].Rows[0]["wartosc"].ToString().Replace('.', ','));
+                    kurs = decimal.Parse(ds.Tables[0].Rows[0]["wartosc"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     DataSet[] dss = DataBaseEx.QueryDs(new string[] { "SELECT @a:=MAX(data) AS dat FROM kurs_euro", "SELECT wartosc FROM kurs_euro WHERE data=@a" });
                     if (dss[1].Tables.Count > 0)
                     {
-                        kurs = decimal.Parse(dss[1].Tables[0].Rows[0]["wartosc"].ToString().Replace('.', ','));
+                        kurs = decimal.Parse(dss[1].Tables[0].Rows[0]["wartosc"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
                 if (kurs > 0 && (kwota / kurs) > 15000)
@@ -1933,7 +1932,7 @@ namespace FENLETEC.Plugins.GiiFXML
                             {
                                 try
                                 {
-                                    t.Kwota = decimal.Parse(p[3].Replace('.', ','));
+                                    t.Kwota = decimal.Parse(p[3].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {
@@ -1960,7 +1959,7 @@ namespace FENLETEC.Plugins.GiiFXML
                             {
                                 try
                                 {
-                                    t.Kwota = decimal.Parse(p[5].Replace('.', ','));
+                                    t.Kwota = decimal.Parse(p[5].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {

@@ -32,10 +32,11 @@ namespace FENLETEC.Repertorium.Widoki.PrzeslaneDokumenty
                         if (signature != null && signature.IsCaptured)
                             using (MemoryStream myStream = new MemoryStream(signature.RenderBitmap("", 200, 150, "image/png", 0.5f, 0xff0000, 0xffffff, 10f, 10f, RBFlags.RenderOutputBinary | RBFlags.RenderColor32BPP) as byte[]))
                             {
-                                // The stream is disposed right after Image.FromStream, so the
-                                // returned image must not need the stream later; render output is
-                                // PNG at 200x150 with a red ink colour on white.
-                                result = Image.FromStream(myStream);
+                                // The image is copied into a new bitmap, so it does not need the
+                                // stream once that is disposed; render output is PNG at 200x150
+                                // with a red ink colour on white.
+                                using (Image obraz = Image.FromStream(myStream))
+                                    result = new Bitmap(obraz);
                             }
                     }
                     catch { }

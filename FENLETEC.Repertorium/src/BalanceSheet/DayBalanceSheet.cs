@@ -65,9 +65,8 @@ namespace FENLETEC.Repertorium.BalanceSheet {
 
             if (idNotariusza != 0) {
                Uslugodawca temUslugodawca = Uslugodawca.Create(idNotariusza);
-               // temUslugodawca0 is dereferenced here, not null-checked as above, so a missing
-               // invoice issuer with idNotariusza set throws, and the exception propagates from
-               // the constructor.
+               // Uslugodawca.Create gives an empty provider (id 0) when none is set, so
+               // temUslugodawca0 is never null here.
                if (idNotariusza != temUslugodawca0.IdUslugodawcy) {
                   str = str + " (Notariusz: " + temUslugodawca.NazwaId + ")";
                }

@@ -89,6 +89,34 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TheDayClosedTodayOpensTheCloseDayFormWithNothingToConfirm()
+        {
+            new OstatnieId { NumerRepertorium = 3, NumerAktu = 2, DataRepertorium = DateTime.Today }.Save();
+
+            using (var form = new CloseDayForm())
+            {
+                form.Show();
+                Assert.False(Field<Button>(form, "PotwierdzButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheDayStopsWhenTheCheckFindsProblemsAndTheUserAnswersNo()
+        {
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            new OstatnieId { NumerRepertorium = 2, NumerAktu = 1, DataRepertorium = yesterday }.Save();
+            Act(1, "1/" + yesterday.Year, yesterday, "DZISIEJSZY"); // no kind of activity: the check reports it
+
+            using (var form = new CloseDayForm())
+            using (new Dialogs(DialogResult.No))
+            {
+                form.Show();
+                Field<Button>(form, "PotwierdzButton").PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        [Fact]
         public void RemovingTheLastEntryRollsTheCountersBack()
         {
             int year = DateTime.Today.Year;
@@ -161,6 +189,24 @@ namespace FENLETEC.Tests
             Assert.Equal(6, OstatnieId.CurrentData().NumerRepertorium);
             var panel = new DodawanieCzynnosciPanel();
             Assert.Contains(panel.Czynnosci, c => c.Numer_repertorium == "5/" + year);
+        }
+
+        [Fact]
+        public void FeeTypedForTheCopiesIsSplitOverEveryCopyWithItsOwnVatRate()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Field<FENLETEC.Controls.NumericBox>(form, "klienci").Value = 1;
+                Field<FENLETEC.Controls.NumericBox>(form, "inne").Value = 2;
+                ComboBox vat = Field<ComboBox>(form, "inneStVatCB");
+                vat.SelectedItem = vat.Items.Cast<PodatekStawkiDane>().First(s => s.Stawka == 8);
+                Field<PriceTextBox>(form, "wynagrodzenie").Value = 300;
+                Call(form, "wynagrodzenie_KeyUp", null, null);
+                // one copy for the parties and two "other" copies: 100 each, VAT at 8% on the other ones
+                Assert.Equal(new[] { 100.0, 100.0, 100.0 }, form.Czynnosc.Wypisy.Select(w => w.Oplaty[0].WynagrodzenieNotariusza));
+                Assert.Equal(new[] { 8.0, 8.0 }, form.Czynnosc.Wypisy.Skip(1).Select(w => Math.Round(w.Oplaty[0].PodatekVAT, 2)));
+            }
         }
 
         [Fact]

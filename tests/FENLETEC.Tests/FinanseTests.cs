@@ -265,6 +265,17 @@ namespace FENLETEC.Tests
             long idDok = Convert.ToInt64(BD.SExQueryScalar("SELECT oid FROM przeslany_dokument WHERE id_czynnosci = " + idAktu));
             Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT dziennik_rodzaj FROM przeslany_dokument WHERE oid = " + idDok)));
             Assert.Equal("wypis.pdf", BD.SExQueryScalar("SELECT p.nazwa FROM przeslany_dokument_zalacznik z JOIN plik p ON p.id_pliku = z.id_pliku WHERE z.id_dokumentu = " + idDok));
+
+            // opened again and confirmed, the document keeps the act's one attachment
+            using (var panel = new DokumentyXPanel())
+            using (new Dialogs().On<DokumentDxForm>(d => d.okBT_Click(null, EventArgs.Empty)))
+            {
+                panel.UpdateSearch(PrzeslanyDokumentStatus.None, DziennikRodzaj.Dokumenty);
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "dokumentyGridView");
+                Select(grid, Enumerable.Range(0, grid.RowCount).First(i => ((XPPrzeslanyDokument)grid.GetRow(i)).Oid == idDok));
+                Call(panel, "edytujDokumentBarBT_ItemClick", null, null);
+            }
+            Assert.Equal(1, Convert.ToInt32(BD.SExQueryScalar("SELECT COUNT(*) FROM przeslany_dokument_zalacznik WHERE id_dokumentu = " + idDok)));
         }
 
         [Fact]
@@ -367,6 +378,19 @@ namespace FENLETEC.Tests
             }
             Assert.Equal(n + 1, XPOstatnie_id.Load().NumerFaktura);
             Assert.Equal(k, XPOstatnie_id.Load().NumerFakturaKorekta);
+        }
+
+        [Fact]
+        public void CorrectionAfterTheLastCorrectionOfAnEarlierYearIsOfferedTheNextNumberOfThatYear()
+        {
+            string rok = "/" + (DateTime.Today.Year - 1);
+            BD.SExNonQuery("INSERT INTO faktura (numer_faktury, data_faktury) VALUES ('7" + rok + "', CURDATE() - INTERVAL 1 YEAR), ('K12" + rok + "', CURDATE())");
+            long id = Convert.ToInt64(BD.SExQueryS("SELECT id_faktury FROM faktura WHERE numer_faktury = '7" + rok + "'"));
+            string proponowany = null;
+            using (new Dialogs().On<FENLETEC.Repertorium.Widoki.Faktura.FakturaZmianaNumeracjiDialog>(d => { proponowany = d.NumerFakturyKolejnyTenSamRok; d.Close(); }))
+            using (new FENLETEC.Repertorium.Widoki.Faktura.FakturaXForm(id, true)) { }
+            BD.SExNonQuery("DELETE FROM faktura WHERE numer_faktury IN ('7" + rok + "', 'K12" + rok + "')");
+            Assert.Equal("K13" + rok, proponowany);
         }
 
         [Fact]

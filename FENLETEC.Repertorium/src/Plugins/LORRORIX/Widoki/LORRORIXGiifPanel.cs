@@ -384,7 +384,8 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 						if (temp2["id_karty"].ToString() != temp)
 						{
 							temp = temp2["id_karty"].ToString();
-							kopiaMe++;
+							do kopiaMe++;
+							while (KartyListView.Items[kopiaMe].SubItems[0].Text != temp);
 							index2klient[kopiaMe] = new ArrayList();
 						}
 						index2klient[kopiaMe].Add(i);
@@ -1894,7 +1895,7 @@ namespace FENLETEC.Repertorium.Plugins.LORRORIX.Widoki
 							if (karta.Dane.Uwagi.Length > (j * 333))
 								czescUwag = karta.Dane.Uwagi.Substring(j * 333);
 							else
-								czescUwag = karta.Dane.Uwagi;
+								czescUwag = "";
 							if(j > 0)
 								druga = true;
 							print.Print();

@@ -16,6 +16,21 @@ namespace FENLETEC.Tests
         static object Wywolaj(object o, string metoda) => o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, null);
         static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
+        /// <summary>The GIIF view listing the cards of one office (other tests of the database add
+        /// offices before it).</summary>
+        static GIIFPanel KartyBiura(long idUslugodawcy)
+        {
+            var panel = new GIIFPanel();
+            panel.CreateControl();
+            Wywolaj(panel, "Initialize");
+            ToolStripComboBox notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
+            for (int i = 0; i < notariusz.Items.Count; i++)
+                if (((FENLETEC.Classes.DataBase.Uslugodawca)notariusz.Items[i]).IdUslugodawcy == idUslugodawcy)
+                    notariusz.SelectedIndex = i;
+            Wywolaj(panel, "InicjalizujKartyTransakcji");
+            return panel;
+        }
+
         [Fact]
         public void CardIsSavedThenLockedWithItsNumber()
         {
@@ -32,15 +47,7 @@ namespace FENLETEC.Tests
             long id = karta.Dane.IdKarty;
             Assert.True(id > 0);
 
-            var panel = new GIIFPanel();
-            panel.CreateControl();
-            Wywolaj(panel, "Initialize");
-            // the office of the card (other tests of the database add offices before it)
-            ToolStripComboBox notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
-            for (int i = 0; i < notariusz.Items.Count; i++)
-                if (((FENLETEC.Classes.DataBase.Uslugodawca)notariusz.Items[i]).IdUslugodawcy == 71)
-                    notariusz.SelectedIndex = i;
-            Wywolaj(panel, "InicjalizujKartyTransakcji");
+            var panel = KartyBiura(71);
             ListView lista = Pole<ListView>(panel, "KartyListView");
             Assert.Single(lista.Items);
             Assert.Equal(" N", lista.Items[0].SubItems[4].Text);
@@ -82,14 +89,7 @@ namespace FENLETEC.Tests
             }
             BD.SExNonQuery("UPDATE klient_archiwum SET walidacja = '!' WHERE nazwisko = 'Niesprawdzona72'");
 
-            var panel = new GIIFPanel();
-            panel.CreateControl();
-            Wywolaj(panel, "Initialize");
-            ToolStripComboBox notariusz = Pole<ToolStripComboBox>(panel, "wyborNotariuszaTSCombo");
-            for (int i = 0; i < notariusz.Items.Count; i++)
-                if (((FENLETEC.Classes.DataBase.Uslugodawca)notariusz.Items[i]).IdUslugodawcy == 72)
-                    notariusz.SelectedIndex = i;
-            Wywolaj(panel, "InicjalizujKartyTransakcji");
+            var panel = KartyBiura(72);
             // the newest card, without subjects, first; the mark stays with the older card's subject
             ListView lista = Pole<ListView>(panel, "KartyListView");
             Assert.Equal(new[] { "", "!" }, new[] { lista.Items[0].SubItems[5].Text, lista.Items[1].SubItems[5].Text });

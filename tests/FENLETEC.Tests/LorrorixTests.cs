@@ -76,6 +76,18 @@ namespace FENLETEC.Tests
             return panel;
         }
 
+        /// <summary>Saves a card of the act through the card form, with one party of each surname.</summary>
+        static void ZapiszKarte(long idCzynnosci, params string[] nazwiska)
+        {
+            var okno = new KartaTransakcjiForm('P');
+            var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
+            karta.Dane.IdCzynnosci = idCzynnosci;
+            foreach (string nazwisko in nazwiska)
+                karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = nazwisko });
+            okno.Karta = karta;
+            okno.Zapisz();
+        }
+
         static trasakcjaS Transakcja(long deal, long login, int dzien, decimal kwota, string waluta = "EUR") =>
             new trasakcjaS { Deal = deal, LoginKlienta = login, Data = new DateTime(2019, 5, dzien), Kwota = kwota, Waluta = waluta, KwotaEuro = kwota, OZ = true, Wyplata = true, Przeznaczenie = TypTransakcji.Giif };
 
@@ -287,16 +299,8 @@ namespace FENLETEC.Tests
         {
             BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (74, 'Lech', 'Lorrorix')");
             BD.SExNonQuery("INSERT IGNORE INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7401, 74, 'A 74/2026', CURDATE())");
-            foreach (int strony in new[] { 2, 1 })
-            {
-                var okno = new KartaTransakcjiForm('P');
-                var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
-                karta.Dane.IdCzynnosci = 7401;
-                for (int i = 0; i < strony; i++)
-                    karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = "Nr" + i });
-                okno.Karta = karta;
-                okno.Zapisz();
-            }
+            ZapiszKarte(7401, "Nr0", "Nr1");
+            ZapiszKarte(7401, "Nr0");
             using (var panel = new LORRORIXGiifPanel())
             using (var okno = new Form())
             {
@@ -319,16 +323,8 @@ namespace FENLETEC.Tests
         {
             BD.SExNonQuery("INSERT IGNORE INTO uslugodawca (id_uslugodawcy, imie, nazwisko) VALUES (76, 'Lucjan', 'Lorrorix')");
             BD.SExNonQuery("INSERT IGNORE INTO czynnosc (id_czynnosci, id_uslugodawcy, numer_repertorium, data) VALUES (7601, 76, 'A 76/2026', CURDATE())");
-            foreach (int strony in new[] { 1, 0 })
-            {
-                var okno = new KartaTransakcjiForm('P');
-                var karta = new FENLETEC.Classes.BasicData.KartaTransakcji();
-                karta.Dane.IdCzynnosci = 7601;
-                for (int i = 0; i < strony; i++)
-                    karta.Podmioty.Add(new FENLETEC.Classes.DataBase.KlientArchiwum { Imie = "Strona", Nazwisko = "Niesprawdzona76" });
-                okno.Karta = karta;
-                okno.Zapisz();
-            }
+            ZapiszKarte(7601, "Niesprawdzona76");
+            ZapiszKarte(7601);
             BD.SExNonQuery("UPDATE klient_archiwum SET walidacja = '!' WHERE nazwisko = 'Niesprawdzona76'");
             using (var panel = new LORRORIXGiifPanel())
             using (var okno = new Form())

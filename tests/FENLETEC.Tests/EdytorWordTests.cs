@@ -200,6 +200,27 @@ namespace FENLETEC.Tests
             }
         }
 
+        /// <summary>A company marked by its name stays a company when its marking also keeps a
+        /// surname or a first-name bookmark, which are read after the name.</summary>
+        [Fact]
+        public void CompanyKeepingANameBookmarkOfAPersonIsReadBackAsACompany()
+        {
+            using (var db = new CoreDatabase())
+            using (var w = new EdytorWord(db))
+            {
+                w.TypeAtEnd("ALFA SA KOWALSKI z siedzibą\rBETA SA JAN z siedzibą");
+                foreach (var b in new[] { Tuple.Create("NAZ1", 0, 7), Tuple.Create("SRN1", 8, 16), Tuple.Create("TXT1", 17, 27),
+                    Tuple.Create("NAZ2", 28, 35), Tuple.Create("NME2", 36, 39), Tuple.Create("TXT2", 40, 50) })
+                {
+                    object r = w.Doc.Range(b.Item2, b.Item3);
+                    w.Doc.Bookmarks.Add(b.Item1, ref r);
+                }
+                var osoby = w.ReadBack().Osoby;
+                Assert.Equal(new[] { "ALFA SA", "BETA SA" }, osoby.Select(o => o.Nazwa).ToArray());
+                Assert.All(osoby, o => Assert.Equal(FENLETEC.Classes.FluNH.Entities.RodzajOsobyEnum.OsobaPrawna, o.Klient.RodzajOsoby));
+            }
+        }
+
         [Fact]
         public void DeedSentToTheRegisterStandsInTheDatabaseAsAnActWithItsPartyFeesAndFiles()
         {

@@ -73,14 +73,20 @@ namespace FENLETEC.EdytorWord.Doc
                 case ElOsobaPartType.NME:
                     eo.Imie = bk.Range.Text.Trim();
                     eo.ImieRange = bk.Range;
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna;
+                    if (eo.NazwaRange == null)
+                    {
+                        eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna;
+                    }
                     break;
                 case ElOsobaPartType.SRN:
                     eo.Nazwisko = bk.Range.Text.Trim();
                     eo.NazwiskoRange = bk.Range;
                     // A surname alone marks a natural person; a company is recognised only by its
-                    // NAZ part.
-                    eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna; // firma zawsze ma nazwę
+                    // NAZ part, which a name part read after it does not overturn.
+                    if (eo.NazwaRange == null)
+                    {
+                        eo.Klient.RodzajOsoby = RodzajOsobyEnum.OsobaFizyczna; // firma zawsze ma nazwę
+                    }
                     break;
                 case ElOsobaPartType.NAZ:
                     eo.Nazwa = bk.Range.Text.Trim();

@@ -337,9 +337,12 @@ namespace FENLETEC.Repertorium
             #region Opłaty
             if (aktualnieRysowanaSekcja == 4)
             {
-                // Block 4 needs 175 units free above MaxY. Otherwise it is deferred as a whole to
-                // a new page, and the page number is still drawn on the current one.
+                // Block 4 needs 175 units free above MaxY, or 255 when block II is printed with
+                // its totals, words and payment or correction lines. Otherwise it is deferred as
+                // a whole to a new page, and the page number is still drawn on the current one.
                 int Y = 175;
+                if (RepertoriumConfiguration2.Repertorium.Faktura.PokazIIZZerem || Array.Exists(drukDane.oplaty, o => o != 0))
+                    Y = 255;
                 if (this.ActualY <= this.MaxY - Y)
                 {
                     if (RepertoriumConfiguration2.Repertorium.Faktura.PokazIIZZerem || Convert.ToDecimal(drukDane.oplaty[0])

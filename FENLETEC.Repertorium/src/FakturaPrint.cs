@@ -845,18 +845,11 @@ namespace FENLETEC.Repertorium
             // The width of a nine-character amount is used as the offset of the right edge, so
             // right-aligned numbers end inside their column.
             float jedenPixel = g.MeasureString("000000,00", fontSmall).Width;
+            int pierwszyWiersz = ActualRowNo;
             //Czynności
             for (number = ActualRowNo; number < source.Count; number++)
             {
                 elem = source[number];
-                g.DrawString(elem.Lp.ToString(), fontSmall, brushBlack, Lp, ActualY);
-                g.DrawString(elem.Ilosc.ToString(), fontSmall, brushBlack, Ilosc + 20, ActualY, ustTextu);
-                g.DrawString(elem.CenaJednostkowa.ToString("F"), fontSmall, brushBlack, Cena + jedenPixel - 10, ActualY, ustTextu);
-                g.DrawString(elem.Netto.ToString("F"), fontSmall, brushBlack, Netto + jedenPixel - 15, ActualY, ustTextu);
-                g.DrawString(elem.StawkaNazwaSkr, fontSmall, brushBlack, Procent, ActualY);
-                g.DrawString(elem.KwotaVat.ToString("F"), fontSmall, brushBlack, Podatek + jedenPixel - 5, ActualY, ustTextu);
-                g.DrawString(elem.Brutto.ToString("F"), fontSmall, brushBlack, Brutto + jedenPixel - 15, ActualY, ustTextu);
-
                 String s = elem.Tytulem;
                 // The description wraps between Czynnosc and Ilosc, limited to the height left on
                 // the page.
@@ -866,9 +859,26 @@ namespace FENLETEC.Repertorium
                 SizeF sizeDrawn = new SizeF();
                 sizeDrawn = g.MeasureString(s, fontSmall, rectangle, format, out charFitted, out linesFilled);
 
-                // The description is drawn only if all of it fits. Otherwise the row keeps just
-                // its numbers and the usual 20-unit step.
-                if (charFitted == s.Length)
+                // A row whose description does not fit on this page moves whole to the next page,
+                // unless it is already the first row of the page.
+                if (charFitted < s.Length && number > pierwszyWiersz)
+                {
+                    number_of_pages++;
+                    IsFirst = false;
+                    print.HasMorePages = true;
+                    ActualRowNo = number;
+                    break;
+                }
+
+                g.DrawString(elem.Lp.ToString(), fontSmall, brushBlack, Lp, ActualY);
+                g.DrawString(elem.Ilosc.ToString(), fontSmall, brushBlack, Ilosc + 20, ActualY, ustTextu);
+                g.DrawString(elem.CenaJednostkowa.ToString("F"), fontSmall, brushBlack, Cena + jedenPixel - 10, ActualY, ustTextu);
+                g.DrawString(elem.Netto.ToString("F"), fontSmall, brushBlack, Netto + jedenPixel - 15, ActualY, ustTextu);
+                g.DrawString(elem.StawkaNazwaSkr, fontSmall, brushBlack, Procent, ActualY);
+                g.DrawString(elem.KwotaVat.ToString("F"), fontSmall, brushBlack, Podatek + jedenPixel - 5, ActualY, ustTextu);
+                g.DrawString(elem.Brutto.ToString("F"), fontSmall, brushBlack, Brutto + jedenPixel - 15, ActualY, ustTextu);
+
+                // The description is drawn in the space left on this page.
                 {
                     g.DrawString(s, fontSmall, brushBlack, new RectangleF(Czynnosc, ActualY, rectangle.Width, rectangle.Height));
                     ActualY += sizeDrawn.Height;

@@ -91,6 +91,34 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TextTypedInTheSearchBoxNarrowsTheInvoiceList()
+        {
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                foreach (var numer in new[] { "SZ-1/2026", "SZ-2/2026" })
+                {
+                    var f = new XPFaktura(uow);
+                    f.InitDefault();
+                    f.Numer = numer;
+                    f.DataCzynnosci = DateTime.Today;
+                    f.KlientArchiwum = new XPKlient_archiwum(uow) { Imie = "Jan", Nazwisko = "Kowalski" };
+                    f.Uslugodawca = f.Notariusz = new XPUslugodawca(uow) { Nazwa = "Kancelaria" };
+                    f.Save();
+                }
+                uow.CommitChanges();
+            }
+
+            using (var panel = new FakturyXPanel())
+            {
+                Field<DevExpress.XtraBars.BarEditItem>(panel, "searchBarEdit").EditValue = "SZ-2";
+                panel.UpdateSearch(PlatnoscEnum.Wszystkie);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "fakturyGridView");
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("SZ-2/2026", view.GetRowCellValue(0, "Numer"));
+            }
+        }
+
+        [Fact]
         public void DailyCashReportCarriesTheBalanceOfTheDaysBefore()
         {
             DateTime dzien = new DateTime(2026, 2, 10);

@@ -142,6 +142,8 @@ namespace FENLETEC.Repertorium.Widoki
             {
                 FakruryListServer.Reload();
             }
+            // A null search value becomes an empty string, which clears the find filter.
+            fakturyGridView.ApplyFindFilter((searchBarEdit.EditValue ?? "").ToString());
 
             // The grid is bound once, on the first search; later searches only change the source's
             // filter.

@@ -454,6 +454,19 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void InvoiceLineReadBackKeepsItsStoredNet()
+        {
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_faktura (id_czynnosci, id_faktury, wynagrodzenie_netto, ilosc, id_stawki, procent_podatku, tytul_oplaty) VALUES (15, 502, 100, 3, 7, 23, 'Wypisy')");
+
+            var lista = new FENLETEC.Classes.BasicData.ListaUslugWPlatnosci();
+            lista.Read(502);
+
+            Assert.Equal(100.0, lista[0].Netto, 6);
+            Assert.Equal(123.0, lista[0].Brutto, 6);
+            Assert.Equal(100.0, lista.SumaNetto(), 6);
+        }
+
+        [Fact]
         public void InvoiceFromTwoActsIsSavedWithTheirTotals()
         {
             string rok = "/" + DateTime.Today.Year;

@@ -33,7 +33,7 @@ public bool Zgrupowane {
 		public long idWypisu; //na wypadek gdyby sie pojawil wypis z taryfy jako pozycja na faktrze
 		public long idFaktury;
 		public string numerCzynnosci;
-		private double cenaJednostkowa;
+		internal double cenaJednostkowa;
 		private double ilosc;
 		public int idStawki;
 		public int IdStawki {
@@ -472,9 +472,10 @@ WHERE czynnosc.numer_repertorium LIKE '" + EscapeSql(numer_repertorium) + "' AND
 					uslugaPlatnosc.Netto = row["wynagrodzenie_netto"].ToString().DoubleMToR();
 					uslugaPlatnosc.Ilosc = row["ilosc"].ToString().DoubleMToR();
 					// The unit price is derived only when net and amount are both positive.
-					// Otherwise it stays 0 and Przelicz sets net to 0.
+					// Otherwise it stays 0 and Przelicz sets net to 0. It is kept unrounded, so
+					// Przelicz gives back the stored net, e.g. 100 over an amount of 3.
 					if (uslugaPlatnosc.Netto > 0 && uslugaPlatnosc.Ilosc > 0)
-						uslugaPlatnosc.CenaJednostkowa = uslugaPlatnosc.Netto / uslugaPlatnosc.Ilosc;
+						uslugaPlatnosc.cenaJednostkowa = uslugaPlatnosc.Netto / uslugaPlatnosc.Ilosc;
 					uslugaPlatnosc.idStawki = Convert.ToInt32(row["id_stawki"].ToString());
 					uslugaPlatnosc.ProcentPodatku = row["procent_podatku"].ToString().DoubleMToR();
 					uslugaPlatnosc.Tytulem = row["tytul_oplaty"].ToString();

@@ -91,6 +91,34 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TextTypedInTheSearchBoxNarrowsTheInvoiceList()
+        {
+            using (var uow = XPDB.NotarisXDB.UnitOfWorkNew(false, false))
+            {
+                foreach (var numer in new[] { "SZ-1/2026", "SZ-2/2026" })
+                {
+                    var f = new XPFaktura(uow);
+                    f.InitDefault();
+                    f.Numer = numer;
+                    f.DataCzynnosci = DateTime.Today;
+                    f.KlientArchiwum = new XPKlient_archiwum(uow) { Imie = "Jan", Nazwisko = "Kowalski" };
+                    f.Uslugodawca = f.Notariusz = new XPUslugodawca(uow) { Nazwa = "Kancelaria" };
+                    f.Save();
+                }
+                uow.CommitChanges();
+            }
+
+            using (var panel = new FakturyXPanel())
+            {
+                Field<DevExpress.XtraBars.BarEditItem>(panel, "searchBarEdit").EditValue = "SZ-2";
+                panel.UpdateSearch(PlatnoscEnum.Wszystkie);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "fakturyGridView");
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("SZ-2/2026", view.GetRowCellValue(0, "Numer"));
+            }
+        }
+
+        [Fact]
         public void DailyCashReportCarriesTheBalanceOfTheDaysBefore()
         {
             DateTime dzien = new DateTime(2026, 2, 10);
@@ -423,6 +451,19 @@ namespace FENLETEC.Tests
             object pytania = root.ExQueryScalar("SELECT COUNT(*) FROM `" + baza + "`.ankieta_pytanie WHERE typ = 0 AND wartosc > 0");
             root.ExNonQuery("DROP DATABASE `" + baza + "`");
             Assert.Equal(7, Convert.ToInt32(pytania));
+        }
+
+        [Fact]
+        public void InvoiceLineReadBackKeepsItsStoredNet()
+        {
+            BD.SExNonQuery("INSERT INTO powiazanie_czynnosc_faktura (id_czynnosci, id_faktury, wynagrodzenie_netto, ilosc, id_stawki, procent_podatku, tytul_oplaty) VALUES (15, 502, 100, 3, 7, 23, 'Wypisy')");
+
+            var lista = new FENLETEC.Classes.BasicData.ListaUslugWPlatnosci();
+            lista.Read(502);
+
+            Assert.Equal(100.0, lista[0].Netto, 6);
+            Assert.Equal(123.0, lista[0].Brutto, 6);
+            Assert.Equal(100.0, lista.SumaNetto(), 6);
         }
 
         [Fact]

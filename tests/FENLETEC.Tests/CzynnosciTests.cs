@@ -210,6 +210,22 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void SurveyWithNoFeeIsSavedWithItsNewAct()
+        {
+            Kancelaria();
+            BD.SExNonQuery("DELETE FROM ankieta");
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa zamiany");
+                using (new Dialogs().On<FENLETEC.Repertorium.Widoki.Ankieta.AnkietaDialog>(d => d.okBT_Click(null, EventArgs.Empty)))
+                    Call(form, "analizaGiif_NewStandardBT_ItemClick", null, null);
+                Zapisz(form);
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM ankieta a JOIN czynnosc c USING (id_czynnosci) WHERE c.tytul = 'Umowa zamiany'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM ankieta WHERE id_czynnosci IS NULL"));
+        }
+
+        [Fact]
         public void EditedActKeepsItsNumberAndStoresTheChanges()
         {
             Kancelaria();

@@ -177,15 +177,15 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
                     {
                         XPAnkieta anktNew = new XPAnkieta(uow);
                         anktNew.FromDuplicate(anktOld);
+                        anktNew.Czynnosc = xPczynnoscNew;
                         int index = -1;
                         if(anktOld.OplataEdit != null)
                         {
-                            anktNew.Czynnosc = xPczynnoscNew;
                             // A new questionnaire is tied to a fee by its position. The index in
                             // the edited fee list is reused in the reloaded fee list, which
                             // assumes both lists keep the same order. When there is no fee, or the
-                            // index falls outside the reloaded list, the questionnaire is not
-                            // linked to this entry and is never saved.
+                            // index falls outside the reloaded list, the questionnaire still
+                            // belongs to this entry but gets no fee from this list.
                             index = Czynnosc.Oplaty.IndexOf(anktOld.OplataEdit);
 
                             if (index >= 0 && index < xPczynnoscNew.Oplaty.Count)

@@ -271,16 +271,16 @@ namespace FENLETEC.Repertorium
 					}
 					else
 					{
-						// A questionnaire with no Oid is new. It is stored only when its fee is
-						// found by position in the entry's fee list and that position also exists
-						// in the saved entry's fees. Otherwise it is dropped.
+						// A questionnaire with no Oid is new and belongs to the saved entry. It
+						// gets its fee when that fee is found by position in the entry's fee list
+						// and that position also exists in the saved entry's fees.
 						var xPost = new XPAnkieta(uow);
 						xPost.FromDuplicate(xInner);
+						xPost.Czynnosc = xCzyn;
 						int foundOplataIndex = -1;
 
 						if (xInner.OplataEdit != null)
 						{
-							xPost.Czynnosc = xCzyn;
 							foundOplataIndex = czynnosc.Oplaty.IndexOf(xInner.OplataEdit);
 							if (foundOplataIndex >= 0 && foundOplataIndex < xCzyn.Oplaty.Count)
 							{

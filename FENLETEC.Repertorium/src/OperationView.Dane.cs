@@ -442,7 +442,9 @@ namespace FENLETEC.Repertorium
         {
             bool wylation = false;
 
-            if (czynnosc.Dane.Data < new DateTime(2017, 1, 1) ? czynnosc.Rodzaje.Glowny.Numer != 401 : czynnosc.Rodzaje.Glowny.Numer != 1001)
+            // As in CzynnoscXForm.Confirm, only a main kind with a positive number counts as a
+            // marked statistic; an entry with no kinds has no main kind.
+            if (czynnosc.Rodzaje.Glowny != null && czynnosc.Rodzaje.Glowny.Numer > 0 && (czynnosc.Dane.Data < new DateTime(2017, 1, 1) ? czynnosc.Rodzaje.Glowny.Numer != 401 : czynnosc.Rodzaje.Glowny.Numer != 1001))
             {
                 wylation = true;
             }

@@ -226,6 +226,27 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void CopiesThatCannotBeBuiltStopTheSaveWithAMessage()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa dożywocia");
+                Field<FENLETEC.Controls.NumericBox>(form, "klienci").Value = 1;
+                Field<ComboBox>(form, "klienciStVatCB").SelectedIndex = -1; // no VAT rate chosen for the parties' copy
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
+                tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
+                using (var d = new Dialogs())
+                {
+                    Field<Button>(form, "PotwierdzButton").PerformClick();
+                    Assert.Contains(d.Messages, m => m.Contains("wypisów"));
+                }
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM czynnosc WHERE tytul = 'Umowa dożywocia'"));
+        }
+
+        [Fact]
         public void EditedActKeepsItsNumberAndStoresTheChanges()
         {
             Kancelaria();

@@ -206,9 +206,9 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
             if (CzynnoscTab.SelectedTabPageIndex == LastVisiblePageIndex)
             {
                 // Receipts are rebuilt just before saving so they match the final state of the
-                // act.
-                if (wypisyTPage.PageVisible && czynnosc != null)
-                    InitializeWypisy();
+                // act; when they cannot be built the form stays open and nothing is saved.
+                if (wypisyTPage.PageVisible && czynnosc != null && !InitializeWypisy())
+                    return;
                 if (zapiszCzynnosc())
                 {
                     DialogResult = DialogResult.OK;

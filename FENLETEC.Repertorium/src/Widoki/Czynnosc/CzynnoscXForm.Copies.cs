@@ -134,9 +134,10 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 		/// Rebuilds the whole copy list from the copies tab, one group per recipient kind, in a
 		/// fixed order: parties, land registry, surveying, cooperative, tax office, municipality,
 		/// ministry, agriculture, farmers' insurance, other. The order of the calls is the order of
-		/// the copies in the list.
+		/// the copies in the list. When a copy cannot be built, the error is shown, the list is
+		/// left empty and false is returned.
 		/// </summary>
-		private void InitializeWypisy()
+		private bool InitializeWypisy()
 		{
 			// Starts from an empty list so repeated calls never add copies twice.
 			this.czynnosc.Wypisy.Clear();
@@ -187,10 +188,13 @@ namespace FENLETEC.Repertorium.Widoki.Czynnosc
 					foreach (var wypis in this.czynnosc.Wypisy)
 						((WypisCzynnosciRepertorium)wypis).Rodzaje.Add(r);
 				}
+				return true;
 			}
-			catch
+			catch (Exception ex)
 			{
 				this.czynnosc.Wypisy.Clear();
+				XtraMessageBox.Show("Nie udało się przygotować wypisów. Wystąpił błąd:\n\n" + ex.Message, "Błąd zapisu czynności repertorium", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
 			}
 		}
 

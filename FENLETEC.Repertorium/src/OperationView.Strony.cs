@@ -4,7 +4,7 @@ namespace FENLETEC.Repertorium
 {
     public partial class OperationView : System.Windows.Forms.Form
     {
-        private void InitializeWypisy()
+        private bool InitializeWypisy()
         {
             // The list is rebuilt from scratch each time, so repeated visits to the page do not
             // add copies twice.
@@ -37,10 +37,13 @@ namespace FENLETEC.Repertorium
                         ((FENLETEC.Classes.BasicData.CzynnoscRepertorium)wyp).Rodzaje.Add(rodzaj);
                     }
                 }
+                return true;
             }
-            catch
+            catch (System.Exception ex)
             {
                 czynnosc.Wypisy.Clear();
+                System.Windows.Forms.MessageBox.Show("Nie udało się przygotować wypisów. Wystąpił błąd:\n\n" + ex.Message, "Błąd zapisu czynności repertorium", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -232,10 +235,12 @@ namespace FENLETEC.Repertorium
             if (pages.SelectedTab == WypisyTabPage)
             {
                 // The certified copies are rebuilt from the controls every time the copies page is
-                // left by the button. Switching tabs directly does not rebuild them.
+                // left by the button. Switching tabs directly does not rebuild them. When they
+                // cannot be built, the page stays open and nothing is saved.
                 if (czynnosc is not null)
                 {
-                    InitializeWypisy();
+                    if (!InitializeWypisy())
+                        return;
                 }
             }
 

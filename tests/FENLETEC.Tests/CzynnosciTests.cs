@@ -223,6 +223,7 @@ namespace FENLETEC.Tests
             }
             Assert.Equal(1, Count("SELECT COUNT(*) FROM ankieta a JOIN czynnosc c USING (id_czynnosci) WHERE c.tytul = 'Umowa zamiany'"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM ankieta WHERE id_czynnosci IS NULL"));
+            BD.SExNonQuery("DELETE FROM ankieta"); // the survey tests pick the first listed survey
         }
 
         [Fact]

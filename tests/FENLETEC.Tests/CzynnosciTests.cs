@@ -210,6 +210,44 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void SurveyWithNoFeeIsSavedWithItsNewAct()
+        {
+            Kancelaria();
+            BD.SExNonQuery("DELETE FROM ankieta");
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa zamiany");
+                using (new Dialogs().On<FENLETEC.Repertorium.Widoki.Ankieta.AnkietaDialog>(d => d.okBT_Click(null, EventArgs.Empty)))
+                    Call(form, "analizaGiif_NewStandardBT_ItemClick", null, null);
+                Zapisz(form);
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM ankieta a JOIN czynnosc c USING (id_czynnosci) WHERE c.tytul = 'Umowa zamiany'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM ankieta WHERE id_czynnosci IS NULL"));
+            BD.SExNonQuery("DELETE FROM ankieta"); // the survey tests pick the first listed survey
+        }
+
+        [Fact]
+        public void CopiesThatCannotBeBuiltStopTheSaveWithAMessage()
+        {
+            Kancelaria();
+            using (var form = Nowa())
+            {
+                Wypelnij(form, "Umowa dożywocia");
+                Field<FENLETEC.Controls.NumericBox>(form, "klienci").Value = 1;
+                Field<ComboBox>(form, "klienciStVatCB").SelectedIndex = -1; // no VAT rate chosen for the parties' copy
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "CzynnoscTab");
+                tabs.SelectedTabPage = tabs.TabPages.Last(p => p.PageVisible);
+                using (var d = new Dialogs())
+                {
+                    Field<Button>(form, "PotwierdzButton").PerformClick();
+                    Assert.Contains(d.Messages, m => m.Contains("wypisów"));
+                }
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM czynnosc WHERE tytul = 'Umowa dożywocia'"));
+        }
+
+        [Fact]
         public void EditedActKeepsItsNumberAndStoresTheChanges()
         {
             Kancelaria();

@@ -73,6 +73,18 @@ namespace FENLETEC.Tests
             Assert.Equal(new[] { 40000m, 20000m }, karta.Przedmioty.Select(p => p.WartoscPrzedmiotu));
         }
     
+        [Fact]
+        public void BrokerAmountsOfADayWithoutARateOrWithItsHourTakeTheLastEarlierRate()
+        {
+            BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, usd) VALUES ('2025-05-09', 4.00, 3.20)");
+            var lista = new FENLETEC.Plugins.GiiFXML.TransakcjeList();
+            // Saturday and Sunday after Friday's rates, the Sunday one with its hour
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Data = new DateTime(2025, 5, 10), Kwota = 8000m, Waluta = "PLN" });
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Data = new DateTime(2025, 5, 11, 14, 30, 0), Kwota = 1000m, Waluta = "USD" });
+            lista.PrzeliczNaEuro();
+            Assert.Equal(new[] { 2000m, 800m }, lista.Select(t => t.KwotaEuro));
+        }
+
         const string Naglowek = "ConfirmationNumber;PaymentMethod;CustomerName;AccountNo;CustomerCountryCode;CustomerPostalCode;CustomerCity;ClientStreetAddress;CompanyTaxID;Direction;LineItemNo;Amount;Currency;BookingDate;SettlementDate;Reference;Name;CountryCode;PostalCode;City;StreetAddress;BankName;DomesticRoutingCode;BankAccountNumber;AU_FirstName;AU_LastName;AU_Email;AU_Status;AU_Gender;AU_Title";
 
         static string Wiersz(string nr, string kierunek, string kwota, string waluta, string beneficjent) =>

@@ -29,24 +29,26 @@ namespace FENLETEC.Plugins.GiiFXML
         {
             foreach (KursWal Euro in this)
             {
-                if (Euro.Data.Equals(data))
+                if (Euro.Data.Equals(data.Date) && Euro.USD > 0)
                 {
                     return Euro.USD;
                 }
             }
-            return 0.0M;
+            // dzień bez kursu (weekend, święto): ostatni wcześniejszy kurs, jak w reszcie programu
+            return FENLETEC.Classes.DataBase.KursEuro.Kurs(data, "USD");
         }
 
         public decimal GetEU(DateTime data)
         {
             foreach (KursWal Euro in this)
             {
-                if (Euro.Data.Equals(data))
+                if (Euro.Data.Equals(data.Date) && Euro.Euro > 0)
                 {
                     return Euro.Euro;
                 }
             }
-            return 0.0M;
+            // dzień bez kursu (weekend, święto): ostatni wcześniejszy kurs, jak w reszcie programu
+            return FENLETEC.Classes.DataBase.KursEuro.Kurs(data, "EUR");
         }
  
     }

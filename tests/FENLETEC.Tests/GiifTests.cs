@@ -122,6 +122,23 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void NotarialFormKeepsItsHeaderFieldsAndButtonsAndOneCorrectionDateOnlyForACorrection()
+        {
+            var korekta = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna { Korekta = true };
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrNotarialnaDxForm(korekta))
+            {
+                var naglowek = (DevExpress.XtraLayout.LayoutControl)f.GetType().GetField("titleLayout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                string[] Pola() => naglowek.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Select(i => i.Control.GetType().Name + " " + i.Control.Name).ToArray();
+                string[] projekt = { "TextEdit textEdit31", "TextEdit textEdit32", "TextEdit textEdit33", "SimpleButton sprawdzXmlBT", "SimpleButton wczytajXmlBT" };
+                f.Transakcja = korekta;
+                Assert.Equal(projekt.Concat(new[] { "DateEdit " }), Pola());
+                f.Transakcja = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna();
+                Assert.Equal(projekt, Pola());
+                Assert.Empty(naglowek.Controls.OfType<DevExpress.XtraEditors.DateEdit>());
+            }
+        }
+
+        [Fact]
         public void TransferFormOffersPartiesByTransactionKind()
         {
             var tr = new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer();

@@ -32,6 +32,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
         private FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna transakcja;
 
         private readonly List<XPZalacznik> zalaczniki = new List<XPZalacznik>();
+        private LayoutControlItem dataKorektyItem;
 
         public TrNotarialnaDxForm()
         {
@@ -122,15 +123,21 @@ namespace FENLETEC.Repertorium.Widoki.Giif
             if (transakcja.Korekta)
                 Text = Text + " Korekta";
 
-            // titleLayout is emptied on each call. The correction date field is added back only
-            // when Korekta is true, so it disappears when a non-correction is bound.
-            titleLayout.Items.Clear();
+            // The correction date field added to titleLayout by the previous call is removed on
+            // each call, and added back only when Korekta is true, so it disappears when a
+            // non-correction is bound. The designer items of titleLayout stay.
+            if (dataKorektyItem != null)
+            {
+                titleLayout.Root.Remove(dataKorektyItem);
+                dataKorektyItem.Control.Dispose();
+                dataKorektyItem = null;
+            }
             LayoutControlHelper.InitField(numerRepertoriumCItem, () => transakcja.NumerRepertorium, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(numerCzynnosciCItem, () => transakcja.NumerCzynnosci, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(nrCrewanCItem, () => transakcja.NrCrewan, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(dataCItem, () => transakcja.Data, GiiFDict.Notarialny);
             if (transakcja != null && transakcja.Korekta)
-                LayoutControlHelper.AddField(titleLayout, () => transakcja.DataKorekty, GiiFDict.Notarialny);
+                dataKorektyItem = LayoutControlHelper.AddField(titleLayout, () => transakcja.DataKorekty, GiiFDict.Notarialny);
 
             LayoutControlHelper.InitField(kwotaCitem, () => transakcja.Kwota, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(jednostkaCItem, () => transakcja.Jednostka, GiiFDict.Notarialny);

@@ -23,6 +23,7 @@ namespace FENLETEC.Tests
         }
 
         static void Klik(object okno, string metoda) => okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+        static void Wywolaj(object o, string metoda, object[] a) => o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, a);
         static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         static XPGiifTransakcja[] Transakcje(long idCzynnosci) =>
@@ -83,6 +84,24 @@ namespace FENLETEC.Tests
             lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Data = new DateTime(2025, 5, 11, 14, 30, 0), Kwota = 1000m, Waluta = "USD" });
             lista.PrzeliczNaEuro();
             Assert.Equal(new[] { 2000m, 800m }, lista.Select(t => t.KwotaEuro));
+        }
+
+        [Fact]
+        public void ClientImportThreadOutlivesItsWindowClosedByTheWindowButton()
+        {
+            var okno = new FENLETEC.Plugins.GiiFXML.KlientUpdater();
+            okno.Show();
+            okno.Close();
+            // what the import thread does on its next progress report and at its end
+            Exception blad = null;
+            var watek = new System.Threading.Thread(() =>
+            {
+                try { Wywolaj(okno, "updatePola", new object[] { "5", "0" }); Wywolaj(okno, "updateCencelButton", new object[] { "OK" }); }
+                catch (Exception e) { blad = e; }
+            });
+            watek.Start();
+            Assert.True(watek.Join(10000));
+            Assert.Null(blad);
         }
 
         const string Naglowek = "ConfirmationNumber;PaymentMethod;CustomerName;AccountNo;CustomerCountryCode;CustomerPostalCode;CustomerCity;ClientStreetAddress;CompanyTaxID;Direction;LineItemNo;Amount;Currency;BookingDate;SettlementDate;Reference;Name;CountryCode;PostalCode;City;StreetAddress;BankName;DomesticRoutingCode;BankAccountNumber;AU_FirstName;AU_LastName;AU_Email;AU_Status;AU_Gender;AU_Title";

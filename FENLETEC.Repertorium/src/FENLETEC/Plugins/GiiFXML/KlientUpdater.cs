@@ -307,7 +307,14 @@ namespace FENLETEC.Plugins.GiiFXML
         {
             if(this.InvokeRequired)
             {
-                this.Invoke(new UpdateInfoDelegate(this.updatePola), new object[] { ilePrze, ileDod });
+                try
+                {
+                    this.Invoke(new UpdateInfoDelegate(this.updatePola), new object[] { ilePrze, ileDod });
+                }
+                catch (InvalidOperationException)
+                {
+                    //okno zamkniete przyciskiem okna w trakcie importu - import trwa dalej bez okna
+                }
             }
             else
             {
@@ -319,7 +326,14 @@ namespace FENLETEC.Plugins.GiiFXML
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new UpdateCencelButton(this.updateCencelButton), new object[] { text });
+                try
+                {
+                    this.Invoke(new UpdateCencelButton(this.updateCencelButton), new object[] { text });
+                }
+                catch (InvalidOperationException)
+                {
+                    //okno zamkniete przyciskiem okna w trakcie importu - import trwa dalej bez okna
+                }
             }
             else
             {

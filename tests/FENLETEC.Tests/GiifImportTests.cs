@@ -87,6 +87,18 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void BrokerTransactionWithACardIsMarkedProcessedBesideACardNumberedByHand()
+        {
+            // a card of the broker import (year, number, deal) and one whose number was typed in the card form
+            BD.SExNonQuery("INSERT INTO karta_transakcji (numer_ewidencyjny_transakcji, data_realizacji_transakcji) VALUES " +
+                "('2025000010000000000007401', '2025-05-12'), ('A 12/2025', '2025-05-12')");
+            var lista = new FENLETEC.Plugins.GiiFXML.TransakcjeList();
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Deal = 7401, Data = new DateTime(2025, 5, 12) });
+            lista.SprawdzCzyPrzypidane();
+            Assert.Equal(FENLETEC.Plugins.GiiFXML.TransakcjaState.Przetworzona, lista[0].Stan);
+        }
+
+        [Fact]
         public void ClientImportThreadOutlivesItsWindowClosedByTheWindowButton()
         {
             var okno = new FENLETEC.Plugins.GiiFXML.KlientUpdater();

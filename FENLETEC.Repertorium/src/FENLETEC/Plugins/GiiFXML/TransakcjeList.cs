@@ -316,7 +316,12 @@ namespace FENLETEC.Plugins.GiiFXML
             {
                 foreach (DataRow d in data.Rows)
                 {
-                    lista.Add(Convert.ToInt64(d[0].ToString()));
+                    Int64 nr;
+                    //numer wpisany w karcie recznie (np. z literami) nie jest numerem transakcji
+                    if (Int64.TryParse(d[0].ToString(), out nr))
+                    {
+                        lista.Add(nr);
+                    }
                 }
                 lista.Sort();
 

@@ -122,20 +122,26 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
-        public void NotarialFormKeepsItsHeaderFieldsAndButtonsAndOneCorrectionDateOnlyForACorrection()
+        public void TransactionFormsKeepTheirHeaderFieldsAndShowTheCorrectionDateOnlyForACorrection()
         {
+            string[] Naglowek(System.Windows.Forms.Form f)
+            {
+                var l = (DevExpress.XtraLayout.LayoutControl)f.GetType().GetField("titleLayout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var pola = l.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Select(i => i.Control.Name == "" ? "data korekty" : i.Control.Name).ToArray();
+                Assert.Equal(pola.Length, l.Controls.Count);
+                return pola;
+            }
+            string[] notarialna = { "textEdit31", "textEdit32", "textEdit33", "sprawdzXmlBT", "wczytajXmlBT" };
             var korekta = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna { Korekta = true };
             using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrNotarialnaDxForm(korekta))
             {
-                var naglowek = (DevExpress.XtraLayout.LayoutControl)f.GetType().GetField("titleLayout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                string[] Pola() => naglowek.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Select(i => i.Control.GetType().Name + " " + i.Control.Name).ToArray();
-                string[] projekt = { "TextEdit textEdit31", "TextEdit textEdit32", "TextEdit textEdit33", "SimpleButton sprawdzXmlBT", "SimpleButton wczytajXmlBT" };
                 f.Transakcja = korekta;
-                Assert.Equal(projekt.Concat(new[] { "DateEdit " }), Pola());
+                Assert.Equal(notarialna.Concat(new[] { "data korekty" }), Naglowek(f));
                 f.Transakcja = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna();
-                Assert.Equal(projekt, Pola());
-                Assert.Empty(naglowek.Controls.OfType<DevExpress.XtraEditors.DateEdit>());
+                Assert.Equal(notarialna, Naglowek(f));
             }
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrTransferDxForm(new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer { Korekta = true }))
+                Assert.Equal(new[] { "identyfikatorTE", "dataE", "korektaE", "ioCB", "data korekty" }, Naglowek(f));
         }
 
         [Fact]

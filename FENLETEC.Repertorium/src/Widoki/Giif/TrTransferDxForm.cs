@@ -16,6 +16,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
         private object value;
 
         private TrTransfer transakcja;
+        private LayoutControlItem dataKorektyItem;
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -79,7 +80,14 @@ namespace FENLETEC.Repertorium.Widoki.Giif
                 this.Text = this.Text + " Korekta";
             }
 
-            titleLayout.Items.Clear();
+            // Only the correction date field added by the previous call is removed; the designer
+            // items of titleLayout stay.
+            if (dataKorektyItem != null)
+            {
+                titleLayout.Root.Remove(dataKorektyItem);
+                dataKorektyItem.Control.Dispose();
+                dataKorektyItem = null;
+            }
 
 
             LayoutControlHelper.InitField(ioLCI, () => transakcja.IO, GiiFDict.Transfer);
@@ -89,7 +97,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
             if (transakcja != null && transakcja.Korekta)
             {
                     // The correction date field is added at run time, and only for corrections.
-                    LayoutControlHelper.AddField(this.titleLayout, () => transakcja.DataKorekty, GiiFDict.Transfer);
+                    dataKorektyItem = LayoutControlHelper.AddField(this.titleLayout, () => transakcja.DataKorekty, GiiFDict.Transfer);
             }
 
             LayoutControlHelper.InitField(kwotaCitem, () => transakcja.Kwota, GiiFDict.Transfer);

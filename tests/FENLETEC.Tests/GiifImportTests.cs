@@ -23,6 +23,7 @@ namespace FENLETEC.Tests
         }
 
         static void Klik(object okno, string metoda) => okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+        static void Wywolaj(object o, string metoda, object[] a) => o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, a);
         static T Pole<T>(object o, string pole) => (T)o.GetType().GetField(pole, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         static XPGiifTransakcja[] Transakcje(long idCzynnosci) =>
@@ -73,6 +74,48 @@ namespace FENLETEC.Tests
             Assert.Equal(new[] { 40000m, 20000m }, karta.Przedmioty.Select(p => p.WartoscPrzedmiotu));
         }
     
+        [Fact]
+        public void BrokerAmountsOfADayWithoutARateOrWithItsHourTakeTheLastEarlierRate()
+        {
+            BD.SExNonQuery("INSERT INTO kurs_euro (data, wartosc, usd) VALUES ('2025-05-09', 4.00, 3.20)");
+            var lista = new FENLETEC.Plugins.GiiFXML.TransakcjeList();
+            // Saturday and Sunday after Friday's rates, the Sunday one with its hour
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Data = new DateTime(2025, 5, 10), Kwota = 8000m, Waluta = "PLN" });
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Data = new DateTime(2025, 5, 11, 14, 30, 0), Kwota = 1000m, Waluta = "USD" });
+            lista.PrzeliczNaEuro();
+            Assert.Equal(new[] { 2000m, 800m }, lista.Select(t => t.KwotaEuro));
+        }
+
+        [Fact]
+        public void BrokerTransactionWithACardIsMarkedProcessedBesideACardNumberedByHand()
+        {
+            // a card of the broker import (year, number, deal) and one whose number was typed in the card form
+            BD.SExNonQuery("INSERT INTO karta_transakcji (numer_ewidencyjny_transakcji, data_realizacji_transakcji) VALUES " +
+                "('2025000010000000000007401', '2025-05-12'), ('A 12/2025', '2025-05-12')");
+            var lista = new FENLETEC.Plugins.GiiFXML.TransakcjeList();
+            lista.Add(new FENLETEC.Plugins.GiiFXML.trasakcjaS { Deal = 7401, Data = new DateTime(2025, 5, 12) });
+            lista.SprawdzCzyPrzypidane();
+            Assert.Equal(FENLETEC.Plugins.GiiFXML.TransakcjaState.Przetworzona, lista[0].Stan);
+        }
+
+        [Fact]
+        public void ClientImportThreadOutlivesItsWindowClosedByTheWindowButton()
+        {
+            var okno = new FENLETEC.Plugins.GiiFXML.KlientUpdater();
+            okno.Show();
+            okno.Close();
+            // what the import thread does on its next progress report and at its end
+            Exception blad = null;
+            var watek = new System.Threading.Thread(() =>
+            {
+                try { Wywolaj(okno, "updatePola", new object[] { "5", "0" }); Wywolaj(okno, "updateCencelButton", new object[] { "OK" }); }
+                catch (Exception e) { blad = e; }
+            });
+            watek.Start();
+            Assert.True(watek.Join(10000));
+            Assert.Null(blad);
+        }
+
         const string Naglowek = "ConfirmationNumber;PaymentMethod;CustomerName;AccountNo;CustomerCountryCode;CustomerPostalCode;CustomerCity;ClientStreetAddress;CompanyTaxID;Direction;LineItemNo;Amount;Currency;BookingDate;SettlementDate;Reference;Name;CountryCode;PostalCode;City;StreetAddress;BankName;DomesticRoutingCode;BankAccountNumber;AU_FirstName;AU_LastName;AU_Email;AU_Status;AU_Gender;AU_Title";
 
         static string Wiersz(string nr, string kierunek, string kwota, string waluta, string beneficjent) =>

@@ -122,6 +122,29 @@ namespace FENLETEC.Tests
         }
 
         [Fact]
+        public void TransactionFormsKeepTheirHeaderFieldsAndShowTheCorrectionDateOnlyForACorrection()
+        {
+            string[] Naglowek(System.Windows.Forms.Form f)
+            {
+                var l = (DevExpress.XtraLayout.LayoutControl)f.GetType().GetField("titleLayout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var pola = l.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Select(i => i.Control.Name == "" ? "data korekty" : i.Control.Name).ToArray();
+                Assert.Equal(pola.Length, l.Controls.Count);
+                return pola;
+            }
+            string[] notarialna = { "textEdit31", "textEdit32", "textEdit33", "sprawdzXmlBT", "wczytajXmlBT" };
+            var korekta = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna { Korekta = true };
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrNotarialnaDxForm(korekta))
+            {
+                f.Transakcja = korekta;
+                Assert.Equal(notarialna.Concat(new[] { "data korekty" }), Naglowek(f));
+                f.Transakcja = new FENLETEC.Classes.GiiF.TrNotarialna.TrNotarialna();
+                Assert.Equal(notarialna, Naglowek(f));
+            }
+            using (var f = new FENLETEC.Repertorium.Widoki.Giif.TrTransferDxForm(new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer { Korekta = true }))
+                Assert.Equal(new[] { "identyfikatorTE", "dataE", "korektaE", "ioCB", "data korekty" }, Naglowek(f));
+        }
+
+        [Fact]
         public void TransferFormOffersPartiesByTransactionKind()
         {
             var tr = new FENLETEC.Classes.GiiF.TrTransfer.TrTransfer();

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FENLETEC.Classes;
@@ -40,6 +41,27 @@ namespace FENLETEC.Tests
                 BD.SBD.ExNonQuery("INSERT INTO powiazanie_czynnosc_rodzaj (id_czynnosci, id_rodzaju) VALUES (1, 91)");
                 UpdateToCurrent(db);
                 Assert.Equal("173", BD.SBD.ExQueryS("SELECT id_rodzaju FROM powiazanie_czynnosc_rodzaj WHERE id_czynnosci = 1"));
+            }
+        }
+
+        /// <summary>The backup connects with the name and password typed in its form: a wrong pair makes no copy and shows the refusal.</summary>
+        [Fact]
+        public void BackupUsesTheTypedAccount()
+        {
+            using (CoreDatabase db = new CoreDatabase())
+            using (var form = new FENLETEC.Repertorium.Forms.BackupForm())
+            {
+                BD root = new BD(DBType.MySQL, "127.0.0.1", "", "root", "", CoreDatabase.Port);
+                root.UserCreate(DBSysUsers.Admin, "*");
+                string kopia = DateTime.Now.ToString("yyyyMMdd") + db.Name;
+                Func<string, TextBoxBase> pole = n => (TextBoxBase)form.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                pole("NazwaTextBox").Text = "nikt";
+                pole("HasloTextBox").Text = "zle";
+                form.MakeBackup();
+                string jest = root.ExQueryS("SHOW DATABASES LIKE '" + kopia + "'");
+                root.ExNonQuery("DROP DATABASE IF EXISTS `" + kopia + "`");
+                Assert.Equal("", jest);
+                Assert.Contains("'nikt'", pole("InfoRichTextBox").Text);
             }
         }
 

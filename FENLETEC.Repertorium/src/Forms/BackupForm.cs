@@ -51,7 +51,7 @@ namespace FENLETEC.Repertorium.Forms {
 
 		public void MakeBackup() {
 			Cursor = Cursors.WaitCursor;
-			BD BaseConn = new BD(DBSysUsers.Admin, RepertoriumConfiguration.DBParameter());
+			BD BaseConn = new BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, NazwaTextBox.Text, HasloTextBox.Text, RepertoriumConfiguration.Port);
 			System.Data.DataTable TablesDtb = BaseConn.ExQueryDT("SHOW TABLES");
 
 			string[] Tables;
@@ -59,7 +59,7 @@ namespace FENLETEC.Repertorium.Forms {
 			if(TablesDtb.Rows.Count>0) {
 				Tables = new string[TablesDtb.Rows.Count];
 				for(int Idx=0;Idx<TablesDtb.Rows.Count;Idx++) { Tables[Idx] = TablesDtb.Rows[Idx][0].ToString(); }
-			} else {return;}
+			} else {this.InfoRichTextBox.Text += BaseConn.LastError; Cursor = Cursors.Default; return;}
 
 			DataBase.Queries Ql = new FENLETEC.DataBase.Queries();
 			// There is one copy per calendar day, so a second run on the same day reuses that

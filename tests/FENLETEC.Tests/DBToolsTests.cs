@@ -44,7 +44,7 @@ namespace FENLETEC.Tests
             }
         }
 
-        /// <summary>The backup connects with the name and password typed in its form: a wrong pair makes no copy and shows the refusal.</summary>
+        /// <summary>The backup connects with the name and password typed in its form: a wrong pair makes no copy and shows the refusal; a failing step is reported.</summary>
         [Fact]
         public void BackupUsesTheTypedAccount()
         {
@@ -62,6 +62,18 @@ namespace FENLETEC.Tests
                 root.ExNonQuery("DROP DATABASE IF EXISTS `" + kopia + "`");
                 Assert.Equal("", jest);
                 Assert.Contains("'nikt'", pole("InfoRichTextBox").Text);
+
+                // root of the server, as the form offers it: the copy is made, and a step the server refuses (BACKUP TABLE) is reported, not shown as done
+                pole("NazwaTextBox").Text = "root";
+                pole("HasloTextBox").Text = "";
+                using (Dialogs d = new Dialogs(DialogResult.OK))
+                {
+                    form.MakeBackup();
+                    jest = root.ExQueryS("SHOW DATABASES LIKE '" + kopia + "'");
+                    root.ExNonQuery("DROP DATABASE IF EXISTS `" + kopia + "`");
+                    Assert.Equal(kopia, jest);
+                    Assert.Contains(" TO './" + kopia, Assert.Single(d.Messages));
+                }
             }
         }
 

@@ -69,7 +69,7 @@ namespace FENLETEC.Repertorium.Forms {
 			try {
 				this.InfoRichTextBox.Text += "Tworzenie katalogu o nazwie " + FullBackupName + "...";
 				Ql.Add("CREATE DATABASE IF NOT EXISTS " + QuoteName(FullBackupName));
-				BaseConn.ExNonQuery(Ql, 15);
+				if(BaseConn.ExNonQuery(Ql, 15) < 0) throw new Exception(BaseConn.LastError);
 				this.BackupProgressBar.Value = 10;
 				this.InfoRichTextBox.Text += "OK\n";
 
@@ -77,7 +77,7 @@ namespace FENLETEC.Repertorium.Forms {
 				Ql.Clear();
 				// Clears that day's earlier copies so a repeated run starts again from scratch.
 				foreach(string TableName in Tables) { Ql.Add("DROP TABLE IF EXISTS " + QuoteName(FullBackupName) + "." + QuoteName(TableName)); }
-				BaseConn.ExNonQuery(Ql, 15);
+				if(BaseConn.ExNonQuery(Ql, 15) < 0) throw new Exception(BaseConn.LastError);
 				this.BackupProgressBar.Value = 20;
 				this.InfoRichTextBox.Text += "OK\n";
 
@@ -89,8 +89,9 @@ namespace FENLETEC.Repertorium.Forms {
 				// The target is a quoted string literal, so backslashes and single quotes in the
 				// name are doubled.
 				foreach(string TableName in Tables) { Ql.Add("BACKUP TABLE " + QuoteName(TableName) + " TO './" + FullBackupName.Replace("\\", "\\\\").Replace("'", "''") + "'"); }
-				BaseConn.ExNonQuery(Ql, 15);
+				int Wynik = BaseConn.ExNonQuery(Ql, 15);
 				BaseConn.ExNonQuery("UNLOCK TABLES", 15);
+				if(Wynik < 0) throw new Exception(BaseConn.LastError);
 				// 31 equals the bar's Maximum and marks completion.
 				this.BackupProgressBar.Value = 31;
 				this.InfoRichTextBox.Text += "OK\n";

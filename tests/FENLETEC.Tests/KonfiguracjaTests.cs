@@ -21,7 +21,7 @@ namespace FENLETEC.Tests
             XPDB.NotarisXDB = new XPODBo("127.0.0.1", db.Name, CoreDatabase.Port, "root", "");
         }
 
-        /// <summary>Ustawienia of the main window: a saved setting is read back, and the modules shown follow the settings at once.</summary>
+        /// <summary>Ustawienia of the main window: a saved setting is read back (an emptied warning level keeps its stored value), and the modules shown follow the settings at once.</summary>
         [Fact]
         public void ASettingSavedByTheSettingsViewIsReadBackAndAppliedToTheMainWindow()
         {
@@ -38,6 +38,7 @@ namespace FENLETEC.Tests
                     Func<string, object> pole = n => panel.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
                     ((PriceTextBox)pole("KursEuro")).Value = 4.55;
                     ((CheckBox)pole("finanseEnableCHB")).Checked = false;
+                    ((Control)pole("poziomKrytycznyTB")).Text = "";
                     var zapisano = ViewsTests.Odpowiadaj("OK");
                     typeof(KonfiguracjaXPanel).GetMethod("PotwierdzButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, EventArgs.Empty });
                     Assert.Equal(new[] { "" }, zapisano);
@@ -46,6 +47,7 @@ namespace FENLETEC.Tests
                 RepertoriumConfiguration2.Repertorium = new FENLETEC.Classes.Configuration.Repertorium.Repertorium();
                 Assert.True(RepertoriumConfiguration2.ReadConfiguration());
                 Assert.Equal(4.55, RepertoriumConfiguration2.Repertorium.KartaTransakcji.Kurs, 2);
+                Assert.Equal(70, RepertoriumConfiguration2.Repertorium.PoziomKrytyczny);
             }
             finally
             {

@@ -225,8 +225,8 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
         AutoCHB.Checked = config.AutoOpis.Auto;
         AutoPusteCHB.Checked = config.AutoOpis.Autopuste;
         TylkoPusteCHB.Checked = config.AutoOpis.TylkoPuste;
-        // The warning levels are edited as text; ToConfiguration parses them with int.Parse, which
-        // throws on empty or non-numeric input.
+        // The warning levels are edited as text; ToConfiguration keeps the stored level when the
+        // text is empty or not a whole number.
         poziomKrytycznyTB.Text = config.poziomKrytyczny.ToString();
         poziomSredniTB.Text = config.poziomSredni.ToString();
         kalendarzEnableCHB.Checked = config.Kalendarz.Enable;
@@ -265,7 +265,7 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
     }
     /// <summary>
     /// Writes the controls back into the shared RepertoriumConfiguration2.Repertorium object. Any
-    /// parse or cast failure part way through leaves the settings before it already changed.
+    /// cast failure part way through leaves the settings before it already changed.
     /// </summary>
     private void ToConfiguration()
     {
@@ -451,10 +451,11 @@ public sealed partial class KonfiguracjaXPanel : WindowPanel
         config.AutoOpis.Auto = AutoCHB.Checked;
         config.AutoOpis.Autopuste = AutoPusteCHB.Checked;
         config.AutoOpis.TylkoPuste = TylkoPusteCHB.Checked;
-        // Throws FormatException on empty or non-numeric text and OverflowException on values
-        // outside the int range. The level fields after this line are not written if that happens.
-        config.PoziomKrytyczny = int.Parse(poziomKrytycznyTB.Text);
-        config.PoziomSredni = int.Parse(poziomSredniTB.Text);
+        // Empty or non-numeric text, or a value outside the int range, keeps the stored level.
+        if (int.TryParse(poziomKrytycznyTB.Text, out int poziom))
+            config.PoziomKrytyczny = poziom;
+        if (int.TryParse(poziomSredniTB.Text, out poziom))
+            config.PoziomSredni = poziom;
         config.Kalendarz.Enable = kalendarzEnableCHB.Checked;
         config.Finanse.Enable = finanseEnableCHB.Checked;
     }

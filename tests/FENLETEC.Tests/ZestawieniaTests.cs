@@ -130,6 +130,23 @@ namespace FENLETEC.Tests
             Assert.Equal(new[] { "1000.00", "500.00", "0.00" }, new[] { p_("p4"), p_("p5"), p_("p6") });
         }
 
+        /// <summary>A RejNET statistic that fails its schema (a notary's NIP of three digits) is reported and no file is written.</summary>
+        [Fact]
+        public void RejNetXmlThatFailsItsSchemaIsReportedAndNotWritten()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "zest-rejnet-" + Guid.NewGuid().ToString("N"));
+            var notariusz = FENLETEC.Classes.DataBase.Uslugodawca.Create(5);
+            notariusz.NIP = "123";
+            var kwartalna = new FENLETEC.Repertorium.Plugins.RejNETWeb.XMLRejStatKwartalna(new DateTime(2025, 4, 1)) { DataOd = new DateTime(2025, 4, 1), DataDo = new DateTime(2025, 6, 30), Notariusz = notariusz };
+            using (Dialogs d = new Dialogs(DialogResult.OK))
+            {
+                kwartalna.ToXMLFile(folder);
+                Assert.Contains("nie został zapisany", Assert.Single(d.Messages));
+            }
+            Assert.Empty(Directory.GetFiles(folder));
+            Directory.Delete(folder, true);
+        }
+
         [Fact]
         public void Sd2DeclarationIsValidXmlSentToTheGatewayAndGetsItsUpo()
         {

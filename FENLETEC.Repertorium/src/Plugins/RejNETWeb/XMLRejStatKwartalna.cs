@@ -154,8 +154,8 @@ namespace FENLETEC.Repertorium.Plugins.RejNETWeb
 
             
 
-            // Any schema or serialisation error only clears the flag, so an invalid report is
-            // never written and the caller gets no exception.
+            // Any schema or serialisation error is shown to the user and clears the flag, so an
+            // invalid report is never written.
             bool valid = true;
             try
             {
@@ -169,9 +169,10 @@ namespace FENLETEC.Repertorium.Plugins.RejNETWeb
                 XmlReader loadXml = XmlReader.Create(new StringReader(doc.InnerXml),settings);
                 while (loadXml.Read()){}
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 valid = false;
+                MessageBox.Show("Plik XML nie został zapisany:\n" + ex.Message, "Uwaga !!!");
             }
 
             if(valid)

@@ -138,10 +138,12 @@ namespace FENLETEC.Tests
             var notariusz = FENLETEC.Classes.DataBase.Uslugodawca.Create(5);
             notariusz.NIP = "123";
             var kwartalna = new FENLETEC.Repertorium.Plugins.RejNETWeb.XMLRejStatKwartalna(new DateTime(2025, 4, 1)) { DataOd = new DateTime(2025, 4, 1), DataDo = new DateTime(2025, 6, 30), Notariusz = notariusz };
+            var roczna = new FENLETEC.Repertorium.Plugins.RejNETWeb.XMLRejStatRoczna { DataOd = new DateTime(2025, 1, 1), DataDo = new DateTime(2025, 12, 31), Notariusz = notariusz };
             using (Dialogs d = new Dialogs(DialogResult.OK))
             {
                 kwartalna.ToXMLFile(folder);
-                Assert.Contains("nie został zapisany", Assert.Single(d.Messages));
+                roczna.ToXMLFile(folder);
+                Assert.Equal(2, d.Messages.Count(m => m.Contains("nie został zapisany")));
             }
             Assert.Empty(Directory.GetFiles(folder));
             Directory.Delete(folder, true);

@@ -132,6 +132,8 @@ namespace FENLETEC.Repertorium.Plugins.RejNETWeb
 
             if(IsValid())
                 base.ToXMLFile(file);
+            else
+                MessageBox.Show("Plik XML nie został zapisany: dane niezgodne ze schematem.", "Uwaga !!!");
         }
    
         public void GetStatystykli()

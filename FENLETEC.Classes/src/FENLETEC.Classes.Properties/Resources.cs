@@ -36,6 +36,7 @@ namespace FENLETEC.Classes.Properties
         public static string KodyUrzedowSkarbowych_v4_0E { get { return Text("KodyUrzedowSkarbowych_v4_0E"); } }
         public static string StrukturyDanych_v4_0E { get { return Text("StrukturyDanych_v4_0E"); } }
         public static string Schemat_JPK_FA_v1_0 { get { return Text("Schemat_JPK_FA_v1_0"); } }
+        public static string Schemat_JPK_VAT_3_v1_1 { get { return Text("Schemat_JPK_VAT_3_v1_1"); } }
         public static string transakcja_transfer { get { return Text("transakcja_transfer"); } }
         public static string CountryCode { get { return Text("CountryCode"); } }
         public static string adres { get { return Text("adres"); } }

@@ -239,7 +239,7 @@ namespace FENLETEC.Classes.JPK
             xs.Add(new Xml.OfflineXsd { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/", Xsd = Resources.StrukturyDanych_v4_0E });
             // The return value tells whether ToXmlString output passes the main schema, with the
             // listed XSDs resolved offline from resources and matched by namespace link.
-            return Validate(ToXmlString(),Resources.Schemat_JPK_FA_v1_0, xs.ToArray());
+            return Validate(ToXmlString(),Resources.Schemat_JPK_VAT_3_v1_1, xs.ToArray());
 
         }
 

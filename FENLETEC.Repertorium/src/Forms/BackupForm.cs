@@ -51,7 +51,7 @@ namespace FENLETEC.Repertorium.Forms {
 
 		public void MakeBackup() {
 			Cursor = Cursors.WaitCursor;
-			BD BaseConn = new BD(DBSysUsers.Admin, RepertoriumConfiguration.DBParameter());
+			BD BaseConn = new BD(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, NazwaTextBox.Text, HasloTextBox.Text, RepertoriumConfiguration.Port);
 			System.Data.DataTable TablesDtb = BaseConn.ExQueryDT("SHOW TABLES");
 
 			string[] Tables;
@@ -59,7 +59,7 @@ namespace FENLETEC.Repertorium.Forms {
 			if(TablesDtb.Rows.Count>0) {
 				Tables = new string[TablesDtb.Rows.Count];
 				for(int Idx=0;Idx<TablesDtb.Rows.Count;Idx++) { Tables[Idx] = TablesDtb.Rows[Idx][0].ToString(); }
-			} else {return;}
+			} else {this.InfoRichTextBox.Text += BaseConn.LastError; Cursor = Cursors.Default; return;}
 
 			DataBase.Queries Ql = new FENLETEC.DataBase.Queries();
 			// There is one copy per calendar day, so a second run on the same day reuses that
@@ -69,7 +69,7 @@ namespace FENLETEC.Repertorium.Forms {
 			try {
 				this.InfoRichTextBox.Text += "Tworzenie katalogu o nazwie " + FullBackupName + "...";
 				Ql.Add("CREATE DATABASE IF NOT EXISTS " + QuoteName(FullBackupName));
-				BaseConn.ExNonQuery(Ql, 15);
+				if(BaseConn.ExNonQuery(Ql, 15) < 0) throw new Exception(BaseConn.LastError);
 				this.BackupProgressBar.Value = 10;
 				this.InfoRichTextBox.Text += "OK\n";
 
@@ -77,7 +77,7 @@ namespace FENLETEC.Repertorium.Forms {
 				Ql.Clear();
 				// Clears that day's earlier copies so a repeated run starts again from scratch.
 				foreach(string TableName in Tables) { Ql.Add("DROP TABLE IF EXISTS " + QuoteName(FullBackupName) + "." + QuoteName(TableName)); }
-				BaseConn.ExNonQuery(Ql, 15);
+				if(BaseConn.ExNonQuery(Ql, 15) < 0) throw new Exception(BaseConn.LastError);
 				this.BackupProgressBar.Value = 20;
 				this.InfoRichTextBox.Text += "OK\n";
 
@@ -89,8 +89,9 @@ namespace FENLETEC.Repertorium.Forms {
 				// The target is a quoted string literal, so backslashes and single quotes in the
 				// name are doubled.
 				foreach(string TableName in Tables) { Ql.Add("BACKUP TABLE " + QuoteName(TableName) + " TO './" + FullBackupName.Replace("\\", "\\\\").Replace("'", "''") + "'"); }
-				BaseConn.ExNonQuery(Ql, 15);
+				int Wynik = BaseConn.ExNonQuery(Ql, 15);
 				BaseConn.ExNonQuery("UNLOCK TABLES", 15);
+				if(Wynik < 0) throw new Exception(BaseConn.LastError);
 				// 31 equals the bar's Maximum and marks completion.
 				this.BackupProgressBar.Value = 31;
 				this.InfoRichTextBox.Text += "OK\n";

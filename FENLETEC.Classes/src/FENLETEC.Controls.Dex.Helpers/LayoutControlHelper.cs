@@ -80,6 +80,17 @@ namespace FENLETEC.Controls.Dex.Helpers
             InitField(item, field, dict);
             return item;
         }
+
+        /// <summary>
+        /// Usuwa z układu pole dodane przez AddField razem z jego edytorem i zeruje item; null nic nie robi.
+        /// </summary>
+        public static void RemoveField(LayoutControl layout, ref LayoutControlItem item)
+        {
+            if (item == null) return;
+            layout.Root.Remove(item);
+            item.Control.Dispose();
+            item = null;
+        }
     }
 
     /// <summary>Wartość pola słownikowego jako tekst: nazwa pozycji; przypisany kod lub nazwa wybiera pozycję słownika.</summary>

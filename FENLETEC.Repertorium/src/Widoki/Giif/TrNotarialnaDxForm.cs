@@ -126,12 +126,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
             // The correction date field added to titleLayout by the previous call is removed on
             // each call, and added back only when Korekta is true, so it disappears when a
             // non-correction is bound. The designer items of titleLayout stay.
-            if (dataKorektyItem != null)
-            {
-                titleLayout.Root.Remove(dataKorektyItem);
-                dataKorektyItem.Control.Dispose();
-                dataKorektyItem = null;
-            }
+            LayoutControlHelper.RemoveField(titleLayout, ref dataKorektyItem);
             LayoutControlHelper.InitField(numerRepertoriumCItem, () => transakcja.NumerRepertorium, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(numerCzynnosciCItem, () => transakcja.NumerCzynnosci, GiiFDict.Notarialny);
             LayoutControlHelper.InitField(nrCrewanCItem, () => transakcja.NrCrewan, GiiFDict.Notarialny);

@@ -82,12 +82,7 @@ namespace FENLETEC.Repertorium.Widoki.Giif
 
             // Only the correction date field added by the previous call is removed; the designer
             // items of titleLayout stay.
-            if (dataKorektyItem != null)
-            {
-                titleLayout.Root.Remove(dataKorektyItem);
-                dataKorektyItem.Control.Dispose();
-                dataKorektyItem = null;
-            }
+            LayoutControlHelper.RemoveField(titleLayout, ref dataKorektyItem);
 
 
             LayoutControlHelper.InitField(ioLCI, () => transakcja.IO, GiiFDict.Transfer);

@@ -341,14 +341,15 @@ namespace FENLETEC.Repertorium
                 // its totals, words and payment or correction lines. Otherwise it is deferred as
                 // a whole to a new page, and the page number is still drawn on the current one.
                 int Y = 175;
-                if (RepertoriumConfiguration2.Repertorium.Faktura.PokazIIZZerem || Array.Exists(drukDane.oplaty, o => o != 0))
+                bool drugaSekcja = RepertoriumConfiguration2.Repertorium.Faktura.PokazIIZZerem || Convert.ToDecimal(drukDane.oplaty[0])
+                        != 0 || Convert.ToDecimal(drukDane.oplaty[1]) != 0 || Convert.ToDecimal(drukDane.oplaty[2])
+                        != 0 || Convert.ToDecimal(drukDane.oplaty[3]) != 0 || Convert.ToDecimal(drukDane.oplaty[4])
+                        != 0 || Convert.ToDecimal(drukDane.oplaty[5]) != 0;
+                if (drugaSekcja)
                     Y = 255;
                 if (this.ActualY <= this.MaxY - Y)
                 {
-                    if (RepertoriumConfiguration2.Repertorium.Faktura.PokazIIZZerem || Convert.ToDecimal(drukDane.oplaty[0])
-                        != 0 || Convert.ToDecimal(drukDane.oplaty[1]) != 0 || Convert.ToDecimal(drukDane.oplaty[2])
-                        != 0 || Convert.ToDecimal(drukDane.oplaty[3]) != 0 || Convert.ToDecimal(drukDane.oplaty[4])
-                        != 0 || Convert.ToDecimal(drukDane.oplaty[5]) != 0)
+                    if (drugaSekcja)
                     {
                         printSecondSection(drukDane.oplaty);
                         this.ActualY += 40;
